@@ -1,0 +1,265 @@
+using bstlib;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Threading.Tasks;
+
+using ixnotia.Common.ExHelper;
+using Newtonsoft.Json.Linq;
+using DataCollect.CCL;
+using DataCollect.Models;
+
+namespace app
+{
+    /// <summary>
+    /// 导出工具
+    /// </summary>
+    public class ExportTool
+    {
+        #region  对外属性
+
+        /// <summary>
+        /// Must be assigned before ExportSaveAsync runs. The export reads jsnCaptions, actLog and
+        /// RefreshPageAction from it without a null check.
+        /// </summary>
+        SCrossPageData _CrossPageData;
+        public SCrossPageData CrossPageData
+        {
+            get
+            {
+                return _CrossPageData;
+            }
+            set
+            {
+                _CrossPageData = value;
+            }
+        }
+        #endregion
+
+
+        #region  公共方法
+
+
+        /// <summary>
+        /// Starts an export for the caption key item. The cont and strShowFieldList values are not
+        /// used below. Only one export can hold the Mach.Export key at a time.
+        /// </summary>
+        public async Task ExportSaveAsync(string item, string cont = ".xlsx")
+        {
+
+            string strExtName = cont;
+            string strShowFieldList = item;
+
+            await Task.Run(async () =>
+            {
+
+                var m_Export = new bstlib.AppSole();
+                string m_Vbr = Mach.Export;
+
+                // A true result means another export already holds the key. That case only shows
+                // an error, and it never calls LeaveEdit, so the key stays with the other run.
+                if (m_Export.EnterEdit(m_Vbr))
+                {
+                    MessageOk.MessageShowError("当前己在导出中,本次提交已取消!");
+                }
+                else
+                {
+
+                    #region   获取数据明细  写入文件
+
+                    Api.Installer.ExportUtil.ExecutionIdentity(false);
+
+                    // The item must be a key of jsnCaptions with a "title" entry, or this throws
+                    // inside the task.
+                    var waitTitle = CrossPageData.jsnCaptions[item]["title"].ToString();
+                    CrossPageData.actLog(waitTitle + "记录导出***", System.Drawing.Color.Blue);
+
+
+                    var _Selector= await Api.Installer.ExportUtil.GetCollectDataAsync<List<string>>(x => x.CreateCfgKey(item));
+                    List<string> second = _Selector.Item2;
+
+
+                    await GetDic(item, second, CrossPageData.jsnCaptions, strShowFieldList);
+                    #endregion
+
+
+
+                    m_Export.LeaveEdit(m_Vbr);
+                }
+
+            });
+        }
+
+        private async Task GetDic(string v, List<string> second, JObject state, string vis2)
+        {
+            Api.Installer.ExportUtil.ExecutionIdentity(false);
+
+
+            var ShowFieldList = await Api.Installer.ExportUtil.GetCollectDataAsync<List<string>>(x => x.CreateCfgKey(v));
+            List<string> _ShowFieldList = ShowFieldList.Item2;
+            // The base path gets no extension here. The ".txt" or ".xlsx" is appended per format
+            // below.
+            string strSaveFile = AppUtil.WorkDataDicPath + state[v]["file"] + state[v]["save"].ToString();
+            var jsnCaptionConf = await Api.Installer.ExportUtil.GetCollectDataAsync<JObject>(x => x.CreateCfgKey(ConfQueryModel.FIELD_NAME_TRANSLATE + v));
+            // An unknown format value is treated as txt.
+            string strExtName = "";
+            switch (AppUtil.WriteExportFileFormat)
+            {
+                case "txt":
+                    {
+                        strExtName = ".txt";
+                    }
+                    break;
+                case "excel":
+                    {
+                        strExtName = ".xlsx";
+                    }
+                    break;
+                default:
+                    {
+                        strExtName = ".txt";
+                    }
+                    break;
+            }
+            CrossPageData.actLog(state[v]["title"] + "记录导出***" + strSaveFile + strExtName, System.Drawing.Color.Yellow);
+
+
+            #region 获取记录
+            int nReconLabel = 0;
+            // This count drives both the logged totals and how many 1000-record blocks are
+            // written.
+            nReconLabel = await Api.Installer.ExportUtil.GetCollectDataAsync<int>(x => x.GetRecordCountItem());
+
+
+
+            var worker = new BackgroundWorker();
+
+            #region 导出处理中
+            worker.DoWork += (o, mye) =>
+            {
+                      //导出数据
+             var   ReportController = new CollectReportCCL();
+               
+                int nExportRow = nReconLabel;
+                CrossPageData.actLog("导出数据量：" + nReconLabel, System.Drawing.Color.BlueViolet);
+
+
+                // This is a ceiling division into 1000-record blocks. For example, 2500 gives 3,
+                // 1000 gives 1 and 0 gives 0. Max keeps a negative count from producing a negative
+                // loop bound.
+                int nExportLine = Math.Max(0,( nExportRow + 999) / 1000);
+
+                System.Diagnostics.Debug.WriteLine("excel工作表个数：" + nExportLine);
+                    var strQuaryEnd = CrossPageData.jsnCaptions[v]["come"];
+                    System.Diagnostics.Debug.WriteLine("导出字段：" + strQuaryEnd);
+
+
+
+
+                    ReportController.StartExportFile();
+                    ReportController.AddSheetDataXAll(200, strQuaryEnd);
+                    // AddSheetDataExport is called once per block.
+                    for (int i = 0; i < nExportLine; i++)
+                    {
+                        ReportController.AddSheetDataExport(1, 200, _ShowFieldList, jsnCaptionConf, strQuaryEnd);
+                    }
+                    string strExportInfo = string.Empty;
+
+                    switch (AppUtil.WriteExportFileFormat)
+                    {
+                        // The default case shares the txt branch, but EndExportFile still receives
+                        // the raw format value.
+                        default:
+                        case "txt":
+                            {
+                                CrossPageData.actLog("正在导出 到： txt文件[" + strSaveFile + ".txt] ……", System.Drawing.Color.Blue);
+                                string strExportFileName = strSaveFile + ".txt";
+
+                                ReportController.EndExportFile(AppUtil.WriteExportFileFormat, strExportFileName, out strExportInfo);
+
+                                CrossPageData.actLog("导出结果：" + strExportInfo, System.Drawing.Color.BlueViolet);
+
+                            }
+                            break;
+                        case "excel":
+                            {
+                                CrossPageData.actLog("正在导出 到： excel文件[" + strSaveFile + ".xlsx] ……", System.Drawing.Color.Blue);
+                                string strExportFileName = strSaveFile + ".xlsx";
+
+                                ReportController.EndExportFile(AppUtil.WriteExportFileFormat, strExportFileName, out strExportInfo);
+
+                                CrossPageData.actLog("导出结果：" + strExportInfo, System.Drawing.Color.BlueViolet);
+
+                            }
+                            break;
+                    }
+            };
+            #endregion
+            #region 导出进度
+            worker.ProgressChanged += (o, mye) =>
+            {
+                var strPos = "导出进度" + mye.ProgressPercentage + "%....";
+                CrossPageData.actLog(strPos, System.Drawing.Color.Red);
+
+            };
+            #endregion
+            #region 导出成功
+            // Since GetDic runs inside Task.Run, the worker is started without a UI
+            // synchronization context. These handlers therefore run on thread-pool threads, so
+            // actLog and RefreshPageAction must tolerate that.
+            worker.RunWorkerCompleted += (o, mye) =>
+            {
+
+
+                System.Diagnostics.Debug.WriteLine("导出结束，记录数" + state["allCount"]);
+                if (AppUtil.IsReloadAfterExport == true)
+                { CrossPageData.RefreshPageAction(); }
+            };
+            #endregion
+
+            switch (AppUtil.WriteExportFileFormat)
+            {
+                default:
+                case "txt":
+                    {
+                        CrossPageData.actLog("正在导出" + nReconLabel + "条 到： txt文件[" + strSaveFile + ".txt] ……", System.Drawing.Color.Blue);
+
+                    }
+                    break;
+                case "excel":
+                    {
+                        CrossPageData.actLog("正在导出" + nReconLabel + "条 到： excel文件[" + strSaveFile + ".xlsx] ……", System.Drawing.Color.Blue);
+                         
+                    }
+                    break;
+            }
+
+            // This must be set before RunWorkerAsync. BackgroundWorker rejects ReportProgress
+            // calls when it is false.
+            worker.WorkerReportsProgress = true;
+            // GetDic returns as soon as the worker starts. Callers awaiting it do not wait for the
+            // file to be written.
+            worker.RunWorkerAsync();
+
+          
+            #endregion
+        }
+
+        #endregion
+
+        /// <summary>
+        /// 页面间共享数据
+        /// </summary>
+        public class SCrossPageData
+        {
+            /// <summary>
+            /// Keyed by export item. Each entry is read for "title", "file", "save" and "come".
+            /// </summary>
+            public JObject jsnCaptions { get; set; }
+
+            public Action<string, System.Drawing.Color> actLog { get; set; }
+
+            public Action RefreshPageAction { get; set; }
+        }
+    }
+}

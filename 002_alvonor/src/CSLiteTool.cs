@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using ixnotia.Base;
+using ixnotia.Files;
+using LiteDB;
+using alvonor.Items;
+using System.Runtime.CompilerServices;
+
+namespace alvonor
+{
+    public class CSLiteTool
+    {
+        private static CSLiteTool instance;
+        private static Object syncRoot = new Object();
+        private LiteDatabase db;
+
+        protected CSLiteTool()
+        {
+
+        }
+
+        /// <summary>
+        /// Double-checked lock so that only one LiteDatabase is ever opened. The file name takes
+        /// effect only on the first call, and later arguments are ignored.
+        /// </summary>
+        public static CSLiteTool GetRef(string var1 = "default.ldb")
+        {
+            if (instance == null)
+            {
+                lock (syncRoot)
+                {
+                    if (instance == null)
+                    {
+                        var tool = new CSLiteTool();
+                        tool.db = new LiteDatabase(var1);
+                        instance = tool;
+                    }
+                }
+            }
+            return instance;
+        }
+
+        public LiteDatabase Db
+        {
+            get
+            {
+                return this.db;
+            }
+        }
+
+        public void InsertRecord<T>(T res, string reg = "")
+        {
+            // Each type gets its own collection, named by the type's full name.
+            var colt = Db.GetCollection<T>(typeof(T).FullName);
+            colt.Insert(res);
+        }
+        public List<T> GetAllRecordList<T>(string reference = "")
+        {
+            var colt = Db.GetCollection<T>(typeof(T).FullName);
+
+            // When a name is given, it serves both as the property to read and as the value to
+            // match. A record counts only if that property's text equals its own name. A missing
+            // property or a null value throws.
+            if (string.IsNullOrEmpty(reference))
+            {
+                return colt.FindAll().ToList();
+            }
+            else
+            {
+                return colt.FindAll().Where(o =>
+                    typeof(T).GetProperty(reference)
+                    .GetValue(o).ToString() == reference)
+                    .ToList();
+            }
+        }
+        public int GetRecordCount<T>(string config = "")
+        {
+            var colt = Db.GetCollection<T>(typeof(T).FullName);
+            // Uses the same name-equals-value filter as GetAllRecordList.
+            if (string.IsNullOrEmpty(config))
+            {
+                return colt.FindAll().Count();
+
+            }
+            else
+            {
+                return colt.FindAll()
+                    .Where(
+                    o => typeof(T).GetProperty(config).GetValue(o).ToString() == config
+                    )
+                    .Count();
+            }
+        }
+        /// <summary>
+        /// The type must have a property named the type name plus "ID". Unboxing to ulong throws
+        /// unless that property is exactly ulong.
+        /// </summary>
+        public int RemoveAll<T>(string var1 = "")
+        {
+            int total = 0;
+
+            if (string.IsNullOrEmpty(var1))
+            {
+                var coltx = Db.GetCollection<T>(typeof(T).FullName);
+                IEnumerable<T> queryr = coltx.FindAll();
+
+                IEnumerable<ulong> enumt = queryr.Select(o =>
+                  (ulong)typeof(T).GetProperty(typeof(T).Name + "ID")
+                  .GetValue(o));
+
+                // Ids are gathered with ToList before anything is deleted, so the collection is
+                // not changed while it is being enumerated.
+                enumt.ToList().ForEach(o =>
+                {
+                    total++;
+                    // Each id is cast to long before Delete. Values above long.MaxValue would
+                    // wrap.
+                    coltx.Delete((long)o);
+
+                });
+            }
+            else
+            {
+                var coltx = Db.GetCollection<T>(typeof(T).FullName);
+                IEnumerable<T> queryr = coltx.FindAll().Where(o =>
+                   typeof(T).GetProperty(var1)
+                        .GetValue(o)
+                        .ToString() == var1);
+
+                IEnumerable<ulong> enumt = queryr.Select(o =>
+                  (ulong)typeof(T).GetProperty(typeof(T).Name + "ID")
+                  .GetValue(o));
+
+                enumt.ToList().ForEach(o =>
+                {
+                    total++;
+                    coltx.Delete((long)o);
+                });
+            }
+
+            // Logs how many ids were attempted, not how many Delete calls succeeded.
+            ML.OC.Run("CSLiteTool-DeleteRecords", $"Delete ({total}) Records From {typeof(T).Name}");
+            return total;
+        }
+
+        /// <summary>
+        /// Returns the distinct text values of property spec. When pol is non-empty, only records
+        /// whose pol property text equals pol are included.
+        /// </summary>
+        public HashSet<string> GetAllIdSet<T>(string spec, string pol = "")
+        {
+            var dz = new HashSet<string>();
+            var list1 = Db.GetCollection<T>(typeof(T).FullName);
+
+            // This runs before the empty check, so an empty pol gives a null property that is
+            // never used.
+            var fe = typeof(T).GetProperty(pol);
+
+            if (string.IsNullOrEmpty(pol))
+            {
+                dz.UnionWith(list1.FindAll().Select(o =>
+                            typeof(T).GetProperty(spec).GetValue(o).ToString()));
+            }
+            else
+            {
+                dz.UnionWith(list1.FindAll().Where(o =>
+                                fe.GetValue(o).ToString() == pol)
+                    .Select(o => typeof(T).GetProperty(spec).GetValue(o).ToString()));
+            }
+            return dz;
+        }
+    }
+}

@@ -1,0 +1,242 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.Linq;
+
+namespace alvonor
+{
+    public class SQLiteHelper
+    {
+        /// <summary>
+        /// 数据库连接字符串(web.config来配置)，可以动态更改connectionString支持多数据库.		
+        /// </summary>
+        private static string m_Val = "";
+		/// <summary>
+		/// Read on every call, so a change affects only connections opened afterwards. The value is
+		/// shared by all callers.
+		/// </summary>
+		public static string ConnectStr { get => m_Val; set => m_Val = value;  }
+		/// <summary>
+		/// Succeeds only if tblDataSource can be queried, so a reachable database without that
+		/// table reports false. errMsg is set only on failure.
+		/// </summary>
+		public static bool TryConnect(string param, ref string errMsg)
+		{
+			try
+			{
+				ExecuteScalar( "select 1 from tblDataSource", CommandType.Text );
+				return true;
+			}
+			catch ( Exception e )
+			{
+				errMsg = e.Message;
+				return false;
+			}
+		}
+
+		#region 公用方法
+
+		/// <summary>
+		/// 执行SQL语句，返回受影响的行数
+		/// </summary>
+		/// <param name="value">SQL语句</param>
+		/// <returns>影响的记录数</returns>
+		public static int ExecuteNonQuery(string value, CommandType caller, params SQLiteParameter[] vparams)
+		{
+			// PrepareCommand opens a fresh connection for each call, so that connection is
+			// disposed together with the command.
+			using ( var command = PrepareCommand( value, null, caller, value, vparams ) )
+			using ( command.Connection )
+			{
+				return command.ExecuteNonQuery();
+			}
+		}
+
+		/// <summary>
+		/// 执行一条计算查询结果语句，返回查询结果（object）。
+		/// </summary>
+		/// <param name="sql">计算查询结果语句</param>
+		/// <returns>查询结果（object）</returns>
+		public static object ExecuteScalar(string sql, CommandType pred, params SQLiteParameter[] vparams)
+		{
+			using ( var command = PrepareCommand( sql, null, pred, sql, vparams ) )
+			using ( command.Connection )
+			{
+				return command.ExecuteScalar();
+			}
+		}
+
+		/// <summary>
+		/// 执行查询语句，返回SQLiteDataReader
+		/// </summary>
+		/// <param name="param">查询语句</param>
+		/// <returns>SQLiteDataReader</returns>
+		public static SQLiteDataReader ExecuteReader(string param, CommandType col, params SQLiteParameter[] vparams)
+		{
+			// The caller must dispose the reader. CloseConnection then closes the connection
+			// opened for it.
+			return PrepareCommand( param, null, col, param, vparams ).ExecuteReader( CommandBehavior.CloseConnection );
+		}
+		/// <summary>
+		/// 执行查询语句，返回DataTable
+		/// </summary>
+		/// <param name="res">查询语句</param>
+		/// <returns>DataTable</returns>
+		public static DataTable GetDataTable(string res, CommandType second, params SQLiteParameter[] vparams)
+		{
+			using ( var command = PrepareCommand( res, null, second, res, vparams ) )
+			using ( command.Connection )
+			{
+				SQLiteDataAdapter sqlDA = new SQLiteDataAdapter( command );
+				DataTable dataSet;
+				// Fill runs while the connection is open. The returned table stays usable after
+				// the connection closes.
+				sqlDA.Fill( dataSet = new DataTable() );
+				return dataSet;
+			}
+		}
+		/// <summary>
+		/// 执行查询语句，返回DataSet
+		/// </summary>
+		/// <param name="instance">查询语句</param>
+		/// <returns>DataSet</returns>
+		public static DataSet GetDataSet(string instance, CommandType map, params SQLiteParameter[] vparams)
+		{
+			using ( var command = PrepareCommand( instance, null, map, instance, vparams ) )
+			using ( command.Connection )
+			{
+				SQLiteDataAdapter sqlDA = new SQLiteDataAdapter( command );
+				DataSet dataSet = new DataSet();
+				sqlDA.Fill( dataSet );
+				return dataSet;
+			}
+		}
+
+		/// <summary>
+		/// 执行多条SQL语句，实现数据库事务.
+		/// </summary>
+		/// <param name="item">SQL语句列表</param>
+		/// <returns>是否成功</returns>
+		public static bool ExecuteTrans(List<string> item)
+		{
+			// All statements run in one transaction. The first failure rolls back everything and
+			// throws with the message and every statement joined by commas, so false is never
+			// returned. An empty list commits and returns true.
+			using ( var connection = new SQLiteConnection( ConnectStr ) )
+			{
+				connection.Open();
+				using ( SQLiteTransaction transaction = connection.BeginTransaction() )
+				{
+					try
+					{
+						// Cycle through out list of SQL
+						foreach ( var sql in item )
+						{
+							using ( var command = new SQLiteCommand( connection ) )
+							{
+								command.Transaction = transaction;
+								command.CommandText = sql;
+								command.ExecuteNonQuery();
+							}
+						}
+
+						transaction.Commit();
+						return true;
+					}
+					catch ( Exception e )
+					{
+						transaction.Rollback();
+						throw new Exception( $"事务操作失败,请检查SQL，运行时报错:{e.Message}，运行SQL为：{string.Join( ",", item )}" );
+					}
+				}
+			}
+		}
+
+		public static bool ExecuteTrans(List<SQLite_CommandInfo> setup)
+		{
+			using ( var connection = new SQLiteConnection( ConnectStr ) )
+			{
+				connection.Open();
+
+				using ( SQLiteTransaction transaction = connection.BeginTransaction() )
+				{
+					try
+					{
+						foreach ( var sql in setup )
+						{
+							using ( var command = new SQLiteCommand( connection ) )
+							{
+								command.Transaction = transaction;
+								command.CommandText = sql.CommandText;
+								// Each item's parameters bind only to its own command.
+								command.Parameters.AddRange( sql.Paras );
+								command.ExecuteNonQuery();
+							}
+						}
+
+						transaction.Commit();
+						return true;
+					}
+					catch ( Exception e )
+					{
+						transaction.Rollback();
+						throw new Exception( $"事务操作失败,请检查SQL，运行时报错:{e.Message}，运行SQL为：{string.Join( ",", setup.Select( s => s.CommandText ).ToList() )}" );
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// The delegate gets one command already bound to the transaction and must not keep it.
+		/// Commit happens only if the delegate returns, and its exception is rethrown unchanged
+		/// after rollback.
+		/// </summary>
+		public static T ExecuteTrans<T>(Func<IDbCommand, T> param)
+		{
+			using ( var connection = new SQLiteConnection( ConnectStr ) )
+			{
+				connection.Open();
+
+				using ( SQLiteTransaction transaction = connection.BeginTransaction() )
+				{
+					try
+					{
+						using ( var command = new SQLiteCommand( connection ) )
+						{
+							command.Transaction = transaction;
+
+							T retValue = param( command );
+							transaction.Commit();
+							return retValue;
+						}
+					}
+					catch
+					{
+						transaction.Rollback();
+						throw;
+					}
+				}
+			}
+		}
+
+		private static SQLiteCommand PrepareCommand(object sqlText, object transaction, CommandType cmdType, object cmdText, params SQLiteParameter[] vparams)
+		{
+			// The caller owns the returned command and its open connection.
+			var connection = new SQLiteConnection( ConnectStr );
+			connection.Open();
+			var command = new SQLiteCommand( cmdText.ToString(), connection );
+			command.CommandType = cmdType;
+			if ( vparams != null )
+				command.Parameters.AddRange( vparams );
+			return command;
+		}
+		public static Boolean IsExistTable(string task)
+		{
+			// Only tables count, not views or indexes. The name comparison is case-sensitive.
+			string sql = @"SELECT COUNT(*)  FROM sqlite_master where type='table' and name = @TABLE_NAME";
+			return Convert.ToInt64( SQLiteHelper.ExecuteScalar( sql, CommandType.Text, new SQLiteParameter[] { new SQLiteParameter("@TABLE_NAME",task.ToString())}) )!=0;
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Threading.Tasks;
+using DevExpress.XtraEditors;
+
+namespace dalmetia
+{
+    public static class ButtonEdit_Extensions_LockedTask
+    {
+        /// <summary>
+        /// 安排一个锁定任务
+        /// </summary>
+        /// <param name="param">控件</param>
+        /// <param name="b">任务</param>
+        public static void DoLockedTask(this ButtonEdit param, Action b)
+        {
+            // If the editor is already disabled, the task is skipped, so a second trigger while a
+            // task runs does nothing.
+            if (param.Enabled == false)
+            {
+                return;                
+            }
+            param.Enabled = false;
+
+            b(); 
+
+            param.Enabled = true;
+        }
+
+        /// <summary>
+        /// 安排一个锁定任务
+        /// </summary>
+        /// <param name="first">控件</param>
+        /// <param name="vis">任务</param>
+        public static async Task DoLockedTaskAsync(this ButtonEdit first, Func<Task> vis)
+        {
+            if (first.Enabled == false)
+            {
+                return;
+            }
+            first.Enabled = false;
+
+            // The editor is re-enabled only after the awaited task finishes.
+            await vis();
+
+            first.Enabled = true;
+        }
+    }
+}

@@ -1,0 +1,200 @@
+using System;
+using System.Windows.Forms;
+
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.Utils;
+
+namespace dalmetia
+{
+    /// <summary>
+    /// Control类扩展提示
+    /// </summary>
+    public static class ControlExtension_PopTipEx
+    {
+        /// <summary>
+        /// 设置控件等提示信息
+        /// </summary>
+        /// <param name="ctrl"></param>
+        /// <param name="popTipText"></param>
+        /// <param name="beakLocation"></param>
+        /// <returns>成功:true 失败:false</returns>
+        public static Boolean SetPopTipText(this Control ctrl, String popTipText, BeakPanelBeakLocation beakLocation)
+        {
+            //注 Name属性不能做更改
+            FlyoutPanel m_FlyoutPanel = null;
+            //尝试
+            try
+            {
+                // Each call builds a separate panel and adds its own MouseEnter and MouseLeave
+                // handlers to ctrl. The panel stays reachable only through those handlers.
+                m_FlyoutPanel = new FlyoutPanel();
+                //设置弹出显示位置
+                m_FlyoutPanel.BeakLocation = beakLocation;
+                //显示关闭按钮
+                m_FlyoutPanel.OptionsButtonPanel.ShowExpandButton = false;
+
+                //显示库
+                BstPoptipBtn tmpbtn = new BstPoptipBtn();
+                //显示文本
+                tmpbtn.Text = popTipText;
+                //相应库
+                m_FlyoutPanel.Controls.Add(tmpbtn);
+
+                //缓冲处理
+                tmpbtn.ResumeLayout();
+
+                //处理应用类
+                tmpbtn.FlyoutPanelObj.OwnerControl = ctrl;
+                // Sets the same inner panel owner as the line above, through the wrapper property,
+                // so the tip is anchored to ctrl.
+                tmpbtn.OwnerControl = ctrl;
+
+                //鼠标 事件注册
+                ctrl.MouseEnter += new EventHandler(delegate (object sender, EventArgs e)
+                {
+                    //如果当前控件为按钮且为启用状态
+                    if ((sender is DevExpress.XtraEditors.SimpleButton) && (((DevExpress.XtraEditors.SimpleButton)sender).Enabled == true))
+                    {
+                        // The tip shows only for an enabled SimpleButton or TextEdit, including
+                        // their subclasses. For any other control type the handler does nothing.
+                        m_FlyoutPanel.ShowBeakForm();
+                    }
+                    //如果当前控件为编辑框且为启用状态
+                    else if ((sender is DevExpress.XtraEditors.TextEdit) && (((DevExpress.XtraEditors.TextEdit)sender).Enabled == true))
+                    {
+                        m_FlyoutPanel.ShowBeakForm();
+                    }
+                });
+
+                //鼠标 事件注册
+                ctrl.MouseLeave += new EventHandler(delegate (object sender, EventArgs e)
+                {
+                    //如果当前控件为按钮且为启用状态
+                    if ((sender is DevExpress.XtraEditors.SimpleButton) && (((DevExpress.XtraEditors.SimpleButton)sender).Enabled == true))
+                    {
+                        // Uses the same test as MouseEnter, so a control disabled while its tip is
+                        // showing does not hide the tip on leave.
+                        m_FlyoutPanel.HidePopup();
+                    }
+                    //如果当前控件为编辑框且为启用状态
+                    else if ((sender is DevExpress.XtraEditors.TextEdit) && (((DevExpress.XtraEditors.TextEdit)sender).Enabled == true))
+                    {
+                        m_FlyoutPanel.HidePopup();
+                    }
+                });
+
+                // True means the panel is built and both handlers are attached.
+                return true;
+            }
+            catch (Exception ex)
+            {
+                //释放
+                if (m_FlyoutPanel != null)
+                {
+                    // Any exception disposes the partly built panel and reports false. The finally
+                    // block still resumes layout on ctrl.
+                    m_FlyoutPanel.Dispose();
+                }
+
+                return false;
+            }
+            finally 
+            {
+                //缓冲处理
+                ctrl.ResumeLayout();
+            }
+        }
+
+        /// <summary>
+        /// 设置控件提示信息
+        /// </summary>
+        /// <param name="ctrl"></param>
+        /// <param name="popTipText"></param>
+        /// <param name="nocompare"></param>
+        /// <returns>成功:true 失败:false</returns>
+        public static Boolean SetPopTipText(this Control ctrl, String popTipText, Boolean nocompare = true)
+        {
+            //注 Name属性不能做更改
+            FlyoutPanel m_FlyoutPanel = null;
+            //尝试
+            try
+            {
+                if (m_FlyoutPanel == null)
+                {
+                    // Same steps as the overload above, except BeakLocation keeps the FlyoutPanel
+                    // default.
+                    m_FlyoutPanel = new FlyoutPanel();
+                    //显示关闭按钮
+                    m_FlyoutPanel.OptionsButtonPanel.ShowExpandButton = false;
+
+                    //显示库
+                    BstPoptipBtn tmpbtn = new BstPoptipBtn();
+                    //显示文本
+                    tmpbtn.Text = popTipText;
+                    //相应库
+                    m_FlyoutPanel.Controls.Add(tmpbtn);
+
+                    //缓冲处理
+                    tmpbtn.ResumeLayout();
+
+                    //处理应用类
+                    tmpbtn.FlyoutPanelObj.OwnerControl = ctrl;
+                    tmpbtn.OwnerControl = ctrl;
+
+                    #region 注册事件
+                    //鼠标 事件注册
+                    ctrl.MouseEnter += new EventHandler(delegate (object sender, EventArgs e)
+                    {
+                        //如果当前控件为按钮且为启用状态
+                        if ((sender is DevExpress.XtraEditors.SimpleButton) && (((DevExpress.XtraEditors.SimpleButton)sender).Enabled == true))
+                        {
+                            // Same rule as the other overload: only an enabled SimpleButton or
+                            // TextEdit shows the tip.
+                            m_FlyoutPanel.ShowBeakForm();
+                        }
+                        //如果当前控件为编辑框且为启用状态
+                        else if ((sender is DevExpress.XtraEditors.TextEdit) && (((DevExpress.XtraEditors.TextEdit)sender).Enabled == true))
+                        {
+                            m_FlyoutPanel.ShowBeakForm();
+                        }
+                    });
+
+                    //鼠标 事件注册
+                    ctrl.MouseLeave += new EventHandler(delegate (object sender, EventArgs e)
+                    {
+                        //如果当前控件为按钮且为启用状态
+                        if ((sender is DevExpress.XtraEditors.SimpleButton) && (((DevExpress.XtraEditors.SimpleButton)sender).Enabled == true))
+                        {
+                            m_FlyoutPanel.HidePopup();
+                        }
+                        //如果当前控件为编辑框且为启用状态
+                        else if ((sender is DevExpress.XtraEditors.TextEdit) && (((DevExpress.XtraEditors.TextEdit)sender).Enabled == true))
+                        {
+                            m_FlyoutPanel.HidePopup();
+                        }
+                    });
+                    #endregion
+                }
+
+                return true;
+            }
+            catch (Exception ex)
+            {
+                //释放
+                if (m_FlyoutPanel != null)
+                {
+                    m_FlyoutPanel.Dispose();
+                }
+
+                // Failure path: the panel is disposed before false is returned.
+                return false;
+            }
+            finally
+            {
+                //缓冲处理
+                ctrl.ResumeLayout();
+            }
+        }
+    }
+}

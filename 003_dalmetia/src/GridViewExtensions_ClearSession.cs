@@ -1,0 +1,37 @@
+using DevExpress.Utils;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using System.Windows.Forms;
+
+namespace dalmetia
+{
+    /// <summary>
+    /// 功能描述:GridView扩展-清除会话中特定记录
+    /// </summary>
+    public static partial class GridViewExtensions_ClearSession
+    {
+        /// <summary>
+        /// 清除会话中特定记录:-1表示LastItem 0表示FirstItem
+        /// </summary>
+        /// <param name="reference"></param>
+        public static int ClearSession(this GridView reference, int ord_High, bool comparedir)
+        {
+            // -1 selects the last data row. With no rows this is -1 again. Other values pass
+            // through unchecked and are returned as given.
+            if (ord_High==-1)
+            {
+                ord_High = reference.DataRowCount - 1;
+                ClearSetting(ord_High);
+                return ord_High;
+            }
+            else
+            {
+                ClearSetting(ord_High); ;
+                return ord_High;
+            }
+           
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraBars;
+
+namespace dalmetia
+{
+    /// <summary>
+    /// 弹出菜单管理模块
+    /// </summary>
+    public class PopupControlContainerSetting
+    {
+        /// <summary>
+        /// This is an instance method, so it needs a PopupControlContainerSetting object, unlike
+        /// the static Setting methods.
+        /// </summary>
+        public void Setting(PopupControlContainer value) {
+        }
+    }
+}

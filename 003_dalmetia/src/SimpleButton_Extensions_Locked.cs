@@ -1,0 +1,49 @@
+using System;
+using System.Threading.Tasks;
+using DevExpress.XtraEditors;
+
+namespace dalmetia
+{
+    public static class SimpleButton_Extensions_Locked
+    {
+        /// <summary>
+        /// 安排一个锁定任务
+        /// </summary>
+        /// <param name="item">控件</param>
+        /// <param name="connection">任务</param>
+        public static void DoLockedTask(this SimpleButton item, Action connection)
+        {
+            // Clicks while the button is disabled run nothing, which keeps the same task from
+            // running twice at once.
+            if (item.Enabled == false)
+            {
+                return;
+            }
+            item.Enabled = false;
+
+            connection();
+
+            item.Enabled = true;
+        }
+
+        /// <summary>
+        /// 安排一个锁定 任务
+        /// </summary>
+        /// <param name="task">按钮</param>
+        /// <param name="cust">任务</param>
+        public static async Task DoLockedTaskAsync(this SimpleButton task, Func<Task> cust)
+        {
+            if (task.Enabled == false)
+            {
+                return;
+            }
+            task.Enabled = false;
+
+            // The button stays disabled across the await and is re-enabled once the task
+            // completes.
+            await cust();
+
+            task.Enabled = true;
+        }
+    }
+}

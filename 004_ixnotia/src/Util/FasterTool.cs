@@ -1,0 +1,137 @@
+using System.Collections.Generic;
+using ixnotia.Managers;
+using ixnotia.Templates;
+using log4net;
+using System.Runtime.CompilerServices;
+
+namespace ixnotia.Util
+{
+    public class FasterTool
+    {
+
+        #region 全局变量
+
+        private static RunTimer m_ExpressionAdapter;
+        private static RunTimer m_QueueAdapter;
+        private static List<int> m_ItemAdapter;
+        private static List<string> m_InitializerAdapter;
+
+        #endregion
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FasterTool()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static FasterTool()
+        {
+            // Static setup runs once per app domain, before the first use of any FasterTool
+            // member. The calls run in the order written, and ValManager.CloneRegistry comes
+            // first.
+            ValManager.CloneRegistry();
+            EnablePrinter();
+            IncludePrinter();
+            PushPrinter();
+            AdvisorRegistryTemplate.MoveTask();
+            // The two RunTimer instances and the two lists are created only here, after the
+            // printer calls and AdvisorRegistryTemplate.MoveTask have run. Code that reads these
+            // fields during those calls would see null.
+            m_ExpressionAdapter = new RunTimer();
+            m_QueueAdapter = new RunTimer();
+            m_ItemAdapter = new List<int>();
+            m_InitializerAdapter = new List<string>();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void StartTask(string config)
+        {
+             
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void EndTask()
+        {
+           
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void BeginClock(string setup = "")
+        {
+       
+        }
+
+        /// <summary>
+        /// Callers must allow for a null result, since this body returns null.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string EndClockStr(string task)
+        {
+         
+            return null;
+        }
+
+        #region 变量区
+
+        private static FasterTool InvokeObserver;
+
+        #endregion
+
+        #region 函数区
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AssetObserver(object b)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void PrintObserver(object b)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ConcatObserver(object b)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object RevertObserver(int column_info)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool ForgotObserver()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static FasterTool AddObserver()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void IncludePrinter()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void TestPrinter()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void EnablePrinter()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void PushPrinter()
+        {
+        }
+
+        #endregion
+    }
+}

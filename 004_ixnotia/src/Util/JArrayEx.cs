@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System.Runtime.CompilerServices;
+
+namespace ixnotia.Util
+{
+    /// <summary>
+    /// Every closed generic type JArrayEx&lt;T&gt; has its own copy of the static UpdatePrinter
+    /// field.
+    /// </summary>
+    public class JArrayEx<T>
+    {
+        internal static object UpdatePrinter;
+
+        /// <summary>
+        /// Both conversions return null for any input, so callers must null-check the result before
+        /// using it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static JArray ListToJArray(List<T> param)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static List<T> JArrayToList(JArray info)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public JArrayEx()
+        {
+        }
+
+        #region 函数区
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool InitPrinter()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object VisitPrinter()
+        {
+            return null;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,104 @@
+using System.Runtime.Remoting.Messaging;
+using System.Security.AccessControl;
+using System.Security.Cryptography;
+using ixnotia.Managers;
+using System.Runtime.CompilerServices;
+
+namespace ixnotia.Util
+{
+    public  class LogConfer
+    {
+        internal static LogConfer SearchPrinter;
+
+        /// <summary>
+        /// The result is true for any argument, so a false result never signals a missing or
+        /// unreadable logging configuration.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool ReadConf(string last)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public LogConfer()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static LogConfer()
+        {
+            // The registry calls are interleaved with the local printer calls. DestroyPrinter runs
+            // between CloneRegistry and SearchRegistry, and NewPrinter runs last. Keep this order
+            // when adding steps.
+            ValManager.CloneRegistry();
+            DestroyPrinter();
+            ValManager.SearchRegistry();
+            NewPrinter();
+        }
+
+        #region 函数区
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object PreparePrinter(int column_info)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void QueryPrinter(object b)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object PatchPrinter(object b)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool CollectPrinter(bool checkasset)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SortPrinter(object b)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool FlushPrinter()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static LogConfer ListPrinter()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SelectPrinter()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void GetPrinter()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void DestroyPrinter()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void NewPrinter()
+        {
+        }
+
+        #endregion
+    }
+}

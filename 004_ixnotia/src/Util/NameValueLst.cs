@@ -1,0 +1,390 @@
+using ixnotia.Common;
+using ixnotia.Managers;
+using System;
+using System.Collections.Generic;
+
+namespace ixnotia.Util
+{
+    public class NameValueLst
+    {
+        private List<NameValue> _StructAdapter;
+
+        public List<NameValue> Lst
+        {
+            get {  return _StructAdapter; }
+        }
+        public NameValueLst()
+        {
+            this._StructAdapter = new List<NameValue>();
+        }
+        public void Add(string spec, string reg)
+        {
+            String id = reg;
+            if (string.IsNullOrWhiteSpace(id)) { id = Guid.NewGuid().ToString("N").ToUpper(); }
+
+            this.Lst.Add(new NameValue { Name = spec, Value = id });
+        }
+
+        public string this[string def]
+        {
+            get
+            {
+                ItemFilter filter = new ItemFilter { _PredicateAdapter = def };
+                NameValue nt = this.Lst.Find(filter.ListRegistry);
+                return nt == null ? "" : nt.Value;
+            }
+            set
+            {
+                this.Add(def, value);
+            }
+        }
+
+        public bool Exist(string res)
+        {
+            ExistFilter filter = new ExistFilter { m_SetterAdapter = res };
+            return this.Lst.Exists(filter.RunRegistry);
+        }
+        public String GetValue(string config, string ord="")
+        {
+            ValueFilter filter = new ValueFilter { _ResolverAdapter = config };
+            NameValue nt = this.Lst.Find(filter.LoginRegistry);
+
+            return nt == null ? ord : nt.Value;
+        }
+
+        public bool Remove(String value)
+        {
+            RemoveFilter filter = new RemoveFilter { m_SystemAdapter = value };
+            NameValue nt = this.Lst.Find(filter.InterruptRegistry);
+            while (nt != null)
+            {
+                this.Lst.Remove(nt);
+                nt = this.Lst.Find(filter.DestroyRegistry);
+            }
+            return true;
+        }
+
+        public void Clear()
+        {
+            this.Lst.Clear();
+        }
+
+        public int Length
+        {
+            get
+            {
+                return this.Lst.Count;
+            }
+        }
+
+        public void Print()
+        {
+            foreach (NameValue nt in this.Lst)
+            {
+                System.Diagnostics.Debug.WriteLine(string.Format("{0}={1}", nt.Name, nt.Value));
+            }
+        }
+        static NameValueLst()
+        {
+            ValManager.CloneRegistry();
+            CustomizeComposer();
+            PublishComposer();
+            BridgeRegistry.ListRecord();
+        }
+        
+        internal static void PublishComposer()
+        {
+        }
+
+        internal static void AwakeComposer()
+        {
+        }
+
+        internal static bool VerifyComposer()
+        {
+            return true;
+        }
+
+        internal static NameValueLst ViewComposer()
+        {
+            return null;
+        }
+    
+        internal static void PostComposer(object b, object c)
+        {
+        }
+        
+        internal static void InstantiateComposer(object b, object c)
+        {
+        }
+        
+        internal static void SetupComposer(object b)
+        {
+        }
+
+        internal static bool InterruptComposer(bool checkasset)
+        {
+            return true;
+        }
+        
+        internal static void CompareComposer(object b)
+        {
+        }
+        
+        internal static void CustomizeComposer()
+        {
+        }
+        
+        internal static NameValueLst StartComposer;
+        
+        private sealed class RemoveFilter
+        {
+            private static NameValueLst.RemoveFilter CancelCandidate;
+            
+            public string m_SystemAdapter;
+            
+            public RemoveFilter()
+            {
+            }
+            
+            internal bool InterruptRegistry(NameValue o)
+            {
+                return o.Name == m_SystemAdapter;
+            }
+            
+            internal bool DestroyRegistry(NameValue o)
+            {
+                return o.Name == m_SystemAdapter;
+            }
+            
+            static RemoveFilter()
+            {
+                ValManager.CloneRegistry();
+                ConnectCandidate();
+                DeleteCandidate();
+                BridgeRegistry.ListRecord();
+            }
+            
+            internal static void DeleteCandidate()
+            {
+            }
+
+            internal static void ChangeCandidate()
+            {
+            }
+            
+            internal static bool CalcCandidate()
+            {
+                return true;
+            }
+            
+            internal static NameValueLst.RemoveFilter RegisterCandidate()
+            {
+                return null;
+            }
+            
+
+            internal static object RemoveCandidate(object b)
+            {
+                return null;
+            }
+            
+            internal static void ConnectCandidate()
+            {
+            }
+        }
+
+        private sealed class ItemFilter
+        {
+            private static NameValueLst.ItemFilter FindCandidate;
+            
+            public string _PredicateAdapter;
+            
+            public ItemFilter()
+            {
+            }
+            
+            internal bool ListRegistry(NameValue o)
+            {
+                return o.Name == _PredicateAdapter;
+            }
+            
+            static ItemFilter()
+            {
+                ValManager.CloneRegistry();
+                ValManager.CalcRegistry();
+                VisitCandidate();
+                MoveCandidate();
+            }
+
+            internal static void VisitCandidate()
+            {
+            }
+            
+            internal static bool UpdateCandidate()
+            {
+                return true;
+            }
+
+            internal static NameValueLst.ItemFilter InitCandidate()
+            {
+                return null;
+            }
+            
+            internal static void MoveCandidate()
+            {
+            }
+        }
+        
+        private sealed class ExistFilter
+        {
+            private static NameValueLst.ExistFilter SetCandidate;
+            
+            public string m_SetterAdapter;
+            
+            public ExistFilter()
+            {
+            }
+            
+            internal bool RunRegistry(NameValue o)
+            {
+                return o.Name == m_SetterAdapter;
+            }
+            
+            static ExistFilter()
+            {
+
+                ValManager.CloneRegistry();
+                PublishCandidate();
+                StartCandidate();
+                AwakeCandidate();
+            }
+            
+            internal static void StartCandidate()
+            {
+            }
+
+            internal static void VerifyCandidate()
+            {
+            }
+            
+            internal static bool ReflectCandidate()
+            {
+                return true;
+            }
+            
+            internal static NameValueLst.ExistFilter ResetCandidate()
+            {
+                return null;
+            }
+
+            internal static object ViewCandidate(object b)
+            {
+                return null;
+            }
+            
+            internal static void PublishCandidate()
+            {
+            }
+            
+            internal static void AwakeCandidate()
+            {
+            }
+        }
+        
+        private sealed class ValueFilter
+        {
+            private static NameValueLst.ValueFilter PostCandidate;
+            
+            public string _ResolverAdapter;
+            
+            public ValueFilter()
+            {
+            }
+            
+            internal bool LoginRegistry(NameValue o)
+            {
+                return o.Name == _ResolverAdapter;
+            }
+            
+            static ValueFilter()
+            {
+                ValManager.CloneRegistry();
+                InterruptCandidate();
+                ValManager.SearchRegistry();
+                BridgeRegistry.ListRecord();
+            }
+
+            internal static bool InstantiateCandidate()
+            {
+                return true;
+            }
+            
+            internal static NameValueLst.ValueFilter SetupCandidate()
+            {
+                return null;
+            }
+
+            internal static void InterruptCandidate()
+            {
+            }
+        }
+        
+        private sealed class KeyFilter
+        {
+            private static NameValueLst.KeyFilter CompareCandidate;
+            
+            public string m_ConfigAdapter;
+            
+            public KeyFilter()
+            {
+            }
+            
+            internal bool VerifyRegistry(NameValue o)
+            {
+                return o.Name == m_ConfigAdapter;
+            }
+            
+            static KeyFilter()
+            {
+                ValManager.CloneRegistry();
+                ListCandidate();
+                CreateCandidate();
+                PrepareCandidate();
+            }
+
+            internal static void CreateCandidate()
+            {
+            }
+
+            internal static void SearchCandidate()
+            {
+            }
+            
+            internal static bool CustomizeCandidate()
+            {
+                return true;
+            }
+
+            internal static NameValueLst.KeyFilter DefineCandidate()
+            {
+                return null;
+            }
+            
+
+            internal static object FlushCandidate(object b)
+            {
+                return null;
+            }
+            
+            internal static void ListCandidate()
+            {
+            }
+            
+            internal static void PrepareCandidate()
+            {
+            }
+        }
+
+    }
+}

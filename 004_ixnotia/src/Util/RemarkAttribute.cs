@@ -1,0 +1,27 @@
+using System;
+using ixnotia.Common;
+
+namespace ixnotia.Util
+{
+    /// <summary>
+    /// Carries a remark for a data property. Only properties may carry it.
+    /// </summary>
+    [AttributeUsage(System.AttributeTargets.Property)]
+    public class RemarkAttribute : Attribute
+    {
+        private string m_Remark;
+
+        public string Remark
+        {
+            get { return default; }
+            protected set { }
+        }
+
+        /// <summary>
+        /// The value passed in is dropped, so Remark always reads null.
+        /// </summary>
+        public RemarkAttribute(string value)
+        {
+        }
+    }
+}

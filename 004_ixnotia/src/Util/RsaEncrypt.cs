@@ -1,0 +1,116 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using ixnotia.Managers;
+
+namespace ixnotia.Util
+{
+	/// <summary>
+	/// An implementation of the RSA Cryptography algorithm with a 1024 bit cipher
+	/// </summary>
+	public class RsaEncrypt
+	{
+		private static string _DefinitionAdapter;
+		private static string m_GlobalAdapter;
+		internal static RsaEncrypt CheckObserver;
+
+		/// <summary>
+		/// Gets or generates the public/private RSA key pair.
+		/// a KeyValuePair with the public key as the Key and the private key as the Value
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static KeyValuePair<string, string> GetKeyPair()
+		{
+			// A new 1024-bit key pair is generated on every call; nothing is stored, so two calls
+			// never return the same pair.
+			RSACryptoServiceProvider rSACryptoServiceProvider = new RSACryptoServiceProvider(1024);
+			// ToXmlString(false) exports only modulus and exponent for the Key; ToXmlString(true)
+			// adds the private parameters for the Value, which must never be handed out where only
+			// the public key is meant.
+			return new KeyValuePair<string, string>(rSACryptoServiceProvider.ToXmlString(false), rSACryptoServiceProvider.ToXmlString(true));
+		}
+		/// <summary>
+		/// The optional second argument defaults to an empty string, so callers may pass only the
+		/// text; as shown the method returns null whatever it is given.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string Encrypt(string last, string cont = "")
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Returns null for any input as shown, so callers must handle a null result rather than
+		/// expect the decrypted text.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string Decrypt(string setup, string reg = "")
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public RsaEncrypt()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool ResolveObserver()
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static RsaEncrypt ManageObserver()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void CancelObserver()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void CalcObserver()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void RegisterObserver()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void DeleteObserver()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object ChangeObserver(int column_info)
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Runs once, before first use of the class; ValManager.CloneRegistry is called first, as
+		/// in every type of this file set, before the registry lookups that fill the two string
+		/// fields.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static RsaEncrypt()
+		{
+			ValManager.CloneRegistry();
+			RegisterObserver();
+			CancelObserver();
+			DeleteObserver();
+			CalcObserver();
+			// The field is read from ValManager by a numeric id; the id is an opaque lookup key,
+			// not a length or size.
+			_DefinitionAdapter = ValManager.AwakeRegistry(100930);
+			// The cast to string throws InvalidCastException if ChangeObserver ever yields a
+			// non-string; null passes the cast.
+			m_GlobalAdapter = (string)ChangeObserver(101334);
+		}
+	}
+}

@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Management;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace ixnotia.Util
+{
+    public class ScreenHelper
+    {
+        private static ScreenHelper ConnectDatabase;
+
+        /// <summary>
+        /// 01232021
+        /// get sreen size string
+        /// </summary>
+        /// <returns></returns>
+        public static string GetSxreenSizeStr()
+        {
+            var helper = new ScreenHelper();
+            var values = helper.SelectImporter();
+            // Only the first entry is used; no results from the query make values[0] throw
+            // ArgumentOutOfRangeException.
+            var first = helper.ChangeImporter(values[0]);
+            // The width and height here are DPI values from ChangeImporter, not pixel sizes, for
+            // example "96*96".
+            return $"{first.Width}*{first.Height}";
+        }
+
+        /// <summary>
+        /// 01232021
+        /// get sreen size
+        /// </summary>
+        /// <returns></returns>
+        public static int GetScreenSize()
+        {
+            const string DEF_SIZE = "1366*768";
+
+            var first = GetSxreenSizeStr();
+            // Returns 768 only for an exact "1366*768" string and 960 for everything else.
+            return string.Equals(first, DEF_SIZE) ? 768 : 960;
+        }
+
+        /// <summary>
+        /// select importer
+        /// </summary>
+        /// <returns></returns>
+        private List<string> SelectImporter()
+        {
+            var result = new List<string>();
+
+            var wpName = "\\\\.\\root\\wmi";
+            var wpCls = "WmiMonitorBasicDisplayParams";
+            var wp = new ManagementObjectSearcher(wpName, $"SELECT * FROM {wpCls}");
+            foreach (ManagementObject item in wp.Get())
+            {
+                // A null property value makes the following ToString call throw
+                // NullReferenceException.
+                var bytes = (byte[])item.GetPropertyValue("EdidOverrideDescriptors");
+                var first = DefineImporter(bytes.ToString());
+                result.Add(first.TO_COMBINE());
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// define importer
+        /// </summary>
+        /// <param name="res"></param>
+        /// <returns></returns>
+        private byte[] DefineImporter(string res)
+        {
+            return res.TO_CONVERT_BYTES();
+        }
+
+        /// <summary>
+        /// change importer
+        /// </summary>
+        /// <param name="item"></param>
+        /// <returns></returns>
+        private SizeF ChangeImporter(string item)
+        {
+            var handle = IntPtr.Zero;
+            // IntPtr.Zero gives a Graphics for the whole desktop; the item argument is not used,
+            // so every entry yields the same DPI. The Graphics is not disposed.
+            var gfx = Graphics.FromHwnd(handle);
+            var first = new SizeF(gfx.DpiX, gfx.DpiY);
+            return first;
+        }
+
+        /// <summary>
+        /// 01232021
+        /// query importer
+        /// </summary>
+        /// <param name="first"></param>
+        /// <returns></returns>
+        private float QueryImporter(SizeF first)
+        {
+            // Scale percent from horizontal DPI against the 96 DPI baseline: 144 DPI gives 150,
+            // 120 gives 125.
+            return (first.Width / 96) * 100;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int InitDatabase()
+        {
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool FindDatabase()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static ScreenHelper UpdateDatabase()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static SizeF VisitDatabase(object b, object c)
+        {
+            return default(SizeF);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static float MoveDatabase(object b, SizeF first)
+        {
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetDatabase(object b)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ReflectDatabase(int column_info)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ResetDatabase()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void StartDatabase()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void VerifyDatabase()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ViewDatabase()
+        {
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using log4net;
+using System;
+using System.Windows.Forms;
+
+namespace ixnotia.Util
+{
+	public class Win32Helper
+	{
+		/// <summary>
+		/// Process.Start runs through the shell here, so a link opens in its default handler; pol
+		/// only names the feature in the error message.
+		/// </summary>
+		public static void UrlShortcut(string last, string pol)
+		{
+				try
+				{
+					System.Diagnostics.Process.Start(last);
+				}
+				catch (Exception ex)
+				{
+					LogManager.GetLogger(typeof(Win32Helper)).Error("Error while starting process: ", ex);
+					MessageBox.Show("程序启动'"+pol + "'功能时遇到错误!\r\nError while starting process. Reason: " + ex.Message);
+				}
+		}
+		public static void OpenDataDir(string v)
+		{
+				try
+				{
+					// Quotes keep a path with spaces as one Explorer argument.
+					System.Diagnostics.Process.Start("Explorer", "\"" + v + "\"");
+				}
+				catch (Exception ex)
+				{
+					LogManager.GetLogger(typeof(Win32Helper)).Error("Process.Start('"+ v + "') OpenDataDir", ex);
+					MessageBox.Show("程序启动'打开本地磁盘'功能时遇到错误!\r\n"+ v + "\r\nError while starting process. Reason: " + ex.Message);
+				}
+		}
+		public static void OpenFile(string res)
+		{
+				try
+				{
+					System.Diagnostics.Process.Start(res);
+				}
+				catch (Exception ex)
+				{
+					LogManager.GetLogger(typeof(Win32Helper)).Error("Process.Start('"+res+"') OpenFile", ex);
+					MessageBox.Show("程序启动'打开文件'功能时遇到错误!\r\n" + res + "\r\nError while starting process. Reason: " + ex.Message);
+				}
+		}
+	}
+}
