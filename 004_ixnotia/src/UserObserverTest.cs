@@ -234,6 +234,7 @@ internal sealed class ModelObject {
     internal static ModelObject ComputeStrategy;
 }
 internal sealed class ModelProperty {
+    internal static object CompareBroadcaster(ModelProperty b) { return null; }
     internal static ModelProperty ConcatObject;
     internal static ModelProperty PopQueue;
     internal static ModelProperty CallStrategy;
@@ -270,6 +271,7 @@ internal sealed class PageTest {
     internal static PageTest ViewProperty;
 }
 internal sealed class ParamProperty {
+    internal static System.Drawing.Color CompareBroadcaster(ParamProperty b) { return System.Drawing.Color.Empty; }
     internal static ParamProperty StopMethod;
     internal static ParamProperty AssetReg;
     internal static ParamProperty PrintReg;

@@ -39,7 +39,7 @@ namespace ixnotia.Util
         public static StatusMsg GetLogMsg(Message m)
         {
 
-            return null;
+            return default;
         }
         }
 }

@@ -56,6 +56,8 @@ namespace ixnotia.Util
         SortByLastWriteTimeAsc,
         SortByLastWriteTimeDesc,
         SortByFileSize,
+        SortByExtName,
+        SortByFullName,
     }
 
     /// <summary>

@@ -1,0 +1,8 @@
+namespace ixnotia.Util
+{
+    public class NameValue
+    {
+        public string Name { get; set; }
+        public string Value { get; set; }
+    }
+}
