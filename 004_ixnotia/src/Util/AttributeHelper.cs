@@ -581,7 +581,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsHasChineseChars(string var1)
         {
-            return true;
+            return System.Text.RegularExpressions.Regex.IsMatch(var1 + "", @"[\u4e00-\u9fa5]");
         }
 
         /// <summary>
@@ -592,7 +592,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsHasCapChasrs(string def)
         {
-            return true;
+            return System.Text.RegularExpressions.Regex.IsMatch(def + "", "[A-Z]");
         }
 
         /// <summary>
@@ -603,30 +603,38 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsHasNumChasrs(string last)
         {
-            return true;
+            return System.Text.RegularExpressions.Regex.IsMatch(last + "", "[0-9]");
         }
 
         /// <summary>
-        /// Determines whether [is standard password] [the specified text].
+        /// Determines whether [is standard password] [the specified text]: 8 to 20 characters, no
+        /// Chinese characters, at least one capital letter and one digit.
         /// </summary>
         /// <param name="instance">The text.</param>
         /// <returns><c>true</c> if [is standard password] [the specified text]; otherwise, <c>false</c>.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsStdPassword(string instance)
         {
-            return true;
+            string reason = "";
+            return IsTrustPassword(instance, ref reason);
         }
 
         /// <summary>
-        /// Determines whether [is trust password] [the specified text].
+        /// Determines whether [is trust password] [the specified text], by the rules of IsStdPassword.
         /// </summary>
         /// <param name="info">The text.</param>
-        /// <param name="selection">The selection.</param>
+        /// <param name="selection">Set to the first rule the text breaks, or "" when it keeps them all.</param>
         /// <returns><c>true</c> if [is trust password] [the specified text]; otherwise, <c>false</c>.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsTrustPassword(string info, ref string selection)
         {
-            return true;
+            int len = (info + "").Length;
+            if (len < 8 || len > 20) selection = "密码长度须为8到20位";
+            else if (IsHasChineseChars(info)) selection = "密码不能包含中文";
+            else if (!IsHasCapChasrs(info)) selection = "密码须包含大写字母";
+            else if (!IsHasNumChasrs(info)) selection = "密码须包含数字";
+            else selection = "";
+            return selection == "";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 
 using static System.ConsoleColor;
 
@@ -15,6 +18,19 @@ namespace ixnotia.Util
         /// </summary>
         private static TelNoDigger EnableConnection;
 
+        /// <summary>
+        /// A mobile number that is not part of a longer run of digits.
+        /// </summary>
+        private const string MobilePattern = @"(?<![0-9])1[3-9][0-9]{9}(?![0-9])";
+
+        /// <summary>
+        /// A fixed-line number: the area code (010 and 02x have three digits, the others four), an
+        /// optional '-' or space, then a local number of 7 or 8 digits.
+        /// </summary>
+        private const string TelPattern = @"(?<![0-9])(?<area>0(?:10|2[0-9]|[3-9][0-9]{2}))[- ]?(?<num>[2-9][0-9]{6,7})(?![0-9])";
+
+        private static readonly Random RandNo = new Random();
+
         #region 获取电话号
         /// <summary>
         ///     获取规范化的电话号码.
@@ -22,7 +38,9 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetBookTel(string text)
         {
-            return null;
+            // The first fixed-line number as "area-number"; none gives "".
+            Match m = Regex.Match(text + "", TelPattern);
+            return m.Success ? m.Groups["area"].Value + "-" + m.Groups["num"].Value : "";
 
         }
 
@@ -32,7 +50,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetBookMobile(string text)
         {
-            return null;
+            return Regex.Match(text + "", MobilePattern).Value;
 
         }
 
@@ -42,7 +60,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<string> GetAllBookMobile(string item)
         {
-            return null;
+            return Regex.Matches(item + "", MobilePattern).Cast<Match>().Select(m => m.Value).ToList();
 
         }
         /// <summary>
@@ -51,7 +69,15 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetBookPhone(string setup, bool evaluatecont = true)
         {
-            return null;
+            // evaluatecont looks for a mobile number first and for a fixed line after it; false
+            // takes whichever comes first in the text. None gives "".
+            if (evaluatecont)
+            {
+                string mobile = GetBookMobile(setup);
+                return mobile != "" ? mobile : GetBookTel(setup);
+            }
+            Match m = Regex.Match(setup + "", MobilePattern + "|" + TelPattern);
+            return m.Groups["area"].Success ? m.Groups["area"].Value + "-" + m.Groups["num"].Value : m.Value;
 
         }
         #endregion
@@ -63,7 +89,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsMatchMobile(string instance)
         {
-            return true;
+            return RegexUtil.IsMobile(instance);
 
         }
 
@@ -72,10 +98,16 @@ namespace ixnotia.Util
         /// <summary>
         ///     生成一个随机电话号.
         /// </summary>
+        /// <param name="def">The leading digits, e.g. "139"; empty starts with 1 and a random 3 to 9.</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GenRandMobile(string def)
         {
-            return null;
+            string no = string.IsNullOrEmpty(def) ? "1" + RandNo.Next(3, 10) : def;
+            while (no.Length < 11)
+            {
+                no += RandNo.Next(0, 10);
+            }
+            return no;
 
         }
         #endregion
