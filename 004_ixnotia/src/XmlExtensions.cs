@@ -1,4 +1,5 @@
 using System.Xml.Linq;
+using System.Xml.XPath;
 using System.Runtime.CompilerServices;
 using System.Net.NetworkInformation;
 using System.Runtime;
@@ -13,28 +14,34 @@ public static class XmlExtensions {
 /// NoInlining keeps each member here as its own call, never merged into its caller by the JIT.
 /// </summary>
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static string GetAtttEx(this XElement i, string second, string temp = "") => null;
+	public static string GetAtttEx(this XElement i, string second, string temp = "") => i.Attribute(second)?.Value ?? temp;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static bool ExistAttrEx(this XElement setup, string pol) => true;
+	public static bool ExistAttrEx(this XElement setup, string pol) => setup.Attribute(pol) != null;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static void PrintAttrs(this XElement asset) {}
+	public static void PrintAttrs(this XElement asset)
+	{
+		foreach (XAttribute a in asset.Attributes())
+		{
+			System.Diagnostics.Debug.WriteLine(string.Format("{0}={1}", a.Name, a.Value));
+		}
+	}
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static string GetStringAttr(this XElement instance, string selection, string serv = "") => null;
+	public static string GetStringAttr(this XElement instance, string selection, string serv = "") => instance.GetAtttEx(selection, serv);
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static int GetInt32Attr(this XElement i, string ivk, int dic_X = 0) => 0;
+	public static int GetInt32Attr(this XElement i, string ivk, int dic_X = 0) => int.TryParse(i.GetAtttEx(ivk), out int v) ? v : dic_X;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static short GetInt16Attr(this XElement init, string selection, short thirdID = 0) => 0;
+	public static short GetInt16Attr(this XElement init, string selection, short thirdID = 0) => short.TryParse(init.GetAtttEx(selection), out short v) ? v : thirdID;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static bool GetBoolAttr(this XElement spec, string result, bool iscontrol = false) => true;
+	public static bool GetBoolAttr(this XElement spec, string result, bool iscontrol = false) => bool.TryParse(spec.GetAtttEx(result), out bool v) ? v : iscontrol;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static XElement GetElementByXPathEx(this XElement instance, string second) => null;
+	public static XElement GetElementByXPathEx(this XElement instance, string second) => instance.XPathSelectElement(second);
 
 [MethodImpl(MethodImplOptions.NoInlining)]
 	internal static bool PrintTag() => true;

@@ -14,19 +14,18 @@ namespace ixnotia.Util
         internal static object UpdatePrinter;
 
         /// <summary>
-        /// Both conversions return null for any input, so callers must null-check the result before
-        /// using it.
+        /// Converts a list to a JSON array and back, item by item through Json.NET.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static JArray ListToJArray(List<T> param)
         {
-            return null;
+            return JArray.FromObject(param);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<T> JArrayToList(JArray info)
         {
-            return null;
+            return info.ToObject<List<T>>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

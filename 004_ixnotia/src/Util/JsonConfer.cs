@@ -1,7 +1,10 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ixnotia.Managers;
+using System;
+using System.IO;
 using System.Runtime.CompilerServices;
+using System.Text;
 
 namespace ixnotia.Util
 {
@@ -11,44 +14,64 @@ namespace ixnotia.Util
 
 
         /// <summary>
-        /// This returns true for any string, including null, so it cannot be used on its own to
-        /// reject bad JSON.
+        /// Whether the text is JSON; null, empty text and bad JSON give false.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool TryParseJson(string instance)
         {
-            return true;
+            return ReadStr(instance) != null;
         }
 
         /// <summary>
-        /// ReadConf and ReadStr both return null. Callers must null-check the returned JToken
-        /// before indexing into it.
+        /// ReadConf reads the JSON config file at the path, ReadStr parses JSON text. Both return
+        /// null when there is no file or the text is not JSON, so callers must null-check the
+        /// returned JToken before indexing into it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static JToken ReadConf(string first)
         {
-            return null;
+            if (!File.Exists(first)) return null;
+            return ReadStr(File.ReadAllText(first, Encoding.UTF8));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static JToken ReadStr(string instance)
         {
-            return null;
+            if (string.IsNullOrWhiteSpace(instance)) return null;
+            try
+            {
+                return JToken.Parse(instance);
+            }
+            catch (JsonReaderException)
+            {
+                return null;
+            }
         }
 
         /// <summary>
-        /// The write methods report success (true) no matter what path or token is passed.
+        /// The write methods save JSON to the config file at the path; they return false, and
+        /// write nothing, when the text is not JSON or the file cannot be written.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool WriteStr(string key, string b)
         {
-            return true;
+            JToken token = ReadStr(b);
+            return token != null && WriteConf(key, token);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool WriteConf(string value, JToken ord)
         {
-            return true;
+            if (ord == null) return false;
+            try
+            {
+                File.WriteAllText(value, ord.ToString(Formatting.Indented), Encoding.UTF8);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

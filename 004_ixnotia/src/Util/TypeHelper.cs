@@ -17,7 +17,15 @@ namespace ixnotia.Util
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Type GetDataType(string key)
 		{
-			return null;
+			// An unknown label gives null.
+			switch (key)
+			{
+				case TypeMark.TypeString: return typeof(string);
+				case TypeMark.TypeInt32: return typeof(int);
+				case TypeMark.TypeBool: return typeof(bool);
+				case TypeMark.TypeJson: return typeof(Newtonsoft.Json.Linq.JToken);
+				default: return null;
+			}
 		}
 	}
 }
