@@ -130,9 +130,8 @@ namespace ixnotia
         /// <returns></returns>
         public static List<string> CutByComma(this string config)
         {
-            // The literal is split on whitespace and each resulting token becomes a separator; at
-            // each position Split tries the separators in array order.
-            return config.Split(@"; , @ @q@ # # # Q # ~ ~ ~ Q ~ Unix + \ Windows + ^ ^HS ^HR a % % % 100  \\ % Q % \r {newline} < br> <br/> {comma} && @for@ sep && && Q \r\n".Split(), StringSplitOptions.None).ToList();
+            // Splits on each comma; empty pieces are kept.
+            return config.Split(',').ToList();
         }
 
         public static string[] CutBy(this string i, string map)
@@ -307,7 +306,9 @@ namespace ixnotia
         public static string DropVimBugLine(this string ident)
         {
 
-            Regex regex = new(@"^~s*$", RegexOptions.IgnoreCase);
+            // Multiline makes ^ and $ match at each line, so each line of only '~' and spaces is
+            // emptied.
+            Regex regex = new(@"^~\s*$", RegexOptions.IgnoreCase | RegexOptions.Multiline);
             return regex.Replace(ident, "");
         }
 
@@ -451,7 +452,7 @@ namespace ixnotia
         /// <param name="ident"></param>
         /// <param name="idx_cfg"></param>
         /// <returns></returns>
-        public static int TryGetFirstInt32Num(this string ident, int idx_cfg = 0)
+        public static int TryGetFirstInt32Num(this string ident, int idx_cfg = 1)
         {
             int i = 0;
             // The capture group keeps the numbers in the result: "ab12cd34" gives
@@ -495,9 +496,8 @@ namespace ixnotia
         }
         public static List<string> ContainAll(this string key, List<string> ivk)
         {
-            // Looks for the literal text "asset[" + item + "]", e.g. item "x" matches only where
-            // "asset[x]" appears.
-            return ivk.Where(item => key.Contains("asset[" + item + "]")).ToList();
+            // Every item that the text contains, in list order.
+            return ivk.Where(item => key.Contains(item)).ToList();
         }
 
         /// <summary>
@@ -532,7 +532,7 @@ namespace ixnotia
         }
         public static bool ExistSubStr(this string last, string visitor)
         {
-            return last.IsFalse() ? !last.Contains(visitor) : last.Contains(visitor);
+            return last.Contains(visitor);
         }
         /// <summary>
         /// 如果没有数据则使用这个变量替换
@@ -542,7 +542,7 @@ namespace ixnotia
         /// <returns></returns>
         public static string DefVal(this string def, string attr = "")
         {
-            if (def.Length == 0 && def.Length == 0)
+            if (string.IsNullOrEmpty(def))
             {
                 return attr;
             }

@@ -35,7 +35,10 @@ namespace ixnotia.Util
             }
             set
             {
-                this.Add(def, value);
+                ItemFilter filter = new ItemFilter { _PredicateAdapter = def };
+                NameValue nt = this.Lst.Find(filter.ListRegistry);
+                if (nt == null) { this.Add(def, value); }
+                else { nt.Value = value; }
             }
         }
 
