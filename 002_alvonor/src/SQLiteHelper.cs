@@ -169,8 +169,10 @@ namespace alvonor
 							{
 								command.Transaction = transaction;
 								command.CommandText = sql.CommandText;
-								// Each item's parameters bind only to its own command.
-								command.Parameters.AddRange( sql.Paras );
+								// Each item's parameters bind only to its own command. An item built
+								// without parameters leaves Paras null and binds none.
+								if ( sql.Paras != null )
+									command.Parameters.AddRange( sql.Paras );
 								command.ExecuteNonQuery();
 							}
 						}
