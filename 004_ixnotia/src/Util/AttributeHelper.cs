@@ -20,25 +20,30 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Type GetFieldType<T>(string var1)
         {
-            return default(Type);
+            PropertyInfo property = typeof(T).GetProperty(var1);
+            return property == null ? null : property.PropertyType;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetFieldRemark<T>(string res)
         {
-            return default(string);
+            PropertyInfo property = typeof(T).GetProperty(res);
+            RemarkAttribute attr = property == null ? null : (RemarkAttribute)Attribute.GetCustomAttribute(property, typeof(RemarkAttribute));
+            return attr == null ? null : attr.Remark;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetTableName(this Type asset)
         {
-            return default(string);
+            TableAttribute attr = (TableAttribute)Attribute.GetCustomAttribute(asset, typeof(TableAttribute));
+            return attr == null ? asset.Name : attr.Name;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetColName(this PropertyInfo ident)
         {
-            return default(string);
+            ColumnAttribute attr = (ColumnAttribute)Attribute.GetCustomAttribute(ident, typeof(ColumnAttribute));
+            return attr == null ? ident.Name : attr.ColName;
         }
 
         /// <summary>
@@ -48,25 +53,27 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsIncrement(this Type instance)
         {
-            return true;
+            PrimaryKeyAttribute attr = (PrimaryKeyAttribute)Attribute.GetCustomAttribute(instance, typeof(PrimaryKeyAttribute));
+            return attr != null && attr.autoIncrement;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetPrimary(this Type asset)
         {
-            return default(string);
+            PrimaryKeyAttribute attr = (PrimaryKeyAttribute)Attribute.GetCustomAttribute(asset, typeof(PrimaryKeyAttribute));
+            return attr == null ? null : attr.Name;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsPrimary(this Type reference, PropertyInfo token)
         {
-            return true;
+            return reference.GetPrimary() == token.GetColName();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool ExistIsDeletedColumn(this Type def)
         {
-            return true;
+            return def.GetProperty("IsDeleted") != null;
         }
 
         /// <summary>
@@ -76,7 +83,14 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static object GetPrimaryKeyValue<T>(T value)
         {
-            return default(object);
+            foreach (PropertyInfo property in typeof(T).GetProperties())
+            {
+                if (typeof(T).IsPrimary(property))
+                {
+                    return property.GetValue(value, null);
+                }
+            }
+            return null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -160,12 +174,13 @@ namespace ixnotia.Util
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(int);
+                return refAdapter;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                refAdapter = value;
             }
         }
         private int refAdapter;
@@ -178,6 +193,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CharsCountLimitAttribute(int position_i = 0)
         {
+            MaxCharsCount = position_i;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -231,12 +247,13 @@ namespace ixnotia.Util
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(string);
+                return errorAdapter;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected set
             {
+                errorAdapter = value;
             }
         }
         private string errorAdapter;
@@ -245,6 +262,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ColumnAttribute(string def)
         {
+            ColName = def;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -293,12 +311,13 @@ namespace ixnotia.Util
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(string);
+                return _InstanceAdapter;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected set
             {
+                _InstanceAdapter = value;
             }
         }
         private string _InstanceAdapter;
@@ -307,6 +326,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ComeFromAttribute(string task)
         {
+            ComeFrom = task;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -348,6 +368,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PrimaryKeyAttribute(string item)
         {
+            Name = item;
         }
 
 
@@ -359,12 +380,13 @@ namespace ixnotia.Util
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(string);
+                return interceptorAdapter;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected set
             {
+                interceptorAdapter = value;
             }
         }
         private string interceptorAdapter;
@@ -416,12 +438,13 @@ namespace ixnotia.Util
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(string);
+                return m_IdentifierAdapter;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected set
             {
+                m_IdentifierAdapter = value;
             }
         }
         private string m_IdentifierAdapter;
@@ -430,6 +453,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TableAttribute(string first)
         {
+            Name = first;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -721,7 +745,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<string> GetNameList(Type last)
         {
-            return default(List<string>);
+            return new List<string>(Enum.GetNames(last));
         }
 
         /// <summary>
@@ -732,7 +756,12 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<int> GetValueList(Type task)
         {
-            return default(List<int>);
+            List<int> list = new List<int>();
+            foreach (object value in Enum.GetValues(task))
+            {
+                list.Add(Convert.ToInt32(value));
+            }
+            return list;
         }
 
         /// <summary>
@@ -744,7 +773,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool ExistQueryType(Type spec, string reg)
         {
-            return true;
+            return GetNameList(spec).Contains(reg);
         }
 
         /// <summary>
@@ -756,7 +785,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetEnumValue(Type key, string second)
         {
-            return default(int);
+            return Convert.ToInt32(Enum.Parse(key, second));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -12,15 +12,13 @@ namespace ixnotia.Util
 
 		public string ComeField
 		{
-			get { return default; }
-			protected set { }
+			get { return m_ComeField; }
+			protected set { m_ComeField = value; }
 		}
 
-		/// <summary>
-		/// The argument is not kept, so ComeField always reads null.
-		/// </summary>
 		public ComeFieldAttribute(string first)
 		{
+			ComeField = first;
 		}
 	}
 }

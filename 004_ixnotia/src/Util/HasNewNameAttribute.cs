@@ -13,15 +13,13 @@ namespace ixnotia.Util
 
 		public bool HasNewName
 		{
-			get { return true; }
-			protected set { }
+			get { return m_HasNewName; }
+			protected set { m_HasNewName = value; }
 		}
 
-		/// <summary>
-		/// The argument is ignored, so HasNewName always reads true.
-		/// </summary>
 		public HasNewNameAttribute(bool isfirst)
 		{
+			HasNewName = isfirst;
 		}
 	}
 }

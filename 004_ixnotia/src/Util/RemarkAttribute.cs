@@ -13,15 +13,13 @@ namespace ixnotia.Util
 
         public string Remark
         {
-            get { return default; }
-            protected set { }
+            get { return m_Remark; }
+            protected set { m_Remark = value; }
         }
 
-        /// <summary>
-        /// The value passed in is dropped, so Remark always reads null.
-        /// </summary>
         public RemarkAttribute(string value)
         {
+            Remark = value;
         }
     }
 }
