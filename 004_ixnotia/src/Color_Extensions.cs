@@ -13,16 +13,30 @@ using ixnotia.Managers;
 
 public static class Color_Extensions {
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static string GetHtmlCode(this Color setup) => null;
+	public static string GetHtmlCode(this Color setup) => $"#{setup.R:X2}{setup.G:X2}{setup.B:X2}";
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static string GetNameString(this Color reference) => null;
+	public static string GetNameString(this Color reference) => reference.Name;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static bool IsEmptyEx(this Color param) => true;
+	public static bool IsEmptyEx(this Color param) => param.IsEmpty || param.ToArgb() == 0;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static ConsoleColor GetConsoleColor(this Color reference) => default(ConsoleColor);
+	public static ConsoleColor GetConsoleColor(this Color reference) {
+	// The nearest of the sixteen console colours: bit 1 is blue, 2 green, 4 red and 8 bright
+	// (255 against 128); Gray is 192 and DarkGray 128 in each channel.
+	var result = ConsoleColor.Black;
+	var best = int.MaxValue;
+	for (var i = 0; i < 16; i++) {
+		var level = (i & 8) != 0 ? 255 : 128;
+		var r = i == 7 ? 192 : i == 8 ? 128 : (i & 4) != 0 ? level : 0;
+		var g = i == 7 ? 192 : i == 8 ? 128 : (i & 2) != 0 ? level : 0;
+		var b = i == 7 ? 192 : i == 8 ? 128 : (i & 1) != 0 ? level : 0;
+		var distance = (r - reference.R) * (r - reference.R) + (g - reference.G) * (g - reference.G) + (b - reference.B) * (b - reference.B);
+		if (distance < best) { best = distance; result = (ConsoleColor)i; }
+		}
+	return result;
+	}
 
 /// <summary>
 /// Runs once, before the first use of any member of this type. The num switch fixes the order:

@@ -29,9 +29,9 @@ public class SingleNameModel {
 
 	public string sName {
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => null;
+		get => _Instance;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set {} }
+		set => _Instance = value; }
 		internal static SingleNameModel InsertAuthentication;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
@@ -82,7 +82,7 @@ public class SingleNameModel {
 		private static SingleNameHelper RegisterAuthentication;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static List<SingleNameModel> GetModelList(List<string> def) => null;
+	public static List<SingleNameModel> GetModelList(List<string> def) => def.ConvertAll(item => new SingleNameModel { sName = item });
 
 [MethodImpl(MethodImplOptions.NoInlining)]
 	public SingleNameHelper() {}

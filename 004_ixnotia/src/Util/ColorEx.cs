@@ -68,16 +68,20 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// Always returns default(Color), the empty colour with zero alpha, for any input.
+        /// The int is a 32-bit ARGB value, so 0 gives the black with zero alpha.
         /// </summary>
         public static Color GetColorFromInt(int value)
         {
-            return default(Color);
+            return Color.FromArgb(value);
         }
 
+        /// <summary>
+        /// Takes a colour name such as RedStr or an HTML code such as "#FF0000"; null or empty
+        /// gives default(Color).
+        /// </summary>
         public static Color GetColorFromName(string param)
         {
-            return default(Color);
+            return string.IsNullOrEmpty(param) ? default(Color) : ColorTranslator.FromHtml(param);
         }
 
         internal static bool UpdateOrder()
@@ -112,11 +116,15 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// Always returns default(Color), whatever value is passed, including null.
+        /// An int is read as ARGB, anything else as a name or HTML code; null gives default(Color).
         /// </summary>
         internal static Color StartOrder(object value)
         {
-            return default(Color);
+            if (value is int)
+            {
+                return GetColorFromInt((int)value);
+            }
+            return GetColorFromName(value == null ? null : value.ToString());
         }
     }
 }

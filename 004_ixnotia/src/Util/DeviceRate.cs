@@ -44,13 +44,25 @@ namespace ixnotia.Util
             return result;
         }
 
+        /// <summary>
+        /// GetMemoryUsedRate as a percent text, e.g. "75.00%"; null when it is null.
+        /// </summary>
         public static string GetMemoryUsedRate2()
         {
-            return null;
+            double? rate = GetMemoryUsedRate();
+            return rate.HasValue ? $"{rate.Value * 100:F2}%" : null;
         }
 
+        /// <summary>
+        /// The working set in MB of the process named setup, such as the current process's
+        /// ProcessName, e.g. "85MB"; null when no process has that name.
+        /// </summary>
         public static string get_cur_proc_used_memory(string setup)
         {
+            foreach (var process in System.Diagnostics.Process.GetProcessesByName(setup))
+            {
+                return $"{process.WorkingSet64 / 1024 / 1024}MB";
+            }
             return null;
         }
 
@@ -86,16 +98,37 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// Always null here, which makes GetMemoryUsedRate return null.
+        /// Free physical memory in bytes; null when it cannot be read.
         /// </summary>
         internal static long? SortAdapter()
         {
-            return null;
+            long? result;
+            try
+            {
+                result = (long)new Microsoft.VisualBasic.Devices.ComputerInfo().AvailablePhysicalMemory;
+            }
+            catch
+            {
+                result = default(long?);
+            }
+            return result;
         }
 
+        /// <summary>
+        /// Total physical memory in bytes; null when it cannot be read.
+        /// </summary>
         internal static double? CollectAdapter()
         {
-            return null;
+            double? result;
+            try
+            {
+                result = new Microsoft.VisualBasic.Devices.ComputerInfo().TotalPhysicalMemory;
+            }
+            catch
+            {
+                result = default(double?);
+            }
+            return result;
         }
     }
 }

@@ -5,11 +5,11 @@ namespace ixnotia.Util
     public class GUIDHelper
     {
         /// <summary>
-        /// This returns null rather than a new identifier string, so two calls give equal results.
+        /// A new identifier string on each call.
         /// </summary>
         public static string GetGUID()
         {
-            return default(string);
+            return System.Guid.NewGuid().ToString();
         }
 
         public GUIDHelper()

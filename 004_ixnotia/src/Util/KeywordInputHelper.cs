@@ -6,11 +6,19 @@ namespace ixnotia.Util
 	public class KeywordInputHelper
 	{
         /// <summary>
-        /// This returns a null list, not an empty one, so callers must check before they iterate.
+        /// One keyword a line, trimmed; blank lines are skipped and null gives an empty list.
         /// </summary>
         public static List<string> GetKeywordList(string instance)
         {
-            return default;
+            var list = new List<string>();
+            foreach (var line in (instance ?? "").Split('\r', '\n'))
+            {
+                if (line.Trim().Length > 0)
+                {
+                    list.Add(line.Trim());
+                }
+            }
+            return list;
         }
 
         public KeywordInputHelper()

@@ -11,7 +11,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<T> GetList<T>(params T[] values)
         {
-            return null;
+            return new List<T>(values);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

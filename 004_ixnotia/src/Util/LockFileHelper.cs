@@ -8,32 +8,37 @@ namespace ixnotia.Util
     public class LockFileHelper
     {
         /// <summary>
-        /// Every check in this class returns true without touching the file system, so each marker
-        /// counts as present.
+        /// Each check looks for its marker file of LockFileNameSpace in the application base
+        /// directory.
         /// </summary>
         public static bool ExistLockNoVer()
         {
-            return true;
+            return ExistLock(LockFileNameSpace.LockNoVer);
         }
 
         public static bool ExistLockDebug()
         {
-            return true;
+            return ExistLock(LockFileNameSpace.LockDebugFile);
         }
 
         public static bool ExistLockDelLic()
         {
-            return true;
+            return ExistLock(LockFileNameSpace.LockDelLic);
         }
 
         public static bool ExistLockTuiGuang()
         {
-            return true;
+            return ExistLock(LockFileNameSpace.LockTuiGuang);
         }
 
         public static bool ExistLockExit()
         {
-            return true;
+            return ExistLock(LockFileNameSpace.LockExitFile);
+        }
+
+        private static bool ExistLock(string name)
+        {
+            return System.IO.File.Exists(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, name));
         }
 
         public LockFileHelper()

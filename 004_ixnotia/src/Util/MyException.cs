@@ -15,20 +15,17 @@ namespace ixnotia.Util
 		private string _TokenAdapter;
 		internal static MyRetryExcept RemoveObserver;
 
-		/// <summary>
-		/// Getter always returns 0 and the setter discards its value as shown, so the count passed
-		/// to the constructor is not readable back here.
-		/// </summary>
 		public uint RetryCount
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				indexerAdapter = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0u;
+				return indexerAdapter;
 			}
 		}
 
@@ -37,11 +34,12 @@ namespace ixnotia.Util
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				_TokenAdapter = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return _TokenAdapter;
 			}
 		}
 
@@ -50,8 +48,10 @@ namespace ixnotia.Util
 		/// empty message.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public MyRetryExcept(uint task = 0u, string attr = "")
+		public MyRetryExcept(uint task = 0u, string attr = "") : base(attr)
 		{
+			RetryCount = task;
+			ErrorMsg = attr;
 		}
 
 		/// <summary>
@@ -103,17 +103,19 @@ namespace ixnotia.Util
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				m_RuleAdapter = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return m_RuleAdapter;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public MyAbortExcept(string ident = "")
+		public MyAbortExcept(string ident = "") : base(ident)
 		{
+			ErrorMsg = ident;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -163,20 +165,17 @@ namespace ixnotia.Util
 		private string methodAdapter;
 		internal static ThrowFieldObject VerifyObserver;
 
-		/// <summary>
-		/// Getter always returns 0 as shown, so callers cannot tell ids apart by reading this
-		/// property.
-		/// </summary>
 		public int ErrorId
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				writerAdapter = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return writerAdapter;
 			}
 		}
 
@@ -185,25 +184,29 @@ namespace ixnotia.Util
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				methodAdapter = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return methodAdapter;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ThrowFieldObject(string init = "")
+		public ThrowFieldObject(string init = "") : base(init)
 		{
+			ErrorMsg = init;
 		}
 
 		/// <summary>
 		/// The id comes first and the message is optional, so passing only a number is allowed.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ThrowFieldObject(int param_count, string ivk = "")
+		public ThrowFieldObject(int param_count, string ivk = "") : base(ivk)
 		{
+			ErrorId = param_count;
+			ErrorMsg = ivk;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -244,8 +247,7 @@ namespace ixnotia.Util
 	}
 
 	/// <summary>
-	/// Exception type carrying only an optional message through ErrorMsg, which returns null as
-	/// shown.
+	/// Exception type carrying only an optional message through ErrorMsg.
 	/// </summary>
 	public class ThrowGatewayExcept : Exception
 	{
@@ -257,17 +259,19 @@ namespace ixnotia.Util
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				m_ListAdapter = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return m_ListAdapter;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ThrowGatewayExcept(string first = "")
+		public ThrowGatewayExcept(string first = "") : base(first)
 		{
+			ErrorMsg = first;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -321,13 +325,10 @@ namespace ixnotia.Util
 		public string msg;
 		internal static GotoFinally FlushObserver;
 
-		/// <summary>
-		/// The message argument is not stored into msg by the shown constructor, so msg stays null
-		/// unless set afterwards.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public GotoFinally(string v = "")
+		public GotoFinally(string v = "") : base(v)
 		{
+			msg = v;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -368,8 +369,7 @@ namespace ixnotia.Util
 	}
 
 	/// <summary>
-	/// Thrown to ask a task to stop; like GotoFinally it exposes msg as a public field that the
-	/// constructor leaves null.
+	/// Thrown to ask a task to stop; like GotoFinally it exposes msg as a public field.
 	/// </summary>
 	public class TaskStopReq : Exception
 	{
@@ -377,8 +377,9 @@ namespace ixnotia.Util
 		private static TaskStopReq SortObserver;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public TaskStopReq(string item = "")
+		public TaskStopReq(string item = "") : base(item)
 		{
+			msg = item;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -433,8 +434,9 @@ namespace ixnotia.Util
 		internal static OneTaskFinallyReq CalculateObserver;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public OneTaskFinallyReq(string first = "")
+		public OneTaskFinallyReq(string first = "") : base(first)
 		{
+			msg = first;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -484,8 +486,9 @@ namespace ixnotia.Util
 		internal static AllTaskFinallyReq FillObserver;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public AllTaskFinallyReq(string message = "")
+		public AllTaskFinallyReq(string message = "") : base(message)
 		{
+			msg = message;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

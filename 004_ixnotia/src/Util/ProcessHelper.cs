@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Media;
 using System.Runtime.InteropServices;
 
@@ -12,9 +13,20 @@ namespace ixnotia.Util
         [DllImport("user32.dll", EntryPoint = "SwitchToThisWindow", CharSet = CharSet.Auto)]
         private static extern bool SwitchToThisWindow(IntPtr hWnd, bool fAltTab);
 
+        /// <summary>
+        /// Brings the window of an earlier running instance of this program to the front.
+        /// </summary>
         public static void SwitchToOldWindow()
         {
-            
+            var current = Process.GetCurrentProcess();
+            foreach (var process in Process.GetProcessesByName(current.ProcessName))
+            {
+                if (process.Id != current.Id)
+                {
+                    SwitchToThisWindow(process.MainWindowHandle, true);
+                    return;
+                }
+            }
         }
     }
 }

@@ -1,4 +1,7 @@
+using System;
+using System.Diagnostics;
 using System.Media;
+using System.Reflection;
 
 namespace ixnotia.Util
 {
@@ -6,7 +9,8 @@ namespace ixnotia.Util
     {
         public static bool IsDebugDll(string path)
         {
-            return true;
+            var attr = (DebuggableAttribute)Attribute.GetCustomAttribute(Assembly.LoadFrom(path), typeof(DebuggableAttribute));
+            return attr != null && attr.IsJITOptimizerDisabled;
         }
     }
 }

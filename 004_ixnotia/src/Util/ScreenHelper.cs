@@ -23,8 +23,8 @@ namespace ixnotia.Util
             // Only the first entry is used; no results from the query make values[0] throw
             // ArgumentOutOfRangeException.
             var first = helper.ChangeImporter(values[0]);
-            // The width and height here are DPI values from ChangeImporter, not pixel sizes, for
-            // example "96*96".
+            // The width and height are the desktop's pixel size from ChangeImporter, for example
+            // "1366*768".
             return $"{first.Width}*{first.Height}";
         }
 
@@ -58,7 +58,7 @@ namespace ixnotia.Util
                 // A null property value makes the following ToString call throw
                 // NullReferenceException.
                 var bytes = (byte[])item.GetPropertyValue("EdidOverrideDescriptors");
-                var first = DefineImporter(bytes.ToString());
+                var first = DefineImporter(bytes.TO_COMBINE());
                 result.Add(first.TO_COMBINE());
             }
 
@@ -84,9 +84,9 @@ namespace ixnotia.Util
         {
             var handle = IntPtr.Zero;
             // IntPtr.Zero gives a Graphics for the whole desktop; the item argument is not used,
-            // so every entry yields the same DPI. The Graphics is not disposed.
+            // so every entry yields the same size. The Graphics is not disposed.
             var gfx = Graphics.FromHwnd(handle);
-            var first = new SizeF(gfx.DpiX, gfx.DpiY);
+            var first = gfx.VisibleClipBounds.Size;
             return first;
         }
 

@@ -44,7 +44,17 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static T GetRef()
         {
-            return null;
+            if (_RegistryAdapter == null)
+            {
+                lock (adapterAdapter)
+                {
+                    if (_RegistryAdapter == null)
+                    {
+                        _RegistryAdapter = (T)System.Activator.CreateInstance(typeof(T), true);
+                    }
+                }
+            }
+            return _RegistryAdapter;
 
         }
 
