@@ -5,8 +5,7 @@ using System.Collections;
 namespace ixnotia.Http
 {
     /// <summary>
-    /// Stores nothing: Add and the indexer setter discard their values, so Count stays 0 and
-    /// lookups return null.
+    /// Name-value pairs of request headers; a missing name reads as null.
     /// </summary>
     public class HeaderCollection : ICollection
     {
@@ -14,27 +13,29 @@ namespace ixnotia.Http
         
         public HeaderCollection()
         {
+            m_Indexer = new Dictionary<string, string>();
         }
 
         public void Add(string param, string second)
-        { }
+        { m_Indexer.Add(param, second); }
 
         public void Clear()
         {
+            m_Indexer.Clear();
         }
 
         /// <summary>
-        /// Returns true whether or not the name was present.
+        /// Returns true when the name was present.
         /// </summary>
         public bool Remove(string info)
         {
-            return true;
+            return m_Indexer.Remove(info);
         }
         public int Count
         {
             get
             {
-                return 0;
+                return m_Indexer.Count;
             }
         }
 
@@ -42,13 +43,14 @@ namespace ixnotia.Http
         {
             get
             {
-                return null;
+                string value;
+                return m_Indexer.TryGetValue(first, out value) ? value : null;
             }
-            set { }
+            set { m_Indexer[first] = value; }
         }
 
         public void CopyTo(Array first, int connection_Z)
-        { }
+        { ((ICollection)m_Indexer).CopyTo(first, connection_Z); }
 
         public bool IsSynchronized
         {
@@ -63,13 +65,13 @@ namespace ixnotia.Http
         {
             get
             {
-                return null;
+                return ((ICollection)m_Indexer).SyncRoot;
             }
         }
 
         public IEnumerator GetEnumerator()
         {
-            return null;
+            return m_Indexer.GetEnumerator();
         }
         static HeaderCollection()
         {

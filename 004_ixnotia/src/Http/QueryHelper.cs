@@ -3,6 +3,7 @@ using ixnotia.Managers;
 using System;
 using Newtonsoft.Json.Linq;
 using System.Runtime.CompilerServices;
+using System.Text;
 
 namespace ixnotia.Http
 {
@@ -25,7 +26,14 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static JArray BuildQueryJArrayOfCS(string reference)
         {
-            return null;
+            // One {"name", "value"} object per parameter, decoded, in the order of the query.
+            JArray result = new JArray();
+            foreach (string one in InterruptImporter(reference).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int pos = one.IndexOf('=');
+                result.Add(new JObject { ["name"] = UrlEx.DecodeOneParam(pos >= 0 ? one.Substring(0, pos) : one), ["value"] = pos >= 0 ? UrlEx.DecodeOneParam(one.Substring(pos + 1)) : "" });
+            }
+            return result;
         }
 
         /// <summary>
@@ -34,7 +42,13 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string BuildQueryListOfCS(string param)
         {
-            return null;
+            // C# source of a List<KeyValuePair<string, string>> holding the parameters.
+            StringBuilder sb = new StringBuilder("new List<KeyValuePair<string, string>>\n{\n");
+            foreach (JToken one in BuildQueryJArrayOfCS(param))
+            {
+                sb.Append("    new KeyValuePair<string, string>(").Append(CountImporter(one["name"])).Append(", ").Append(CountImporter(one["value"])).Append("),\n");
+            }
+            return sb.Append("}").ToString();
         }
 
         /// <summary>
@@ -43,19 +57,32 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string BuildQueryListOfPython(string instance)
         {
-            return null;
+            // The same parameters as a Python list of (name, value) tuples.
+            StringBuilder sb = new StringBuilder("[\n");
+            foreach (JToken one in BuildQueryJArrayOfCS(instance))
+            {
+                sb.Append("    (").Append(CountImporter(one["name"])).Append(", ").Append(CountImporter(one["value"])).Append("),\n");
+            }
+            return sb.Append("]").ToString();
         }
 
+        /// <summary>
+        /// 生成双引号字符串字面量,C#与Python通用
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string CountImporter(object i)
         {
-            return null;
+            return "\"" + i.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n") + "\"";
         }
 
+        /// <summary>
+        /// URL中?之后的Query部分,没有?时即为原字符串
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string InterruptImporter(object spec)
         {
-            return null;
+            string query = ((string)spec).Split('#')[0];
+            return query.Substring(query.IndexOf('?') + 1);
         }
 
         #endregion Convert Query and Param

@@ -7,6 +7,9 @@ using System.Web;
 using System.Windows.Forms;
 using System.Management.Instrumentation;
 using System.Runtime.CompilerServices;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace ixnotia.Http
 {
@@ -26,7 +29,9 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string EncodeUrlParams(string reference, NameValueCollection col, Encoding c = null, string pred2 = "")
         {
-            return null;
+            // `reference` is the URL the parameters are appended to (empty gives the bare form
+            // data); the characters of `pred2` are left unencoded.
+            return DestroyImporter(reference, col.AllKeys.SelectMany(name => col.GetValues(name).Select(one => new KeyValuePair<string, string>(name, one))), (Func<string, string>)(text => ListImporter(text, c, pred2)));
         }
 
         /// <summary>
@@ -35,7 +40,7 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string EncodeUrlParams(string value, JObject result, Encoding util = null, string task2 = "")
         {
-            return null;
+            return DestroyImporter(value, result.Properties().Select(one => new KeyValuePair<string, string>(one.Name, one.Value.ToString())), (Func<string, string>)(text => ListImporter(text, util, task2)));
         }
 
         /// <summary>
@@ -44,7 +49,8 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string EncodeUrlParams(string first, JArray cont, Encoding temp = null, string cust2 = "")
         {
-            return null;
+            // Each element is an object with "name" and "value".
+            return DestroyImporter(first, cont.Select(one => new KeyValuePair<string, string>((string)one["name"], Convert.ToString(one["value"]))), (Func<string, string>)(text => ListImporter(text, temp, cust2)));
         }
 
         /// <summary>
@@ -53,19 +59,38 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string EncodeOneParam(string info, Encoding col = null, string state = "")
         {
-            return null;
+            return ListImporter(info, col, state);
         }
 
+        /// <summary>
+        /// 用编码方法拼接name=value参数,有URL时接在其后
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string DestroyImporter(object key, object second, object filter)
         {
-            return null;
+            Func<string, string> encode = (Func<string, string>)filter;
+            string query = string.Join("&", ((IEnumerable<KeyValuePair<string, string>>)second).Select(one => encode(one.Key) + "=" + encode(one.Value)));
+            string url = Convert.ToString(key);
+            if (string.IsNullOrEmpty(url))
+            {
+                return query;
+            }
+            return url + (url.Contains("?") ? "&" : "?") + query;
         }
 
+        /// <summary>
+        /// 编码一个值,保留third中的字符
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string ListImporter(object v, object cfg, object third)
         {
-            return null;
+            Encoding encoding = (Encoding)cfg ?? Encoding.UTF8;
+            string result = HttpUtility.UrlEncode(Convert.ToString(v), encoding);
+            foreach (char one in Convert.ToString(third))
+            {
+                result = result.Replace(HttpUtility.UrlEncode(one.ToString(), encoding), one.ToString());
+            }
+            return result;
         }
 
         /// <summary>
@@ -74,7 +99,13 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static JObject RunImporter(object item, object counter)
         {
-            return null;
+            NameValueCollection col = DecodeUrlParams((string)item, (Encoding)counter);
+            JObject result = new JObject();
+            foreach (string name in col.AllKeys.Where(name => name != null))
+            {
+                result[name] = col[name];
+            }
+            return result;
         }
 
         /// <summary>
@@ -83,7 +114,10 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static NameValueCollection DecodeUrlParams(string value, Encoding result = null)
         {
-            return null;
+            // A whole URL is cut to its query; a bare query or form data is read as it is.
+            string query = value.Split('#')[0];
+            int pos = query.IndexOf('?');
+            return HttpUtility.ParseQueryString(pos >= 0 ? query.Substring(pos + 1) : query, result ?? Encoding.UTF8);
         }
 
         /// <summary>
@@ -92,7 +126,7 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static JObject DecodeUrlParams2(string instance, Encoding b = null)
         {
-            return null;
+            return RunImporter(instance, b);
         }
 
         /// <summary>
@@ -101,7 +135,7 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string DecodeOneParam(string last, Encoding b = null)
         {
-            return null;
+            return HttpUtility.UrlDecode(last, b ?? Encoding.UTF8);
         }
 
         /// <summary>
@@ -110,7 +144,7 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetAbsolutePath(string first)
         {
-            return null;
+            return new Uri(AutoScheme(first, true)).AbsolutePath;
         }
 
         /// <summary>
@@ -119,7 +153,8 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetUrlFileName(string init)
         {
-            return null;
+            string path = Uri.UnescapeDataString(GetAbsolutePath(init));
+            return path.Substring(path.LastIndexOf('/') + 1);
         }
 
         /// <summary>
@@ -128,7 +163,17 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string AutoScheme(string info, bool isreg = false)
         {
-            return null;
+            // Without a scheme "http://" is put in front; false gives the URL without it. An
+            // address that is no absolute URL even then gives null.
+            string url = info.Trim();
+            int pos = url.IndexOf("://", StringComparison.Ordinal);
+            string rest = pos >= 0 ? url.Substring(pos + 3) : url.TrimStart('/');
+            Uri uri;
+            if (!Uri.TryCreate(pos >= 0 ? url : "http://" + rest, UriKind.Absolute, out uri))
+            {
+                return null;
+            }
+            return isreg ? uri.OriginalString : rest;
         }
 
         /// <summary>
@@ -137,7 +182,7 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetBaseUrl(string spec)
         {
-            return null;
+            return new Uri(AutoScheme(spec, true)).GetLeftPart(UriPartial.Authority);
         }
 
         /// <summary>
@@ -146,7 +191,9 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Formated(string param, string col = "https:")
         {
-            return null;
+            // A scheme-relative URL ("//host/path") gets the scheme `col`.
+            string url = param.Trim();
+            return url.StartsWith("//") ? col + url : url;
         }
 
         /// <summary>
@@ -155,7 +202,7 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetHostName(string info)
         {
-            return null;
+            return new Uri(AutoScheme(info, true)).Host;
         }
 
         /// <summary>
@@ -164,7 +211,14 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetDomain(string info)
         {
-            return null;
+            // The last two labels of a host name; an IP address is given back whole.
+            Uri uri = new Uri(AutoScheme(info, true));
+            string[] parts = uri.Host.Split('.');
+            if (uri.HostNameType != UriHostNameType.Dns || parts.Length <= 2)
+            {
+                return uri.Host;
+            }
+            return parts[parts.Length - 2] + "." + parts[parts.Length - 1];
         }
 
         /// <summary>
@@ -173,7 +227,9 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool UrlExist(string first)
         {
-            return true;
+            // A HEAD request: any answer below 400 counts, no answer does not.
+            HttpResult result = RequestEx.DoCommReq(first, new HttpItem { Method = "HEAD", Timeout = 10000 });
+            return result.StatusCode != 0 && (int)result.StatusCode < 400;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
