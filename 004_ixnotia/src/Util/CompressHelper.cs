@@ -1,3 +1,8 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Text;
+
 namespace ixnotia.Util
 {
     public class CompressHelper
@@ -5,53 +10,86 @@ namespace ixnotia.Util
         internal static CompressHelper VerifyOrder;
 
         /// <summary>
-        /// Returns null for every input, so callers must handle a null string.
+        /// GZip of the UTF-8 text, as Base64.
         /// </summary>
         public static string EncodeString(string value)
         {
-            return null;
+            return Convert.ToBase64String(ValidateImporter(Encoding.UTF8.GetBytes(value)));
         }
 
         public static string DecodeString(string asset)
         {
-            return null;
+            return Encoding.UTF8.GetString(RevertImporter(Convert.FromBase64String(asset)));
         }
 
         /// <summary>
-        /// Reports success without touching either path, so true does not prove a file was written.
+        /// Writes the GZip of the file asset as Base64 text to cust; false when either file fails.
         /// </summary>
         public static bool EncodeFile(string asset, string cust)
         {
-            return true;
+            try
+            {
+                File.WriteAllText(cust, Convert.ToBase64String(ValidateImporter(File.ReadAllBytes(asset))));
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         public static bool DecodeFile(string item, string connection)
         {
-            return true;
+            try
+            {
+                File.WriteAllBytes(connection, RevertImporter(Convert.FromBase64String(File.ReadAllText(item))));
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         /// <summary>
-        /// Does nothing; no output file is produced for either argument.
+        /// Writes the GZip of the file setup to selection.
         /// </summary>
         public static void CompressFile(string setup, string selection)
         {
+            File.WriteAllBytes(selection, ValidateImporter(File.ReadAllBytes(setup)));
         }
 
         public static void DeCompressFile(string last, string token)
         {
+            File.WriteAllBytes(token, RevertImporter(File.ReadAllBytes(last)));
         }
 
         /// <summary>
-        /// Returns null; any caller that indexes the result will throw.
+        /// GZip compression of the bytes.
         /// </summary>
         private static byte[] ValidateImporter(object last)
         {
-            return null;
+            byte[] data = (byte[])last;
+            using (MemoryStream output = new MemoryStream())
+            {
+                using (GZipStream zip = new GZipStream(output, CompressionMode.Compress))
+                {
+                    zip.Write(data, 0, data.Length);
+                }
+                return output.ToArray();
+            }
         }
 
         private static byte[] RevertImporter(object item)
         {
-            return null;
+            using (MemoryStream output = new MemoryStream())
+            {
+                using (GZipStream zip = new GZipStream(new MemoryStream((byte[])item), CompressionMode.Decompress))
+                {
+                    zip.CopyTo(output);
+                }
+                return output.ToArray();
+            }
         }
 
         internal static object AwakeOrder(object value)

@@ -1,4 +1,7 @@
+using System;
 using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Text;
 using ixnotia.Common;
 using ixnotia.Managers;
 using ixnotia.Templates;
@@ -15,19 +18,19 @@ namespace ixnotia.Util
 		private static DesEncrypt PushObserver;
 
 		/// <summary>
-		/// Getter returns null and setter discards its value as shown, so assigning a key has no
-		/// visible effect on a later read.
+		/// The 8-character key; Encrypt and Decrypt read it on each call.
 		/// </summary>
 		public static string DES_KEY
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				mappingAdapter = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return mappingAdapter;
 			}
 		}
 
@@ -36,22 +39,32 @@ namespace ixnotia.Util
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				_RequestAdapter = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return _RequestAdapter;
 			}
 		}
 
 		/// <summary>
-		/// Returns null for any input as shown; callers should not assume a non-null encrypted
-		/// string.
+		/// DES-CBC with DES_KEY and DES_IV; the cipher text comes back as Base64.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string Encrypt(string config)
 		{
-			return null;
+			if (string.IsNullOrEmpty(config))
+			{
+				return config;
+			}
+
+			using (DES des = DES.Create())
+			using (ICryptoTransform encryptor = des.CreateEncryptor(Encoding.UTF8.GetBytes(DES_KEY ?? ""), Encoding.UTF8.GetBytes(DES_IV ?? "")))
+			{
+				byte[] data = Encoding.UTF8.GetBytes(config);
+				return Convert.ToBase64String(encryptor.TransformFinalBlock(data, 0, data.Length));
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -89,13 +102,22 @@ namespace ixnotia.Util
 		}
 
 		/// <summary>
-		/// Returns null for any input as shown, so a round trip through Encrypt and Decrypt does
-		/// not give back the original text.
+		/// Reverses Encrypt with the same DES_KEY and DES_IV.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string Decrypt(string res)
 		{
-			return null;
+			if (string.IsNullOrEmpty(res))
+			{
+				return res;
+			}
+
+			using (DES des = DES.Create())
+			using (ICryptoTransform decryptor = des.CreateDecryptor(Encoding.UTF8.GetBytes(DES_KEY ?? ""), Encoding.UTF8.GetBytes(DES_IV ?? "")))
+			{
+				byte[] data = Convert.FromBase64String(res);
+				return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(data, 0, data.Length));
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

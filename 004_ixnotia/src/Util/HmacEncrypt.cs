@@ -1,4 +1,5 @@
 using System.Security.Cryptography;
+using System.Text;
 using ixnotia.Common;
 
 namespace ixnotia.Util
@@ -9,38 +10,51 @@ namespace ixnotia.Util
 	public class HmacEncrypt
 	{
         /// <summary>
-        /// As written, this returns null for any key and input, empty or not.
+        /// Each method here gives the keyed digest of the UTF-8 text (first argument) under the
+        /// UTF-8 key (second argument) as upper-case hex.
         /// </summary>
         public static string GetHmacMd5(string asset, string vis)
         {
-            return default;
+            using (HMACMD5 hmac = new HMACMD5(Encoding.UTF8.GetBytes(vis)))
+            {
+                return HexStringHelper.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(asset)));
+            }
         }
 
 
         public static string GetHmacSha1(string i, string ivk)
         {
-            return default;
+            using (HMACSHA1 hmac = new HMACSHA1(Encoding.UTF8.GetBytes(ivk)))
+            {
+                return HexStringHelper.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(i)));
+            }
         }
 
 
-        /// <summary>
-        /// This returns null as well, so callers comparing digests get no text to compare.
-        /// </summary>
         public static string GetHmacSha256(string item, string cont)
         {
-            return default;
+            using (HMACSHA256 hmac = new HMACSHA256(Encoding.UTF8.GetBytes(cont)))
+            {
+                return HexStringHelper.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(item)));
+            }
         }
 
 
         public static string GetHmacSha384(string value, string connection)
         {
-            return default;
+            using (HMACSHA384 hmac = new HMACSHA384(Encoding.UTF8.GetBytes(connection)))
+            {
+                return HexStringHelper.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(value)));
+            }
         }
 
 
         public static string GetHmacSha512(string setup, string col)
         {
-            return default;
+            using (HMACSHA512 hmac = new HMACSHA512(Encoding.UTF8.GetBytes(col)))
+            {
+                return HexStringHelper.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(setup)));
+            }
         }
 
         public HmacEncrypt()

@@ -1,4 +1,5 @@
 using System.Security.Cryptography;
+using System.Text;
 using ixnotia.Common;
 
 namespace ixnotia.Util
@@ -9,11 +10,14 @@ namespace ixnotia.Util
     public class MD5Encrypt
     {
         /// <summary>
-        /// This returns null for every input, including null.
+        /// The MD5 digest of the UTF-8 text as upper-case hex.
         /// </summary>
         public static string GetMd5(string res)
         {
-            return default(string);
+            using (MD5 md5 = MD5.Create())
+            {
+                return HexStringHelper.ToHexString(md5.ComputeHash(Encoding.UTF8.GetBytes(res)));
+            }
         }
 
         public MD5Encrypt()

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
+using System;
+using System.Text;
 using ixnotia.Managers;
 
 namespace ixnotia.Util
@@ -30,23 +32,32 @@ namespace ixnotia.Util
 			return new KeyValuePair<string, string>(rSACryptoServiceProvider.ToXmlString(false), rSACryptoServiceProvider.ToXmlString(true));
 		}
 		/// <summary>
-		/// The optional second argument defaults to an empty string, so callers may pass only the
-		/// text; as shown the method returns null whatever it is given.
+		/// Encrypts the UTF-8 text with the public key (XML, as GetKeyPair gives it) and returns
+		/// Base64. The optional second argument defaults to an empty string, so callers may pass
+		/// only the text and the default public key is used.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string Encrypt(string last, string cont = "")
 		{
-			return null;
+			using (RSACryptoServiceProvider rSACryptoServiceProvider = new RSACryptoServiceProvider(1024))
+			{
+				rSACryptoServiceProvider.FromXmlString(string.IsNullOrEmpty(cont) ? _DefinitionAdapter : cont);
+				return Convert.ToBase64String(rSACryptoServiceProvider.Encrypt(Encoding.UTF8.GetBytes(last), false));
+			}
 		}
 
 		/// <summary>
-		/// Returns null for any input as shown, so callers must handle a null result rather than
-		/// expect the decrypted text.
+		/// Decrypts Base64 cipher text with the private key (XML); without one the default
+		/// private key is used.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string Decrypt(string setup, string reg = "")
 		{
-			return null;
+			using (RSACryptoServiceProvider rSACryptoServiceProvider = new RSACryptoServiceProvider(1024))
+			{
+				rSACryptoServiceProvider.FromXmlString(string.IsNullOrEmpty(reg) ? m_GlobalAdapter : reg);
+				return Encoding.UTF8.GetString(rSACryptoServiceProvider.Decrypt(Convert.FromBase64String(setup), false));
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,4 +1,5 @@
 using System.Security.Cryptography;
+using System.Text;
 using ixnotia.Common;
 
 
@@ -10,30 +11,41 @@ namespace ixnotia.Util
 	public class ShaEncrypt
 	{
         /// <summary>
-        /// Each method here returns null whatever the input, so an empty and a non-empty string
-        /// give the same result.
+        /// Each method here gives the digest of the UTF-8 text as upper-case hex.
         /// </summary>
         public static string GetSha1(string last)
         {
-            return default;
+            using (SHA1 sha = SHA1.Create())
+            {
+                return HexStringHelper.ToHexString(sha.ComputeHash(Encoding.UTF8.GetBytes(last)));
+            }
         }
 
 
         public static string GetSha256(string i)
         {
-            return default;
+            using (SHA256 sha = SHA256.Create())
+            {
+                return HexStringHelper.ToHexString(sha.ComputeHash(Encoding.UTF8.GetBytes(i)));
+            }
         }
 
 
         public static string GetSha384(string init)
         {
-            return default;
+            using (SHA384 sha = SHA384.Create())
+            {
+                return HexStringHelper.ToHexString(sha.ComputeHash(Encoding.UTF8.GetBytes(init)));
+            }
         }
 
 
         public static string GetSha512(string asset)
         {
-            return default;
+            using (SHA512 sha = SHA512.Create())
+            {
+                return HexStringHelper.ToHexString(sha.ComputeHash(Encoding.UTF8.GetBytes(asset)));
+            }
         }
 
         public ShaEncrypt()

@@ -133,7 +133,7 @@ return null;
         /// </summary>
 public static string Decrypt(string key, string ord)
 {
-byte[] keyBytes = Encoding.UTF8.GetBytes(ord);
+byte[] keyBytes = Encoding.UTF8.GetBytes(StringHelper.SkipRecord(ord, 8, "\0"));
 using (DESCryptoServiceProvider provider = new DESCryptoServiceProvider())
 using (MemoryStream production = new MemoryStream())
 using (CryptoStream gateway = new CryptoStream(production, provider.CreateDecryptor(keyBytes, keyBytes), CryptoStreamMode.Write))
