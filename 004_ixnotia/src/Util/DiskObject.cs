@@ -1,4 +1,6 @@
 using ixnotia.Core;
+using System;
+using System.IO;
 using System.Management;
 
 namespace ixnotia.Util
@@ -8,55 +10,111 @@ namespace ixnotia.Util
         private static DiskObject CalculateOrder;
 
         /// <summary>
-        /// Returns null for every path; callers must check before using it.
+        /// Replaces every character a file name cannot hold with '_'.
         /// </summary>
         public static string GetStdFileName(string res)
         {
-            return null;
+            foreach (var c in Path.GetInvalidFileNameChars())
+            {
+                res = res.Replace(c, '_');
+            }
+            return res;
         }
 
         public static void TouchFile(string spec)
         {
+            if (File.Exists(spec))
+            {
+                File.SetLastWriteTime(spec, DateTime.Now);
+                return;
+            }
+            File.Create(spec).Close();
         }
 
         public static void RemoveFile(string path)
         {
+            if (File.Exists(path))
+            {
+                File.Delete(path);
+            }
         }
 
         /// <summary>
-        /// Reports success without copying; true does not confirm the target exists.
+        /// Copies last to target, overwriting it; false when the copy fails.
         /// </summary>
         public static bool CopyFile(string last, string target)
         {
-            return true;
+            try
+            {
+                File.Copy(last, target, true);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         /// <summary>
-        /// Always true regardless of the three arguments.
+        /// Copies the files of folder instance that match the search pattern col (such as "*.xml")
+        /// into folder dir; true when every one was copied.
         /// </summary>
         public static bool CopyMultiFile(string instance, string col, string dir)
         {
-            return true;
+            MakeDir(dir);
+            var b = true;
+            foreach (var file in Directory.GetFiles(instance, col))
+            {
+                b &= CopyFile(file, Path.Combine(dir, Path.GetFileName(file)));
+            }
+            return b;
         }
 
+        /// <summary>
+        /// Moves asset to token, replacing a file already there; false when the move fails.
+        /// </summary>
         public static bool MoveFile(string asset, string token)
         {
-            return true;
+            try
+            {
+                RemoveFile(token);
+                File.Move(asset, token);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         public static void MakeDir(string asset)
         {
+            if (!Directory.Exists(asset))
+            {
+                Directory.CreateDirectory(asset);
+            }
         }
 
         /// <summary>
-        /// Performs no deletion; the folder is left in place.
+        /// Deletes the folder with everything in it.
         /// </summary>
         public static void RemoveDirs(string init)
         {
+            if (Directory.Exists(init))
+            {
+                Directory.Delete(init, true);
+            }
         }
 
+        /// <summary>
+        /// Deletes the subfolders of res; its own files stay.
+        /// </summary>
         public static void RemoveSubDirs(string res)
         {
+            foreach (var dir in Directory.GetDirectories(res))
+            {
+                RemoveDirs(dir);
+            }
         }
 
         internal static bool RestartOrder()

@@ -1,5 +1,7 @@
 using log4net.Util;
 using ixnotia.Managers;
+using System;
+using System.IO;
 using System.Runtime.CompilerServices;
 
 namespace ixnotia.Util
@@ -11,54 +13,70 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static EExtType GetExtType(string def)
         {
-            return default(EExtType);
+            if (IsCSV(def))
+            {
+                return EExtType.e_ExtType_CSV;
+            }
+            if (IsXLS(def))
+            {
+                return EExtType.e_ExtType_XLS;
+            }
+            if (IsXLSX(def))
+            {
+                return EExtType.e_ExtType_XLSX;
+            }
+            if (IsTXT(def))
+            {
+                return EExtType.e_ExtType_TXT;
+            }
+            return EExtType.e_ExtType_Unknown;
         }
 
         /// <summary>
-        /// Every Is* check here returns true for any input, including null or an empty string.
-        /// Callers that branch on two of these checks will always take the first one tested.
+        /// Each Is* check compares the file's extension, ignoring case; null or an empty string is
+        /// none of them.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsExcelFile(string def)
         {
-            return true;
+            return IsXLS(def) || IsXLSX(def);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsCSV(string def)
         {
-            return true;
+            return IsCommon(def, ".csv");
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsXLS(string last)
         {
-            return true;
+            return IsCommon(last, ".xls");
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsXLSX(string spec)
         {
-            return true;
+            return IsCommon(spec, ".xlsx");
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsTXT(string first)
         {
-            return true;
+            return IsCommon(first, ".txt");
         }
 
 
         /// <summary>
-        /// Both arguments are ignored and the answer is always true.
+        /// True when the file name spec ends with the extension result, such as ".csv".
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsCommon(string spec, string result)
         {
-            return true;
+            return string.Equals(Path.GetExtension(spec), result, StringComparison.OrdinalIgnoreCase);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

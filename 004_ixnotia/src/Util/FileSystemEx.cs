@@ -327,7 +327,7 @@ namespace ixnotia.Util
         /// <param name="dirname"></param>
         /// <param name="rxstr"></param>
         /// <returns></returns>
-        public static List<string> GetFileListByRegex(string dirname, string rxstr = ".*?.*?")
+        public static List<string> GetFileListByRegex(string dirname, string rxstr = "(.*)")
         {
             var result = new List<string>();
 
@@ -343,7 +343,8 @@ namespace ixnotia.Util
                 {
                     var thres = m.Groups.Count;
                     // Group 0 (the whole match) is skipped; only capture groups are returned. A
-                    // pattern without groups, such as the default, always yields an empty list.
+                    // pattern without groups yields an empty list; the default captures each
+                    // whole file name.
                     for (var i = 0; i < thres - 1; i++)
                     {
                         // A group that did not take part adds an empty string; one file can add
@@ -362,7 +363,7 @@ namespace ixnotia.Util
         /// <param name="dirname"></param>
         /// <param name="fext"></param>
         /// <returns></returns>
-        public static List<string> GetFileTreeList(string dirname, string fext = ".*?.*?")
+        public static List<string> GetFileTreeList(string dirname, string fext = "(.*)")
         {
             var result = new List<string>();
 
