@@ -481,8 +481,56 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void GetDateSegment(EDateSelector task, out DateTime map, out DateTime consumer)
         {
-            map = default(DateTime);
-            consumer = default(DateTime);
+            // map is the first moment of the segment and consumer its last second. Weeks start on
+            // Monday; eCustom leaves both at default(DateTime) for the caller to choose.
+            DateTime today = DateTime.Today;
+            DateTime monday = today.AddDays(-(((int)today.DayOfWeek + 6) % 7));
+            DateTime month = new DateTime(today.Year, today.Month, 1);
+            DateTime year = new DateTime(today.Year, 1, 1);
+            switch (task)
+            {
+                case EDateSelector.eToday:
+                    map = today;
+                    consumer = today.AddDays(1);
+                    break;
+                case EDateSelector.eYesterday:
+                    map = today.AddDays(-1);
+                    consumer = today;
+                    break;
+                case EDateSelector.eThisWeek:
+                    map = monday;
+                    consumer = monday.AddDays(7);
+                    break;
+                case EDateSelector.eLastWeek:
+                    map = monday.AddDays(-7);
+                    consumer = monday;
+                    break;
+                case EDateSelector.eThisMonth:
+                    map = month;
+                    consumer = month.AddMonths(1);
+                    break;
+                case EDateSelector.eLastMonth:
+                    map = month.AddMonths(-1);
+                    consumer = month;
+                    break;
+                case EDateSelector.eThisYear:
+                    map = year;
+                    consumer = year.AddYears(1);
+                    break;
+                case EDateSelector.eLastYear:
+                    map = year.AddYears(-1);
+                    consumer = year;
+                    break;
+                case EDateSelector.eAllDate:
+                    map = DateTime.MinValue;
+                    consumer = DateTime.MaxValue;
+                    return;
+                default:
+                    map = default(DateTime);
+                    consumer = default(DateTime);
+                    return;
+            }
+            consumer = consumer.AddSeconds(-1);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -7,11 +7,11 @@ namespace ixnotia.Util
     public class DateTimeEx
     {
         /// <summary>
-        /// Returns true for any input, without parsing.
+        /// True when the text parses as a date or time in the current culture.
         /// </summary>
         public static bool IsDateTime(string task)
         {
-            return true;
+            return DateTime.TryParse(task, out _);
         }
 
         public static string GetTodayDate() => DateTime.Today.ToString("yyyy-MM-dd");

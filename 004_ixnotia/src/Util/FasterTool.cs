@@ -43,32 +43,53 @@ namespace ixnotia.Util
             m_InitializerAdapter = new List<string>();
         }
 
+        /// <summary>
+        /// Tasks nest: each start keeps its name and the task timer's reading, and EndTask closes
+        /// the latest one still open.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void StartTask(string config)
         {
-             
+            if (m_InitializerAdapter.Count == 0)
+            {
+                m_ExpressionAdapter.Start();
+            }
+            m_InitializerAdapter.Add(config);
+            m_ItemAdapter.Add((int)m_ExpressionAdapter.ElapsedMilliseconds);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void EndTask()
         {
-           
+            var last = m_InitializerAdapter.Count - 1;
+            if (last < 0)
+            {
+                return;
+            }
+            var cost = m_ExpressionAdapter.ElapsedMilliseconds - m_ItemAdapter[last];
+            DebugInfo.WriteGreen($"{m_InitializerAdapter[last]} 耗时：{cost}ms");
+            m_InitializerAdapter.RemoveAt(last);
+            m_ItemAdapter.RemoveAt(last);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BeginClock(string setup = "")
         {
-       
+            if (!string.IsNullOrEmpty(setup))
+            {
+                DebugInfo.Print(setup);
+            }
+            m_QueueAdapter.Start();
         }
 
         /// <summary>
-        /// Callers must allow for a null result, since this body returns null.
+        /// The milliseconds since BeginClock, after task, such as "导出耗时：25ms".
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string EndClockStr(string task)
         {
-         
-            return null;
+            m_QueueAdapter.Stop();
+            return $"{task}{m_QueueAdapter.ElapsedMilliseconds}ms";
         }
 
         #region 变量区

@@ -14,12 +14,15 @@ namespace ixnotia.Util
         /// </summary>
         private static ReqIdHelper CallTests;
         /// <summary>
-        /// Always returns 0, so every caller gets the same value and no counter advances.
+        /// Returns the next request number, 1 first, one higher on every call from any thread.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetReqId()
         {
-            return 0;
+            lock (proc)
+            {
+                return m_ImporterAdapter++;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -46,7 +49,7 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// Set to 1 by the static constructor. GetReqId does not read it.
+        /// Set to 1 by the static constructor; GetReqId hands it out and advances it.
         /// </summary>
         private static int m_ImporterAdapter;
         [MethodImpl(MethodImplOptions.NoInlining)]

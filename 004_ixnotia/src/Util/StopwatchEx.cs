@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using ixnotia.Managers;
@@ -43,6 +44,10 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DoTest(string info = "耗时：", Action cfg = null)
         {
+            var watch = Stopwatch.StartNew();
+            cfg?.Invoke();
+            watch.Stop();
+            DebugInfo.Write($"{info}{watch.ElapsedMilliseconds}ms", Green);
         }
 
         /// <summary>
@@ -50,10 +55,13 @@ namespace ixnotia.Util
         /// </summary>
         /// <typeparam name="T"></typeparam>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Task<T> DoTestAsync<T>(string asset = "耗时：", Func<Task<T>> b = null)
+        public static async Task<T> DoTestAsync<T>(string asset = "耗时：", Func<Task<T>> b = null)
         {
-            return null;
-
+            var watch = Stopwatch.StartNew();
+            var result = b == null ? default(T) : await b();
+            watch.Stop();
+            DebugInfo.Write($"{asset}{watch.ElapsedMilliseconds}ms", Green);
+            return result;
         }
         #endregion
         
