@@ -25,11 +25,16 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// Always true, even in builds where the conditional Print and Write calls are removed.
+        /// True only in a DEBUG build of this library; the conditional Print and Write calls are
+        /// compiled in wherever DEBUG or TRACE is defined.
         /// </summary>
         public static bool IsDebugMode()
         {
+#if DEBUG
             return true;
+#else
+            return false;
+#endif
         }
         #region print and debug response
         /// <summary>
@@ -39,11 +44,13 @@ namespace ixnotia.Util
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void PrintType(object res)
         {
+            ReleaseInfo.PrintType(res);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void Print(string strLog)
         {
+            ReleaseInfo.Print(strLog);
         }
 
         /// <summary>
@@ -53,41 +60,49 @@ namespace ixnotia.Util
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void Print(string[] arr, string strTip = "Array对象")
         {
+            ReleaseInfo.Print(arr, strTip);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Print(List<string> lst, string strTip = "ArrayList对象")
         {
+            ReleaseInfo.Print(lst, strTip);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Print(List<int> lst, string strTip = "ArrayList对象")
         {
+            ReleaseInfo.Print(lst, strTip);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void Print(NameValueCollection nvCol, string strTip = "NameValueCollection对象")
         {
+            ReleaseInfo.Print(nvCol, strTip);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void Print(Hashtable hashTbl, string strTip = "Hashtable对象")
         {
+            ReleaseInfo.Print(hashTbl, strTip);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void Print(HashSet<string> hashSet, string strTip = "Hashtable对象")
         {
+            ReleaseInfo.Print(hashSet, strTip);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void Print(Dictionary<string, object> dct, string strTip = "Dictionary对象")
         {
+            ReleaseInfo.Print(dct, strTip);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Print(Dictionary<string, string> dct, string title = "Dictionary对象")
         {
+            ReleaseInfo.Print(dct, title);
         }
 
         /// <summary>
@@ -96,24 +111,29 @@ namespace ixnotia.Util
         /// </summary>
         public static void Print(BigParam bigParam, string title = "BigParam对象")
         {
+            ReleaseInfo.Print(bigParam, title);
         }
 
         public static void Print(Exception e)
         {
+            ReleaseInfo.Print(e);
         }
 
         public static void TracePrint(Exception key)
         {
+            ReleaseInfo.TracePrint(key);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void WriteDebugFile(string value, string pred)
         {
+            ReleaseInfo.WriteDebugFile(value, pred);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void PrintWaring(string setup)
         {
+            ReleaseInfo.PrintWaring(setup);
         }
 
         /// <summary>
@@ -123,51 +143,61 @@ namespace ixnotia.Util
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Write(int instance_min, string map = "white")
         {
+            ReleaseInfo.Write(instance_min, map);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void WriteWithColor(object info, ConsoleColor pol = ConsoleColor.White)
         {
+            ReleaseInfo.WriteWithColor(info, pol);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Write(uint previousinfo, string pred = "white")
         {
+            ReleaseInfo.Write(previousinfo, pred);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Write(string text, string ivk = "white")
         {
+            ReleaseInfo.Write(text, ivk);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Write(string spec, ConsoleColor counter)
         {
+            ReleaseInfo.Write(spec, counter);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void WriteEx(string info, params object[] args)
         {
+            ReleaseInfo.WriteEx(info, args);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void WriteGreen(string instance)
         {
+            ReleaseInfo.WriteGreen(instance);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void WriteBlue(string ident)
         {
+            ReleaseInfo.WriteBlue(ident);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void WriteYellow(string setup)
         {
+            ReleaseInfo.WriteYellow(setup);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void WriteBrown(string reference)
         {
+            ReleaseInfo.WriteBrown(reference);
         }
 
         /// <summary>
@@ -176,41 +206,49 @@ namespace ixnotia.Util
         /// </summary>
         public static void WriteRed(string instance)
         {
+            ReleaseInfo.WriteRed(instance);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void WriteRedEx(string key, params object[] args)
         {
+            ReleaseInfo.WriteRedEx(key, args);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void WriteWithTid(string first, ConsoleColor cust = ConsoleColor.White)
         {
+            ReleaseInfo.WriteWithTid(first, cust);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void WriteWithRedTid(string def)
         {
+            ReleaseInfo.WriteWithRedTid(def);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void WriteWithYellowTid(string key)
         {
+            ReleaseInfo.WriteWithYellowTid(key);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void WriteWithGreenTid(string text)
         {
+            ReleaseInfo.WriteWithGreenTid(text);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         private static void PostAdapter(object last, ConsoleColor col)
         {
+            ReleaseInfo.WriteWithColor(last, col);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void WriteColor(params string[] arr)
         {
+            ReleaseInfo.WriteColor(arr);
         }
 
         /// <summary>
@@ -221,14 +259,20 @@ namespace ixnotia.Util
         public static void WriteColor(string param, string col = "---+",
             string dir = "BLUE", string cont2 = "GREEN", string col4 = "YELLOW")
         {
+            ReleaseInfo.WriteColor(param, col, dir, cont2, col4);
         }
 
         /// <summary>
-        /// Returns default(ConsoleColor), which is ConsoleColor.Black, for every name.
+        /// Maps a colour name, ignoring case, to a ConsoleColor as ReleaseInfo does ("BROWN" is
+        /// DarkYellow); unknown names and null give White.
         /// </summary>
         protected static ConsoleColor GetColor(string param)
         {
-            return default(ConsoleColor);
+            if (string.Equals(param, ColorEx.BrownStr, StringComparison.OrdinalIgnoreCase))
+            {
+                return ConsoleColor.DarkYellow;
+            }
+            return Enum.TryParse(param, true, out ConsoleColor color) ? color : ConsoleColor.White;
         }
         #endregion
         internal static object PrepareOrder(int column_info)

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Runtime.Remoting.Messaging;
 using System.Security.AccessControl;
 using System.Security.Cryptography;
@@ -11,13 +12,18 @@ namespace ixnotia.Util
         internal static LogConfer SearchPrinter;
 
         /// <summary>
-        /// The result is true for any argument, so a false result never signals a missing or
-        /// unreadable logging configuration.
+        /// Configures log4net from the XML file last; false when the file is missing or sets up
+        /// nothing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool ReadConf(string last)
         {
-            return true;
+            if (!File.Exists(last))
+            {
+                return false;
+            }
+            log4net.Config.XmlConfigurator.Configure(new FileInfo(last));
+            return log4net.LogManager.GetRepository().Configured;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Text;
 using ixnotia.Managers;
 using System.Runtime.CompilerServices;
 
@@ -33,84 +35,117 @@ namespace ixnotia.Util
         /// </summary>
         private StreamWriter m_SpecificationAdapter;
 
+        /// <summary>
+        /// The logger named v appends to "log/v.log" under the application folder (an absolute v
+        /// names the file itself, less ".log"), creating both when missing.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Logger(string v)
         {
+            m_ConsumerAdapter = v;
+            var fname = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", v + ".log");
+            Directory.CreateDirectory(Path.GetDirectoryName(fname));
+            // FileShare.ReadWrite lets several loggers of one name, and readers, share the file.
+            m_SpecificationAdapter = new StreamWriter(new FileStream(fname, FileMode.Append, FileAccess.Write, FileShare.ReadWrite), Encoding.UTF8);
+            m_SpecificationAdapter.AutoFlush = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Destroy()
         {
+            lock (this)
+            {
+                m_SpecificationAdapter?.Close();
+                m_SpecificationAdapter = null;
+            }
         }
 
         /// <summary>
-        /// All three factory methods return null. Callers must check the result before calling Log
-        /// or any of the level helpers.
+        /// get_smart_logger keeps one file a day ("name_yyyyMMdd"); get_sys_logger is the logger
+        /// named "sys".
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Logger get_logger(string reference)
         {
-            return null;
+            return new Logger(reference);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Logger get_smart_logger(string ident)
         {
-            return null;
+            return get_logger($"{ident}_{DateTimeEx.GetCurDateV2()}");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Logger get_sys_logger()
         {
-            return null;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SetLevel(Logger.LogLevel last)
-        {
+            return get_logger("sys");
         }
 
         /// <summary>
-        /// A message logged without a level is treated as WARNING, not INFO.
+        /// Messages below this level are dropped.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetLevel(Logger.LogLevel last)
+        {
+            _ParameterAdapter = last;
+        }
+
+        /// <summary>
+        /// A message logged without a level is treated as WARNING, not INFO. Each kept message is
+        /// one line: time - name - level - message. After Destroy nothing is written.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Log(string def, Logger.LogLevel vis = Logger.LogLevel.WARNING)
         {
+            if (vis < _ParameterAdapter)
+            {
+                return;
+            }
+            lock (this)
+            {
+                m_SpecificationAdapter?.WriteLine($"{DateTimeEx.GetDataBaseTime()} - {m_ConsumerAdapter} - {InterruptAdapter(vis)} - {def}");
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Debug(string task)
         {
+            Log(task, LogLevel.DEBUG);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Info(string instance)
         {
+            Log(instance, LogLevel.INFO);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Warning(string setup)
         {
+            Log(setup, LogLevel.WARNING);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Error(string value)
         {
+            Log(value, LogLevel.ERROR);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Critical(string reference)
         {
+            Log(reference, LogLevel.CRITICAL);
         }
 
         /// <summary>
-        /// This maps a LogLevel to a string, and the shown body returns null for every level,
-        /// including 0 and values outside 1–5.
+        /// This maps a LogLevel to its name, such as "ERROR"; 0 and values outside 1–5 give their
+        /// number.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string InterruptAdapter(Logger.LogLevel last)
         {
-            return null;
+            return last.ToString();
         }
 
         #region 变量区

@@ -3,13 +3,13 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Runtime.CompilerServices;
+using System.Threading;
 using ixnotia.Managers;
 
 namespace ixnotia.Util
 {
     /// <summary>
-    /// Console and debug output helpers. Every output method shown has an empty body, so calling
-    /// any of them writes nothing and has no effect.
+    /// Console and debug output helpers, kept in every build; DebugInfo hands its calls on here.
     /// </summary>
     public class ReleaseInfo
     {
@@ -32,12 +32,16 @@ namespace ixnotia.Util
 
 
         /// <summary>
-        /// Always returns true. Any code that branches on this takes the debug path in every build.
+        /// True only in a DEBUG build of this library.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsDebugMode()
         {
+#if DEBUG
             return true;
+#else
+            return false;
+#endif
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -166,106 +170,142 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// Has an empty body, so a null argument causes no exception.
+        /// Prints the full name of the object's type, or "null".
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void PrintType(object ident)
         {
+            Console.WriteLine(ident == null ? "null" : ident.GetType().FullName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Print(string strLog)
         {
+            Console.WriteLine(strLog);
         }
 
         /// <summary>
-        /// The optional title defaults to a fixed label. The array is never read, so a null or
-        /// empty array behaves the same as a filled one.
+        /// The collection printers write a title line, then one line per item.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Print(string[] arr, string strTip = "Array对象")
         {
+            Console.WriteLine($"{strTip}[{arr.Length}]:");
+            for (int i = 0; i < arr.Length; i++)
+            {
+                Console.WriteLine($"  [{i}] {arr[i]}");
+            }
         }
 
-        /// <summary>
-        /// The list is never read, so null or empty input has no effect.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Print(List<string> lst, string strTip = "ArrayList对象")
         {
+            Print(lst.ToArray(), strTip);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Print(List<int> lst, string strTip = "ArrayList对象")
         {
+            Print(lst.ConvertAll(i => i.ToString()), strTip);
         }
 
-        /// <summary>
-        /// The collection is never read, so null input is accepted.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Print(NameValueCollection nvCol, string strTip = "NameValueCollection对象")
         {
+            Console.WriteLine($"{strTip}[{nvCol.Count}]:");
+            foreach (string key in nvCol.AllKeys)
+            {
+                Console.WriteLine($"  {key} = {nvCol[key]}");
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Print(Hashtable hashTbl, string strTip = "Hashtable对象")
         {
+            Console.WriteLine($"{strTip}[{hashTbl.Count}]:");
+            foreach (DictionaryEntry entry in hashTbl)
+            {
+                Console.WriteLine($"  {entry.Key} = {entry.Value}");
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Print(HashSet<string> hashSet, string strTip = "Hashtable对象")
         {
+            Print(new List<string>(hashSet), strTip);
         }
 
+        /// <summary>
+        /// A BigParam value is printed as its own block, titled by its key.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Print(Dictionary<string, object> dct, string strTip = "Dictionary对象")
         {
+            Console.WriteLine($"{strTip}[{dct.Count}]:");
+            foreach (var pair in dct)
+            {
+                if (pair.Value is BigParam nested)
+                {
+                    Print(nested, pair.Key);
+                    continue;
+                }
+                Console.WriteLine($"  {pair.Key} = {pair.Value}");
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Print(Dictionary<string, string> dct, string title = "Dictionary对象")
         {
+            Console.WriteLine($"{title}[{dct.Count}]:");
+            foreach (var pair in dct)
+            {
+                Console.WriteLine($"  {pair.Key} = {pair.Value}");
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Print(BigParam bigParam, string title = "BigParam对象")
         {
+            Print(bigParam.Items, title);
         }
 
         /// <summary>
-        /// The exception is never read, so passing null raises nothing.
+        /// Writes the message in red; TracePrint adds the stack trace.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Print(Exception e)
         {
+            WriteRed(e.Message);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void TracePrint(Exception ident)
         {
+            WriteRed(ident.ToString());
         }
 
         /// <summary>
-        /// Neither argument is read, so no file is created or written here.
+        /// Writes map into the file instance under the application folder, replacing it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteDebugFile(string instance, string map)
         {
+            FileSystemEx.WriteFile(instance, map);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void PrintWaring(string init)
         {
+            WriteYellow(init);
         }
 
         /// <summary>
-        /// The colour is passed as a name string with "white" as the default. Neither the colour
-        /// nor the value is used here.
+        /// The colour is passed as a name string with "white" as the default; GetColor reads it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Write(int position_value, string attr = "white")
         {
+            ManageImporter(position_value, GetColor(attr));
         }
 
         /// <summary>
@@ -275,118 +315,159 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteWithColor(object param, ConsoleColor result = ConsoleColor.White)
         {
+            ManageImporter(param, result);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Write(uint ID_i, string vis = "white")
         {
+            ManageImporter(ID_i, GetColor(vis));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Write(string text, string ord = "white")
         {
+            ManageImporter(text, GetColor(ord));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Write(string def, ConsoleColor token)
         {
+            ManageImporter(def, token);
         }
 
-        /// <summary>
-        /// The format arguments are never applied, so a mismatch between the format and the args
-        /// raises nothing.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteEx(string first, params object[] args)
         {
+            ManageImporter(string.Format(first, args), ConsoleColor.White);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteGreen(string def)
         {
+            ManageImporter(def, ConsoleColor.Green);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteBlue(string init)
         {
+            ManageImporter(init, ConsoleColor.Blue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteYellow(string item)
         {
+            ManageImporter(item, ConsoleColor.Yellow);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteBrown(string value)
         {
+            ManageImporter(value, ConsoleColor.DarkYellow);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteRed(string init)
         {
+            ManageImporter(init, ConsoleColor.Red);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteRedEx(string spec, params object[] args)
         {
+            ManageImporter(string.Format(spec, args), ConsoleColor.Red);
         }
 
         /// <summary>
-        /// Takes a colour that defaults to White. The body is empty, so nothing is written.
+        /// Takes a colour that defaults to White and puts the managed thread id before the text.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteWithTid(string text, ConsoleColor pred = ConsoleColor.White)
         {
+            ManageImporter($"[{Thread.CurrentThread.ManagedThreadId}] {text}", pred);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteWithRedTid(string text)
         {
+            WriteWithTid(text, ConsoleColor.Red);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteWithYellowTid(string asset)
         {
+            WriteWithTid(asset, ConsoleColor.Yellow);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteWithGreenTid(string config)
         {
+            WriteWithTid(config, ConsoleColor.Green);
         }
 
         /// <summary>
-        /// Private and has an empty body.
+        /// Writes one line in the colour, then restores the console's colours.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void ManageImporter(object item, ConsoleColor cust)
         {
+            lock (Console.Out)
+            {
+                Console.ForegroundColor = cust;
+                Console.WriteLine(item);
+                Console.ResetColor();
+            }
         }
 
         /// <summary>
-        /// <param name="arr">存储每种文本色字符串数组</param>
+        /// <param name="arr">存储每种文本色字符串数组</param>: text and colour name in turns, such
+        /// as "ok", "GREEN", "3 items", "WHITE", written on one line.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteColor(params string[] arr)
         {
+            lock (Console.Out)
+            {
+                for (int i = 0; i < arr.Length; i += 2)
+                {
+                    Console.ForegroundColor = GetColor(i + 1 < arr.Length ? arr[i + 1] : null);
+                    Console.Write(arr[i]);
+                }
+                Console.ResetColor();
+                Console.WriteLine();
+            }
         }
 
         /// <summary>
-        /// The four optional strings default to a separator marker and three colour names. None of
-        /// them is read.
+        /// Splits init at the separator caller and writes the parts in the colours comp, caller2
+        /// and first3 (any further part in first3), on one line.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteColor(string init, string caller = "---+", string comp = "BLUE", string caller2 = "GREEN", string first3 = "YELLOW")
         {
+            var parts = init.Split(new[] { caller }, StringSplitOptions.None);
+            var colors = new[] { comp, caller2, first3 };
+            var arr = new List<string>();
+            for (int i = 0; i < parts.Length; i++)
+            {
+                arr.Add(parts[i]);
+                arr.Add(colors[Math.Min(i, colors.Length - 1)]);
+            }
+            WriteColor(arr.ToArray());
         }
 
         /// <summary>
-        /// Always returns default(ConsoleColor) (Black), whatever name is passed, including unknown
-        /// names and null.
+        /// Maps a colour name such as "white" or ColorEx's "BROWN" to a ConsoleColor, ignoring case;
+        /// unknown names and null give White.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected static ConsoleColor GetColor(string setup)
         {
-            return default(ConsoleColor);
+            if (string.Equals(setup, ColorEx.BrownStr, StringComparison.OrdinalIgnoreCase))
+            {
+                return ConsoleColor.DarkYellow;
+            }
+            return Enum.TryParse(setup, true, out ConsoleColor color) ? color : ConsoleColor.White;
         }
         #region Util方法
         [MethodImpl(MethodImplOptions.NoInlining)]
