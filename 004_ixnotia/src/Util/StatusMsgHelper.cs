@@ -22,24 +22,32 @@ namespace ixnotia.Util
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
         private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, ref StatusMsg lParam);
 
+        /// <summary>
+        /// Sends WM_LOG_MSG to the window WndHandle with the text, its colour name (such as "RED")
+        /// and isTag as toRunLog; the window reads them back with GetLogMsg.
+        /// </summary>
         public static void SendStatusLog(string txt, string level,  bool isTag = false)
         {
-            
+            StatusMsg msg = new StatusMsg();
+            msg.LogMsg = txt;
+            msg.LogColor = level;
+            msg.toRunLog = isTag;
+            SendMessage(s_hWnd, CustomMsgDefine.WM_LOG_MSG, 0, ref msg);
         }
 
         /// <summary>
         /// Optional parameters need compile-time constants. A Color cannot be const, so the
-        /// struct's default value is used instead.
+        /// struct's default value is used instead; it is sent as "BLACK", any other colour by its
+        /// upper-case name.
         /// </summary>
         public static void SendStatusLog(string txt, Color c = new Color(), bool isStop = false)
         {
-           
+            SendStatusLog(txt, c.IsEmpty ? ColorEx.BlackStr : c.Name.ToUpper(), isStop);
         }
 
         public static StatusMsg GetLogMsg(Message m)
         {
-
-            return default;
+            return (StatusMsg)m.GetLParam(typeof(StatusMsg));
         }
         }
 }

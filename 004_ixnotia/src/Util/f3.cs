@@ -2,6 +2,8 @@ using System;
 using System.Media;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace ixnotia.Util
 {
@@ -38,15 +40,52 @@ namespace ixnotia.Util
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
         public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, ref SLParam lParam);
 
+        /// <summary>
+        /// Sends message tokenLow to hWnd with the parameters of msg as JSON; GetBigMsg reads them
+        /// back as a BigParam (an empty one when msg is null).
+        /// </summary>
         public static void SendBigMsg(IntPtr hWnd, int tokenLow, BigParam msg = null)
         {
-            
+            SLParam param = new SLParam();
+            param.MsgId = tokenLow;
+            param.JsnStr = ToJson(msg ?? new BigParam()).ToString(Formatting.None);
+            SendMessage(hWnd, tokenLow, 0, ref param);
         }
 
         public static BigParam GetBigMsg(Message m)
         {
-            
-            return null;
+            SLParam param = (SLParam)m.GetLParam(typeof(SLParam));
+            return ToBigParam(JObject.Parse(param.JsnStr));
+        }
+
+        /// <summary>
+        /// A nested BigParam becomes a nested object, a string value a string.
+        /// </summary>
+        private static JObject ToJson(BigParam msg)
+        {
+            JObject obj = new JObject();
+            foreach (var pair in msg.Items)
+            {
+                obj[pair.Key] = pair.Value is BigParam nested ? ToJson(nested) : new JValue(pair.Value as string);
+            }
+            return obj;
+        }
+
+        private static BigParam ToBigParam(JObject obj)
+        {
+            BigParam result = new BigParam();
+            foreach (var prop in obj.Properties())
+            {
+                if (prop.Value is JObject nested)
+                {
+                    result.Add(prop.Name, ToBigParam(nested));
+                }
+                else
+                {
+                    result.Add(prop.Name, (string)prop.Value);
+                }
+            }
+            return result;
         }
         }
 }
