@@ -420,8 +420,9 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// <param name="arr">存储每种文本色字符串数组</param>: text and colour name in turns, such
-        /// as "ok", "GREEN", "3 items", "WHITE", written on one line.
+        /// <param name="arr">存储每种文本色字符串数组</param>
+        /// Text and colour name in turns, such as "ok", "GREEN", "3 items", "WHITE", written on one
+        /// line.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteColor(params string[] arr)
