@@ -11,23 +11,24 @@ namespace alvonor
         internal static Base_X_BLL DestroyGlobal;
 
         /// <summary>
-        /// The getter always returns null and the setter discards its value, so a stored cookie can
-        /// never be read back.
+        /// 标头的Cookies数据传入类属性
         /// </summary>
         public SHeaderCookies HeaderCookies
         {
-            get => null;
-            set { }
+            get => m_Issuer;
+            set => m_Issuer = value;
         }
         /// <summary>
-        /// Always reports success without storing the argument.
+        /// Stores the argument as the held cookies and reports success.
         /// </summary>
         public virtual bool SetHeadCookies(SHeaderCookies asset)
         {
+            m_Issuer = asset;
             return true;
         }
         public void ClearHeaderCookies()
         {
+            m_Issuer = null;
         }
 
         internal static bool FlushGlobal() { return true; }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
+using System.Linq;
 
 
 namespace alvonor
@@ -18,17 +19,26 @@ namespace alvonor
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void DoIdFieldReceved(DataTable def, List<String> cust)
         {
+            DoIdFieldReceved(def.Columns.Cast<DataColumn>().Select(o => o.ColumnName).ToList(), cust);
         }
         /// <summary>
-        /// Accepts an open reader; as shown, the body does not advance it or read from it.
+        /// Accepts an open reader; the body reads only its column names and does not advance it.
         /// </summary>
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void DoIdFieldReceved(SqlDataReader init, List<string> caller)
         {
+            DoIdFieldReceved(Enumerable.Range(0, init.FieldCount).Select(o => init.GetName(o)).ToList(), caller);
         }
+        /// <summary>
+        /// Logs each id field of selection that the received columns param lack, ignoring case.
+        /// </summary>
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void DoIdFieldReceved(List<string> param, List<string> selection)
         {
+            foreach (var item in selection.Where(o => !string.IsNullOrEmpty(o) && !param.Contains(o, StringComparer.OrdinalIgnoreCase)))
+            {
+                TestEvent($"[DataCheck] 未收到主键字段:{item}");
+            }
         }
         /// <summary>
         /// Conditional methods must return void, so any check result cannot be returned to the
@@ -38,14 +48,30 @@ namespace alvonor
         public static void DoSameFieldListCheck(string last, List<string> second,
             List<string> pool)
         {
+            // second holds the received columns and pool the model's fields; last names the model.
+            var lack = pool.Where(o => !second.Contains(o, StringComparer.OrdinalIgnoreCase)).ToList();
+            var extra = second.Where(o => !pool.Contains(o, StringComparer.OrdinalIgnoreCase)).ToList();
+            if (lack.Count > 0)
+                TestEvent($"[DataCheck] {last} 未收到的字段:{string.Join(",", lack)}");
+            if (extra.Count > 0)
+                TestEvent($"[DataCheck] {last} 没有对应属性的列:{string.Join(",", extra)}");
         }
+        /// <summary>
+        /// Logs the row errors of a table that holds any.
+        /// </summary>
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void DoDartyCheck(DataTable def)
         {
+            if (!def.HasErrors) { return; }
+            foreach (DataRow row in def.GetErrors())
+            {
+                TestEvent($"[DataCheck] {def.TableName} 脏数据:{row.RowError}");
+            }
         }
         [Conditional("DEBUG"), Conditional("TRACE")]
         private static void TestEvent(object init)
         {
+            Common.Log.Infomation_(Convert.ToString(init));
         }
         #region  友元函数
         /// <summary>

@@ -1,5 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
 using System.Data.SQLite;
 using System.Data.SqlClient;
 
@@ -14,26 +18,49 @@ namespace alvonor
         internal static DbConvert DeleteGlobal;
 
         /// <summary>
-        /// As shown, this always returns null, never an empty list, so callers must check for null
-        /// before iterating.
+        /// One model a row, each column set on the property of the same name (ignoring case); an
+        /// empty table gives an empty list. token names the key field the debug checks look for.
         /// </summary>
         public static List<T> DataTableToList<T>(DataTable reference, string token, string rule = "")
         {
-            return null;
+            List<string> cols = reference.Columns.Cast<DataColumn>().Select(o => o.ColumnName).ToList();
+            DataCheckFactory.DoIdFieldReceved(cols, new List<string> { token });
+            DataCheckFactory.DoSameFieldListCheck(typeof(T).Name, cols, typeof(T).GetProperties().Select(o => o.Name).ToList());
+            DataCheckFactory.DoDartyCheck(reference);
+            return reference.Rows.Cast<DataRow>().Select(o => AddEvent<T>(o, cols, rule)).ToList();
         }
         /// <summary>
-        /// Returns default(T), which is null for reference types and zero or false for value types.
+        /// Columns without a property and DBNull values leave the property at its default.
         /// </summary>
         public static T DataRowToModel<T>(DataRow row, string reg, string filter = "")
         {
-            return default(T);
+            List<string> cols = row.Table.Columns.Cast<DataColumn>().Select(o => o.ColumnName).ToList();
+            DataCheckFactory.DoIdFieldReceved(cols, new List<string> { reg });
+            return AddEvent<T>(row, cols, filter);
         }
         private static T AddEvent<T>(object setup, List<string> reg, object res)
         {
-            return default(T);
+            DataRow row = (DataRow)setup;
+            T model = Activator.CreateInstance<T>();
+            foreach (string col in reg)
+            {
+                InstantiateEvent(model, typeof(T).GetProperty(col, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase), row[col]);
+            }
+            return model;
         }
-        private static void InstantiateEvent<T>(T first, object reg, object helper)
+        /// <summary>
+        /// Sets property reg of first to helper, converted to the property's type: a nullable takes
+        /// its inner type, an enum its number, so SQLite's Int64 fills an Int32 or an enum.
+        /// </summary>
+        internal static void InstantiateEvent<T>(T first, object reg, object helper)
         {
+            PropertyInfo property = reg as PropertyInfo;
+            if (property == null || !property.CanWrite || helper == null || helper == DBNull.Value) { return; }
+            Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+            object value = type.IsInstanceOfType(helper) ? helper
+                : type.IsEnum ? Enum.ToObject(type, helper)
+                : Convert.ChangeType(helper, type, CultureInfo.InvariantCulture);
+            property.SetValue(first, value, null);
         }
         #region  友元函数
         /// <summary>

@@ -7,8 +7,8 @@ namespace alvonor
 	{
 		public string sFieldValue
 		{
-			get { return null; }
-			set { }
+			get;
+			set;
 		}
 	}
 }

@@ -32,6 +32,7 @@ namespace alvonor
             builder.Append($"Database={DataBaseName};");
             builder.Append($"{nameof( UserName)}={UserName};");
             builder.Append($"{nameof( Password)}={Password};");
+            builder.Append($"{nameof( Charset)}={Charset};");
             // Lets SQL use @variables that are not command parameters.
             builder.Append($"Allow User Variables=True;");
 

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using MySql.Data.MySqlClient;
 
@@ -23,45 +25,53 @@ public static class MyMySqlParameterArrayExtensions
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static void PrintCallParams(this List<MySqlParameter> key,string cust)
    {
+      key.ToArray().PrintCallParams(cust);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static void PrintCallParams(this MySqlParameter[] init,string counter)
    {
+      // Logs the call as it would be written in SQL, e.g. CALL sp_Get(@nId=5,@sError=).
+      alvonor.Common.Log.Infomation_("CALL " + counter + "(" + string.Join(",", init.Where(o => o != null).Select(o => o.ParameterName + "=" + o.Value)) + ")");
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static bool GetReturnBool(this MySqlParameter[] paras,string visitor = "@nReturn")
    {
-      return true;
+      return paras.GetReturnInt(visitor) > 0;
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static string GetErrorInfo(this MySqlParameter[] asset, string vis = "@sError")
    {
-      return null;
+      return asset.GetStringParam(vis);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static int GetReturnInt(this MySqlParameter[] spec,string pred)
    {
-      return 0;
+      return spec.GetInt32Param(pred);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static string GetReturnString(this MySqlParameter[] i,string second)
    {
-      return null;
+      return i.GetStringParam(second);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static string GetStringParam(this MySqlParameter[] value,string selection,string consumer = "")
    {
-      return null;
+      // A missing parameter or a null value gives the default consumer.
+      var param = value.GetParam(selection);
+      return param == null || param == DBNull.Value ? consumer : param.ToString();
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static int GetInt32Param(this MySqlParameter[] paras,string map,int template_start = -1)
    {
-      return 0;
+      var param = paras.GetParam(map);
+      return param == null || param == DBNull.Value ? template_start : Convert.ToInt32(param);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static object GetParam(this MySqlParameter[] res,string second)
    {
-      return null;
+      // Names are matched case-insensitively; null when no parameter has that name.
+      var param = res?.FirstOrDefault(o => o != null && string.Equals(o.ParameterName, second, StringComparison.OrdinalIgnoreCase));
+      return param?.Value;
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    internal static object DisableCustomer(int key_High)

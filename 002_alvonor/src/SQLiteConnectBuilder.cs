@@ -4,22 +4,25 @@ namespace alvonor
 	{
 		public string DBName
 		{
-			get { return null; }
-			set { }
+			get;
+			set;
 		}
 		
 		public string Password
 		{
-			get { return null; }
-			set { }
+			get;
+			set;
 		}
 		
 		/// <summary>
-		/// Returns null regardless of DBName and Password.
+		/// DBName is the database file; the password is added only when one is given.
 		/// </summary>
 		public string GetConnectString()
 		{
-			return null;
+			string connectStr = "Data Source=" + DBName;
+			if (!string.IsNullOrEmpty(Password))
+				connectStr += ";Password=" + Password;
+			return connectStr;
 		}
 	}
 }

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Reflection;
 using System.Data.SQLite;
 using System.Data.SqlClient;
 
@@ -17,29 +19,43 @@ namespace alvonor
         /// </summary>
         public static T DataRowToModel<T>(DataRow first, string pol)
         {
-            return default(T);
+            return DbConvert.DataRowToModel<T>(first, pol);
         }
         /// <summary>
-        /// Returns null, not an empty list, even when the table has rows.
+        /// Returns an empty list for a table without rows.
         /// </summary>
         public static List<T> DataTableToList<T>(DataTable res, string second)
         {
-            return null;
+            return DbConvert.DataTableToList<T>(res, second);
         }
         /// <summary>
         /// Does not call Read; the caller positions, closes and disposes the reader.
         /// </summary>
         public static T SQLiteDataReaderToModel<T>(SQLiteDataReader task, string pred)
         {
-            return default(T);
+            T model = System.Activator.CreateInstance<T>();
+            for (int i = 0; i < task.FieldCount; i++)
+            {
+                SetupEvent(model, typeof(T).GetProperty(task.GetName(i), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase), task.GetValue(i));
+            }
+            return model;
         }
+        /// <summary>
+        /// Reads the reader to its end; closing and disposing it stays the caller's job.
+        /// </summary>
         public static List<T> SQLiteDataReaderToList<T>(SQLiteDataReader i, string ord)
         {
-            return null;
+            DataCheckFactory.DoIdFieldReceved(Enumerable.Range(0, i.FieldCount).Select(o => i.GetName(o)).ToList(), new List<string> { ord });
+            List<T> list = new List<T>();
+            while (i.Read())
+            {
+                list.Add(SQLiteDataReaderToModel<T>(i, ord));
+            }
+            return list;
         }
         private static void SetupEvent<T>(T asset, object token, object res)
         {
-
+            DbConvert.InstantiateEvent(asset, token, res);
         }
 
         /// <summary>

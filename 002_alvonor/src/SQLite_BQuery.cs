@@ -4,7 +4,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.Linq;
 using System.Linq.Expressions;
+using ixnotia.Base;
+using ixnotia.Util;
 using Newtonsoft.Json;
 using System.Runtime.CompilerServices;
 
@@ -17,15 +20,14 @@ namespace alvonor
     public class SQLite_BQuery<T>
     {
         /// <summary>
-        /// Only ClearHeaderCookies writes this field; the HeaderCookies property neither reads nor
-        /// stores it.
+        /// Held by the HeaderCookies property and SetHeadCookies; ClearHeaderCookies resets it.
         /// </summary>
         private SHeaderCookies pSHeaderCookies = null;
 
         /// <summary>
         /// 标头的Cookies数据传入类属性
         /// </summary>
-        public SHeaderCookies HeaderCookies { get => null; set { } }
+        public SHeaderCookies HeaderCookies { get => pSHeaderCookies; set => pSHeaderCookies = value; }
 
         /// <summary>
         /// 数据反序列化为标头的Cookies数据
@@ -34,9 +36,7 @@ namespace alvonor
         /// <returns></returns>
         public virtual Boolean SetHeadCookies(SHeaderCookies pSHeaderCookies)
         {
-
-            // The argument is not stored in the field, so after this returns the held cookies are
-            // unchanged and still null unless set elsewhere.
+            this.pSHeaderCookies = pSHeaderCookies;
             return true;
         }
 
@@ -45,7 +45,6 @@ namespace alvonor
         /// </summary>
         public void ClearHeaderCookies()
         {
-            // Resetting to null is the only write to the cookie field in this class.
             pSHeaderCookies = null;
         }
 
@@ -60,9 +59,8 @@ namespace alvonor
         /// <returns>查询内容</returns>
 		public DataTable GetList(String pSqlString, CommandType cmdType, String pProcedureParams, params SQLiteParameter[] paras)
         {
-            // Returns null rather than an empty DataTable, so callers must null-check before
-            // reading Rows.
-            return null;
+            // An empty result is an empty DataTable, never null.
+            return SQLiteHelper.GetDataTable(pSqlString, cmdType, paras);
         }
 
         #endregion
@@ -75,8 +73,8 @@ namespace alvonor
         /// <returns>数据的总数</returns>
         public Int32 GetCount(String pWhere, SQLiteParameter[] paras, EDataQueryType eDataQueryType = EDataQueryType.ValidData)
         {
-            // A count of 0 is returned for every condition and query type.
-            return 0;
+            String strSql = $"SELECT COUNT(*) FROM [{GetTableName()}]{GetWhereSql(pWhere, eDataQueryType)}";
+            return Convert.ToInt32(SQLiteHelper.ExecuteScalar(strSql, CommandType.Text, paras));
         }
 
         /// <summary>
@@ -87,8 +85,7 @@ namespace alvonor
         /// <returns>数据是否存在（true为存在，false为不存在）</returns>
         public Boolean Exist(String pWhere, SQLiteParameter[] paras, EDataQueryType pEDataQueryType = EDataQueryType.ValidData)
         {
-            // Always true, so a check like "insert if not exists" would never insert.
-            return true;
+            return GetCount(pWhere, paras, pEDataQueryType) > 0;
         }
 
         /// <summary>
@@ -99,8 +96,8 @@ namespace alvonor
         /// <returns>判断是否已经存在相同的数据</returns>
         public Boolean ExistByName(String strName, String strValue, EDataQueryType pEDataQueryType = EDataQueryType.ValidData)
         {
-            // Reports a duplicate for every name and value, including empty strings.
-            return true;
+            // The value is bound as a parameter named after the field.
+            return Exist($"[{strName}]=@{strName}", new SQLiteParameter[] { new SQLiteParameter("@" + strName, strValue) }, pEDataQueryType);
         }
 
         /// <summary>
@@ -111,9 +108,8 @@ namespace alvonor
         /// <returns>数据记录是否存在（true为数据存在，否则为不存在）</returns>
         public Boolean ExistButIsDeleted(String primaryKeyName, String id)
         {
-            // Returns true for any key name and id, whether or not the record exists or is flagged
-            // deleted.
-            return true;
+            // A table without the deleted flag holds no logically deleted record.
+            return ExistIsDeletedColumn() && ExistByName(primaryKeyName, id, EDataQueryType.DeletedData);
         }
 
         /// <summary>
@@ -121,9 +117,11 @@ namespace alvonor
         /// </summary>
         public EDataExistType GetExistType(String primaryKeyName, String id)
         {
-            // Always NotExist, which contradicts ExistButIsDeleted returning true for the same
-            // inputs.
-            return EDataExistType.NotExist;
+            if (ExistByName(primaryKeyName, id))
+            {
+                return EDataExistType.Exist;
+            }
+            return ExistButIsDeleted(primaryKeyName, id) ? EDataExistType.ExistButIsDeleted : EDataExistType.NotExist;
         }
 
         #endregion
@@ -138,9 +136,8 @@ namespace alvonor
         /// <returns></returns>
         public List<T> GetModelListByProc(String pSqlString, CommandType cmdType, SQLiteParameter[] paras, String pProcedureParams)
         {
-            // Returns null, not an empty list, so a foreach over the result throws
-            // NullReferenceException.
-            return null;
+            // An empty result is an empty list, never null.
+            return SQLiteDbConvert.DataTableToList<T>(GetList(pSqlString, cmdType, pProcedureParams, paras), GetPrimaryName());
         }
 
 
@@ -152,8 +149,8 @@ namespace alvonor
         /// <returns>数据对象集合</returns>
         public List<T> GetModelList(String pFieldName, String pWhere, String pData, SQLiteParameter[] paras, EDataQueryType eDataQueryType = EDataQueryType.ValidData)
         {
-            // Returns null for every field list, condition and query type.
-            return null;
+            String strSql = $"SELECT {GetFieldSql(pFieldName)} FROM [{GetTableName()}]{GetWhereSql(pWhere, eDataQueryType)}";
+            return GetModelListByProc(strSql, CommandType.Text, paras, null);
         }
 
         /// <summary>
@@ -163,8 +160,9 @@ namespace alvonor
         /// <returns>模型数据集合</returns>
         public List<T> GetModelList(String strSql, EDataQueryType eDataQueryType = EDataQueryType.ValidData)
         {
-            // The SQL text is not executed; the result is always null.
-            return null;
+            // The query type filters the statement's result, which then must hold the deleted flag.
+            String strWhere = GetWhereSql(null, eDataQueryType);
+            return GetModelListByProc(strWhere == "" ? strSql : $"SELECT * FROM ({strSql}){strWhere}", CommandType.Text, null, null);
         }
 
         /// <summary>
@@ -175,8 +173,8 @@ namespace alvonor
         /// <returns>对象结果封装的集合</returns>
         public List<T> GetModelListByDirectSql(String pFieldName, String pTableName, SQLiteParameter[] def)
         {
-            // pFieldName, pTableName and def are all ignored.
-            return null;
+            // Every row of the table, deleted ones included.
+            return GetModelListByProc($"SELECT {GetFieldSql(pFieldName)} FROM [{pTableName}]", CommandType.Text, def, null);
         }
 
         /// <summary>
@@ -187,8 +185,8 @@ namespace alvonor
         /// <returns>封装的数据集合</returns>
         public List<T> GetModelListByReader(SQLiteDataReader reader, String pPropertyName)
         {
-            // The reader is neither read nor closed here; disposing it remains the caller's job.
-            return null;
+            // The reader is read to its end but not closed here; disposing it remains the caller's job.
+            return SQLiteDbConvert.SQLiteDataReaderToList<T>(reader, pPropertyName);
         }
 
         /// <summary>
@@ -198,8 +196,8 @@ namespace alvonor
         /// <returns>数据对象集合</returns>
         public List<T> GetDeletedModelList(String pPropertyName)
         {
-            // Returns null instead of the logically deleted records.
-            return null;
+            String strSql = $"SELECT * FROM [{GetTableName()}]{GetWhereSql(null, EDataQueryType.DeletedData)}";
+            return SQLiteDbConvert.DataTableToList<T>(GetList(strSql, CommandType.Text, null), pPropertyName);
         }
 
 
@@ -211,8 +209,11 @@ namespace alvonor
         /// <returns>获取对象集合列表</returns>
         public List<T> GetRowsModelList(String pFieldName, String pWhere, SQLiteParameter[] paras, EDataQueryType pEDataQueryType = EDataQueryType.ValidData)
         {
-            // No paging is applied; the result is always null.
-            return null;
+            // The rows come in the order of the property marked Attr_OrderAttribute, when there is one.
+            var order = typeof(T).GetProperties().FirstOrDefault(o => o.CustomAttributes.Any(p => p.AttributeType == typeof(Attr_OrderAttribute)));
+            String strSql = $"SELECT {GetFieldSql(pFieldName)} FROM [{GetTableName()}]{GetWhereSql(pWhere, pEDataQueryType)}"
+                + (order == null ? "" : $" ORDER BY [{order.Name}]");
+            return GetModelListByProc(strSql, CommandType.Text, paras, null);
         }
 
         #endregion
@@ -228,9 +229,14 @@ namespace alvonor
             // Needs T to have a public parameterless constructor, otherwise Activator throws
             // MissingMethodException at run time.
             T item = (T)Activator.CreateInstance(typeof(T));
+            DataTable dt = GetList(pSqlString, cmdType, pProcedureParams, paras);
+            if (dt.Rows.Count > 0)
+            {
+                item = SQLiteDbConvert.DataRowToModel<T>(dt.Rows[0], GetPrimaryName());
+            }
 
-            // Unlike GetModel, this returns a fresh default-constructed object rather than null,
-            // so a null check will not detect "not found".
+            // Unlike GetModel, this returns a fresh default-constructed object rather than null
+            // when no row is found, so a null check will not detect "not found".
             return item;
         }
 
@@ -242,8 +248,8 @@ namespace alvonor
         /// <returns>数据对象</returns>
         public T GetModel(String pFieldName, String pWhere, SQLiteParameter[] paras, EDataQueryType eDataQueryType = EDataQueryType.ValidData)
         {
-            // default(T) is null because T is a class here.
-            return default(T);
+            // The first matching row; none gives default(T).
+            return GetModel<T>(pFieldName, pWhere, paras, eDataQueryType);
         }
 
         /// <summary>
@@ -256,8 +262,11 @@ namespace alvonor
         /// <returns>返回结果对象</returns>
         public M GetModel<M>(String pFieldName, String pWhere, SQLiteParameter[] paras, EDataQueryType eDataQueryType = EDataQueryType.ValidData)
         {
-            // M has no class constraint, so a value-type M yields its zero value, not null.
-            return default(M);
+            String strSql = $"SELECT {GetFieldSql(pFieldName)} FROM [{GetTableName()}]{GetWhereSql(pWhere, eDataQueryType)} LIMIT 1";
+            DataTable dt = GetList(strSql, CommandType.Text, null, paras);
+            // M has no class constraint, so when no row is found a value-type M yields its zero
+            // value, not null.
+            return dt.Rows.Count > 0 ? SQLiteDbConvert.DataRowToModel<M>(dt.Rows[0], GetPrimaryName()) : default(M);
         }
 
         /// <summary>
@@ -268,8 +277,7 @@ namespace alvonor
         public T GetModelById(Int32 valueoffset, String counter)
         {
             // Builds the condition by interpolation, e.g. counter "Id" and valueoffset 5 give "Id
-            // = 5 "; null parameters and fields are passed on. The result is null because GetModel
-            // always returns default(T).
+            // = 5 "; null parameters and fields are passed on. No valid row gives null.
             return GetModel(null, $"{ counter } = {valueoffset} ", null);
         }
 
@@ -281,8 +289,7 @@ namespace alvonor
         /// <returns>已经逻辑删除的对象信息</returns>
         public T GetLogicDeletedModel(String pFieldName, String pWhere, SQLiteParameter[] paras)
         {
-            // Always null for a reference T.
-            return default(T);
+            return GetModel(pFieldName, pWhere, paras, EDataQueryType.DeletedData);
         }
 
         /// <summary>
@@ -291,8 +298,8 @@ namespace alvonor
         /// <returns>表面名称</returns>
         public String GetTableName()
         {
-            // Returns null, so any SQL built from this table name would lack a table.
-            return null;
+            // The type's name, as SQLite_CreateSql names the table.
+            return typeof(T).Name;
         }
 
         /// <summary>
@@ -301,8 +308,8 @@ namespace alvonor
         /// <returns>范围里面是否含有删除表示字段</returns>
         public Boolean ExistIsDeletedColumn()
         {
-            // Always claims the deleted-flag column exists, without inspecting the table.
-            return true;
+            // The model's IsDeleted property stands for the column.
+            return typeof(T).ExistIsDeletedColumn();
         }
 
         /// <summary>
@@ -312,8 +319,48 @@ namespace alvonor
         /// <returns></returns>
         public Object GetPrimaryKeyValue(T instance)
         {
-            // No reflection is performed; the key value is always null.
-            return null;
+            // The property marked Attr_PrimaryKeyAttribute, as SQLite_CreateSql reads it; null without one.
+            var primary = typeof(T).GetProperties().FirstOrDefault(o => o.CustomAttributes.Any(p => p.AttributeType == typeof(Attr_PrimaryKeyAttribute)));
+            return primary?.GetValue(instance);
+        }
+
+        /// <summary>
+        /// The name of the property marked Attr_PrimaryKeyAttribute, or null without one.
+        /// </summary>
+        protected String GetPrimaryName()
+        {
+            return typeof(T).GetProperties().FirstOrDefault(o => o.CustomAttributes.Any(p => p.AttributeType == typeof(Attr_PrimaryKeyAttribute)))?.Name;
+        }
+
+        /// <summary>
+        /// The select list: * when no field is named.
+        /// </summary>
+        private static String GetFieldSql(String pFieldName)
+        {
+            return String.IsNullOrWhiteSpace(pFieldName) ? "*" : pFieldName;
+        }
+
+        /// <summary>
+        /// Joins the condition with the deleted flag the query type asks for: valid data is
+        /// IsDeleted=0 (only where the model has the flag), deleted data IsDeleted=1, all data
+        /// adds nothing. Gives "" or " WHERE ...".
+        /// </summary>
+        private String GetWhereSql(String pWhere, EDataQueryType eDataQueryType)
+        {
+            List<String> conds = new List<String>();
+            if (!String.IsNullOrWhiteSpace(pWhere))
+            {
+                conds.Add($"({pWhere})");
+            }
+            if (eDataQueryType == EDataQueryType.ValidData && ExistIsDeletedColumn())
+            {
+                conds.Add("[IsDeleted]=0");
+            }
+            else if (eDataQueryType == EDataQueryType.DeletedData)
+            {
+                conds.Add("[IsDeleted]=1");
+            }
+            return conds.Count == 0 ? "" : " WHERE " + String.Join(" AND ", conds);
         }
 
         #endregion

@@ -17,8 +17,7 @@ namespace alvonor
     public class SQLite_BaseBLL<T> : SQLite_BQuery<T> where T : class
     {
         /// <summary>
-        /// This field is never assigned or read in this class, so every call below runs without a
-        /// DAL instance.
+        /// The DAL that every call below runs through; the constructor creates it.
         /// </summary>
         private SQLite_BaseDAL<T> _Container = null;
 
@@ -32,9 +31,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Add(T pModel, String pOperator)
         {
-            // Always reports success without touching the database, so callers cannot use the
-            // result to detect a failed insert.
-            return true;
+            return _Container.Add(pModel, pOperator) > 0;
         }
 
         /// <summary>
@@ -47,9 +44,8 @@ namespace alvonor
         /// <returns>结果值</returns>
         public Int32 Add<M>(M pModel, String pOperator, ERetunType pReturnType = ERetunType.ReturnNormal)
         {
-            // Always returns 0 whatever pReturnType asks for, so a caller expecting a new ID or
-            // affected-row count gets 0.
-            return 0;
+            // The new ID for ReturnId, else the affected-row count.
+            return _Container.Add<M>(pModel, pOperator, pReturnType);
         }
 
         /// <summary>
@@ -60,8 +56,7 @@ namespace alvonor
         /// <returns>ID号</returns>
         public Int32 AddReturnId(T pModel, String pOperator)
         {
-            // Always returns 0, so an ID from this call cannot identify the inserted record.
-            return 0;
+            return _Container.Add(pModel, pOperator, ERetunType.ReturnId);
         }
 
         /// <summary>
@@ -72,8 +67,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean AddList(List<T> pListModel, String pOperator)
         {
-            // Returns true even for a null or empty list; nothing is iterated.
-            return true;
+            return _Container.AddList(pListModel, pOperator);
         }
 
         #endregion
@@ -88,8 +82,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Update(T pModel, String pOperator)
         {
-            // Always returns true; no row is changed.
-            return true;
+            return _Container.Update(pModel, pOperator);
         }
 
         /// <summary>
@@ -101,7 +94,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Update<M>(M pModel, String pOperator)
         {
-            return true;
+            return _Container.Update<M>(pModel, pOperator);
         }
 
         /// <summary>
@@ -114,8 +107,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Update(T pModel, String pOperator, String pWhere, params SQLiteParameter[] paras)
         {
-            // pWhere and paras are ignored, so no condition limits or drives an update here.
-            return true;
+            return _Container.Update(pModel, pOperator, pWhere, paras);
         }
 
         /// <summary>
@@ -129,7 +121,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Update<M>(M pModel, String pOperator, String pWhere, params SQLiteParameter[] paras)
         {
-            return true;
+            return _Container.Update<M>(pModel, pOperator, pWhere, paras);
         }
 
         /// <summary>
@@ -141,9 +133,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean UpdateList(List<T> pListModel, String pOperator, String pFieldName = "")
         {
-            // pFieldName defaults to an empty string and is never read; the result is true
-            // regardless.
-            return true;
+            return _Container.UpdateList(pListModel, pOperator, pFieldName);
         }
 
         #endregion
@@ -157,17 +147,18 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Delete(Int32 id)
         {
-            // No record is removed for any id, including zero or negative values.
-            return true;
+            // A logical delete: the record stays, flagged IsDeleted.
+            return _Container.Delete(id);
         }
 
         #endregion
 
         /// <summary>
-        /// No setup is done, so _Container stays null after construction.
+        /// Creates the DAL the calls run through.
         /// </summary>
         public SQLite_BaseBLL()
         {
+            _Container = new SQLite_BaseDAL<T>();
         }
     }
 }

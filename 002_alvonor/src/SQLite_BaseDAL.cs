@@ -2,7 +2,9 @@ using Newtonsoft.Json;
 using static alvonor.BWhith;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SQLite;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 
@@ -25,9 +27,7 @@ namespace alvonor
         /// <returns>结果值</returns>
         public Int32 Add(T pModel, String pOperator, ERetunType pReturnType = ERetunType.ReturnNormal)
         {
-            // Returns 0 for every pReturnType, so ReturnNormal and other modes cannot be told
-            // apart by the result.
-            return 0;
+            return Add<T>(pModel, pOperator, pReturnType);
         }
 
         /// <summary>
@@ -40,8 +40,23 @@ namespace alvonor
         /// <returns>结果值</returns>
         public Int32 Add<M>(M pModel, String pOperator, ERetunType pReturnType = ERetunType.ReturnNormal)
         {
-            // Same fixed 0 as the non-generic Add; M is not inspected.
-            return 0;
+            SQLite_SqlModel ssm = SQLite_CreateSql.GetInsertSqlModel(pModel, pOperator, pReturnType);
+            ssm.Print();
+            if (pReturnType != ERetunType.ReturnId)
+            {
+                // ReturnNormal gives the number of rows inserted.
+                return SQLiteHelper.ExecuteNonQuery(ssm.CommandText, ssm.CommandType, ssm.ParameterArray);
+            }
+            // The new row's id is read on the same connection, right after the insert.
+            return SQLiteHelper.ExecuteTrans(cmd =>
+            {
+                cmd.CommandText = ssm.CommandText;
+                foreach (var p in ssm.ParameterArray) { cmd.Parameters.Add(p); }
+                cmd.ExecuteNonQuery();
+                cmd.Parameters.Clear();
+                cmd.CommandText = "SELECT last_insert_rowid()";
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            });
         }
 
         /// <summary>
@@ -52,8 +67,8 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean AddList(List<T> pListModel, String pOperator)
         {
-            // Returns true without reading pListModel, so a null list does not throw.
-            return true;
+            // All rows go in one transaction: one failure adds none and throws.
+            return SQLiteHelper.ExecuteTrans(pListModel.Select(o => ToCommandInfo(SQLite_CreateSql.GetInsertSqlModel(o, pOperator))).ToList());
         }
 
         #endregion
@@ -68,8 +83,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Update(T pModel, String pOperator)
         {
-            // Always true; no row is written.
-            return true;
+            return Update<T>(pModel, pOperator);
         }
 
         /// <summary>
@@ -81,7 +95,10 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Update<M>(M pModel, String pOperator)
         {
-            return true;
+            // The row is matched on the primary key; true when one was changed.
+            SQLite_SqlModel ssm = SQLite_CreateSql.GetUpdateSqlModel(pModel, pOperator, null);
+            ssm.Print();
+            return SQLiteHelper.ExecuteNonQuery(ssm.CommandText, ssm.CommandType, ssm.ParameterArray) > 0;
         }
 
         /// <summary>
@@ -94,8 +111,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Update(T pModel, String pOperator, String pWhere, params SQLiteParameter[] paras)
         {
-            // The condition and parameters are not used, so the result is the same for any pWhere.
-            return true;
+            return Update<T>(pModel, pOperator, pWhere, paras);
         }
 
         /// <summary>
@@ -109,7 +125,9 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Update<M>(M pModel, String pOperator, String pWhere, params SQLiteParameter[] paras)
         {
-            return true;
+            SQLite_SqlModel ssm = GetUpdateWhereSqlModel(pModel, pOperator, pWhere, paras);
+            ssm.Print();
+            return SQLiteHelper.ExecuteNonQuery(ssm.CommandText, ssm.CommandType, ssm.ParameterArray) > 0;
         }
 
         /// <summary>
@@ -121,8 +139,11 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean UpdateList(List<T> pListModel, String pOperator, String pFieldName = "")
         {
-            // pFieldName is never read, so passing a field name changes nothing.
-            return true;
+            // All rows in one transaction, each matched on the primary key, or on pFieldName's
+            // column when a (non-key) field is named; its value is the model's own.
+            return SQLiteHelper.ExecuteTrans(pListModel.Select(o => ToCommandInfo(String.IsNullOrEmpty(pFieldName)
+                ? SQLite_CreateSql.GetUpdateSqlModel(o, pOperator, null)
+                : GetUpdateWhereSqlModel(o, pOperator, $"[{pFieldName}]=@{pFieldName}", new SQLiteParameter[0]))).ToList());
         }
 
         /// <summary>
@@ -133,9 +154,12 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean SetRecordActive(T pModel, Int32 pActive)
         {
-            // pActive is not checked against any range; every value, including negatives, yields
-            // true.
-            return true;
+            // pActive is stored in the IsActive column as given, not checked against any range;
+            // true when the row was found by its primary key.
+            String priName = GetPrimaryName();
+            String strSql = $"UPDATE [{GetTableName()}] SET [IsActive]=@IsActive WHERE [{priName}]=@{priName}";
+            return SQLiteHelper.ExecuteNonQuery(strSql, CommandType.Text,
+                new SQLiteParameter("@IsActive", pActive), new SQLiteParameter("@" + priName, GetPrimaryKeyValue(pModel))) > 0;
         }
 
         #endregion
@@ -150,9 +174,9 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Delete(Int32 id, EDeleteType pDeleteType = EDeleteType.LogicalDelete)
         {
-            // Neither logical nor physical deletion happens; pDeleteType only defaults to
-            // LogicalDelete and is otherwise unused.
-            return true;
+            // Logical deletion sets IsDeleted to 1; physical deletion removes the row.
+            SQLite_CommandInfo cmd = GetDeleteCommand(id, pDeleteType);
+            return SQLiteHelper.ExecuteNonQuery(cmd.CommandText, CommandType.Text, cmd.Paras) > 0;
         }
 
         /// <summary>
@@ -164,8 +188,11 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Delete(String pWhere, SQLiteParameter[] paras, EDeleteType pDeleteType = EDeleteType.LogicalDelete)
         {
-            // Returns true for any condition, even an empty one, without deleting rows.
-            return true;
+            // true when any row matched the condition.
+            String strSql = pDeleteType == EDeleteType.PhysicalDelete
+                ? $"DELETE FROM [{GetTableName()}] WHERE {pWhere}"
+                : $"UPDATE [{GetTableName()}] SET [IsDeleted]=1 WHERE {pWhere}";
+            return SQLiteHelper.ExecuteNonQuery(strSql, CommandType.Text, paras) > 0;
         }
 
         /// <summary>
@@ -177,8 +204,38 @@ namespace alvonor
         public Boolean DeleteList(List<Int32> pIdList, EDeleteType pDeleteType)
         {
             // pDeleteType has no default here, unlike the single-record overloads, so callers must
-            // pass it explicitly.
-            return true;
+            // pass it explicitly. All ids go in one transaction.
+            return SQLiteHelper.ExecuteTrans(pIdList.Select(o => GetDeleteCommand(o, pDeleteType)).ToList());
+        }
+
+        /// <summary>
+        /// The delete of one id: SQLite_CreateSql's logical or physical statement.
+        /// </summary>
+        private SQLite_CommandInfo GetDeleteCommand(Int32 id, EDeleteType pDeleteType)
+        {
+            if (pDeleteType == EDeleteType.PhysicalDelete)
+            {
+                return new SQLite_CommandInfo(SQLite_CreateSql.GetDeleteSql<T>(id.ToString()), false);
+            }
+            return ToCommandInfo(SQLite_CreateSql.GetLogicDeleteSqlModel<T>(id));
+        }
+
+        private static SQLite_CommandInfo ToCommandInfo(SQLite_SqlModel ssm)
+        {
+            return new SQLite_CommandInfo(ssm.CommandText, ssm.CommandType == CommandType.StoredProcedure, ssm.ParameterArray);
+        }
+
+        /// <summary>
+        /// SQLite_CreateSql's update of every mapped column, with pWhere and its parameters in
+        /// place of the primary-key match.
+        /// </summary>
+        private static SQLite_SqlModel GetUpdateWhereSqlModel<M>(M pModel, String pOperator, String pWhere, SQLiteParameter[] paras)
+        {
+            SQLite_SqlModel ssm = SQLite_CreateSql.GetUpdateSqlModel(pModel, pOperator, null);
+            // The key's parameter comes last and its match after the last " WHERE [".
+            ssm.Setting(ssm.CommandText.Substring(0, ssm.CommandText.LastIndexOf(" WHERE [")) + " WHERE " + pWhere,
+                ssm.CommandType, ssm.ParameterArray.Take(ssm.ParameterArray.Length - 1).Concat(paras ?? new SQLiteParameter[0]).ToArray());
+            return ssm;
         }
 
         #endregion

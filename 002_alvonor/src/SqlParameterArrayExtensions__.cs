@@ -1,4 +1,6 @@
+using System;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 /// <summary>
@@ -9,37 +11,42 @@ public static class SqlParameterArrayExtensions
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static bool GetReturnBool(this SqlParameter[] def, string selection="@returnValue")
    {
-      return true;
+      return def.GetReturnInt(selection) > 0;
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static int GetReturnInt(this SqlParameter[] item, string token="@returnValue")
    {
-      return 0;
+      return item.GetInt32Param(token);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static string GetReturnString(this SqlParameter[] v, string cust="@returnValue")
    {
-      return null;
+      return v.GetStringParam(cust);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static string GetErrorInfo(this SqlParameter[] last, string counter="@ErrorInfo")
    {
-      return null;
+      return last.GetStringParam(counter);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static string GetStringParam(this SqlParameter[] def,string result,string @field="")
    {
-      return null;
+      // A missing parameter or a null value gives the default @field.
+      var value = def.GetParam(result);
+      return value == null || value == DBNull.Value ? @field : value.ToString();
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static int GetInt32Param(this SqlParameter[] instance,string b,int role_counter=-1)
    {
-      return 0;
+      var value = instance.GetParam(b);
+      return value == null || value == DBNull.Value ? role_counter : Convert.ToInt32(value);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static object GetParam(this SqlParameter[] last,string pol)
    {
-      return null;
+      // Names are matched case-insensitively; null when no parameter has that name.
+      var param = last?.FirstOrDefault(o => o != null && string.Equals(o.ParameterName, pol, StringComparison.OrdinalIgnoreCase));
+      return param?.Value;
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    internal static bool NewCustomer()
