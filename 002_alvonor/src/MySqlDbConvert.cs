@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Data.SqlClient;
+using System.Reflection;
 
 using MySql.Data.MySqlClient;
 
@@ -31,17 +33,36 @@ namespace alvonor
         /// </summary>
         public static T MySqlDataReaderToModel<T>(MySqlDataReader task, string cfg)
         {
-            return default(T);
+            // Each column fills the property of the same name (case aside); NULL leaves the
+            // property at its default, and columns without a property are skipped.
+            T model = Activator.CreateInstance<T>();
+            for (int i = 0; i < task.FieldCount; i++)
+            {
+                PropertyInfo property = typeof(T).GetProperty(task.GetName(i), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                if (property != null && property.CanWrite && !task.IsDBNull(i))
+                    EnableEvent(model, property, task.GetValue(i));
+            }
+            return model;
         }
         /// <summary>
-        /// Returns null as shown and leaves the caller's reader open.
+        /// Reads the reader to its end, one model a row, and leaves the caller's reader open.
         /// </summary>
         public static List<T> MySqlDataReaderToList<T>(MySqlDataReader spec, string cust)
         {
-            return null;
+            List<T> list = new List<T>();
+            while (spec.Read())
+                list.Add(MySqlDataReaderToModel<T>(spec, cust));
+            return list;
         }
+        /// <summary>
+        /// Sets the property ivk of param to the value template, converted to the property's type.
+        /// </summary>
         private static void EnableEvent<T>(T param, object ivk, object template)
         {
+            PropertyInfo property = (PropertyInfo)ivk;
+            Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+            object value = type.IsEnum ? Enum.ToObject(type, template) : Convert.ChangeType(template, type);
+            property.SetValue(param, value);
         }
         #region  友元函数
         internal static void UpdateGlobal() { }
