@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 
 using MySql.Data.MySqlClient;
@@ -18,14 +19,14 @@ namespace alvonor
         /// </summary>
         public static T DataRowToModel<T>(DataRow init, string caller)
         {
-            return default(T);
+            return DbConvert.DataRowToModel<T>(init, caller);
         }
         /// <summary>
-        /// Returns null rather than an empty list, so iterating the result directly throws.
+        /// Returns an empty list for a table without rows.
         /// </summary>
         public static List<T> DataTableToList<T>(DataTable param, string pol)
         {
-            return null;
+            return DbConvert.DataTableToList<T>(param, pol);
         }
         /// <summary>
         /// The reader is not advanced or closed here; the caller owns its position and its
@@ -37,11 +38,7 @@ namespace alvonor
             // property at its default, and columns without a property are skipped.
             T model = Activator.CreateInstance<T>();
             for (int i = 0; i < task.FieldCount; i++)
-            {
-                PropertyInfo property = typeof(T).GetProperty(task.GetName(i), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-                if (property != null && property.CanWrite && !task.IsDBNull(i))
-                    EnableEvent(model, property, task.GetValue(i));
-            }
+                EnableEvent(model, typeof(T).GetProperty(task.GetName(i), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase), task.GetValue(i));
             return model;
         }
         /// <summary>
@@ -49,20 +46,15 @@ namespace alvonor
         /// </summary>
         public static List<T> MySqlDataReaderToList<T>(MySqlDataReader spec, string cust)
         {
+            DataCheckFactory.DoIdFieldReceved(Enumerable.Range(0, spec.FieldCount).Select(o => spec.GetName(o)).ToList(), new List<string> { cust });
             List<T> list = new List<T>();
             while (spec.Read())
                 list.Add(MySqlDataReaderToModel<T>(spec, cust));
             return list;
         }
-        /// <summary>
-        /// Sets the property ivk of param to the value template, converted to the property's type.
-        /// </summary>
         private static void EnableEvent<T>(T param, object ivk, object template)
         {
-            PropertyInfo property = (PropertyInfo)ivk;
-            Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
-            object value = type.IsEnum ? Enum.ToObject(type, template) : Convert.ChangeType(template, type);
-            property.SetValue(param, value);
+            DbConvert.InstantiateEvent(param, ivk, template);
         }
         #region  友元函数
         internal static void UpdateGlobal() { }
