@@ -1,3 +1,8 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using ixnotia.Base;
+
 namespace alvonor
 {
     /// <summary>
@@ -8,6 +13,30 @@ namespace alvonor
     {
         public BQuery()
         {
+        }
+
+        /// <summary>
+        /// 获取表名：the type's name, as SQLite_BQuery names the table.
+        /// </summary>
+        public String GetTableName()
+        {
+            return typeof(T).Name;
+        }
+
+        /// <summary>
+        /// 通过反射获取主键值：the property marked Attr_PrimaryKeyAttribute; null without one.
+        /// </summary>
+        public Object GetPrimaryKeyValue(T instance)
+        {
+            return GetPrimaryProperty(typeof(T))?.GetValue(instance);
+        }
+
+        /// <summary>
+        /// The property of type marked Attr_PrimaryKeyAttribute, or null.
+        /// </summary>
+        protected static PropertyInfo GetPrimaryProperty(Type type)
+        {
+            return type.GetProperties().FirstOrDefault(o => o.CustomAttributes.Any(p => p.AttributeType == typeof(Attr_PrimaryKeyAttribute)));
         }
     }
 }

@@ -10,6 +10,9 @@ namespace alvonor
    /// </summary>
    public class BaseBLL<T> : BQuery<T> where T : class
    {
+      /// <summary>
+      /// The DAL that every call below runs through; the constructor creates it.
+      /// </summary>
       private BaseDAL<T> @event;
       internal static object RegisterCustomer;
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -21,54 +24,61 @@ namespace alvonor
          alvonor.Items.SystemRules.DisableAttribute();
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
+      public BaseBLL()
+      {
+         @event = new BaseDAL<T>();
+      }
+      [MethodImpl(MethodImplOptions.NoInlining)]
       public bool Add(T param,string b)
       {
-         return true;
+         return @event.Add(param, b) > 0;
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public int Add<M>(M value,string selection,ERetunType tag = ERetunType.ReturnNormal)
       {
-         return 0;
+         // The new ID for ReturnId, else the affected-row count.
+         return @event.Add<M>(value, selection, tag);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public int AddReturnId(T def,string token)
       {
-         return 0;
+         return @event.Add(def, token, ERetunType.ReturnId);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool AddList(List<T> res,string col)
       {
-         return true;
+         return @event.AddList(res, col);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool Update(T res,string ivk)
       {
-         return true;
+         return @event.Update(res, ivk);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool Update<M>(M setup, string selection)
       {
-         return true;
+         return @event.Update<M>(setup, selection);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool Update(T info,string caller,string pool,params SqlParameter[] paras)
       {
-         return true;
+         return @event.Update(info, caller, pool, paras);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool Update<M>(M param, string selection, string role, params SqlParameter[] paras)
       {
-         return true;
+         return @event.Update<M>(param, selection, role, paras);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool UpdateList(List<T> param,string token)
       {
-         return true;
+         return @event.UpdateList(param, token);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool Delete(int referencePosition)
       {
-         return true;
+         // A logical delete: the record stays, flagged IsDeleted.
+         return @event.Delete(referencePosition);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static bool EnableCustomer()

@@ -1,5 +1,10 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using ixnotia.Base;
 using alvonor.Items;
 using ixnotia.Common;
 
@@ -14,11 +19,18 @@ namespace alvonor
         /// </summary>
         public int Add(T def, string vis, ERetunType util = ERetunType.ReturnNormal)
         {
-            return 0;
+            return Add<T>(def, vis, util);
         }
+        /// <summary>
+        /// ReturnId gives the new row's identity, ReturnNormal the number of rows inserted.
+        /// </summary>
         public int Add<M>(M setup, string visitor, ERetunType consumer = ERetunType.ReturnNormal)
         {
-            return 0;
+            SqlModel sm = GetInsertSqlModel(setup, consumer);
+            sm.Print();
+            if (consumer != ERetunType.ReturnId)
+                return new SqlHelper().ExecuteNonQuery(sm);
+            return Convert.ToInt32(new SqlHelper().ExecuteScalar(sm));
         }
 
         /// <summary>
@@ -26,35 +38,39 @@ namespace alvonor
         /// </summary>
         public bool AddList(List<T> def, string vis)
         {
-            return true;
+            // All rows go in one transaction: one failure adds none and throws.
+            return new SqlHelper().ExecuteTrans(def.Select(o => ToCommandInfo(GetInsertSqlModel(o))).ToList());
         }
         /// <summary>
         /// 更改
         /// </summary>
         public bool Update(T reference, string counter)
         {
-            return true;
+            return Update<T>(reference, counter);
         }
         /// <summary>
         /// 更改
         /// </summary>
         public bool Update<M>(M last, string caller)
         {
-            return true;
+            // The row is matched on the primary key; true when one was changed.
+            return Update<M>(last, caller, null);
         }
         /// <summary>
         /// 方法重载，比对列
         /// </summary>
         public bool Update(T last, string col, string dir, params SqlParameter[] paras)
         {
-            return true;
+            return Update<T>(last, col, dir, paras);
         }
         /// <summary>
         /// 方法重载，比对列
         /// </summary>
         public bool Update<M>(M info, string attr, string control, params SqlParameter[] paras)
         {
-            return true;
+            SqlModel sm = GetUpdateSqlModel(info, control, paras);
+            sm.Print();
+            return new SqlHelper().ExecuteNonQuery(sm) > 0;
         }
 
         /// <summary>
@@ -62,21 +78,28 @@ namespace alvonor
         /// </summary>
         public bool UpdateList(List<T> item, string caller)
         {
-            return true;
+            // All rows in one transaction, each matched on the primary key.
+            return new SqlHelper().ExecuteTrans(item.Select(o => ToCommandInfo(GetUpdateSqlModel(o, null, null))).ToList());
         }
         /// <summary>
         /// 删除：1-逻辑删除；2-物理删除,默认是逻辑删除。
         /// </summary>
         public bool Delete(int id, EDeleteType col = EDeleteType.LogicalDelete)
         {
-            return true;
+            // Logical deletion sets IsDeleted to 1; physical deletion removes the row.
+            return new SqlHelper().ExecuteNonQuery(GetDeleteSqlModel(id, col)) > 0;
         }
         /// <summary>
         /// 根据条件删除：1-逻辑删除；2-物理删除,默认是逻辑删除。
         /// </summary>
         public bool Delete(string config, SqlParameter[] reg, EDeleteType temp = EDeleteType.LogicalDelete)
         {
-            return true;
+            // true when any row matched the condition.
+            SqlModel sm = new SqlModel();
+            sm.Setting(temp == EDeleteType.PhysicalDelete
+                ? $"DELETE FROM [{GetTableName()}] WHERE {config}"
+                : $"UPDATE [{GetTableName()}] SET [IsDeleted]=1 WHERE {config}", CommandType.Text, reg);
+            return new SqlHelper().ExecuteNonQuery(sm) > 0;
         }
 
         /// <summary>
@@ -84,7 +107,8 @@ namespace alvonor
         /// </summary>
         public bool DeleteList(List<int> key, EDeleteType caller)
         {
-            return true;
+            // All ids go in one transaction.
+            return new SqlHelper().ExecuteTrans(key.Select(o => ToCommandInfo(GetDeleteSqlModel(o, caller))).ToList());
         }
 
         ///<summary> 
@@ -92,7 +116,74 @@ namespace alvonor
         ///</summary>
         public bool SetRecordActive(T first, int pred_max)
         {
-            return true;
+            // pred_max is stored in the IsActive column as given; true when the row was found by
+            // its primary key.
+            string priName = GetPrimaryProperty(typeof(T)).Name;
+            SqlModel sm = new SqlModel();
+            sm.Setting($"UPDATE [{GetTableName()}] SET [IsActive]=@IsActive WHERE [{priName}]=@{priName}", CommandType.Text,
+                new SqlParameter("@IsActive", pred_max), new SqlParameter("@" + priName, GetPrimaryKeyValue(first) ?? DBNull.Value));
+            return new SqlHelper().ExecuteNonQuery(sm) > 0;
+        }
+
+        /// <summary>
+        /// INSERT of every mapped column but the key, which the table generates; the values are
+        /// parameters named "@" plus the column, NULL for null. ReturnId appends the read of the
+        /// new identity.
+        /// </summary>
+        protected static SqlModel GetInsertSqlModel<M>(M pModel, ERetunType pReturnType = ERetunType.ReturnNormal)
+        {
+            SqlParameter[] paras = GetFieldParameters(pModel);
+            string cols = string.Join(",", paras.Select(o => "[" + o.ParameterName.Substring(1) + "]"));
+            string vals = string.Join(",", paras.Select(o => o.ParameterName));
+            SqlModel sm = new SqlModel();
+            sm.Setting($"INSERT INTO [{typeof(M).Name}] ({cols}) VALUES({vals})"
+                + (pReturnType == ERetunType.ReturnId ? ";SELECT CAST(SCOPE_IDENTITY() AS int)" : ""), CommandType.Text, paras);
+            return sm;
+        }
+
+        /// <summary>
+        /// UPDATE of every mapped column but the key, on the condition pWhere with its paras, or
+        /// on the primary key when pWhere is empty.
+        /// </summary>
+        protected static SqlModel GetUpdateSqlModel<M>(M pModel, string pWhere, SqlParameter[] paras)
+        {
+            SqlParameter[] sets = GetFieldParameters(pModel);
+            if (string.IsNullOrEmpty(pWhere))
+            {
+                PropertyInfo primary = GetPrimaryProperty(typeof(M));
+                pWhere = $"[{primary.Name}]=@{primary.Name}";
+                paras = new[] { new SqlParameter("@" + primary.Name, primary.GetValue(pModel) ?? DBNull.Value) };
+            }
+            SqlModel sm = new SqlModel();
+            sm.Setting($"UPDATE [{typeof(M).Name}] SET {string.Join(",", sets.Select(o => "[" + o.ParameterName.Substring(1) + "]=" + o.ParameterName))} WHERE {pWhere}",
+                CommandType.Text, sets.Concat(paras ?? new SqlParameter[0]).ToArray());
+            return sm;
+        }
+
+        protected static SqlModel GetDeleteSqlModel(int id, EDeleteType pDeleteType)
+        {
+            string priName = GetPrimaryProperty(typeof(T)).Name;
+            SqlModel sm = new SqlModel();
+            sm.Setting(pDeleteType == EDeleteType.PhysicalDelete
+                ? $"DELETE FROM [{typeof(T).Name}] WHERE [{priName}]=@{priName}"
+                : $"UPDATE [{typeof(T).Name}] SET [IsDeleted]=1 WHERE [{priName}]=@{priName}", CommandType.Text, new SqlParameter("@" + priName, id));
+            return sm;
+        }
+
+        /// <summary>
+        /// One parameter a property, leaving out the key and those marked Cfg_NotMapAttribute.
+        /// </summary>
+        private static SqlParameter[] GetFieldParameters<M>(M pModel)
+        {
+            return typeof(M).GetProperties()
+                .Where(p => !p.CustomAttributes.Any(o => o.AttributeType == typeof(Cfg_NotMapAttribute) || o.AttributeType == typeof(Attr_PrimaryKeyAttribute)))
+                .Select(p => new SqlParameter("@" + p.Name, p.GetValue(pModel) ?? DBNull.Value))
+                .ToArray();
+        }
+
+        private static CommandInfo ToCommandInfo(SqlModel sm)
+        {
+            return new CommandInfo(sm.CommandText, sm.CommandType == CommandType.StoredProcedure, sm.ParameterArray);
         }
         #region 友元函数
         /// <summary>

@@ -1,5 +1,8 @@
 using alvonor;
+using System;
+using System.Data;
 using System.Data.SqlClient;
+using System.IO;
 
 namespace alvonor
 {
@@ -12,18 +15,38 @@ namespace alvonor
     /// </summary>
     public class SqlBackupHelper
 	{
+		/// <summary>
+		/// 备份数据库value到目录dir下的文件cont（服务器上的路径）
+		/// </summary>
 		public static bool DoBackup(string value, string cont, string dir)
 		{
-            return true;
-        }
+			return Run("master", "BACKUP DATABASE @db TO DISK = @file WITH INIT",
+				new SqlParameter("@db", value), new SqlParameter("@file", Path.Combine(dir, cont)));
+		}
+		/// <summary>
+		/// 从目录template下的备份文件visitor还原数据库config，覆盖现有的库；other connections to it are dropped.
+		/// </summary>
 		public static bool DoRestore(string config, string visitor, string template)
 		{
-            return true;
-        }
+			return Run("master", @"DECLARE @q nvarchar(300) = QUOTENAME(@db);
+IF DB_ID(@db) IS NOT NULL EXEC(N'ALTER DATABASE ' + @q + N' SET SINGLE_USER WITH ROLLBACK IMMEDIATE');
+RESTORE DATABASE @db FROM DISK = @file WITH REPLACE;
+EXEC(N'ALTER DATABASE ' + @q + N' SET MULTI_USER');",
+				new SqlParameter("@db", config), new SqlParameter("@file", Path.Combine(template, visitor)));
+		}
 
+		/// <summary>
+		/// 压缩日志：shrinks the log file whose logical name is result under the simple recovery
+		/// model, then puts the database's own model back.
+		/// </summary>
 		public static bool DoZipLog(string dbName, string result)
 		{
-			return true;
+			return Run(dbName, @"DECLARE @q nvarchar(300) = QUOTENAME(@db);
+DECLARE @m nvarchar(60) = (SELECT recovery_model_desc FROM sys.databases WHERE name = @db);
+EXEC(N'ALTER DATABASE ' + @q + N' SET RECOVERY SIMPLE');
+DBCC SHRINKFILE(@log, 1);
+EXEC(N'ALTER DATABASE ' + @q + N' SET RECOVERY ' + @m);",
+				new SqlParameter("@db", dbName), new SqlParameter("@log", result));
 		}
 		/// <summary>
 		/// 修改数据库逻辑文件名称
@@ -34,7 +57,29 @@ namespace alvonor
 		/// <returns></returns>
 		public static bool DoModifyLogicName(string instanceName, string caller, string consumer)
 		{
-			return true;
+			return Run("master", @"DECLARE @q nvarchar(300) = QUOTENAME(@db), @o nvarchar(300) = QUOTENAME(@old, ), @n nvarchar(300) = QUOTENAME(@new, );
+EXEC(N'ALTER DATABASE ' + @q + N' MODIFY FILE (NAME = ' + @o + N', NEWNAME = ' + @n + N')');",
+				new SqlParameter("@db", instanceName), new SqlParameter("@old", caller), new SqlParameter("@new", consumer));
+		}
+
+		/// <summary>
+		/// Runs the batch through SqlHelper on its connection, switched to dbName; a failure is
+		/// logged and gives false.
+		/// </summary>
+		private static bool Run(string dbName, string sql, params SqlParameter[] paras)
+		{
+			SqlModel sm = new SqlModel();
+			sm.Setting(sql, CommandType.Text, paras);
+			try
+			{
+				new SqlHelper().ExecuteNonQuery(sm, dbName);
+				return true;
+			}
+			catch (Exception ex)
+			{
+				Logger.Log("SqlBackupHelper", ex.Message);
+				return false;
+			}
 		}
 	}
 }

@@ -493,20 +493,19 @@ namespace alvonor
             // Null gives a fresh list, so callers can pass null by ref.
             if (cust2 == null)
                 cust2 = new List<string>();
-            // This reports false if any required script is missing from b, but that result is
-            // overwritten below, so it never stops execution.
+            // Every required script missing from b goes into cust2, and then nothing runs.
+            cust2.Clear();
             foreach (var item in serv)
                 if (!b.Contains(item))
                 {
                     right = false;
-                    break;
+                    cust2.Add(item);
                 }
-            // The list is cleared but never filled afterwards, so callers always get it back
-            // empty.
-            cust2.Clear();
+            if (!right)
+                return false;
             SqlHelper helper = new SqlHelper();
             // All scripts in b run in one transaction, in list order, with no parameters. The
-            // return value is only the transaction's outcome.
+            // return value is then the transaction's outcome.
             right = helper.PacketTransaction(first, b.ToArray(), null,CommandType.Text);
             return right;
         }
