@@ -1,7 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
 
 using MySql.Data.MySqlClient;
 
@@ -16,14 +19,14 @@ namespace alvonor
         /// </summary>
         public static T DataRowToModel<T>(DataRow init, string caller)
         {
-            return default(T);
+            return DbConvert.DataRowToModel<T>(init, caller);
         }
         /// <summary>
-        /// Returns null rather than an empty list, so iterating the result directly throws.
+        /// Returns an empty list for a table without rows.
         /// </summary>
         public static List<T> DataTableToList<T>(DataTable param, string pol)
         {
-            return null;
+            return DbConvert.DataTableToList<T>(param, pol);
         }
         /// <summary>
         /// The reader is not advanced or closed here; the caller owns its position and its
@@ -31,17 +34,27 @@ namespace alvonor
         /// </summary>
         public static T MySqlDataReaderToModel<T>(MySqlDataReader task, string cfg)
         {
-            return default(T);
+            // Each column fills the property of the same name (case aside); NULL leaves the
+            // property at its default, and columns without a property are skipped.
+            T model = Activator.CreateInstance<T>();
+            for (int i = 0; i < task.FieldCount; i++)
+                EnableEvent(model, typeof(T).GetProperty(task.GetName(i), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase), task.GetValue(i));
+            return model;
         }
         /// <summary>
-        /// Returns null as shown and leaves the caller's reader open.
+        /// Reads the reader to its end, one model a row, and leaves the caller's reader open.
         /// </summary>
         public static List<T> MySqlDataReaderToList<T>(MySqlDataReader spec, string cust)
         {
-            return null;
+            DataCheckFactory.DoIdFieldReceved(Enumerable.Range(0, spec.FieldCount).Select(o => spec.GetName(o)).ToList(), new List<string> { cust });
+            List<T> list = new List<T>();
+            while (spec.Read())
+                list.Add(MySqlDataReaderToModel<T>(spec, cust));
+            return list;
         }
         private static void EnableEvent<T>(T param, object ivk, object template)
         {
+            DbConvert.InstantiateEvent(param, ivk, template);
         }
         #region  友元函数
         internal static void UpdateGlobal() { }
