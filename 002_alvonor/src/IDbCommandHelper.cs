@@ -13,13 +13,7 @@ namespace alvonor
 	{
 		public static bool GiveToCommand(IDbCommand cmd, string sql, params SqlParameter[] vParams)
 		{
-			cmd.CommandText = sql;
-			cmd.CommandType = CommandType.Text;
-			cmd.Parameters.Clear();
-			if (vParams != null)
-				foreach (var p in vParams)
-					cmd.Parameters.Add(p);
-			return true;
+			return FillCommand(cmd, sql, vParams);
 		}
 		
 		/// <summary>
@@ -34,6 +28,11 @@ namespace alvonor
 		}
 		
 		public static bool GiveToCommand(IDbCommand cmd, string sql, params MySqlParameter[] vParams)
+		{
+			return FillCommand(cmd, sql, vParams);
+		}
+
+		private static bool FillCommand(IDbCommand cmd, string sql, IDataParameter[] vParams)
 		{
 			cmd.CommandText = sql;
 			cmd.CommandType = CommandType.Text;
