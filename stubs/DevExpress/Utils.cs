@@ -1,0 +1,287 @@
+// Stand-in for DevExpress WinForms (utilities, appearance, look-and-feel, skins), built on
+// System.Windows.Forms from the project's callers; this is not the vendor's code. Appearance,
+// skins and look-and-feel only keep what is set: nothing is painted from them.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { True, False, Default }
+    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum WordWrap { Default, Wrap, NoWrap }
+    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+    public enum Locations { Default, Left, Top, Right, Bottom }
+    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
+    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindowsLogo }
+    public enum CheckState { Unchecked, Checked, Indeterminate }
+    public enum ScrollVisibility { Never, Always, Auto }
+    public enum BeakPanelBeakLocation { Default, Left, Top, Right, Bottom }
+
+    /// <summary>Which appearance values count as set.</summary>
+    public class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseBackColor { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseTextOptions { get; set; }
+        public bool UseImage { get; set; }
+    }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+        public VertAlignment VAlignment { get; set; }
+        public WordWrap WordWrap { get; set; }
+        public Trimming Trimming { get; set; }
+    }
+
+    /// <summary>Colours and font that a caller sets; they are kept, not painted.</summary>
+    public class AppearanceObject
+    {
+        Font _font;
+        public AppearanceObject() { Options = new AppearanceOptions(); TextOptions = new TextOptions(); }
+        public Font Font { get { return _font ?? Control.DefaultFont; } set { _font = value; Options.UseFont = value != null; } }
+        public Color ForeColor { get; set; }
+        public Color BackColor { get; set; }
+        public Color BackColor2 { get; set; }
+        public Color BorderColor { get; set; }
+        public Image Image { get; set; }
+        public AppearanceOptions Options { get; private set; }
+        public TextOptions TextOptions { get; private set; }
+        public void Assign(AppearanceObject source)
+        {
+            if (source == null) return;
+            _font = source._font; ForeColor = source.ForeColor; BackColor = source.BackColor;
+            BackColor2 = source.BackColor2; BorderColor = source.BorderColor; Image = source.Image;
+        }
+        public void Reset() { _font = null; ForeColor = BackColor = BackColor2 = BorderColor = Color.Empty; Image = null; }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
+    }
+
+    public class AppearanceObjectEx : AppearanceObject { }
+
+    public class ToolTipItem
+    {
+        public string Text { get; set; }
+        public Image Image { get; set; }
+    }
+
+    public class ToolTipTitleItem : ToolTipItem { }
+
+    public class SuperToolTip
+    {
+        public SuperToolTip() { Items = new System.Collections.Generic.List<ToolTipItem>(); }
+        public System.Collections.Generic.List<ToolTipItem> Items { get; private set; }
+    }
+
+    public class ToolTipControllerShowEventArgs : EventArgs
+    {
+        public string ToolTip { get; set; }
+        public string Title { get; set; }
+        public ToolTipType ToolTipType { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public ToolTipIconType IconType { get; set; }
+        public Image ImageOptions { get; set; }
+    }
+
+    /// <summary>Shows tool tips through a WinForms ToolTip.</summary>
+    public class ToolTipController : Component
+    {
+        readonly ToolTip _tip = new ToolTip();
+        public ToolTipController() { }
+        public ToolTipController(IContainer container) { if (container != null) container.Add(this); }
+        public static ToolTipController DefaultController { get; } = new ToolTipController();
+        public bool AllowHtmlText { get; set; }
+        public int AutoPopDelay { get { return _tip.AutoPopDelay; } set { _tip.AutoPopDelay = value; } }
+        public int InitialDelay { get { return _tip.InitialDelay; } set { _tip.InitialDelay = value; } }
+        public bool Rounded { get; set; }
+        public bool ShowBeak { get; set; }
+        public ToolTipType ToolTipType { get; set; }
+        public ToolTipIconType IconType { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
+        public event EventHandler BeforeShow;
+        public void SetToolTip(Control control, string text) { _tip.SetToolTip(control, text); }
+        public void SetTitle(Control control, string title) { _tip.ToolTipTitle = title; }
+        public void SetSuperTip(Control control, SuperToolTip tip)
+        {
+            string text = "";
+            if (tip != null) foreach (ToolTipItem item in tip.Items) text += (text.Length > 0 ? "\n" : "") + item.Text;
+            _tip.SetToolTip(control, text);
+        }
+        public void SetToolTipIconType(Control control, ToolTipIconType type) { IconType = type; }
+        public void ShowHint(string text, Control control) { if (control != null) _tip.Show(text, control); }
+        public void ShowHint(string text, Point location) { Form f = Form.ActiveForm; if (f != null) _tip.Show(text, f, f.PointToClient(location)); }
+        public void ShowHint(ToolTipControllerShowEventArgs args, Point location) { ShowHint(args.ToolTip, location); }
+        public ToolTipControllerShowEventArgs CreateShowArgs() { return new ToolTipControllerShowEventArgs(); }
+        public void HideHint() { Form f = Form.ActiveForm; if (f != null) _tip.Hide(f); }
+        protected override void Dispose(bool disposing) { if (disposing) _tip.Dispose(); base.Dispose(disposing); }
+    }
+
+    public enum OptionsLayoutBase { FullLayout }
+
+    /// <summary>A panel that is shown over its owner when asked.</summary>
+    public class FlyoutPanel : UserControl
+    {
+        public Control OwnerControl { get; set; }
+        public FlyoutPanelOptions Options { get; } = new FlyoutPanelOptions();
+        public bool IsPopupOpen { get { return Visible; } }
+        public void ShowPopup() { if (OwnerControl != null && Parent == null) { OwnerControl.Controls.Add(this); } Visible = true; BringToFront(); }
+        public void HidePopup() { Visible = false; }
+        public FlyoutPanel() { Visible = false; }
+    }
+
+    public class FlyoutPanelOptions
+    {
+        public BeakPanelBeakLocation BeakLocation { get; set; }
+        public bool CloseOnOuterClick { get; set; }
+        public Point AnchorType { get; set; }
+    }
+
+    public class FlyoutPanelControl : Panel
+    {
+        public FlyoutPanel FlyoutPanel { get; set; }
+    }
+
+    /// <summary>Images kept by index.</summary>
+    public class ImageCollection : Component
+    {
+        public ImageCollection() { }
+        public ImageCollection(IContainer container) { if (container != null) container.Add(this); }
+        public System.Collections.Generic.List<Image> Images { get; } = new System.Collections.Generic.List<Image>();
+        public Size ImageSize { get; set; }
+    }
+
+    public class SvgImageCollection : ImageCollection
+    {
+        public SvgImageCollection() { }
+        public SvgImageCollection(IContainer container) : base(container) { }
+    }
+
+    public class DXMouseEventArgs : MouseEventArgs
+    {
+        public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
+        public bool Handled { get; set; }
+        public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e)
+        {
+            return e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+        }
+    }
+}
+
+namespace DevExpress.Utils.Controls
+{
+    public enum ExpandButtonMode { Normal, Inverted }
+}
+
+namespace DevExpress.Utils.Svg
+{
+    /// <summary>An SVG picture is not drawn here: it stands in as an empty image.</summary>
+    public class SvgImage
+    {
+        public static SvgImage FromFile(string path) { return new SvgImage(); }
+        public static SvgImage FromStream(System.IO.Stream stream) { return new SvgImage(); }
+    }
+}
+
+namespace DevExpress.Utils.Menu
+{
+    public class DXMenuItem
+    {
+        public DXMenuItem() { }
+        public DXMenuItem(string caption) { Caption = caption; }
+        public DXMenuItem(string caption, EventHandler click) { Caption = caption; if (click != null) Click += click; }
+        public string Caption { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public bool BeginGroup { get; set; }
+        public object Tag { get; set; }
+        public Image Image { get; set; }
+        public event EventHandler Click;
+        public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
+    }
+
+    public class DXMenuCheckItem : DXMenuItem
+    {
+        public DXMenuCheckItem() { }
+        public DXMenuCheckItem(string caption, bool check) : base(caption) { Checked = check; }
+        public bool Checked { get; set; }
+    }
+
+    public class DXPopupMenu : DXMenuItem
+    {
+        public System.Collections.Generic.List<DXMenuItem> Items { get; } = new System.Collections.Generic.List<DXMenuItem>();
+    }
+}
+
+namespace DevExpress.LookAndFeel
+{
+    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+
+    /// <summary>Remembers the chosen skin; nothing is restyled.</summary>
+    public class UserLookAndFeel
+    {
+        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+        public string SkinName { get; set; } = "DevExpress Style";
+        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
+        public bool UseDefaultLookAndFeel { get; set; } = true;
+        public bool UseWindowsXPTheme { get; set; }
+        public string ActiveSkinName { get { return SkinName; } }
+        public event EventHandler StyleChanged;
+        public void SetSkinStyle(string skinName) { SkinName = skinName; StyleChanged?.Invoke(this, EventArgs.Empty); }
+        public void SetSkinStyle(string skinName, string paletteName) { SetSkinStyle(skinName); }
+        public void SetDefaultStyle() { }
+        public void SetFlatStyle() { Style = LookAndFeelStyle.Flat; }
+        public void SetUltraFlatStyle() { Style = LookAndFeelStyle.UltraFlat; }
+        public void SetStyle3D() { Style = LookAndFeelStyle.Style3D; }
+    }
+
+    public class DefaultLookAndFeel : Component
+    {
+        public DefaultLookAndFeel() { }
+        public DefaultLookAndFeel(IContainer container) { if (container != null) container.Add(this); }
+        public UserLookAndFeel LookAndFeel { get { return UserLookAndFeel.Default; } }
+    }
+}
+
+namespace DevExpress.Skins
+{
+    /// <summary>Skin switches are accepted and ignored.</summary>
+    public static class SkinManager
+    {
+        public static void EnableFormSkins() { }
+        public static void EnableFormSkinsIfNotVista() { }
+        public static void EnableMdiFormSkins() { }
+        public static bool AllowFormSkins { get { return false; } }
+    }
+}
+
+namespace DevExpress.UserSkins
+{
+    public static class BonusSkins
+    {
+        public static void Register() { }
+    }
+}
+
+namespace DevExpress.Data
+{
+    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+    public enum ColumnSortOrder { None, Ascending, Descending }
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+}
+
+namespace DevExpress.Data.Filtering
+{
+    public class CriteriaOperator
+    {
+        public static CriteriaOperator Parse(string text, params object[] parameters) { return new CriteriaOperator { Text = text }; }
+        public string Text { get; private set; }
+        public override string ToString() { return Text; }
+    }
+}
