@@ -15,6 +15,7 @@ using DevExpress.XtraEditors.Controls;
 namespace DevExpress.XtraEditors.Controls
 {
     public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, DropDown, Plus, Minus, Delete, OK, Undo, Redo, Search, Clear, Separator }
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
     public enum CheckStyles { Standard, Radio, UserDefined }
     public enum CheckBoxStyle { Default, SvgCheckBox, SvgToggle, SvgStar, SvgHeart, SvgFlag, SvgLock, SvgThumb, SvgRadio, Custom }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }

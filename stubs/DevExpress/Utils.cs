@@ -58,6 +58,8 @@ namespace DevExpress.Utils
             _font = source._font; ForeColor = source.ForeColor; BackColor = source.BackColor;
             BackColor2 = source.BackColor2; BorderColor = source.BorderColor; Image = source.Image;
         }
+        public Color GetForeColor() { return ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor; }
+        public Color GetBackColor() { return BackColor.IsEmpty ? SystemColors.Window : BackColor; }
         public void Reset() { _font = null; ForeColor = BackColor = BackColor2 = BorderColor = Color.Empty; Image = null; }
         public void BeginUpdate() { }
         public void EndUpdate() { }

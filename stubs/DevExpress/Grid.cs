@@ -1,0 +1,1124 @@
+// Stand-in for the DevExpress WinForms grid (DevExpress.XtraGrid), built on System.Windows.Forms
+// from the project's callers; this is not the vendor's code. A GridControl shows its MainView's
+// rows in an inner DataGridView bound to DataSource; a row handle is the DataGridView row index.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid
+{
+    public class ViewCollection : Collection<BaseView>
+    {
+        public void AddRange(BaseView[] views) { foreach (BaseView v in views) Add(v); }
+    }
+
+    public class EmbeddedNavigator
+    {
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; }
+    }
+
+    /// <summary>The grid: an inner DataGridView shows the rows of DataSource through MainView.</summary>
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        readonly DataGridView _table;
+        object _dataSource;
+        BaseView _mainView;
+
+        /// <summary>The handle of no row.</summary>
+        public const int InvalidRowHandle = int.MinValue;
+        public const int NewItemRowHandle = int.MinValue + 1;
+        public const int AutoFilterRowHandle = int.MinValue + 2;
+
+        public GridControl()
+        {
+            _table = new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                AutoGenerateColumns = false,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                RowHeadersWidth = 30,
+                BackgroundColor = SystemColors.Window,
+                BindingContext = new BindingContext(),
+            };
+            Controls.Add(_table);
+        }
+
+        /// <summary>The DataGridView that shows the rows.</summary>
+        public DataGridView Table { get { return _table; } }
+
+        public BaseView MainView
+        {
+            get
+            {
+                if (_mainView == null) MainView = new GridView();
+                return _mainView;
+            }
+            set
+            {
+                _mainView = value;
+                if (value != null && value.GridControl != this) value.GridControl = this;
+                if (value != null && !ViewCollection.Contains(value)) ViewCollection.Add(value);
+            }
+        }
+        public BaseView DefaultView { get { return MainView; } }
+        public BaseView FocusedView { get { return MainView; } set { } }
+        public ViewCollection ViewCollection { get; } = new ViewCollection();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public EmbeddedNavigator EmbeddedNavigator { get; } = new EmbeddedNavigator();
+        public bool UseEmbeddedNavigator { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public PersistentRepository ExternalRepository { get; set; }
+        public string DataMember { get; set; }
+
+        public object DataSource
+        {
+            get { return _dataSource; }
+            set
+            {
+                _dataSource = value;
+                (MainView as ColumnView)?.OnDataSourceChanged();
+                DataSourceChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+        public new event EventHandler DataSourceChanged;
+
+        public void RefreshDataSource() { (MainView as ColumnView)?.RefreshData(); }
+        public void BeginUpdate() { _table.SuspendLayout(); }
+        public void EndUpdate() { _table.ResumeLayout(); (MainView as ColumnView)?.RefreshData(); }
+        public void ForceInitialize() { (MainView as ColumnView)?.RefreshData(); }
+        public void BeginInit() { }
+        public void EndInit() { (MainView as ColumnView)?.RefreshData(); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public enum FixedStyle { None, Left, Right }
+
+    public class OptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool AllowFocus { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool FixedWidth { get; set; }
+        public bool ShowCaption { get; set; } = true;
+        public bool ShowInCustomizationForm { get; set; } = true;
+        public bool AllowShowHide { get; set; } = true;
+        public bool TabStop { get; set; } = true;
+    }
+
+    public class OptionsColumnFilter
+    {
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowAutoFilter { get; set; } = true;
+    }
+
+    /// <summary>A grid column: FieldName names the property or data column it shows.</summary>
+    public class GridColumn : ISupportInitialize
+    {
+        bool _visible;
+        int _visibleIndex = -1;
+        int _width = 75;
+        string _caption;
+
+        public string Name { get; set; }
+        public string FieldName { get; set; }
+        public string Caption { get { return _caption ?? FieldName; } set { _caption = value; Changed(); } }
+        public string CustomizationCaption { get; set; }
+        public string ToolTip { get; set; }
+        public bool Visible
+        {
+            get { return _visible; }
+            set
+            {
+                _visible = value;
+                if (value && _visibleIndex < 0) _visibleIndex = View != null ? View.Columns.Count(c => c._visibleIndex >= 0) : 0;
+                if (!value) _visibleIndex = -1;
+                Changed();
+            }
+        }
+        public int VisibleIndex
+        {
+            get { return _visibleIndex; }
+            set { _visibleIndex = value; _visible = value >= 0; Changed(); }
+        }
+        public int Width { get { return _width; } set { _width = value; Changed(); } }
+        public int MinWidth { get; set; }
+        public int MaxWidth { get; set; }
+        public int AbsoluteIndex { get { return View != null ? View.Columns.IndexOf(this) : -1; } }
+        public object Tag { get; set; }
+        public FixedStyle Fixed { get; set; }
+        public RepositoryItem ColumnEdit { get; set; }
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
+        public string UnboundExpression { get; set; }
+        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        public int SortIndex { get; set; } = -1;
+        public int GroupIndex { get; set; } = -1;
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public ColumnView View { get; internal set; }
+        public Type ColumnType { get; internal set; }
+        public void BestFit() { if (View != null) View.BestFitColumn(this); }
+        public void BeginInit() { }
+        public void EndInit() { }
+        void Changed() { View?.ColumnsChanged(); }
+        public override string ToString() { return Caption; }
+    }
+
+    /// <summary>The columns of a view.</summary>
+    public class GridColumnCollection : Collection<GridColumn>
+    {
+        readonly ColumnView _view;
+        internal GridColumnCollection(ColumnView view) { _view = view; }
+        public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName); } }
+        public GridColumn ColumnByFieldName(string fieldName) { return this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.Ordinal)); }
+        public GridColumn ColumnByName(string name) { return this.FirstOrDefault(c => c.Name == name); }
+        public GridColumn AddField(string fieldName) { GridColumn c = new GridColumn { FieldName = fieldName, Name = "col" + fieldName }; Add(c); return c; }
+        public GridColumn AddVisible(string fieldName) { GridColumn c = AddField(fieldName); c.Visible = true; return c; }
+        public GridColumn AddVisible(string fieldName, string caption) { GridColumn c = AddVisible(fieldName); c.Caption = caption; return c; }
+        public void AddRange(GridColumn[] columns) { _view.BeginUpdate(); foreach (GridColumn c in columns) Add(c); _view.EndUpdate(); }
+        protected override void InsertItem(int index, GridColumn item) { item.View = _view; base.InsertItem(index, item); _view.ColumnsChanged(); }
+        protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); _view.ColumnsChanged(); }
+        protected override void ClearItems() { foreach (GridColumn c in this) c.View = null; base.ClearItems(); _view.ColumnsChanged(); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    /// <summary>A view of a grid.</summary>
+    public class BaseView : Component, ISupportInitialize
+    {
+        GridControl _grid;
+        public string Name { get; set; }
+        public GridControl GridControl
+        {
+            get { return _grid; }
+            set { _grid = value; if (value != null && value.MainView != this && !value.ViewCollection.Contains(this)) value.MainView = this; OnGridControlSet(); }
+        }
+        protected virtual void OnGridControlSet() { }
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
+        public virtual void BeginUpdate() { }
+        public virtual void EndUpdate() { }
+        public virtual void RefreshData() { }
+        public void LayoutChanged() { RefreshData(); }
+        public void Invalidate() { _grid?.Invalidate(true); }
+        public bool IsFocusedView { get { return _grid != null && _grid.MainView == this; } }
+    }
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
+        public int PrevFocusedRowHandle { get; private set; }
+        public int FocusedRowHandle { get; private set; }
+    }
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class FocusedColumnChangedEventArgs : EventArgs
+    {
+        public FocusedColumnChangedEventArgs(GridColumn prev, GridColumn focused) { PrevFocusedColumn = prev; FocusedColumn = focused; }
+        public GridColumn PrevFocusedColumn { get; private set; }
+        public GridColumn FocusedColumn { get; private set; }
+    }
+    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object Value { get; private set; }
+    }
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public GridColumn Column { get; internal set; }
+        public object Value { get; internal set; }
+        public string DisplayText { get; set; }
+        public int ListSourceRowIndex { get; internal set; }
+    }
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+
+    /// <summary>Arguments of the custom-draw events: where to draw and whether it was drawn.</summary>
+    public class CustomDrawEventArgs : EventArgs
+    {
+        public CustomDrawEventArgs(Graphics graphics, Rectangle bounds, AppearanceObject appearance)
+        {
+            Graphics = graphics; Bounds = bounds; Appearance = appearance ?? new AppearanceObject();
+            Cache = new DevExpress.Utils.Drawing.GraphicsCache(graphics);
+        }
+        public Graphics Graphics { get; private set; }
+        public Rectangle Bounds { get; private set; }
+        public AppearanceObject Appearance { get; private set; }
+        public DevExpress.Utils.Drawing.GraphicsCache Cache { get; private set; }
+        public bool Handled { get; set; }
+        public void DefaultDraw() { }
+    }
+    public delegate void CustomDrawEventHandler(object sender, CustomDrawEventArgs e);
+
+    public class RowCellCustomDrawEventArgs : CustomDrawEventArgs
+    {
+        public RowCellCustomDrawEventArgs(Graphics g, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object cellValue, string displayText)
+            : base(g, bounds, appearance) { RowHandle = rowHandle; Column = column; CellValue = cellValue; DisplayText = displayText; }
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object CellValue { get; private set; }
+        public string DisplayText { get; set; }
+    }
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+
+    /// <summary>A view that has columns, rows, a focused row and a selection.</summary>
+    public class ColumnView : BaseView
+    {
+        int _update;
+        bool _building;
+        int _focused = GridControl.InvalidRowHandle;
+
+        public ColumnView() { Columns = new GridColumnCollection(this); }
+
+        public GridColumnCollection Columns { get; private set; }
+        public GridColumn FocusedColumn
+        {
+            get
+            {
+                DataGridView t = Table;
+                if (t?.CurrentCell != null) return t.Columns[t.CurrentCell.ColumnIndex].Tag as GridColumn;
+                return VisibleColumns.FirstOrDefault();
+            }
+            set
+            {
+                DataGridView t = Table;
+                if (t == null || value == null || FocusedRowHandle < 0) return;
+                foreach (DataGridViewColumn c in t.Columns) if (c.Tag == value && c.Visible) { t.CurrentCell = t.Rows[FocusedRowHandle].Cells[c.Index]; return; }
+            }
+        }
+        public List<GridColumn> VisibleColumns { get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList(); } }
+        public object DataSource { get { return GridControl?.DataSource; } }
+        public FormatConditionCollection FormatConditions { get; } = new FormatConditionCollection();
+        public string ActiveFilterString { get; set; }
+        public bool ActiveFilterEnabled { get; set; } = true;
+
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event CellValueChangedEventHandler CellValueChanging;
+        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event EventHandler DataSourceChanged;
+        public event EventHandler ColumnFilterChanged;
+        public event KeyEventHandler KeyDown;
+        public event KeyEventHandler KeyUp;
+        public event KeyPressEventHandler KeyPress;
+        public event EventHandler Click;
+        public event EventHandler DoubleClick;
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseUp;
+        public event MouseEventHandler MouseMove;
+        public event CancelEventHandler ShowingEditor;
+        public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
+
+        /// <summary>The inner DataGridView of the grid, or null before the view has a grid.</summary>
+        protected internal DataGridView Table { get { return GridControl?.Table; } }
+
+        protected override void OnGridControlSet()
+        {
+            DataGridView t = Table;
+            if (t == null || t.Tag == this) return;
+            t.Tag = this;
+            t.CurrentCellChanged += (s, e) => CheckFocus();
+            t.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
+            t.CellValueChanged += (s, e) =>
+            {
+                if (_building || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                GridColumn col = t.Columns[e.ColumnIndex].Tag as GridColumn;
+                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, t.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
+            };
+            t.CellFormatting += (s, e) => FormatCell(e);
+            t.CellPainting += (s, e) => PaintCell(e);
+            t.RowPostPaint += (s, e) => PaintRowHeader(e);
+            t.CellBeginEdit += (s, e) => { CancelEventArgs c = new CancelEventArgs(); ShowingEditor?.Invoke(this, c); e.Cancel = c.Cancel; if (!c.Cancel) ShownEditor?.Invoke(this, EventArgs.Empty); };
+            t.CellEndEdit += (s, e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
+            t.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
+            t.KeyUp += (s, e) => KeyUp?.Invoke(this, e);
+            t.KeyPress += (s, e) => KeyPress?.Invoke(this, e);
+            t.MouseDown += (s, e) => { MouseDown?.Invoke(this, e); OnMouseDownCore(e); };
+            t.MouseUp += (s, e) => MouseUp?.Invoke(this, e);
+            t.MouseMove += (s, e) => MouseMove?.Invoke(this, e);
+            t.Click += (s, e) => Click?.Invoke(this, e);
+            t.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
+            t.DataBindingComplete += (s, e) => CheckFocus();
+            OnDataSourceChanged();
+        }
+
+        protected virtual void OnMouseDownCore(MouseEventArgs e) { }
+        protected virtual void FormatCell(DataGridViewCellFormattingEventArgs e) { }
+        protected virtual void PaintCell(DataGridViewCellPaintingEventArgs e) { }
+        protected virtual void PaintRowHeader(DataGridViewRowPostPaintEventArgs e) { }
+
+        internal void OnDataSourceChanged()
+        {
+            DataGridView t = Table;
+            if (t == null) return;
+            object ds = GridControl.DataSource;
+            if (ds != null && Columns.Count == 0) PopulateColumns();
+            _building = true;
+            try
+            {
+                t.DataSource = null;
+                t.DataMember = "";
+                BuildColumns();
+                t.DataSource = ds;
+                if (!string.IsNullOrEmpty(GridControl.DataMember)) t.DataMember = GridControl.DataMember;
+            }
+            finally { _building = false; }
+            DataSourceChanged?.Invoke(this, EventArgs.Empty);
+            CheckFocus();
+        }
+
+        /// <summary>Rebuilds the DataGridView columns from Columns.</summary>
+        internal void ColumnsChanged()
+        {
+            if (_update > 0 || Table == null) return;
+            _building = true;
+            try { BuildColumns(); }
+            finally { _building = false; }
+        }
+
+        void BuildColumns()
+        {
+            DataGridView t = Table;
+            if (t == null) return;
+            t.Columns.Clear();
+            foreach (GridColumn c in Columns.OrderBy(c => c.Visible ? c.VisibleIndex : int.MaxValue))
+            {
+                DataGridViewColumn dc;
+                if (c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnType == typeof(bool)) dc = new DataGridViewCheckBoxColumn();
+                else if (c.ColumnEdit is RepositoryItemPictureEdit) dc = new DataGridViewImageColumn();
+                else dc = new DataGridViewTextBoxColumn();
+                dc.DataPropertyName = c.FieldName;
+                dc.Name = c.Name ?? c.FieldName;
+                dc.HeaderText = c.Caption;
+                dc.Visible = c.Visible;
+                dc.Width = Math.Max(c.Width, 5);
+                dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || !Editable;
+                dc.SortMode = c.OptionsColumn.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                if (!string.IsNullOrEmpty(c.DisplayFormat.FormatString)) dc.DefaultCellStyle.Format = c.DisplayFormat.FormatString.Replace("{0:", "").Replace("}", "");
+                dc.Tag = c;
+                t.Columns.Add(dc);
+            }
+            t.ReadOnly = !Editable;
+        }
+
+        protected virtual bool Editable { get { return true; } }
+
+        /// <summary>Makes one column for each property or data column of DataSource.</summary>
+        public void PopulateColumns()
+        {
+            BeginUpdate();
+            Columns.Clear();
+            foreach (PropertyDescriptor p in GetItemProperties())
+            {
+                GridColumn c = Columns.AddVisible(p.Name);
+                c.ColumnType = p.PropertyType;
+            }
+            EndUpdate();
+        }
+
+        public void PopulateColumns(object dataSource) { PopulateColumns(); }
+
+        PropertyDescriptorCollection GetItemProperties()
+        {
+            object ds = GridControl?.DataSource;
+            if (ds is DataSet set) ds = string.IsNullOrEmpty(GridControl.DataMember) ? (set.Tables.Count > 0 ? set.Tables[0] : null) : set.Tables[GridControl.DataMember];
+            if (ds is IListSource src) ds = src.GetList();
+            if (ds is ITypedList typed) return typed.GetItemProperties(null);
+            if (ds is IList list)
+            {
+                Type item = ds.GetType().GetInterfaces().Concat(new[] { ds.GetType() })
+                    .Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>)).Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
+                if (item != null) return TypeDescriptor.GetProperties(item);
+                if (list.Count > 0 && list[0] != null) return TypeDescriptor.GetProperties(list[0]);
+            }
+            return new PropertyDescriptorCollection(new PropertyDescriptor[0]);
+        }
+
+        public override void BeginUpdate() { _update++; }
+        public override void EndUpdate() { if (_update > 0) _update--; ColumnsChanged(); }
+        public void BeginDataUpdate() { BeginUpdate(); }
+        public void EndDataUpdate() { EndUpdate(); RefreshData(); }
+        public void BeginSort() { }
+        public void EndSort() { }
+
+        public override void RefreshData()
+        {
+            DataGridView t = Table;
+            if (t == null) return;
+            if (t.DataSource != GridControl.DataSource) { OnDataSourceChanged(); return; }
+            CurrencyManager cm = t.DataSource != null && t.BindingContext != null ? (CurrencyManager)t.BindingContext[t.DataSource, t.DataMember] : null;
+            cm?.Refresh();
+            t.Invalidate();
+        }
+        public void RefreshRow(int rowHandle) { Table?.InvalidateRow(rowHandle); }
+
+        public int RowCount { get { return Table != null ? Table.Rows.Count : 0; } }
+        public int DataRowCount { get { return RowCount; } }
+        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
+        public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
+        public bool IsEmpty { get { return RowCount == 0; } }
+
+        public int FocusedRowHandle
+        {
+            get { DataGridView t = Table; return t?.CurrentCell != null ? t.CurrentCell.RowIndex : (RowCount > 0 && _focused >= 0 && _focused < RowCount ? _focused : GridControl.InvalidRowHandle); }
+            set
+            {
+                DataGridView t = Table;
+                if (t == null || !IsValidRowHandle(value)) return;
+                int col = t.CurrentCell != null ? t.CurrentCell.ColumnIndex : t.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Index).DefaultIfEmpty(-1).First();
+                if (col < 0) { _focused = value; CheckFocus(); return; }
+                try { t.CurrentCell = t.Rows[value].Cells[col]; } catch (InvalidOperationException) { }
+                t.Rows[value].Selected = true;
+                CheckFocus();
+            }
+        }
+
+        void CheckFocus()
+        {
+            int now = FocusedRowHandle;
+            if (now == _focused) return;
+            int prev = _focused;
+            _focused = now;
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
+        }
+
+        public void MoveFirst() { FocusedRowHandle = 0; }
+        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
+        public void MoveNext() { FocusedRowHandle = FocusedRowHandle + 1; }
+        public void MovePrev() { FocusedRowHandle = FocusedRowHandle - 1; }
+
+        /// <summary>The data item of a row (a DataRowView for tables).</summary>
+        public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? Table.Rows[rowHandle].DataBoundItem : null; }
+        public DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as DataRowView)?.Row; }
+        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
+        public DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
+        public int GetDataSourceRowIndex(int rowHandle) { return rowHandle; }
+        public int GetRowHandle(int dataSourceIndex) { return dataSourceIndex; }
+
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            object row = GetRow(rowHandle);
+            if (row == null || fieldName == null) return null;
+            if (row is DataRowView drv) return drv.DataView.Table.Columns.Contains(fieldName) ? drv[fieldName] : null;
+            PropertyDescriptor p = TypeDescriptor.GetProperties(row).Find(fieldName, false);
+            return p?.GetValue(row);
+        }
+        public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
+        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
+        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column); }
+        public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns[fieldName]); }
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        {
+            if (column == null) return "";
+            object v = GetRowCellValue(rowHandle, column);
+            return DisplayText(column, v, rowHandle);
+        }
+        public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(FocusedRowHandle, column); }
+        public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(FocusedRowHandle, fieldName); }
+
+        /// <summary>The text a cell shows: the column format, then CustomColumnDisplayText.</summary>
+        protected string DisplayText(GridColumn column, object value, int rowHandle)
+        {
+            string text;
+            if (value == null || value is DBNull) text = "";
+            else if (!string.IsNullOrEmpty(column.DisplayFormat.FormatString))
+            {
+                string f = column.DisplayFormat.FormatString;
+                try { text = f.Contains("{") ? string.Format(f, value) : (value as IFormattable)?.ToString(f, null) ?? value.ToString(); }
+                catch (FormatException) { text = value.ToString(); }
+            }
+            else text = value.ToString();
+            if (CustomColumnDisplayText != null)
+            {
+                CustomColumnDisplayTextEventArgs e = new CustomColumnDisplayTextEventArgs { Column = column, Value = value, DisplayText = text, ListSourceRowIndex = rowHandle };
+                CustomColumnDisplayText(this, e);
+                text = e.DisplayText;
+            }
+            return text;
+        }
+        protected bool HasCustomDisplayText { get { return CustomColumnDisplayText != null; } }
+
+        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        {
+            object row = GetRow(rowHandle);
+            if (row == null) return;
+            if (row is DataRowView drv) drv[fieldName] = value ?? DBNull.Value;
+            else TypeDescriptor.GetProperties(row).Find(fieldName, false)?.SetValue(row, value);
+            Table.InvalidateRow(rowHandle);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns[fieldName], value));
+        }
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
+        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
+        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
+
+        /// <summary>Removes a row from the data source.</summary>
+        public void DeleteRow(int rowHandle)
+        {
+            object row = GetRow(rowHandle);
+            if (row is DataRowView drv) drv.Delete();
+            else if (row != null) (Table.DataSource as IList ?? (Table.DataSource as IListSource)?.GetList())?.Remove(row);
+            RefreshData();
+        }
+        public void DeleteSelectedRows() { foreach (int h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
+
+        public int[] GetSelectedRows()
+        {
+            DataGridView t = Table;
+            if (t == null) return new int[0];
+            HashSet<int> rows = new HashSet<int>(t.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
+            foreach (DataGridViewCell c in t.SelectedCells) rows.Add(c.RowIndex);
+            return rows.OrderBy(i => i).ToArray();
+        }
+        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
+        public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Table.Rows[rowHandle].Selected = true; }
+        public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Table.Rows[rowHandle].Selected = false; }
+        public bool IsRowSelected(int rowHandle) { return GetSelectedRows().Contains(rowHandle); }
+        public void ClearSelection() { Table?.ClearSelection(); }
+        public void SelectAll() { Table?.SelectAll(); }
+        public void SelectRange(int start, int end) { for (int i = Math.Min(start, end); i <= Math.Max(start, end); i++) SelectRow(i); }
+
+        public void ClearColumnsFilter() { ActiveFilterString = null; }
+        public void CloseEditor() { Table?.EndEdit(); }
+        public bool PostEditor() { return Table == null || Table.EndEdit(); }
+        public void UpdateCurrentRow() { Table?.EndEdit(); }
+        public void ShowEditor() { Table?.BeginEdit(true); }
+        public void HideEditor() { Table?.CancelEdit(); }
+        public void FocusInvalidRow() { }
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+
+        internal void BestFitColumn(GridColumn column)
+        {
+            DataGridView t = Table;
+            if (t == null) return;
+            foreach (DataGridViewColumn c in t.Columns) if (c.Tag == column) { c.AutoFitWidth(); column.Width = c.Width; }
+        }
+    }
+
+    internal static class DataGridViewColumnExtensions
+    {
+        internal static void AutoFitWidth(this DataGridViewColumn c)
+        {
+            if (c.DataGridView != null && c.DataGridView.IsHandleCreated) c.DataGridView.AutoResizeColumn(c.Index, DataGridViewAutoSizeColumnMode.AllCells);
+        }
+    }
+
+    public class FormatConditionCollection : Collection<object> { }
+}
+
+namespace DevExpress.Data
+{
+    public class SelectionChangedEventArgs : EventArgs
+    {
+        public SelectionChangedEventArgs() { }
+        public SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
+        public CollectionChangeAction Action { get; private set; }
+        public int ControllerRow { get; private set; }
+    }
+    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    /// <summary>Drawing helpers over a Graphics.</summary>
+    public class GraphicsCache : IDisposable
+    {
+        public GraphicsCache(Graphics graphics) { Graphics = graphics; }
+        public Graphics Graphics { get; private set; }
+        public Brush GetSolidBrush(Color color) { return new SolidBrush(color); }
+        public Pen GetPen(Color color) { return new Pen(color); }
+        public void DrawString(string text, Font font, Brush brush, Rectangle bounds, StringFormat format) { Graphics?.DrawString(text, font, brush, bounds, format); }
+        public void FillRectangle(Brush brush, Rectangle bounds) { Graphics?.FillRectangle(brush, bounds); }
+        public void FillRectangle(Color color, Rectangle bounds) { using (SolidBrush b = new SolidBrush(color)) Graphics?.FillRectangle(b, bounds); }
+        public void DrawRectangle(Pen pen, Rectangle bounds) { Graphics?.DrawRectangle(pen, bounds); }
+        public void Dispose() { }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum NewItemRowPosition { None, Top, Bottom }
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
+    public enum GridMenuType { User, Summary, Column, Group, Row }
+
+    public class GridOptionsView
+    {
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowIndicator { get; set; } = true;
+        public bool ShowFooter { get; set; }
+        public bool ShowColumnHeaders { get; set; } = true;
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool RowAutoHeight { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public DefaultBoolean ShowHorizontalLines { get; set; }
+        public DefaultBoolean ShowVerticalLines { get; set; }
+        public NewItemRowPosition NewItemRowPosition { get; set; }
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public GroupFooterShowMode GroupFooterShowMode { get; set; }
+        public bool ShowDetailButtons { get; set; } = true;
+        public bool AllowCellMerge { get; set; }
+    }
+
+    public class GridOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowDeleteRows { get; set; }
+        public bool AutoPopulateColumns { get; set; } = true;
+        public bool AutoExpandAllGroups { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
+        public DevExpress.XtraEditors.Controls.EditorShowMode EditorShowMode { get; set; }
+    }
+
+    public class GridOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public GridMultiSelectMode MultiSelectMode { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool EnableAppearanceHideSelection { get; set; } = true;
+        public bool InvertSelection { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
+        public int CheckBoxSelectorColumnWidth { get; set; }
+    }
+
+    public class GridOptionsCustomization
+    {
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowColumnResizing { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool AllowQuickHideColumns { get; set; } = true;
+        public bool AllowRowSizing { get; set; }
+    }
+
+    public class GridOptionsMenu
+    {
+        public bool EnableColumnMenu { get; set; } = true;
+        public bool EnableFooterMenu { get; set; } = true;
+        public bool EnableGroupPanelMenu { get; set; } = true;
+    }
+
+    public class GridOptionsFind
+    {
+        public bool AlwaysVisible { get; set; }
+        public bool AllowFindPanel { get; set; } = true;
+    }
+
+    public class GridOptionsPrint
+    {
+        public bool AutoWidth { get; set; } = true;
+        public bool PrintHeader { get; set; } = true;
+    }
+
+    public class GridOptionsFilter
+    {
+        public bool AllowFilterEditor { get; set; } = true;
+        public bool AllowColumnMRUFilterList { get; set; } = true;
+    }
+
+    public class GridViewAppearances
+    {
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
+        public AppearanceObject Empty { get; } = new AppearanceObject();
+        public AppearanceObject ViewCaption { get; } = new AppearanceObject();
+        public AppearanceObject HorzLine { get; } = new AppearanceObject();
+        public AppearanceObject VertLine { get; } = new AppearanceObject();
+    }
+
+    public class RowClickEventArgs : MouseEventArgs
+    {
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
+        public int RowHandle { get; private set; }
+        public bool Handled { get; set; }
+    }
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+
+    public class RowCellClickEventArgs : RowClickEventArgs
+    {
+        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column) : base(e, rowHandle) { Column = column; }
+        public GridColumn Column { get; private set; }
+        public object CellValue { get; internal set; }
+    }
+    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
+
+    public class RowCellStyleEventArgs : EventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object CellValue { get; private set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; private set; }
+        public bool HighPriority { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+
+    public class PopupMenuShowingEventArgs : EventArgs
+    {
+        public PopupMenuShowingEventArgs(GridHitInfo hitInfo, Point point) { HitInfo = hitInfo; Point = point; }
+        public GridHitInfo HitInfo { get; private set; }
+        public Point Point { get; private set; }
+        public GridMenuType MenuType { get; set; }
+        public DevExpress.Utils.Menu.DXPopupMenu Menu { get; set; }
+        public bool Allow { get; set; } = true;
+    }
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+
+    /// <summary>What a custom-draw handler may change about an indicator or footer cell.</summary>
+    public class CellDrawInfo
+    {
+        public string DisplayText { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public bool IsRowIndicator { get; internal set; }
+        public Rectangle Bounds { get; internal set; }
+    }
+
+    /// <summary>Draws a cell's background (the default look of the cell).</summary>
+    public class CellPainter
+    {
+        readonly Graphics _g;
+        internal CellPainter(Graphics g) { _g = g; }
+        public void DrawObject(CellDrawInfo info)
+        {
+            if (_g == null || info == null) return;
+            _g.FillRectangle(SystemBrushes.Control, info.Bounds);
+            if (!string.IsNullOrEmpty(info.DisplayText)) TextRenderer.DrawText(_g, info.DisplayText, Control.DefaultFont, info.Bounds, SystemColors.ControlText);
+        }
+    }
+
+    public class RowIndicatorCustomDrawEventArgs : CustomDrawEventArgs
+    {
+        public RowIndicatorCustomDrawEventArgs(Graphics g, Rectangle bounds, int rowHandle) : base(g, bounds, null)
+        {
+            RowHandle = rowHandle;
+            Info = new CellDrawInfo { IsRowIndicator = true, Bounds = bounds };
+            Painter = new CellPainter(g);
+        }
+        public int RowHandle { get; private set; }
+        public CellDrawInfo Info { get; private set; }
+        public CellPainter Painter { get; private set; }
+    }
+    public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
+
+    public class FooterCellCustomDrawEventArgs : CustomDrawEventArgs
+    {
+        public FooterCellCustomDrawEventArgs(Graphics g, Rectangle bounds, AppearanceObject appearance, GridColumn column, string text) : base(g, bounds, appearance)
+        {
+            Column = column;
+            Info = new CellDrawInfo { DisplayText = text, Bounds = bounds };
+            Painter = new CellPainter(g);
+        }
+        public GridColumn Column { get; private set; }
+        public int RowHandle { get; internal set; }
+        public CellDrawInfo Info { get; private set; }
+        public CellPainter Painter { get; private set; }
+    }
+    public delegate void FooterCellCustomDrawEventHandler(object sender, FooterCellCustomDrawEventArgs e);
+
+    public class ColumnHeaderCustomDrawEventArgs : CustomDrawEventArgs
+    {
+        public ColumnHeaderCustomDrawEventArgs(Graphics g, Rectangle bounds, AppearanceObject appearance, GridColumn column) : base(g, bounds, appearance)
+        {
+            Column = column;
+            Info = new CellDrawInfo { DisplayText = column?.Caption, Bounds = bounds };
+            Painter = new CellPainter(g);
+        }
+        public GridColumn Column { get; private set; }
+        public CellDrawInfo Info { get; private set; }
+        public CellPainter Painter { get; private set; }
+    }
+    public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
+
+    /// <summary>The table view: rows and columns, shown by the grid's DataGridView.</summary>
+    public class GridView : ColumnView
+    {
+        public GridView() { }
+        public GridView(GridControl grid) { GridControl = grid; }
+
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
+        public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
+        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+        public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
+        public int IndicatorWidth { get; set; } = -1;
+        public int RowHeight { get; set; } = -1;
+        public int ColumnPanelRowHeight { get; set; } = -1;
+        public int FooterPanelHeight { get; set; } = -1;
+        public int GroupCount { get { return 0; } }
+        public string GroupPanelText { get; set; }
+        public string ViewCaption { get; set; }
+        public int TopRowIndex
+        {
+            get { return Table != null && Table.Rows.Count > 0 ? Table.FirstDisplayedScrollingRowIndex : 0; }
+            set { if (Table != null && value >= 0 && value < Table.Rows.Count) Table.FirstDisplayedScrollingRowIndex = value; }
+        }
+
+        public event RowClickEventHandler RowClick;
+        public event RowCellClickEventHandler RowCellClick;
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event RowStyleEventHandler RowStyle;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+        public event CustomDrawEventHandler CustomDrawEmptyForeground;
+        public event FooterCellCustomDrawEventHandler CustomDrawFooterCell;
+        public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+
+        protected override bool Editable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
+
+        protected override void OnGridControlSet()
+        {
+            base.OnGridControlSet();
+            DataGridView t = Table;
+            if (t == null) return;
+            t.Paint += (s, e) =>
+            {
+                if (t.Rows.Count > 0 || CustomDrawEmptyForeground == null) return;
+                CustomDrawEmptyForeground(this, new CustomDrawEventArgs(e.Graphics, t.DisplayRectangle, Appearance.Empty));
+            };
+        }
+
+        /// <summary>Applies the grid's settings to the DataGridView.</summary>
+        internal void ApplyOptions()
+        {
+            DataGridView t = Table;
+            if (t == null) return;
+            t.RowHeadersVisible = OptionsView.ShowIndicator;
+            if (IndicatorWidth > 3) t.RowHeadersWidth = IndicatorWidth;
+            t.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+            t.MultiSelect = OptionsSelection.MultiSelect;
+            t.SelectionMode = OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
+            t.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
+            t.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
+            t.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            if (RowHeight > 0) t.RowTemplate.Height = RowHeight;
+            t.ReadOnly = !Editable;
+        }
+
+        public override void RefreshData() { ApplyOptions(); base.RefreshData(); }
+        public override void EndInit() { ApplyOptions(); }
+
+        protected override void OnMouseDownCore(MouseEventArgs e)
+        {
+            GridHitInfo hit = CalcHitInfo(e.Location);
+            if (hit.InRow)
+            {
+                RowCellClickEventArgs args = new RowCellClickEventArgs(e, hit.RowHandle, hit.Column);
+                RowClick?.Invoke(this, args);
+                if (hit.Column != null) { args.CellValue = GetRowCellValue(hit.RowHandle, hit.Column); RowCellClick?.Invoke(this, args); }
+            }
+            if (e.Button == MouseButtons.Right && PopupMenuShowing != null)
+                PopupMenuShowing(this, new PopupMenuShowingEventArgs(hit, e.Location) { MenuType = hit.InRow ? GridMenuType.Row : hit.InColumn ? GridMenuType.Column : GridMenuType.User });
+        }
+
+        /// <summary>What lies at a point of the grid.</summary>
+        public GridHitInfo CalcHitInfo(Point point)
+        {
+            GridHitInfo info = new GridHitInfo { HitPoint = point, RowHandle = GridControl.InvalidRowHandle };
+            DataGridView t = Table;
+            if (t == null) return info;
+            DataGridView.HitTestInfo h = t.HitTest(point.X, point.Y);
+            if (h.ColumnIndex >= 0) info.Column = t.Columns[h.ColumnIndex].Tag as GridColumn;
+            switch (h.Type)
+            {
+                case DataGridViewHitTestType.Cell: info.RowHandle = h.RowIndex; info.HitTest = GridHitTest.RowCell; break;
+                case DataGridViewHitTestType.RowHeader: info.RowHandle = h.RowIndex; info.HitTest = GridHitTest.RowIndicator; break;
+                case DataGridViewHitTestType.ColumnHeader: info.HitTest = GridHitTest.Column; break;
+                case DataGridViewHitTestType.TopLeftHeader: info.HitTest = GridHitTest.ColumnPanel; break;
+                default: info.HitTest = GridHitTest.EmptyRow; break;
+            }
+            return info;
+        }
+        public GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
+
+        protected override void FormatCell(DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            DataGridView t = Table;
+            GridColumn col = t.Columns[e.ColumnIndex].Tag as GridColumn;
+            if (col == null) return;
+            if (HasCustomDisplayText) { e.Value = DisplayText(col, e.Value, e.RowIndex); e.FormattingApplied = true; }
+            if (RowStyle != null)
+            {
+                RowStyleEventArgs rs = new RowStyleEventArgs(e.RowIndex);
+                RowStyle(this, rs);
+                Apply(rs.Appearance, e.CellStyle);
+            }
+            Apply(col.AppearanceCell, e.CellStyle);
+            if (RowCellStyle != null)
+            {
+                RowCellStyleEventArgs cs = new RowCellStyleEventArgs(e.RowIndex, col, GetRowCellValue(e.RowIndex, col));
+                RowCellStyle(this, cs);
+                Apply(cs.Appearance, e.CellStyle);
+            }
+        }
+
+        static void Apply(AppearanceObject a, DataGridViewCellStyle style)
+        {
+            if (!a.BackColor.IsEmpty) style.BackColor = a.BackColor;
+            if (!a.ForeColor.IsEmpty) style.ForeColor = a.ForeColor;
+            if (a.Options.UseFont) style.Font = a.Font;
+            if (a.TextOptions.HAlignment == HorzAlignment.Center) style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            else if (a.TextOptions.HAlignment == HorzAlignment.Far) style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            else if (a.TextOptions.HAlignment == HorzAlignment.Near) style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+        }
+
+        protected override void PaintCell(DataGridViewCellPaintingEventArgs e)
+        {
+            DataGridView t = Table;
+            if (e.ColumnIndex >= 0 && e.RowIndex < 0 && CustomDrawColumnHeader != null)
+            {
+                GridColumn hc = t.Columns[e.ColumnIndex].Tag as GridColumn;
+                ColumnHeaderCustomDrawEventArgs ha = new ColumnHeaderCustomDrawEventArgs(e.Graphics, e.CellBounds, hc?.AppearanceHeader, hc);
+                CustomDrawColumnHeader(this, ha);
+                e.Handled = ha.Handled;
+                return;
+            }
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || CustomDrawCell == null) return;
+            GridColumn col = t.Columns[e.ColumnIndex].Tag as GridColumn;
+            AppearanceObject ap = new AppearanceObject { BackColor = e.CellStyle.BackColor, ForeColor = e.CellStyle.ForeColor, Font = e.CellStyle.Font };
+            RowCellCustomDrawEventArgs a = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, ap, e.RowIndex, col, e.Value, Convert.ToString(e.FormattedValue));
+            CustomDrawCell(this, a);
+            if (a.Handled) { e.Handled = true; return; }
+            e.CellStyle.BackColor = ap.BackColor;
+            e.CellStyle.ForeColor = ap.ForeColor;
+            if (ap.Options.UseFont) e.CellStyle.Font = ap.Font;
+        }
+
+        protected override void PaintRowHeader(DataGridViewRowPostPaintEventArgs e)
+        {
+            if (CustomDrawRowIndicator == null) return;
+            DataGridView t = Table;
+            Rectangle r = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, t.RowHeadersWidth, e.RowBounds.Height);
+            RowIndicatorCustomDrawEventArgs a = new RowIndicatorCustomDrawEventArgs(e.Graphics, r, e.RowIndex);
+            CustomDrawRowIndicator(this, a);
+            if (!a.Handled && !string.IsNullOrEmpty(a.Info.DisplayText))
+                TextRenderer.DrawText(e.Graphics, a.Info.DisplayText, t.Font, r, SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter);
+        }
+
+        public void BestFitColumns() { foreach (GridColumn c in VisibleColumns) c.BestFit(); }
+        public void BestFitColumns(bool onlyVisibleRows) { BestFitColumns(); }
+        public void AddNewRow()
+        {
+            object ds = GridControl?.DataSource;
+            if (ds is DataTable dt) dt.Rows.Add(dt.NewRow());
+            else if (ds is IBindingList bl && bl.AllowNew) bl.AddNew();
+            RefreshData();
+            FocusedRowHandle = RowCount - 1;
+        }
+        public void ShowCustomization() { }
+        public void HideCustomization() { }
+        public void ShowFindPanel() { }
+        public void HideFindPanel() { }
+        public void ExpandMasterRow(int rowHandle) { }
+        public void MakeRowVisible(int rowHandle) { if (IsValidRowHandle(rowHandle) && Table.IsHandleCreated) { try { Table.FirstDisplayedScrollingRowIndex = rowHandle; } catch (InvalidOperationException) { } } }
+        public void ShowPrintPreview() { }
+        public void InvalidateRow(int rowHandle) { RefreshRow(rowHandle); }
+        public void InvalidateRowIndicator(int rowHandle) { RefreshRow(rowHandle); }
+        public void InvalidateRowCell(int rowHandle, GridColumn column) { RefreshRow(rowHandle); }
+
+        /// <summary>Writes the visible rows to a file as tab-separated text.</summary>
+        public void ExportToText(string path)
+        {
+            List<GridColumn> cols = VisibleColumns;
+            using (System.IO.StreamWriter w = new System.IO.StreamWriter(path, false, System.Text.Encoding.UTF8))
+            {
+                w.WriteLine(string.Join("\t", cols.Select(c => c.Caption)));
+                for (int r = 0; r < RowCount; r++) w.WriteLine(string.Join("\t", cols.Select(c => GetRowCellDisplayText(r, c))));
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public enum GridHitTest { None, EmptyRow, Row, RowCell, RowIndicator, Column, ColumnPanel, GroupPanel, Footer }
+
+    /// <summary>What is under a point of a grid view.</summary>
+    public class GridHitInfo
+    {
+        public Point HitPoint { get; internal set; }
+        public int RowHandle { get; internal set; }
+        public GridColumn Column { get; internal set; }
+        public GridHitTest HitTest { get; internal set; }
+        public bool InRow { get { return RowHandle >= 0; } }
+        public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
+        public bool InDataRow { get { return InRow; } }
+        public bool InColumn { get { return HitTest == GridHitTest.Column; } }
+        public bool InColumnPanel { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel; } }
+        public bool InGroupPanel { get { return HitTest == GridHitTest.GroupPanel; } }
+        public bool InFooter { get { return HitTest == GridHitTest.Footer; } }
+        public bool IsValid { get { return HitTest != GridHitTest.None; } }
+    }
+
+    public class GridViewInfo { }
+}
+
+namespace DevExpress.XtraGrid.Drawing { }
+namespace DevExpress.XtraGrid.Scrolling { }
+namespace DevExpress.XtraGrid.Views.Layout { }
+namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { }
+namespace DevExpress.XtraGrid.Views.Tile { }
