@@ -1155,17 +1155,4 @@ namespace DevExpress.XtraEditors
     {
         public PopupContainerEdit OwnerEdit { get; set; }
     }
-
-    /// <summary>A panel that a DropDownButton or an editor can show.</summary>
-    public class PopupControlContainer : Panel
-    {
-        public PopupControlContainer() { }
-        public PopupControlContainer(IContainer container) { if (container != null) container.Add(this); }
-        public object Manager { get; set; }
-        public bool ShowCloseButton { get; set; }
-        public bool ShowSizeGrip { get; set; }
-        public object Ribbon { get; set; }
-        public void ShowPopup(Point p) { Visible = true; BringToFront(); }
-        public void HidePopup() { Visible = false; }
-    }
 }

@@ -1,0 +1,310 @@
+// Stand-in for DevExpress WinForms tabs, rich text, splash screens and the navigation bar
+// (DevExpress.XtraTab, .XtraRichEdit, .XtraSplashScreen, .XtraWaitForm, .XtraNavBar), built on
+// System.Windows.Forms from the project's callers; this is not the vendor's code.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+
+namespace DevExpress.XtraTab
+{
+    public enum TabHeaderLocation { Top, Bottom, Left, Right }
+    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InTabControlHeader, InActiveTabPageHeaderAndOnMouseHover, InAllTabPagesAndTabControlHeader }
+
+    /// <summary>A page of an XtraTabControl.</summary>
+    public class XtraTabPage : TabPage
+    {
+        bool _pageVisible = true;
+        public XtraTabPage() { UseVisualStyleBackColor = true; }
+        public XtraTabPage(string text) : this() { Text = text; }
+        public XtraTabPageAppearance Appearance { get; } = new XtraTabPageAppearance();
+        public DefaultBoolean ShowCloseButton { get; set; }
+        public string Tooltip { get; set; }
+        public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
+        public XtraTabControl TabControl { get { return Parent as XtraTabControl ?? _owner; } }
+        internal XtraTabControl _owner;
+        public Image Image { get; set; }
+        public TabPageImageOptions ImageOptions { get; } = new TabPageImageOptions();
+
+        /// <summary>A hidden page leaves its control's tab row and comes back in its place.</summary>
+        public bool PageVisible
+        {
+            get { return _pageVisible; }
+            set
+            {
+                if (_pageVisible == value) return;
+                _pageVisible = value;
+                XtraTabControl owner = TabControl;
+                if (owner != null) owner.SetPageVisible(this, value);
+            }
+        }
+    }
+
+    public class TabPageImageOptions
+    {
+        public Image Image { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+    }
+
+    public class XtraTabPageAppearance
+    {
+        public AppearanceObject Header { get; } = new AppearanceObject();
+        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
+        public AppearanceObject PageClient { get; } = new AppearanceObject();
+    }
+
+    /// <summary>The pages of an XtraTabControl, hidden pages included.</summary>
+    public class XtraTabPageCollection : IEnumerable<XtraTabPage>
+    {
+        readonly XtraTabControl _owner;
+        internal readonly List<XtraTabPage> All = new List<XtraTabPage>();
+        internal XtraTabPageCollection(XtraTabControl owner) { _owner = owner; }
+        public int Count { get { return All.Count; } }
+        public XtraTabPage this[int index] { get { return All[index]; } }
+        public void Add(XtraTabPage page) { Insert(All.Count, page); }
+        public XtraTabPage Add(string text) { XtraTabPage p = new XtraTabPage(text); Add(p); return p; }
+        public void AddRange(XtraTabPage[] pages) { foreach (XtraTabPage p in pages) Add(p); }
+        public void Insert(int index, XtraTabPage page)
+        {
+            if (All.Contains(page)) return;
+            All.Insert(Math.Min(index, All.Count), page);
+            page._owner = _owner;
+            if (page.PageVisible) _owner.SetPageVisible(page, true);
+        }
+        public void Remove(XtraTabPage page) { All.Remove(page); _owner.BaseRemove(page); }
+        public void RemoveAt(int index) { Remove(All[index]); }
+        public void Clear() { foreach (XtraTabPage p in All.ToList()) Remove(p); }
+        public bool Contains(XtraTabPage page) { return All.Contains(page); }
+        public int IndexOf(XtraTabPage page) { return All.IndexOf(page); }
+        public IEnumerator<XtraTabPage> GetEnumerator() { return All.GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    public class TabPageChangedEventArgs : EventArgs
+    {
+        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
+        public XtraTabPage PrevPage { get; private set; }
+        public XtraTabPage Page { get; private set; }
+    }
+    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
+
+    public class TabPageChangingEventArgs : TabPageChangedEventArgs
+    {
+        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) : base(prevPage, page) { }
+        public bool Cancel { get; set; }
+    }
+    public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
+
+    /// <summary>Tabbed pages over a WinForms TabControl.</summary>
+    public class XtraTabControl : TabControl, ISupportInitialize
+    {
+        XtraTabPage _selected;
+        bool _syncing;
+
+        public XtraTabControl()
+        {
+            TabPages = new XtraTabPageCollection(this);
+        }
+
+        public new XtraTabPageCollection TabPages { get; private set; }
+        public DefaultBoolean ShowTabHeader { get; set; }
+        public TabHeaderLocation HeaderLocation { get; set; }
+        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public event TabPageChangedEventHandler SelectedPageChanged;
+        public event TabPageChangingEventHandler SelectedPageChanging;
+        public event EventHandler CloseButtonClick;
+
+        public XtraTabPage SelectedTabPage
+        {
+            get { return base.SelectedTab as XtraTabPage; }
+            set { if (value != null && base.TabPages.Contains(value)) base.SelectedTab = value; }
+        }
+
+        public int SelectedTabPageIndex
+        {
+            get { return SelectedTabPage != null ? TabPages.IndexOf(SelectedTabPage) : -1; }
+            set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; }
+        }
+
+        internal void SetPageVisible(XtraTabPage page, bool visible)
+        {
+            _syncing = true;
+            try
+            {
+                if (!visible) { base.TabPages.Remove(page); return; }
+                if (base.TabPages.Contains(page)) return;
+                int pos = TabPages.All.Where(p => p.PageVisible && p != page).TakeWhile(p => TabPages.IndexOf(p) < TabPages.IndexOf(page)).Count();
+                base.TabPages.Insert(Math.Min(pos, base.TabPages.Count), page);
+            }
+            finally { _syncing = false; }
+            CheckSelected();
+        }
+
+        internal void BaseRemove(XtraTabPage page) { base.TabPages.Remove(page); CheckSelected(); }
+
+        protected override void OnSelecting(TabControlCancelEventArgs e)
+        {
+            base.OnSelecting(e);
+            if (_syncing || SelectedPageChanging == null) return;
+            TabPageChangingEventArgs a = new TabPageChangingEventArgs(_selected, e.TabPage as XtraTabPage);
+            SelectedPageChanging(this, a);
+            e.Cancel = a.Cancel;
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            CheckSelected();
+        }
+
+        void CheckSelected()
+        {
+            XtraTabPage now = SelectedTabPage;
+            if (now == _selected) return;
+            XtraTabPage prev = _selected;
+            _selected = now;
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, now));
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraRichEdit
+{
+    public enum RichEditViewType { Simple, Draft, PrintLayout }
+    public enum DocumentFormat { Undefined, PlainText, Rtf, Html }
+
+    /// <summary>A text editor over a RichTextBox.</summary>
+    public class RichEditControl : RichTextBox, ISupportInitialize
+    {
+        public RichEditControl() { Document = new DevExpress.XtraRichEdit.API.Native.Document(this); }
+        public DevExpress.XtraRichEdit.API.Native.Document Document { get; private set; }
+        public RichEditViewType ActiveViewType { get; set; }
+        public string RtfText { get { return Rtf; } set { Rtf = value; } }
+        public string HtmlText { get { return Text; } set { Text = value; } }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public void LoadDocument(string fileName) { if (fileName.EndsWith(".rtf", StringComparison.OrdinalIgnoreCase)) LoadFile(fileName); else Text = System.IO.File.ReadAllText(fileName); }
+        public void SaveDocument(string fileName, DocumentFormat format) { if (format == DocumentFormat.Rtf) SaveFile(fileName); else System.IO.File.WriteAllText(fileName, Text); }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraRichEdit.API.Native
+{
+    /// <summary>The text of a RichEditControl.</summary>
+    public class Document
+    {
+        readonly RichTextBox _box;
+        internal Document(RichTextBox box) { _box = box; }
+        public string Text { get { return _box.Text; } set { _box.Text = value; } }
+        public string RtfText { get { return _box.Rtf; } set { _box.Rtf = value; } }
+        public void AppendText(string text) { _box.AppendText(text); }
+        public void InsertText(int position, string text) { _box.Text = _box.Text.Insert(Math.Min(position, _box.TextLength), text); }
+        public void Delete() { _box.Clear(); }
+    }
+}
+
+namespace DevExpress.XtraRichEdit.Commands { }
+namespace DevExpress.XtraRichEdit.Layout { }
+
+namespace DevExpress.XtraWaitForm
+{
+    /// <summary>The form a SplashScreenManager shows while work runs.</summary>
+    public class WaitForm : XtraForm
+    {
+        public WaitForm()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.CenterScreen;
+            ShowInTaskbar = false;
+            TopMost = true;
+            Size = new Size(246, 73);
+        }
+        public virtual void SetCaption(string caption) { }
+        public virtual void SetDescription(string description) { }
+        public virtual void ProcessCommand(Enum cmd, object arg) { }
+    }
+}
+
+namespace DevExpress.XtraSplashScreen
+{
+    public enum SplashFormStartPosition { Default, Manual, CenterScreen }
+    public enum ParentFormState { Locked, Unlocked }
+
+    /// <summary>Shows a wait form while work runs, on the thread that asked for it.</summary>
+    public class SplashScreenManager : Component
+    {
+        static SplashScreenManager _default;
+        readonly Type _formType;
+        Form _form;
+
+        public SplashScreenManager() { }
+        public SplashScreenManager(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut) { ParentForm = parentForm; _formType = splashFormType; }
+        public SplashScreenManager(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut, bool allowGlowEffect) : this(parentForm, splashFormType, useFadeIn, useFadeOut) { }
+        public SplashScreenManager(IContainer container) { if (container != null) container.Add(this); }
+
+        public static SplashScreenManager Default { get { return _default; } }
+        public Form ParentForm { get; set; }
+        public bool IsSplashFormVisible { get { return _form != null && !_form.IsDisposed && _form.Visible; } }
+        public SplashFormStartPosition SplashFormStartPosition { get; set; }
+        public Point SplashFormLocation { get; set; }
+
+        public void ShowWaitForm()
+        {
+            if (IsSplashFormVisible) return;
+            _form = _formType != null ? (Form)Activator.CreateInstance(_formType) : new DevExpress.XtraWaitForm.WaitForm();
+            if (SplashFormStartPosition == SplashFormStartPosition.Manual) { _form.StartPosition = FormStartPosition.Manual; _form.Location = SplashFormLocation; }
+            _form.Show();
+            _form.Refresh();
+            _default = this;
+        }
+        public void CloseWaitForm()
+        {
+            if (_form != null && !_form.IsDisposed) { _form.Close(); _form.Dispose(); }
+            _form = null;
+            if (_default == this) _default = null;
+        }
+        public void SetWaitFormCaption(string caption) { (_form as DevExpress.XtraWaitForm.WaitForm)?.SetCaption(caption); }
+        public void SetWaitFormDescription(string description) { (_form as DevExpress.XtraWaitForm.WaitForm)?.SetDescription(description); }
+        public void SendCommand(Enum cmd, object arg) { (_form as DevExpress.XtraWaitForm.WaitForm)?.ProcessCommand(cmd, arg); }
+
+        /// <summary>Shows a form of the given type as the splash form.</summary>
+        public static void ShowForm(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened)
+        {
+            if (_default != null && _default.IsSplashFormVisible) { if (throwExceptionIfAlreadyOpened) throw new InvalidOperationException("Splash form has already been opened."); return; }
+            SplashScreenManager m = new SplashScreenManager(parentForm, splashFormType, useFadeIn, useFadeOut);
+            m.ShowWaitForm();
+        }
+        public static void ShowForm(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut) { ShowForm(parentForm, splashFormType, useFadeIn, useFadeOut, false); }
+        public static void ShowForm(Type splashFormType) { ShowForm(null, splashFormType, false, false, false); }
+        public static void CloseForm() { _default?.CloseWaitForm(); }
+        public static void CloseForm(bool throwExceptionIfAlreadyClosed) { CloseForm(); }
+    }
+}
+
+namespace DevExpress.XtraNavBar
+{
+    public class NavBarItem
+    {
+        public string Caption { get; set; }
+        public object Tag { get; set; }
+    }
+
+    /// <summary>A navigation bar: a plain panel here.</summary>
+    public class NavBarControl : Panel, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
