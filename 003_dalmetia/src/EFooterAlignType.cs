@@ -21,6 +21,10 @@ namespace dalmetia
         /// <summary>
         /// 为了更贴切表尾和表头对应关系，此处选择与对应表头对齐方式匹配
         /// </summary>
-        eFooterAignSameColumn =3
+        eFooterAignSameColumn =3,
+        /// <summary>
+        /// 所有表尾单元条目都自定义绘制靠左
+        /// </summary>
+        eFooterAignAll =4
     }
 }

@@ -7,5 +7,15 @@ namespace dalmetia
     {
         RunAsReader =0,
         RunAsEditor =1,
+        NORMAL =-1,
+        READER =RunAsReader,
+        EDITOR =RunAsEditor,
+        PSI_READER =2,
+        PSI_EDITOR =3,
+        OnReader =RunAsReader,
+        OnEditor =RunAsEditor,
+        OnPsiReader =PSI_READER,
+        OnPsiEditor =PSI_EDITOR,
+        OnPreview =4,
     }
 }

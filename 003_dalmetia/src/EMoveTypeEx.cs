@@ -10,5 +10,7 @@ namespace dalmetia
         Half = -1, //一半位置
         Inside = 0, //前定位点
         Outside = 1, //后定位点
+        Before = 2, //移到目标之前
+        After = 3, //移到目标之后
     }
 }

@@ -4,12 +4,6 @@ using System.Windows.Forms;
 
 namespace dalmetia
 {
-    public enum EMoveTypeEx
-    {
-        Inside,
-        Before,
-        After,
-    }
     public static class LayoutExtensions_Move
     {
         /// <summary>
@@ -21,7 +15,7 @@ namespace dalmetia
             {
                 // The target must differ from the item and from the parent of the item's control,
                 // and the two must sit in different parent groups.
-                if (target != null && target != item && target != item.Control.Parent && item.Parent != target.Parent)// 不等于自己，和自己的父节点
+                if (target != null && target != item && target != item.Parent && item.Parent != target.Parent)// 不等于自己，和自己的父节点
                 {
                     // Every bit of the requested insert type must be among the target's allowed
                     // InsertTypes. Otherwise nothing moves.

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -29,6 +30,24 @@ namespace dalmetia
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { _value = value; }
         }
+        /// <summary>
+        /// 用户数据，即项目值
+        /// </summary>
+        public object UserData {
+            get { return _value; }
+            set { _value = value; }
+        }
+        /// <summary>
+        /// 标题，即显示文本
+        /// </summary>
+        public string Caption {
+            get { return _text; }
+            set { _text = value; }
+        }
+        /// <summary>
+        /// 背景色，null为默认
+        /// </summary>
+        public Color? BackColor { get; set; }
         /// <summary>
         /// 构造
         /// </summary>

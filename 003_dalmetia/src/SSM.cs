@@ -48,7 +48,7 @@ namespace dalmetia
             // act and return null from OpenSSM2, so callers must handle a null SSM.
             if (SplashScreenManager.Default == null)
             {
-                SplashScreenManager sps = new SplashScreenManager(frm, typeof(WaitForm3), true, false);
+                SplashScreenManager sps = new SplashScreenManager(frm, typeof(WaitForm1), true, false);
                 sps.ClosingDelay = 300;//默认延迟
                 SplashScreenManager.Default = sps;
                 ssm = new SSM();
@@ -101,7 +101,7 @@ namespace dalmetia
             SSM ssm = null;
             if (SplashScreenManager.Default == null)
             {
-                SplashScreenManager sps = new SplashScreenManager(frm, typeof(WaitForm3), true, false);
+                SplashScreenManager sps = new SplashScreenManager(frm, typeof(WaitForm1), true, false);
                 sps.ClosingDelay = 300;//默认延迟
                 SplashScreenManager.Default = sps;
                 ssm = new SSM();
@@ -123,7 +123,7 @@ namespace dalmetia
         {
             // This manager is never made Default, so UpdateLog and CloseSSM do not reach it. Its
             // 500 ms ClosingDelay is also handed to WaitFormDialog.
-            SplashScreenManager ssm =  new SplashScreenManager(typeof(WaitForm3), true, true);
+            SplashScreenManager ssm =  new SplashScreenManager(typeof(WaitForm1), true, true);
             ssm.ClosingDelay = 500;//默认延迟
             ssm.SetWaitFormCaption(strCaption);
             ssm.SetWaitFormDescription(strDesc);

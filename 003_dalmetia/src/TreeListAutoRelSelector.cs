@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using Newtonsoft.Json;
 using DevExpress.XtraGrid;
-using bsta;
 using DevExpress.XtraLayout;
 using System.Runtime.CompilerServices;
 

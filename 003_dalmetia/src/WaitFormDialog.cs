@@ -42,6 +42,14 @@ namespace dalmetia
         }
 
         /// <summary>
+        /// The closing delay of the splash manager that hosts this dialog; the dialog itself does
+        /// not wait on it.
+        /// </summary>
+        internal WaitFormDialog(int closingDelay) : this()
+        {
+        }
+
+        /// <summary>
         /// The work starts only once the form is visible, and the form closes itself when the
         /// returned task finishes. If DoingAction throws, Close is not reached.
         /// </summary>

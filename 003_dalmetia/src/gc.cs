@@ -1169,6 +1169,11 @@ internal sealed class IdentifierRef
 internal sealed class IdentifierSingleton
 {
     internal static IdentifierSingleton MapTokenizer;
+
+    internal static object QueryInvocation(System.RuntimeTypeHandle first, IdentifierSingleton second)
+    {
+        return null;
+    }
 }
 internal sealed class IdentifierValue
 {

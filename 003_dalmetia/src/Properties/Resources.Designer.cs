@@ -36,6 +36,20 @@ namespace dalmetia.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap btn_query_hover {
+            get {
+                // Blank placeholder art.
+                return new System.Drawing.Bitmap(20, 20);
+            }
+        }
+        
+        internal static System.Drawing.Bitmap btn_query_normal {
+            get {
+                // Blank placeholder art.
+                return new System.Drawing.Bitmap(20, 20);
+            }
+        }
+        
         internal static System.Drawing.Bitmap date {
             get {
                 return null;

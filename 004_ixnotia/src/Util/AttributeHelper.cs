@@ -762,6 +762,29 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public EnumHelper() {}
 
+        private Type m_EnumType;
+
+        /// <summary>
+        /// Helper for one enum type, read by GetDisplay.
+        /// </summary>
+        public EnumHelper(Type enumType)
+        {
+            m_EnumType = enumType;
+        }
+
+        /// <summary>
+        /// The Description of the member with this value, else its name; a value with no member
+        /// gives its number.
+        /// </summary>
+        public string GetDisplay(int value)
+        {
+            string name = Enum.GetName(m_EnumType, Enum.ToObject(m_EnumType, value));
+            if (name == null)
+                return value.ToString();
+            var attr = m_EnumType.GetField(name).GetCustomAttribute<System.ComponentModel.DescriptionAttribute>();
+            return attr == null ? name : attr.Description;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         static EnumHelper()
         {
