@@ -36,6 +36,26 @@ namespace DevExpress.XtraBars
         public int ImageIndex { get; set; } = -1;
     }
 
+    public class UserProperty
+    {
+        public UserProperty(string name, object value) { Name = name; Value = value; }
+        public string Name { get; private set; }
+        public object Value { get; set; }
+    }
+
+    /// <summary>Named values kept with an item; a missing name gives null.</summary>
+    public class UserPropertyCollection : IEnumerable<UserProperty>
+    {
+        readonly List<UserProperty> _list = new List<UserProperty>();
+        public UserProperty this[string name] { get { return _list.FirstOrDefault(p => p.Name == name); } }
+        public int Count { get { return _list.Count; } }
+        public UserProperty Add(string name, object value) { Remove(name); UserProperty p = new UserProperty(name, value); _list.Add(p); return p; }
+        public bool Remove(string name) { return _list.RemoveAll(p => p.Name == name) > 0; }
+        public void Clear() { _list.Clear(); }
+        public IEnumerator<UserProperty> GetEnumerator() { return _list.GetEnumerator(); }
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
     /// <summary>A command of a bar, menu or ribbon.</summary>
     public class BarItem : Component
     {
@@ -57,6 +77,7 @@ namespace DevExpress.XtraBars
         public Image LargeGlyph { get { return ImageOptions.LargeImage; } set { ImageOptions.LargeImage = value; } }
         public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
         public BarManager Manager { get; set; }
+        public UserPropertyCollection UserProperties { get; } = new UserPropertyCollection();
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemDoubleClick;
         internal event EventHandler ChangedInternal;
@@ -559,4 +580,3 @@ namespace DevExpress.XtraBars.Alerter
     }
 }
 
-namespace DevExpress.XtraBars.Docking { }

@@ -20,7 +20,6 @@ namespace DevExpress.XtraEditors
     public enum DropDownArrowStyle { Default, Show, SplitButton, Hide }
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum PopupCloseMode { Normal, Cancel, Immediate, CloseUpKey, ButtonClick }
-    public enum ProgressViewStyle { Solid, Broken }
 
     /// <summary>The shared tool tip that editors and buttons use for their ToolTip text.</summary>
     internal static class SharedToolTip
@@ -166,6 +165,12 @@ namespace DevExpress.XtraEditors
             ShowValue();
         }
 
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            _properties.RaiseValidating(this, e);
+        }
+
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
@@ -282,6 +287,7 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnButtonClick(EditorButton b)
         {
+            b.RaiseClick();
             ButtonPressedEventArgs e = new ButtonPressedEventArgs(b);
             ButtonClick?.Invoke(this, e);
             Properties.RaiseButtonClick(this, e);
@@ -326,7 +332,9 @@ namespace DevExpress.XtraEditors
         {
             CancelEventArgs q = new CancelEventArgs();
             QueryPopUp?.Invoke(this, q);
+            Properties.RaiseQueryPopUp(this, q);
             if (q.Cancel) return;
+            Properties.RaisePopup(this);
             Control content = GetPopupContent();
             if (content == null) return;
             _drop = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
@@ -340,7 +348,9 @@ namespace DevExpress.XtraEditors
         {
             CloseUpEventArgs cu = new CloseUpEventArgs(EditValue);
             CloseUp?.Invoke(this, cu);
-            Closed?.Invoke(this, new ClosedEventArgs(mode));
+            ClosedEventArgs closed = new ClosedEventArgs(mode);
+            Closed?.Invoke(this, closed);
+            Properties.RaiseClosed(this, closed);
         }
 
         public virtual void ClosePopup()
@@ -379,11 +389,21 @@ namespace DevExpress.XtraEditors
                 SetValueFromInner(box.Text);
                 CheckIndex();
             };
-            box.DropDown += (s, e) => Popup2();
+            box.DropDown += (s, e) =>
+            {
+                Properties.RaisePopup(this);
+                box.DrawMode = Properties.HasDrawItem ? DrawMode.OwnerDrawFixed : DrawMode.Normal;
+            };
+            box.DrawItem += (s, e) =>
+            {
+                ListBoxDrawItemEventArgs a = new ListBoxDrawItemEventArgs(e.Graphics, e.Bounds, e.Index, e.Index >= 0 && e.Index < Properties.Items.Count ? Properties.Items[e.Index] : null,
+                    new AppearanceObject { BackColor = e.BackColor, ForeColor = e.ForeColor, Font = e.Font });
+                Properties.RaiseDrawItem(this, a);
+                if (!a.Handled) { e.DrawBackground(); if (a.Item != null) TextRenderer.DrawText(e.Graphics, a.Item.ToString(), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.VerticalCenter); }
+            };
             box.DropDownClosed += (s, e) => OnPopupClosed(PopupCloseMode.Normal);
             return box;
         }
-        void Popup2() { }
 
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
 
@@ -708,6 +728,8 @@ namespace DevExpress.XtraEditors
     /// <summary>Radio buttons for Properties.Items; EditValue is the chosen item's value.</summary>
     public class RadioGroup : BaseEdit
     {
+        public AppearanceObject Appearance { get { return Properties.Appearance; } }
+        public BorderStyles BorderStyle { get { return Properties.BorderStyle; } set { Properties.BorderStyle = value; } }
         int _lastIndex = -1;
 
         public RadioGroup()
@@ -919,6 +941,7 @@ namespace DevExpress.XtraEditors
         public object DropDownControl { get; set; }
         public DropDownArrowStyle DropDownArrowStyle { get; set; }
         public bool ActAsDropDown { get; set; }
+        public DefaultBoolean ShowArrowButton { get; set; }
         public event EventHandler ArrowButtonClick;
         public event EventHandler ShowDropDownControl;
 
@@ -981,6 +1004,9 @@ namespace DevExpress.XtraEditors
     public class XtraScrollableControl : Panel
     {
         public XtraScrollableControl() { AutoScroll = true; }
+        /// <summary>Scrolls one small step up or down.</summary>
+        public void ScrollUp() { AutoScrollPosition = new Point(-AutoScrollPosition.X, Math.Max(0, -AutoScrollPosition.Y - VerticalScroll.SmallChange)); }
+        public void ScrollDown() { AutoScrollPosition = new Point(-AutoScrollPosition.X, -AutoScrollPosition.Y + VerticalScroll.SmallChange); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
@@ -1036,6 +1062,8 @@ namespace DevExpress.XtraEditors
             set { base.FixedPanel = value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1 : value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None; }
         }
         public DevExpress.Utils.DefaultBoolean ShowSplitGlyph { get; set; }
+        public SplitContainerControl() { SplitterMoved += (s, e) => SplitterPositionChanged?.Invoke(this, EventArgs.Empty); }
+        public event EventHandler SplitterPositionChanged;
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public void BeginInit() { }
         public void EndInit() { }
@@ -1124,30 +1152,6 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text, caption, buttons); }
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
         public static bool AllowHtmlText { get; set; }
-    }
-
-    /// <summary>A small "please wait" panel: a caption, a description and a marquee bar.</summary>
-    public class ProgressPanel : UserControl
-    {
-        readonly Label _caption = new Label { Dock = DockStyle.Top, Height = 20, Font = new Font(Control.DefaultFont, FontStyle.Bold) };
-        readonly Label _description = new Label { Dock = DockStyle.Top, Height = 20 };
-        public ProgressPanel()
-        {
-            Controls.Add(new ProgressBar { Dock = DockStyle.Top, Style = ProgressBarStyle.Marquee, Height = 10 });
-            Controls.Add(_description);
-            Controls.Add(_caption);
-            Size = new Size(246, 66);
-        }
-        public string Caption { get { return _caption.Text; } set { _caption.Text = value; } }
-        public string Description { get { return _description.Text; } set { _description.Text = value; } }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDescription { get; } = new AppearanceObject();
-        public bool ShowCaption { get; set; } = true;
-        public bool ShowDescription { get; set; } = true;
-        public int AnimationToTextDistance { get; set; }
-        public BorderStyles BorderStyle { get; set; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
     /// <summary>The control a PopupContainerEdit shows in its drop-down.</summary>

@@ -208,6 +208,8 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    public enum ScrollVisibility { Never, Always, Auto }
+
     /// <summary>A view of a grid.</summary>
     public class BaseView : Component, ISupportInitialize
     {
@@ -236,6 +238,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public int FocusedRowHandle { get; private set; }
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class FocusedRowObjectChangedEventArgs : EventArgs
+    {
+        public FocusedRowObjectChangedEventArgs(int rowHandle, object row) { FocusedRowHandle = rowHandle; Row = row; }
+        public int FocusedRowHandle { get; private set; }
+        public object Row { get; private set; }
+    }
+    public delegate void FocusedRowObjectChangedEventHandler(object sender, FocusedRowObjectChangedEventArgs e);
 
     public class FocusedColumnChangedEventArgs : EventArgs
     {
@@ -301,6 +311,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnView() { Columns = new GridColumnCollection(this); }
 
         public GridColumnCollection Columns { get; private set; }
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridColumn FocusedColumn
         {
             get
@@ -434,7 +445,7 @@ namespace DevExpress.XtraGrid.Views.Base
             t.ReadOnly = !Editable;
         }
 
-        protected virtual bool Editable { get { return true; } }
+        protected virtual bool Editable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
 
         /// <summary>Makes one column for each property or data column of DataSource.</summary>
         public void PopulateColumns()
@@ -513,7 +524,10 @@ namespace DevExpress.XtraGrid.Views.Base
             int prev = _focused;
             _focused = now;
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
+            OnFocusedRowChanged(now);
         }
+
+        protected virtual void OnFocusedRowChanged(int rowHandle) { }
 
         public void MoveFirst() { FocusedRowHandle = 0; }
         public void MoveLast() { FocusedRowHandle = RowCount - 1; }
@@ -826,6 +840,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class CellDrawInfo
     {
         public string DisplayText { get; set; }
+        public string Caption { get; set; }
         public int ImageIndex { get; set; } = -1;
         public bool IsRowIndicator { get; internal set; }
         public Rectangle Bounds { get; internal set; }
@@ -878,7 +893,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ColumnHeaderCustomDrawEventArgs(Graphics g, Rectangle bounds, AppearanceObject appearance, GridColumn column) : base(g, bounds, appearance)
         {
             Column = column;
-            Info = new CellDrawInfo { DisplayText = column?.Caption, Bounds = bounds };
+            Info = new CellDrawInfo { DisplayText = column?.Caption, Caption = column?.Caption, Bounds = bounds };
             Painter = new CellPainter(g);
         }
         public GridColumn Column { get; private set; }
@@ -887,6 +902,14 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
 
+    /// <summary>A user control that a grid can use as its edit form.</summary>
+    public class EditFormUserControl : UserControl { }
+
+    public class GridOptionsEditForm
+    {
+        public EditFormUserControl CustomEditFormLayout { get; set; }
+    }
+
     /// <summary>The table view: rows and columns, shown by the grid's DataGridView.</summary>
     public class GridView : ColumnView
     {
@@ -894,16 +917,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridView(GridControl grid) { GridControl = grid; }
 
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
-        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
+        public GridOptionsEditForm OptionsEditForm { get; } = new GridOptionsEditForm();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public int IndicatorWidth { get; set; } = -1;
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public ScrollVisibility HorzScrollVisibility { get; set; } = ScrollVisibility.Auto;
+        public ScrollVisibility VertScrollVisibility { get; set; } = ScrollVisibility.Auto;
         public int RowHeight { get; set; } = -1;
         public int ColumnPanelRowHeight { get; set; } = -1;
         public int FooterPanelHeight { get; set; } = -1;
@@ -926,8 +952,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event FooterCellCustomDrawEventHandler CustomDrawFooterCell;
         public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
 
-        protected override bool Editable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
+        protected override void OnFocusedRowChanged(int rowHandle)
+        {
+            FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs(rowHandle, GetRow(rowHandle)));
+        }
+
 
         protected override void OnGridControlSet()
         {
@@ -956,6 +987,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             t.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             if (RowHeight > 0) t.RowTemplate.Height = RowHeight;
             t.ReadOnly = !Editable;
+            bool h = HorzScrollVisibility != ScrollVisibility.Never, v = VertScrollVisibility != ScrollVisibility.Never;
+            t.ScrollBars = h && v ? ScrollBars.Both : h ? ScrollBars.Horizontal : v ? ScrollBars.Vertical : ScrollBars.None;
         }
 
         public override void RefreshData() { ApplyOptions(); base.RefreshData(); }
@@ -1035,6 +1068,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 ColumnHeaderCustomDrawEventArgs ha = new ColumnHeaderCustomDrawEventArgs(e.Graphics, e.CellBounds, hc?.AppearanceHeader, hc);
                 CustomDrawColumnHeader(this, ha);
                 e.Handled = ha.Handled;
+                if (!ha.Handled && hc != null && ha.Info.Caption != hc.Caption)
+                {
+                    e.PaintBackground(e.CellBounds, false);
+                    string caption = System.Text.RegularExpressions.Regex.Replace(ha.Info.Caption ?? "", "<[^>]*>", "");
+                    TextRenderer.DrawText(e.Graphics, caption, e.CellStyle.Font, e.CellBounds, e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+                    e.Handled = true;
+                }
                 return;
             }
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || CustomDrawCell == null) return;
@@ -1060,6 +1100,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void BestFitColumns() { foreach (GridColumn c in VisibleColumns) c.BestFit(); }
+        public void BestFit() { BestFitColumns(); }
+        public void CollapseMasterRow(int rowHandle) { }
         public void BestFitColumns(bool onlyVisibleRows) { BestFitColumns(); }
         public void AddNewRow()
         {
@@ -1117,8 +1159,3 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     public class GridViewInfo { }
 }
 
-namespace DevExpress.XtraGrid.Drawing { }
-namespace DevExpress.XtraGrid.Scrolling { }
-namespace DevExpress.XtraGrid.Views.Layout { }
-namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { }
-namespace DevExpress.XtraGrid.Views.Tile { }

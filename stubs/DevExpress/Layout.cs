@@ -126,7 +126,7 @@ namespace DevExpress.XtraLayout
         public OptionsToolTip OptionsToolTip { get; } = new OptionsToolTip();
         public OptionsTableLayoutItem OptionsTableLayoutItem { get; } = new OptionsTableLayoutItem();
         public InsertType InsertTypes { get; set; } = InsertType.Left | InsertType.Right | InsertType.Top | InsertType.Bottom;
-        public LayoutControlGroup Parent { get; internal set; }
+        public LayoutControlGroup Parent { get; set; }
         public virtual LayoutControl Owner { get { return Parent?.Owner; } }
         public LayoutVisibility Visibility { get { return _visibility; } set { _visibility = value; Changed(); } }
         public bool Visible { get { return _visibility == LayoutVisibility.Always || _visibility == LayoutVisibility.OnlyInRuntime; } }
@@ -265,7 +265,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>A group of items, with an optional border and caption.</summary>
-    public class LayoutControlGroup : BaseLayoutItem
+    public class LayoutControlGroup : LayoutItem
     {
         LayoutControl _owner;
         public LayoutControlGroup() { Items = new LayoutItemCollection(this); Padding = new Padding(0); }
@@ -283,6 +283,20 @@ namespace DevExpress.XtraLayout
         public OptionsTableLayoutGroup OptionsTableLayout { get; } = new OptionsTableLayoutGroup();
         public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
         public int ItemCount { get { return Items.Count; } }
+        public Image BackgroundImage { get; set; }
+        public ContentAlignment BackgroundImageAlignment { get; set; }
+        public ImageLayout BackgroundImageLayout { get; set; }
+
+        /// <summary>The item of this group or its subgroups that shows a control.</summary>
+        public BaseLayoutItem GetItemByControl(Control control)
+        {
+            foreach (BaseLayoutItem i in Items)
+            {
+                if (i is LayoutControlGroup sub) { BaseLayoutItem found = sub.GetItemByControl(control); if (found != null) return found; }
+                else if (i is LayoutItem li && li.Control == control && control != null) return li;
+            }
+            return null;
+        }
 
         internal override void OnOwnerChanged()
         {
@@ -359,6 +373,12 @@ namespace DevExpress.XtraLayout
         public bool ShowSaveButton { get; set; } = true;
     }
 
+    public class OptionsFocus
+    {
+        public bool EnableAutoTabOrder { get; set; } = true;
+        public bool ActivateSelectedControlOnGotFocus { get; set; } = true;
+    }
+
     public class OptionsItemText
     {
         public int TextToControlDistance { get; set; } = 5;
@@ -386,12 +406,11 @@ namespace DevExpress.XtraLayout
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
         public bool AllowCustomization { get; set; }
+        public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
         public bool AllowCustomizationMenu { get; set; }
         public List<BaseLayoutItem> HiddenItems { get; } = new List<BaseLayoutItem>();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public ScrollVisibility HorzScrollVisibility { get; set; }
-        public ScrollVisibility VertScrollVisibility { get; set; }
 
         /// <summary>All items of all groups.</summary>
         public List<BaseLayoutItem> Items { get { List<BaseLayoutItem> all = new List<BaseLayoutItem>(); Collect(_root, all); return all; } }
@@ -408,6 +427,15 @@ namespace DevExpress.XtraLayout
 
         public LayoutControlItem GetItemByControl(Control control) { return control == null ? null : Items.OfType<LayoutControlItem>().LastOrDefault(i => i.Control == control); }
         public LayoutControlItem GetItemByControl(Control control, LayoutControlGroup group) { return GetItemByControl(control); }
+        public BaseLayoutItem GetItemByName(string name) { return Items.FirstOrDefault(i => i.Name == name); }
+
+        /// <summary>Takes a control out of this LayoutControl and returns the item that showed it.</summary>
+        public BaseLayoutItem RemoveControl(Control control)
+        {
+            LayoutControlItem item = GetItemByControl(control);
+            if (control != null && control.Parent == this) Controls.Remove(control);
+            return item;
+        }
 
         public void BeginUpdate() { _update++; }
         public void EndUpdate() { if (_update > 0) _update--; RelayoutItems(); }
@@ -439,7 +467,7 @@ namespace DevExpress.XtraLayout
             Rectangle content = new Rectangle(area.Left + g.Padding.Left, area.Top + g.Padding.Top, area.Width - g.Padding.Left - g.Padding.Right, area.Height - g.Padding.Top - g.Padding.Bottom);
             if (g != _root && g.GroupBordersVisible) content = new Rectangle(content.Left + 4, content.Top + Font.Height + 6, content.Width - 8, content.Height - Font.Height - 10);
             List<BaseLayoutItem> items = g.Items.Where(Shows).ToList();
-            foreach (LayoutItem hidden in g.Items.OfType<LayoutItem>().Where(i => !Shows(i) && i.Control != null)) hidden.Control.Visible = false;
+            foreach (LayoutItem hidden in g.Items.OfType<LayoutItem>().Where(i => !Shows(i) && i.Control != null && !(i is LayoutControlGroup))) hidden.Control.Visible = false;
             if (g.LayoutMode == LayoutMode.Table && g.OptionsTableLayout.ColumnDefinitions.Count > 0)
             {
                 LayoutTable(g, items, content);
@@ -560,5 +588,3 @@ namespace DevExpress.XtraLayout
     }
 }
 
-namespace DevExpress.XtraLayout.Customization { }
-namespace DevExpress.XtraLayout.Implementation { }

@@ -17,7 +17,10 @@ namespace DevExpress.XtraEditors.Controls
     public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, DropDown, Plus, Minus, Delete, OK, Undo, Redo, Search, Clear, Separator }
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
     public enum CheckStyles { Standard, Radio, UserDefined }
-    public enum CheckBoxStyle { Default, SvgCheckBox, SvgToggle, SvgStar, SvgHeart, SvgFlag, SvgLock, SvgThumb, SvgRadio, Custom }
+    public enum ProgressViewStyle { Solid, Broken, SolidOverlay }
+    public enum ShowDropDown { Never, SingleClick, DoubleClick }
+    public enum EditValueChangedFiringMode { Default, Buffered }
+    public enum CheckBoxStyle { Default, SvgCheckBox, SvgCheckBox1, SvgCheckBox2, SvgToggle, SvgStar, SvgHeart, SvgFlag, SvgLock, SvgThumb, SvgRadio, Custom }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
     public class EditorButtonImageOptions
     {
@@ -39,6 +42,12 @@ namespace DevExpress.XtraEditors.Controls
         public object Tag { get; set; }
         public string ToolTip { get; set; }
         public int Width { get; set; } = -1;
+        public BorderStyles ButtonStyle { get; set; }
+        /// <summary>The button's place in its collection.</summary>
+        public int Index { get { return Collection != null ? Collection.IndexOf(this) : -1; } }
+        internal EditorButtonCollection Collection;
+        public event EventHandler Click;
+        internal void RaiseClick() { Click?.Invoke(this, EventArgs.Empty); }
         public bool IsLeft { get; set; }
         public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
@@ -81,6 +90,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButtonCollection : NotifyList<EditorButton>
     {
+        protected override void InsertItem(int index, EditorButton item) { item.Collection = this; base.InsertItem(index, item); }
         public void AddRange(EditorButton[] buttons) { base.AddRange(buttons); }
         public EditorButton this[string caption] { get { foreach (EditorButton b in this) if (b.Caption == caption) return b; return null; } }
     }
@@ -185,6 +195,20 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
 
+    /// <summary>Drawing of one item of a combo box's list.</summary>
+    public class ListBoxDrawItemEventArgs : EventArgs
+    {
+        public ListBoxDrawItemEventArgs(Graphics graphics, Rectangle bounds, int index, object item, AppearanceObject appearance)
+        { Graphics = graphics; Bounds = bounds; Index = index; Item = item; Appearance = appearance; }
+        public Graphics Graphics { get; private set; }
+        public Rectangle Bounds { get; private set; }
+        public int Index { get; private set; }
+        public object Item { get; private set; }
+        public AppearanceObject Appearance { get; private set; }
+        public bool Handled { get; set; }
+    }
+    public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
+
     public class ConvertEditValueEventArgs : EventArgs
     {
         public object Value { get; set; }
@@ -251,6 +275,8 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler Click;
         public event KeyPressEventHandler KeyPress;
         public event KeyEventHandler KeyDown;
+        public event CancelEventHandler Validating;
+        internal void RaiseValidating(object sender, CancelEventArgs e) { Validating?.Invoke(sender, e); }
 
         internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
 
@@ -340,6 +366,10 @@ namespace DevExpress.XtraEditors.Repository
         public Size PopupFormMinSize { get; set; }
         public event ClosedEventHandler Closed;
         public event CancelEventHandler QueryPopUp;
+        public event EventHandler Popup;
+        internal void RaisePopup(object sender) { Popup?.Invoke(sender, EventArgs.Empty); }
+        internal void RaiseClosed(object sender, ClosedEventArgs e) { Closed?.Invoke(sender, e); }
+        internal void RaiseQueryPopUp(object sender, CancelEventArgs e) { QueryPopUp?.Invoke(sender, e); }
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
@@ -350,6 +380,12 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoComplete { get; set; } = true;
         public bool ImmediatePopup { get; set; }
         public bool CycleOnDblClick { get; set; } = true;
+        public ShowDropDown ShowDropDown { get; set; }
+        public bool SelectAllItemOnClick { get; set; }
+        public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
+        public event ListBoxDrawItemEventHandler DrawItem;
+        internal bool HasDrawItem { get { return DrawItem != null; } }
+        internal void RaiseDrawItem(object sender, ListBoxDrawItemEventArgs e) { DrawItem?.Invoke(sender, e); }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); }
         public override BaseEdit CreateEditor() { return new ComboBoxEdit(); }

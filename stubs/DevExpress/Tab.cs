@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 
@@ -115,6 +116,8 @@ namespace DevExpress.XtraTab
         public new XtraTabPageCollection TabPages { get; private set; }
         public DefaultBoolean ShowTabHeader { get; set; }
         public TabHeaderLocation HeaderLocation { get; set; }
+        public int TabPageWidth { get { return ItemSize.Width; } set { if (value > 0) { SizeMode = TabSizeMode.Fixed; ItemSize = new Size(value, ItemSize.Height); } } }
+        public object Images { get; set; }
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -215,11 +218,34 @@ namespace DevExpress.XtraRichEdit.API.Native
     }
 }
 
-namespace DevExpress.XtraRichEdit.Commands { }
-namespace DevExpress.XtraRichEdit.Layout { }
 
 namespace DevExpress.XtraWaitForm
 {
+    /// <summary>A small "please wait" panel: a caption, a description and a marquee bar.</summary>
+    public class ProgressPanel : UserControl
+    {
+        readonly Label _caption = new Label { Dock = DockStyle.Top, Height = 20, Font = new Font(Control.DefaultFont, FontStyle.Bold) };
+        readonly Label _description = new Label { Dock = DockStyle.Top, Height = 20 };
+        public ProgressPanel()
+        {
+            Controls.Add(new ProgressBar { Dock = DockStyle.Top, Style = ProgressBarStyle.Marquee, Height = 10 });
+            Controls.Add(_description);
+            Controls.Add(_caption);
+            Size = new Size(246, 66);
+        }
+        public string Caption { get { return _caption.Text; } set { _caption.Text = value; } }
+        public string Description { get { return _description.Text; } set { _description.Text = value; } }
+        public bool AutoHeight { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDescription { get; } = new AppearanceObject();
+        public bool ShowCaption { get; set; } = true;
+        public bool ShowDescription { get; set; } = true;
+        public int AnimationToTextDistance { get; set; }
+        public BorderStyles BorderStyle { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+    }
+
     /// <summary>The form a SplashScreenManager shows while work runs.</summary>
     public class WaitForm : XtraForm
     {
@@ -245,16 +271,20 @@ namespace DevExpress.XtraSplashScreen
     /// <summary>Shows a wait form while work runs, on the thread that asked for it.</summary>
     public class SplashScreenManager : Component
     {
-        static SplashScreenManager _default;
         readonly Type _formType;
+        readonly List<Form> _userForms = new List<Form>();
         Form _form;
+        string _caption, _description;
 
         public SplashScreenManager() { }
         public SplashScreenManager(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut) { ParentForm = parentForm; _formType = splashFormType; }
         public SplashScreenManager(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut, bool allowGlowEffect) : this(parentForm, splashFormType, useFadeIn, useFadeOut) { }
+        public SplashScreenManager(Type splashFormType, bool useFadeIn, bool useFadeOut) : this(null, splashFormType, useFadeIn, useFadeOut) { }
         public SplashScreenManager(IContainer container) { if (container != null) container.Add(this); }
 
-        public static SplashScreenManager Default { get { return _default; } }
+        /// <summary>The manager that the static calls (CloseDefaultWaitForm, CloseForm) act on.</summary>
+        public static SplashScreenManager Default { get; set; }
+        public int ClosingDelay { get; set; }
         public Form ParentForm { get; set; }
         public bool IsSplashFormVisible { get { return _form != null && !_form.IsDisposed && _form.Visible; } }
         public SplashFormStartPosition SplashFormStartPosition { get; set; }
@@ -264,31 +294,36 @@ namespace DevExpress.XtraSplashScreen
         {
             if (IsSplashFormVisible) return;
             _form = _formType != null ? (Form)Activator.CreateInstance(_formType) : new DevExpress.XtraWaitForm.WaitForm();
+            if (_caption != null) SetWaitFormCaption(_caption);
+            if (_description != null) SetWaitFormDescription(_description);
             if (SplashFormStartPosition == SplashFormStartPosition.Manual) { _form.StartPosition = FormStartPosition.Manual; _form.Location = SplashFormLocation; }
             _form.Show();
             _form.Refresh();
-            _default = this;
+            if (Default == null) Default = this;
         }
         public void CloseWaitForm()
         {
             if (_form != null && !_form.IsDisposed) { _form.Close(); _form.Dispose(); }
             _form = null;
-            if (_default == this) _default = null;
         }
-        public void SetWaitFormCaption(string caption) { (_form as DevExpress.XtraWaitForm.WaitForm)?.SetCaption(caption); }
-        public void SetWaitFormDescription(string description) { (_form as DevExpress.XtraWaitForm.WaitForm)?.SetDescription(description); }
+        public void SetWaitFormCaption(string caption) { _caption = caption; (_form as DevExpress.XtraWaitForm.WaitForm)?.SetCaption(caption); }
+        public void SetWaitFormDescription(string description) { _description = description; (_form as DevExpress.XtraWaitForm.WaitForm)?.SetDescription(description); }
+        /// <summary>Forms that stay usable while the wait form shows; kept only.</summary>
+        public void RegisterUserForm(Form form) { if (form != null) _userForms.Add(form); }
+        public void UnregisterUserForm(Form form) { _userForms.Remove(form); }
+        public static void CloseDefaultWaitForm() { Default?.CloseWaitForm(); }
         public void SendCommand(Enum cmd, object arg) { (_form as DevExpress.XtraWaitForm.WaitForm)?.ProcessCommand(cmd, arg); }
 
         /// <summary>Shows a form of the given type as the splash form.</summary>
         public static void ShowForm(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened)
         {
-            if (_default != null && _default.IsSplashFormVisible) { if (throwExceptionIfAlreadyOpened) throw new InvalidOperationException("Splash form has already been opened."); return; }
+            if (Default != null && Default.IsSplashFormVisible) { if (throwExceptionIfAlreadyOpened) throw new InvalidOperationException("Splash form has already been opened."); return; }
             SplashScreenManager m = new SplashScreenManager(parentForm, splashFormType, useFadeIn, useFadeOut);
             m.ShowWaitForm();
         }
         public static void ShowForm(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut) { ShowForm(parentForm, splashFormType, useFadeIn, useFadeOut, false); }
         public static void ShowForm(Type splashFormType) { ShowForm(null, splashFormType, false, false, false); }
-        public static void CloseForm() { _default?.CloseWaitForm(); }
+        public static void CloseForm() { Default?.CloseWaitForm(); }
         public static void CloseForm(bool throwExceptionIfAlreadyClosed) { CloseForm(); }
     }
 }

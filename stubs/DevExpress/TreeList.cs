@@ -107,6 +107,8 @@ namespace DevExpress.XtraTreeList.Nodes
             set { if (value && !Selected) TreeList.Selection.Add(this); else if (!value) TreeList.Selection.Remove(this); }
         }
         public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
+        /// <summary>The place of the node among all nodes, parents before children.</summary>
+        public int AbsoluteIndex { get { return TreeList.AllNodes().TakeWhile(n => n != this).Count(); } }
         public bool HasChildren { get { return Nodes.Count > 0; } }
         public bool Focused { get { return TreeList.FocusedNode == this; } }
         public int ImageIndex { get; set; } = -1;
@@ -216,6 +218,7 @@ namespace DevExpress.XtraTreeList
         public bool PopulateServiceColumns { get; set; }
         public bool AllowExpandOnDblClick { get; set; } = true;
         public bool ImmediateEditor { get; set; } = true;
+        public bool AutoNodeHeight { get; set; } = true;
     }
 
     public class TreeListOptionsSelection
@@ -225,6 +228,8 @@ namespace DevExpress.XtraTreeList
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool InvertSelection { get; set; }
+        public bool UseIndicatorForSelection { get; set; } = true;
+        public DefaultBoolean EnableAppearanceHotTrackedRow { get; set; }
     }
 
     public class TreeListOptionsCustomization
@@ -294,6 +299,15 @@ namespace DevExpress.XtraTreeList
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
     public delegate void GetCustomNodeCellStyleEventHandler(object sender, GetCustomNodeCellStyleEventArgs e);
+
+    /// <summary>Drawing of a node's indicator cell; Info.DisplayText is the text it shows.</summary>
+    public class CustomDrawNodeIndicatorEventArgs : DevExpress.XtraGrid.Views.Base.CustomDrawEventArgs
+    {
+        public CustomDrawNodeIndicatorEventArgs(Graphics g, Rectangle bounds, TreeListNode node) : base(g, bounds, null) { Node = node; }
+        public TreeListNode Node { get; private set; }
+        public DevExpress.XtraGrid.Views.Grid.CellDrawInfo Info { get; } = new DevExpress.XtraGrid.Views.Grid.CellDrawInfo();
+    }
+    public delegate void CustomDrawNodeIndicatorEventHandler(object sender, CustomDrawNodeIndicatorEventArgs e);
 
     public enum HitInfoType { None, Cell, Button, Check, Column, Row, RowIndicator, Empty }
 
@@ -378,6 +392,9 @@ namespace DevExpress.XtraTreeList
         public event NodeEventHandler AfterCollapse;
         public event CellValueChangedEventHandler CellValueChanged;
         public event GetCustomNodeCellStyleEventHandler NodeCellStyle;
+        public event NodeEventHandler AfterFocusNode;
+        public event CustomDrawNodeIndicatorEventHandler CustomDrawNodeIndicator;
+        public event DevExpress.XtraGrid.Views.Base.CustomDrawEventHandler CustomDrawEmptyArea;
         public event EventHandler SelectionChanged;
 
         internal void RaiseCellValueChanged(TreeListNode node, TreeListColumn column, object value) { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(node, column, value)); }
@@ -415,8 +432,27 @@ namespace DevExpress.XtraTreeList
             if (!OptionsSelection.MultiSelect) { Selection.Clear(); if (node != null) Selection.Add(node); }
             if (node?.View != null && _view.SelectedNode != node.View) { Syncing = true; _view.SelectedNode = node.View; Syncing = false; }
             FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, node));
+            AfterFocusNode?.Invoke(this, new NodeEventArgs(node));
             SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
+
+        /// <summary>The node at a row of the shown (expanded) tree, counting from 0.</summary>
+        public TreeListNode GetNodeByVisibleIndex(int index)
+        {
+            if (index < 0) return null;
+            return ShownNodes(Nodes).Skip(index).FirstOrDefault();
+        }
+        static IEnumerable<TreeListNode> ShownNodes(TreeListNodes nodes)
+        {
+            foreach (TreeListNode n in nodes)
+            {
+                if (!n.Visible) continue;
+                yield return n;
+                if (n.Expanded) foreach (TreeListNode c in ShownNodes(n.Nodes)) yield return c;
+            }
+        }
+        /// <summary>No layout is stored here, so there is nothing to restore.</summary>
+        public void RestoreLayoutFromRegistry(string path, OptionsLayoutBase options) { }
 
         public TreeListNode FindNodeByID(int id) { return AllNodes().FirstOrDefault(n => n.Id == id); }
         public TreeListNode FindNodeByFieldValue(string fieldName, object value) { return AllNodes().FirstOrDefault(n => Equals(n.GetValue(fieldName), value) || Convert.ToString(n.GetValue(fieldName)) == Convert.ToString(value)); }
@@ -545,7 +581,11 @@ namespace DevExpress.XtraTreeList
         {
             List<TreeListColumn> cols = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
             if (cols.Count == 0) cols = Columns.Take(1).ToList();
-            return string.Join("  |  ", cols.Select(c => n.GetDisplayText(c)));
+            string text = string.Join("  |  ", cols.Select(c => n.GetDisplayText(c)));
+            if (CustomDrawNodeIndicator == null) return text;
+            CustomDrawNodeIndicatorEventArgs e = new CustomDrawNodeIndicatorEventArgs(null, Rectangle.Empty, n);
+            CustomDrawNodeIndicator(this, e);
+            return string.IsNullOrEmpty(e.Info.DisplayText) ? text : e.Info.DisplayText + ". " + text;
         }
 
         void ApplyStyle(TreeListNode n)

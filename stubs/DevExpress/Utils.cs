@@ -17,7 +17,6 @@ namespace DevExpress.Utils
     public enum ToolTipType { Default, Standard, SuperTip, Flyout }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindowsLogo }
     public enum CheckState { Unchecked, Checked, Indeterminate }
-    public enum ScrollVisibility { Never, Always, Auto }
     public enum BeakPanelBeakLocation { Default, Left, Top, Right, Bottom }
 
     /// <summary>Which appearance values count as set.</summary>
@@ -69,6 +68,7 @@ namespace DevExpress.Utils
 
     public class ToolTipItem
     {
+        public int LeftIndent { get; set; }
         public string Text { get; set; }
         public Image Image { get; set; }
     }
@@ -79,6 +79,13 @@ namespace DevExpress.Utils
     {
         public SuperToolTip() { Items = new System.Collections.Generic.List<ToolTipItem>(); }
         public System.Collections.Generic.List<ToolTipItem> Items { get; private set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
+        internal string JoinedText()
+        {
+            string text = "";
+            foreach (ToolTipItem item in Items) text += (text.Length > 0 ? "\n" : "") + System.Text.RegularExpressions.Regex.Replace(item.Text ?? "", "<[^>]*>", "");
+            return text;
+        }
     }
 
     public class ToolTipControllerShowEventArgs : EventArgs
@@ -103,6 +110,7 @@ namespace DevExpress.Utils
         public int InitialDelay { get { return _tip.InitialDelay; } set { _tip.InitialDelay = value; } }
         public bool Rounded { get; set; }
         public bool ShowBeak { get; set; }
+        public bool ShowShadow { get; set; }
         public ToolTipType ToolTipType { get; set; }
         public ToolTipIconType IconType { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -110,16 +118,13 @@ namespace DevExpress.Utils
         public event EventHandler BeforeShow;
         public void SetToolTip(Control control, string text) { _tip.SetToolTip(control, text); }
         public void SetTitle(Control control, string title) { _tip.ToolTipTitle = title; }
-        public void SetSuperTip(Control control, SuperToolTip tip)
-        {
-            string text = "";
-            if (tip != null) foreach (ToolTipItem item in tip.Items) text += (text.Length > 0 ? "\n" : "") + item.Text;
-            _tip.SetToolTip(control, text);
-        }
+        public void SetSuperTip(Control control, SuperToolTip tip) { _tip.SetToolTip(control, tip?.JoinedText()); }
         public void SetToolTipIconType(Control control, ToolTipIconType type) { IconType = type; }
         public void ShowHint(string text, Control control) { if (control != null) _tip.Show(text, control); }
         public void ShowHint(string text, Point location) { Form f = Form.ActiveForm; if (f != null) _tip.Show(text, f, f.PointToClient(location)); }
-        public void ShowHint(ToolTipControllerShowEventArgs args, Point location) { ShowHint(args.ToolTip, location); }
+        public void ShowHint(ToolTipControllerShowEventArgs args, Point location) { ShowHint(args.SuperTip != null ? args.SuperTip.JoinedText() : args.ToolTip, location); }
+        /// <summary>Shows the hint beside the mouse pointer.</summary>
+        public void ShowHint(ToolTipControllerShowEventArgs args) { ShowHint(args, Cursor.Position); }
         public ToolTipControllerShowEventArgs CreateShowArgs() { return new ToolTipControllerShowEventArgs(); }
         public void HideHint() { Form f = Form.ActiveForm; if (f != null) _tip.Hide(f); }
         protected override void Dispose(bool disposing) { if (disposing) _tip.Dispose(); base.Dispose(disposing); }
@@ -127,15 +132,46 @@ namespace DevExpress.Utils
 
     public enum OptionsLayoutBase { FullLayout }
 
-    /// <summary>A panel that is shown over its owner when asked.</summary>
+    public class FlyoutPanelButtonOptions
+    {
+        public bool ShowButtonPanel { get; set; }
+        public bool ShowExpandButton { get; set; } = true;
+    }
+
+    /// <summary>A panel that pops up beside its owner control when asked.</summary>
     public class FlyoutPanel : UserControl
     {
+        ToolStripDropDown _drop;
+        public FlyoutPanel() { Visible = false; }
         public Control OwnerControl { get; set; }
         public FlyoutPanelOptions Options { get; } = new FlyoutPanelOptions();
-        public bool IsPopupOpen { get { return Visible; } }
-        public void ShowPopup() { if (OwnerControl != null && Parent == null) { OwnerControl.Controls.Add(this); } Visible = true; BringToFront(); }
-        public void HidePopup() { Visible = false; }
-        public FlyoutPanel() { Visible = false; }
+        public FlyoutPanelButtonOptions OptionsButtonPanel { get; } = new FlyoutPanelButtonOptions();
+        public BeakPanelBeakLocation BeakLocation { get; set; }
+        public bool IsPopupOpen { get { return _drop != null && _drop.Visible; } }
+
+        /// <summary>Shows the panel next to OwnerControl, on the side BeakLocation names.</summary>
+        public void ShowPopup()
+        {
+            if (OwnerControl == null || !OwnerControl.IsHandleCreated) return;
+            if (Parent != null) Parent.Controls.Remove(this);
+            Visible = true;
+            _drop?.Dispose();
+            _drop = new ToolStripDropDown { AutoClose = true, Padding = System.Windows.Forms.Padding.Empty };
+            _drop.Items.Add(new ToolStripControlHost(this) { AutoSize = false, Size = Size, Margin = System.Windows.Forms.Padding.Empty, Padding = System.Windows.Forms.Padding.Empty });
+            Point at;
+            switch (BeakLocation)
+            {
+                case BeakPanelBeakLocation.Left: at = new Point(OwnerControl.Width, 0); break;
+                case BeakPanelBeakLocation.Right: at = new Point(-Width, 0); break;
+                case BeakPanelBeakLocation.Bottom: at = new Point(0, -Height); break;
+                default: at = new Point(0, OwnerControl.Height); break;
+            }
+            _drop.Show(OwnerControl, at);
+        }
+        public void ShowBeakForm() { ShowPopup(); }
+        public void ShowBeakForm(Point location) { ShowPopup(); }
+        public void HidePopup() { _drop?.Close(); }
+        public void HideBeakForm() { HidePopup(); }
     }
 
     public class FlyoutPanelOptions
@@ -241,6 +277,12 @@ namespace DevExpress.LookAndFeel
         public void SetFlatStyle() { Style = LookAndFeelStyle.Flat; }
         public void SetUltraFlatStyle() { Style = LookAndFeelStyle.UltraFlat; }
         public void SetStyle3D() { Style = LookAndFeelStyle.Style3D; }
+    }
+
+    public static class LookAndFeelHelper
+    {
+        /// <summary>The system colour as the look-and-feel shows it (the plain system colour here).</summary>
+        public static Color GetSystemColorEx(UserLookAndFeel lookAndFeel, Color color) { return color; }
     }
 
     public class DefaultLookAndFeel : Component
