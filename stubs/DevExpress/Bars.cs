@@ -52,6 +52,8 @@ namespace DevExpress.XtraBars
         public UserProperty Add(string name, object value) { Remove(name); UserProperty p = new UserProperty(name, value); _list.Add(p); return p; }
         public bool Remove(string name) { return _list.RemoveAll(p => p.Name == name) > 0; }
         public void Clear() { _list.Clear(); }
+        /// <summary>Removes every entry (the collection is never null here).</summary>
+        public void ClearNotNull() { _list.Clear(); }
         public IEnumerator<UserProperty> GetEnumerator() { return _list.GetEnumerator(); }
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
