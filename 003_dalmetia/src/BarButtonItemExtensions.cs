@@ -14,6 +14,15 @@ namespace dalmetia
         }
 
         /// <summary>
+        /// Stores one named value, replacing an entry of the same name.
+        /// </summary>
+        public static bool SetProperty(this BarButtonItem value, string name, object data)
+        {
+            value.UserProperties.Add(name, data);
+            return true;
+        }
+
+        /// <summary>
         /// Looks up by cfg.ToString(), so an enum value and its name string address the same entry;
         /// returns helper when the key is absent.
         /// </summary>

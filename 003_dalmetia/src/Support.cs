@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json.Linq;
@@ -48,8 +49,7 @@ namespace dalmetia
             }
             else if (token is JObject obj && obj.Count > 0)
             {
-                JProperty[] props = new JProperty[obj.Count];
-                obj.Properties().CopyTo(props, 0);
+                JProperty[] props = obj.Properties().ToArray();
                 Value = props[0].Value.ToObject<object>();
                 Text = (props.Length > 1 ? props[1] : props[0]).Value.ToString();
             }

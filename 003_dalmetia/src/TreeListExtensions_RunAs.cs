@@ -15,6 +15,7 @@ namespace dalmetia
     using DevExpress.XtraTreeList.Columns;
     using DevExpress.XtraTreeList.Nodes;
     using DevExpress.XtraNavBar;
+    using ixnotia.Util;
 
     /// <summary>
     /// 扩展方法：TreeListExtensions_RunAs
