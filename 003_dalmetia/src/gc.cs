@@ -1166,14 +1166,9 @@ internal sealed class IdentifierRef
 {
     internal static IdentifierRef DefineGlobal;
 }
-internal sealed class IdentifierSingleton
+internal sealed partial class IdentifierSingleton
 {
     internal static IdentifierSingleton MapTokenizer;
-
-    internal static object QueryInvocation(System.RuntimeTypeHandle first, IdentifierSingleton second)
-    {
-        return null;
-    }
 }
 internal sealed class IdentifierValue
 {

@@ -35,6 +35,15 @@ namespace dalmetia.Producers
     }
 }
 
+internal sealed partial class IdentifierSingleton
+{
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static object QueryInvocation(System.RuntimeTypeHandle first, IdentifierSingleton second)
+    {
+        return null;
+    }
+}
+
 internal sealed class ValStatus
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
