@@ -449,6 +449,7 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItems Items { get; private set; }
         public RibbonPageCollection Pages { get; private set; }
         public BarItem ExpandCollapseItem { get; } = new BarButtonItem();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public BarItem SearchEditItem { get; } = new BarEditItem();
         public int MaxItemId { get; set; }
         public string ApplicationButtonText { get; set; }
