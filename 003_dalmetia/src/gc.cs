@@ -1166,7 +1166,7 @@ internal sealed class IdentifierRef
 {
     internal static IdentifierRef DefineGlobal;
 }
-internal sealed class IdentifierSingleton
+internal sealed partial class IdentifierSingleton
 {
     internal static IdentifierSingleton MapTokenizer;
 }
