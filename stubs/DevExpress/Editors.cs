@@ -264,9 +264,15 @@ namespace DevExpress.XtraEditors
         void BuildButtons()
         {
             _buttons.Controls.Clear();
+            bool dropShown = InnerHasDropDown;
             foreach (EditorButton eb in Properties.Buttons)
             {
                 if (!eb.Visible) continue;
+                if (eb.Kind == ButtonPredefines.Combo || eb.Kind == ButtonPredefines.DropDown)
+                {
+                    if (dropShown) continue;
+                    dropShown = true;
+                }
                 EditorButton b = eb;
                 Button btn = new Button { Text = b.DisplayText, Width = b.Width > 0 ? b.Width : 22, Height = 20, Margin = Padding.Empty, Enabled = b.Enabled, Tag = b, FlatStyle = FlatStyle.Flat };
                 if (b.ImageOptions.Image != null) btn.Image = b.ImageOptions.Image;
@@ -275,8 +281,11 @@ namespace DevExpress.XtraEditors
                 btn.Click += (s, e) => OnButtonClick(b);
                 _buttons.Controls.Add(btn);
             }
-            _buttons.Visible = _buttons.Controls.Count > 0 && Properties.TextEditStyle != TextEditStyles.HideTextEditor || _buttons.Controls.Count > 0;
+            _buttons.Visible = _buttons.Controls.Count > 0;
         }
+
+        /// <summary>True where the inner control opens its own drop-down, so no drop-down button is added.</summary>
+        protected virtual bool InnerHasDropDown { get { return false; } }
 
         protected virtual void OnButtonPressed(EditorButton b)
         {
@@ -406,6 +415,7 @@ namespace DevExpress.XtraEditors
         }
 
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
+        protected override bool InnerHasDropDown { get { return true; } }
 
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
@@ -488,6 +498,7 @@ namespace DevExpress.XtraEditors
             return p;
         }
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
+        protected override bool InnerHasDropDown { get { return true; } }
 
         public DateTime DateTime
         {
@@ -635,6 +646,7 @@ namespace DevExpress.XtraEditors
         }
         public SpinEdit() { EditValue = 0m; }
         public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
+        protected override bool InnerHasDropDown { get { return true; } }
 
         public decimal Value
         {

@@ -180,6 +180,8 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public ColumnView View { get; internal set; }
+        /// <summary>Made by PopulateColumns; such columns give way when the caller adds its own.</summary>
+        internal bool Populated { get; set; }
         public Type ColumnType { get; internal set; }
         public void BestFit() { if (View != null) View.BestFitColumn(this); }
         public void BeginInit() { }
@@ -200,7 +202,14 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn AddVisible(string fieldName) { GridColumn c = AddField(fieldName); c.Visible = true; return c; }
         public GridColumn AddVisible(string fieldName, string caption) { GridColumn c = AddVisible(fieldName); c.Caption = caption; return c; }
         public void AddRange(GridColumn[] columns) { _view.BeginUpdate(); foreach (GridColumn c in columns) Add(c); _view.EndUpdate(); }
-        protected override void InsertItem(int index, GridColumn item) { item.View = _view; base.InsertItem(index, item); _view.ColumnsChanged(); }
+        protected override void InsertItem(int index, GridColumn item)
+        {
+            if (!item.Populated)
+                for (int i = Count - 1; i >= 0; i--) if (this[i].Populated) { this[i].View = null; base.RemoveItem(i); if (i < index) index--; }
+            item.View = _view;
+            base.InsertItem(Math.Min(index, Count), item);
+            _view.ColumnsChanged();
+        }
         protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); _view.ColumnsChanged(); }
         protected override void ClearItems() { foreach (GridColumn c in this) c.View = null; base.ClearItems(); _view.ColumnsChanged(); }
     }
@@ -396,7 +405,7 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridView t = Table;
             if (t == null) return;
             object ds = GridControl.DataSource;
-            if (ds != null && Columns.Count == 0) PopulateColumns();
+            if (ds != null && Columns.Count == 0) PopulateColumns(true);
             _building = true;
             try
             {
@@ -448,14 +457,17 @@ namespace DevExpress.XtraGrid.Views.Base
         protected virtual bool Editable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
 
         /// <summary>Makes one column for each property or data column of DataSource.</summary>
-        public void PopulateColumns()
+        public void PopulateColumns() { PopulateColumns(false); }
+
+        void PopulateColumns(bool implicitly)
         {
             BeginUpdate();
             Columns.Clear();
             foreach (PropertyDescriptor p in GetItemProperties())
             {
-                GridColumn c = Columns.AddVisible(p.Name);
-                c.ColumnType = p.PropertyType;
+                GridColumn c = new GridColumn { FieldName = p.Name, Name = "col" + p.Name, ColumnType = p.PropertyType, Populated = implicitly };
+                Columns.Add(c);
+                c.Visible = true;
             }
             EndUpdate();
         }
@@ -965,6 +977,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             base.OnGridControlSet();
             DataGridView t = Table;
             if (t == null) return;
+            ApplyOptions();
             t.Paint += (s, e) =>
             {
                 if (t.Rows.Count > 0 || CustomDrawEmptyForeground == null) return;

@@ -59,15 +59,15 @@ namespace DevExpress.XtraEditors.Controls
                 if (!string.IsNullOrEmpty(Caption)) return Caption;
                 switch (Kind)
                 {
-                    case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: return "▼";
-                    case ButtonPredefines.Up: return "▲";
-                    case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "×";
+                    case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: return "v";
+                    case ButtonPredefines.Up: return "^";
+                    case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "x";
                     case ButtonPredefines.Plus: return "+";
                     case ButtonPredefines.Minus: return "-";
-                    case ButtonPredefines.OK: return "✓";
+                    case ButtonPredefines.OK: return "ok";
                     case ButtonPredefines.Search: return "?";
                     case ButtonPredefines.Glyph: return "";
-                    default: return "…";
+                    default: return "...";
                 }
             }
         }
