@@ -91,9 +91,3 @@ namespace DevExpress.XtraBars.Docking
     /// <summary>Marks the namespace; nothing uses it.</summary>
     public static class NamespaceMarker { }
 }
-
-namespace DevExpress.Data.Svg
-{
-    /// <summary>Marks the namespace; nothing uses it.</summary>
-    public static class NamespaceMarker { }
-}
