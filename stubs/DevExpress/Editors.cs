@@ -37,7 +37,12 @@ namespace DevExpress.XtraEditors
     public class BaseControl : Control, ISupportInitialize
     {
         string _toolTip;
-        public object StyleController { get; set; }
+        object _styleController;
+        public object StyleController
+        {
+            get { return _styleController; }
+            set { _styleController = value; DevExpress.XtraLayout.LayoutItem.OnStyleControllerSet(this, value); }
+        }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public ToolTipController ToolTipController { get; set; }
         public SuperToolTip SuperTip { get; set; }

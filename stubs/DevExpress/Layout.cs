@@ -101,7 +101,7 @@ namespace DevExpress.XtraLayout
 
         public string Name { get; set; }
         public object Tag { get; set; }
-        public virtual string Text { get { return _text ?? Name; } set { _text = value; Changed(); } }
+        public virtual string Text { get { return _text; } set { _text = value; Changed(); } }
         public string CustomizationFormText { get; set; }
         public Point Location { get { return _location; } set { _location = value; LocationSet = true; Changed(); } }
         public Size Size { get { return _size; } set { _size = value; Changed(); } }
@@ -167,11 +167,30 @@ namespace DevExpress.XtraLayout
     /// <summary>A layout item that shows one control beside its caption.</summary>
     public class LayoutItem : BaseLayoutItem
     {
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Control, LayoutItem> Orphans = new System.Runtime.CompilerServices.ConditionalWeakTable<Control, LayoutItem>();
         Control _control;
         public Control Control
         {
             get { return _control; }
-            set { _control = value; OnOwnerChanged(); Changed(); }
+            set
+            {
+                _control = value;
+                OnOwnerChanged();
+                if (value != null && Owner == null) { Orphans.Remove(value); Orphans.Add(value, this); }
+                Changed();
+            }
+        }
+
+        /// <summary>
+        /// Called when a control names its StyleController: an item outside any group that shows
+        /// this control joins that LayoutControl.
+        /// </summary>
+        public static void OnStyleControllerSet(Control control, object styleController)
+        {
+            LayoutItem item;
+            if (control == null || !(styleController is LayoutControl) || !Orphans.TryGetValue(control, out item)) return;
+            Orphans.Remove(control);
+            if (item.Control == control && item.Owner == null) item.OnOwnerChanged();
         }
 
         /// <summary>
