@@ -6,6 +6,9 @@ namespace app
     {
         public static void Init()
         {
+            AppLog.SystemLog.Info("程序启动");
+            // 表格配置数据库 (SQLiteHelper.ConnectStr), in the program's folder.
+            alvonor.DbSqlite.Open();
         }
 
         /// <summary>

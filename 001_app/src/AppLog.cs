@@ -11,5 +11,16 @@ namespace app
         public static readonly log4net.ILog SystemLog;
         public static readonly log4net.ILog ErrorLog;
         public static readonly log4net.ILog RLog;
+
+        /// <summary>
+        /// Configures log4net from log4net.config in the program's folder.
+        /// </summary>
+        static AppLog()
+        {
+            log4net.Config.XmlConfigurator.Configure(new System.IO.FileInfo(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "log4net.config")));
+            SystemLog = log4net.LogManager.GetLogger("SystemLog");
+            ErrorLog = log4net.LogManager.GetLogger("ErrorLog");
+            RLog = log4net.LogManager.GetLogger("RLog");
+        }
     }
 }

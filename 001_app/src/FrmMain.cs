@@ -70,10 +70,12 @@ namespace app
 			// InitializeComponent creates the ribbon, tab and timer controls declared in the
 			// designer file. Nothing may touch those fields before it has run.
 			InitializeComponent();
+			FrmMain_ = this;
+			_InitPage();
 		}
         public static FrmMain GetRef()
         {
-            return null;
+            return FrmMain_;
         }
 
         #region "窗口程序方法"
@@ -91,7 +93,34 @@ namespace app
         /// </summary>
         protected void _InitPage()
         {
+            // 业务页: SubFormTaobaoLink as a child form; its ribbon buttons go to its handlers.
+            m_FormTaobaoLink = new SubFormTaobaoLink();
+            _HostForm(this.paramContainer, m_FormTaobaoLink);
+            this.m_DecoratorContainer.ItemClick += new ItemClickEventHandler(m_FormTaobaoLink.ResetTimer);
+            this.contextContainer.ItemClick += new ItemClickEventHandler(m_FormTaobaoLink.ShowQueueForm);
+            this.m_WrapperContainer.ItemClick += new ItemClickEventHandler(m_FormTaobaoLink.ShowActivationForm);
 
+            // 注册登录页
+            XtraTabPage licensePage = new XtraTabPage();
+            licensePage.Name = "licensePage";
+            licensePage.Text = XPageNameSpace.Name_注册登录;
+            this.adapterContainer.TabPages.Add(licensePage);
+            m_LicenseForm = new SubFormLicense();
+            _HostForm(licensePage, m_LicenseForm);
+
+            this.adapterContainer.SelectedTabPage = this.paramContainer;
+        }
+
+        /// <summary>
+        /// Shows form inside page, filling it.
+        /// </summary>
+        private void _HostForm(XtraTabPage page, Form form)
+        {
+            form.TopLevel = false;
+            form.FormBorderStyle = FormBorderStyle.None;
+            form.Dock = DockStyle.Fill;
+            page.Controls.Add(form);
+            form.Show();
         }
 
         /// <summary>
@@ -198,6 +227,7 @@ namespace app
         /// <param name="m"></param>
         protected override void WndProc(ref System.Windows.Forms.Message m)
         {
+            base.WndProc(ref m);
         }
 
         #region "LOG日志输出"
@@ -288,6 +318,11 @@ namespace app
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (m_ModelContainer != null))
+            {
+                m_ModelContainer.Dispose();
+            }
+            base.Dispose(disposing);
         }
         #endregion
         #endregion

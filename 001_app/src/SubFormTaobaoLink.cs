@@ -117,6 +117,20 @@ namespace app
             InitializeComponent();
         }
 
+        /// <summary>
+        /// 预检 (obfuscator machinery): empty.
+        /// </summary>
+        internal static void RunMessage()
+        {
+        }
+
+        private void SubFormTaobaoLink_Load(object sender, EventArgs e)
+        {
+            InitControls();
+            LoadDefaults();
+            SetupCef();
+        }
+
         private void ReleaseResources(object sender, EventArgs e)
         {
             (chromiumBrowser).Dispose();
@@ -930,6 +944,7 @@ namespace app
             this.Name = "SubFormTaobaoLink";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "登记拍卖链接";
+            this.Load += new System.EventHandler(this.SubFormTaobaoLink_Load);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenuStart)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtProgress.Properties)).EndInit();
@@ -1185,14 +1200,14 @@ namespace app
 
             StopAll();
         }
-        private void ResetTimer(object sender, ItemClickEventArgs e)
+        internal void ResetTimer(object sender, ItemClickEventArgs e)
         {
             CandidateRefItem timerItem = CandidateRefItem.Instance;
             timerItem.setTimer_partypid(0);
             timerItem.setSystemDefinedTimer();
             timerItem.EmulateModel();
         }
-        private void ShowQueueForm(object sender, ItemClickEventArgs e)
+        internal void ShowQueueForm(object sender, ItemClickEventArgs e)
         {
             _QueueEvent form = new _QueueEvent();
             form.Show();
@@ -1200,7 +1215,7 @@ namespace app
             form.
                 _LoaderEvent();
         }
-        private void ShowActivationForm(object sender, ItemClickEventArgs e)
+        internal void ShowActivationForm(object sender, ItemClickEventArgs e)
         {
             _CompilerEvent engine = new _CompilerEvent();
             engine.Show();

@@ -53,6 +53,28 @@ namespace app
             return _MapEvent;
         }
 
+        /// <summary>
+        /// The grid configuration of the TaobaoLink page, built on first use.
+        /// </summary>
+        public static TaobaoLink_Default_GridConf Instance
+        {
+            get { return GetNewInstance(typeof(DataCollect.Models.TaobaoLinkModel), "TaobaoLink"); }
+        }
+
+        /// <summary>
+        /// 关键词捕获设置, handed to the browser's request handler.
+        /// </summary>
+        public string _ImporterEvent;
+
+        /// <summary>
+        /// 结果保存设置, handed to the link spider on every run.
+        /// </summary>
+        public string _SaveEvent;
+
+        public void Dispose()
+        {
+        }
+
         public string PageId
         {
             get { return this.definitionEvent; }

@@ -188,5 +188,20 @@ namespace DataCollect.Models
             get; 
             set; 
         }
+
+        /// <summary>
+        /// 链接记录唯一标识: the detail link. Not a column of its own.
+        /// </summary>
+        [System.Runtime.Serialization.IgnoreDataMemberAttribute()]
+        public string URL
+        {
+            get { return sDetailUrl; }
+            set { sDetailUrl = value; }
+        }
+
+        public TaobaoLinkModel Clone()
+        {
+            return (TaobaoLinkModel)this.MemberwiseClone();
+        }
     }
 }

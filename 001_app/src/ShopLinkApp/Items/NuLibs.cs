@@ -9,9 +9,6 @@ using DevExpress.Utils;
 using dalmetia;
 using bstlib;
 using alvonor;
-using bstnpoi;
-using bstparse;
-using bstwcf;
 using DataCollect.CCL;
 
 using bstboo = System.Boolean;

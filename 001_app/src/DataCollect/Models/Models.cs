@@ -1,0 +1,90 @@
+namespace DataCollect.Models
+{
+    /// <summary>
+    /// 执行记录。
+    /// </summary>
+    public class T_EXECUTE_INFO
+    {
+        public string configEvent { get; set; }
+        public string idEvent { get; set; }
+        public string statusEvent { get; set; }
+        public string fetchedCountEvent { get; set; }
+        public string startTime { get; set; }
+        public string waitTime { get; set; }
+        public string criteriaEvent { get; set; }
+    }
+
+    /// <summary>
+    /// 图片链接分析任务: the source flags and the kind of fetch.
+    /// </summary>
+    public class ANALYSIS_TASK
+    {
+        public int xml_source_configEvent;
+        public int xml_source_titleEvent;
+        public int _ImporterEvent;
+    }
+
+    /// <summary>
+    /// 登记上传单。
+    /// </summary>
+    public class KD_ORDER_COLLECT_LIST
+    {
+        public string _PatchEvent { get; set; }
+        public object _IssueEvent { get; set; }
+
+        /// <summary>
+        /// Placeholder.
+        /// </summary>
+        public void _SettleEvent()
+        {
+        }
+
+        /// <summary>
+        /// Placeholder.
+        /// </summary>
+        public void _PostEvent()
+        {
+        }
+    }
+
+    /// <summary>
+    /// Names the collected data an export asks for.
+    /// </summary>
+    public class ConfQueryModel
+    {
+        public const string FIELD_NAME_TRANSLATE = "FIELD_NAME_TRANSLATE_";
+
+        public string CreateCfgKey(string item)
+        {
+            return item;
+        }
+
+        public string GetRecordCountItem()
+        {
+            return "RecordCount";
+        }
+    }
+
+    /// <summary>
+    /// Named only by using aliases in NuLibs.cs and RecordExistor.cs.
+    /// </summary>
+    public class ScrapyDbContext
+    {
+    }
+
+    public class BaseData
+    {
+    }
+
+    public class AppConfig
+    {
+    }
+
+    public class PostModel
+    {
+    }
+
+    public class ArticleInformationModel
+    {
+    }
+}
