@@ -1,0 +1,58 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace tests
+{
+    public class AppStartTests
+    {
+        /// <summary>
+        /// Runs the program's Main; once the main window is up, looks for the business page
+        /// hosting SubFormTaobaoLink, loaded, then closes the window.
+        /// </summary>
+        [Fact]
+        public void Main_OpensFrmMain_WithBusinessPageHostingSubFormTaobaoLink()
+        {
+            Exception error = null;
+            string hostPage = null;
+            string pageBox = null;
+            var thread = new Thread(() =>
+            {
+                EventHandler idle = null;
+                idle = (s, e) =>
+                {
+                    var main = app.FrmMain.GetRef();
+                    if (main == null || !main.Visible)
+                    {
+                        return;
+                    }
+                    Application.Idle -= idle;
+                    var sub = main.Controls.Find("SubFormTaobaoLink", true);
+                    if (sub.Length == 1 && sub[0] is app.SubFormTaobaoLink)
+                    {
+                        hostPage = sub[0].Parent.Text;
+                        pageBox = sub[0].Controls.Find("txtPage", true)[0].Text;
+                    }
+                    main.Close();
+                };
+                Application.Idle += idle;
+                try
+                {
+                    typeof(app.FrmMain).Assembly.EntryPoint.Invoke(null, null);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the main window did not close");
+            Assert.Null(error);
+            Assert.Equal(app.FrmMain.XPageNameSpace.Name_业务爬虫页, hostPage);
+            // LoadDefaults ran when the form loaded.
+            Assert.Equal("18500", pageBox);
+        }
+    }
+}
