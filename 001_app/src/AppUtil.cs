@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 using ixnotia.Util;
 using Newtonsoft.Json;
 
@@ -53,14 +52,6 @@ namespace app
     public class Mach
     {
         public const string Export = "Mach.Export";
-    }
-
-    public class MessageOk
-    {
-        public static void MessageShowError(string text)
-        {
-            MessageBox.Show(text, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
-        }
     }
 
     public static class Utils

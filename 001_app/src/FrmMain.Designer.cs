@@ -105,13 +105,6 @@ namespace app
             this._TokenizerContainer.Name = "_TokenizerContainer";
             this._TokenizerContainer.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
             this.registryContainer});
-            this._TokenizerContainer.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
-            this.invocationContainer,
-            this.fieldContainer,
-            this._BridgeContainer,
-            this._PoolContainer,
-            this._InfoContainer,
-            this._TestContainer});
             this._TokenizerContainer.Size = new System.Drawing.Size(1200, 150);
             // 
             // expressionContainer

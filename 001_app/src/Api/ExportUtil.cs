@@ -13,12 +13,24 @@ namespace app.Api.Installer
         {
         }
 
-        /// <summary>
-        /// Whether the query ran, and its result.
-        /// </summary>
-        public static Task<Tuple<bool, T>> GetCollectDataAsync<T>(Func<ConfQueryModel, string> query)
+        public static Task<CollectData<T>> GetCollectDataAsync<T>(Func<ConfQueryModel, string> query)
         {
-            return Task.FromResult(Tuple.Create(false, default(T)));
+            return Task.FromResult(new CollectData<T>());
+        }
+    }
+
+    /// <summary>
+    /// Whether a query ran (Item1) and its result (Item2); it stands for its result where one is
+    /// expected.
+    /// </summary>
+    public class CollectData<T>
+    {
+        public bool Item1 { get; set; }
+        public T Item2 { get; set; }
+
+        public static implicit operator T(CollectData<T> data)
+        {
+            return data.Item2;
         }
     }
 }
