@@ -1,6 +1,5 @@
 using DataCollect.Conf;
 using DataCollect.Models;
-using DevExpress.Data.Svg;
 using DevExpress.Utils;
 using System.Drawing;
 using System.Reflection;
