@@ -5,6 +5,11 @@ using Xunit;
 
 namespace tests
 {
+    /// <summary>
+    /// Main points SQLiteHelper.ConnectStr at the program's database, so this runs in the
+    /// collection of the other tests that set it.
+    /// </summary>
+    [Collection("SQLiteHelper.ConnectStr")]
     public class AppStartTests
     {
         /// <summary>
