@@ -490,8 +490,8 @@ namespace DevExpress.XtraBars.Ribbon
                 foreach (RibbonPageGroup g in page.Groups)
                 {
                     if (!g.Visible) continue;
-                    GroupBox box = new GroupBox { Text = g.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new System.Windows.Forms.Padding(4, 16, 4, 4) };
-                    FlowLayoutPanel items = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false };
+                    GroupBox box = new GroupBox { Text = g.Text };
+                    FlowLayoutPanel items = new FlowLayoutPanel { Location = new Point(4, 16), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false };
                     foreach (BarItemLink link in g.ItemLinks)
                     {
                         if (!link.Visible || !link.Item.IsShown) continue;
@@ -499,6 +499,8 @@ namespace DevExpress.XtraBars.Ribbon
                         items.Controls.Add(link.Item.CreateRibbonControl());
                     }
                     box.Controls.Add(items);
+                    Size inner = items.PreferredSize;
+                    box.Size = new Size(inner.Width + 8, inner.Height + 22);
                     row.Controls.Add(box);
                 }
                 tab.Controls.Add(row);
