@@ -52,13 +52,14 @@ namespace alvonor
 
         public void InsertRecord<T>(T res, string reg = "")
         {
-            // Each type gets its own collection, named by the type's full name.
-            var colt = Db.GetCollection<T>(typeof(T).FullName);
+            // Each type gets its own collection, named by the type's full name with '_' for '.',
+            // since LiteDB takes only letters, digits, '_' and '$' in a collection name.
+            var colt = Db.GetCollection<T>(typeof(T).FullName.Replace('.', '_'));
             colt.Insert(res);
         }
         public List<T> GetAllRecordList<T>(string reference = "")
         {
-            var colt = Db.GetCollection<T>(typeof(T).FullName);
+            var colt = Db.GetCollection<T>(typeof(T).FullName.Replace('.', '_'));
 
             // When a name is given, it serves both as the property to read and as the value to
             // match. A record counts only if that property's text equals its own name. A missing
@@ -77,7 +78,7 @@ namespace alvonor
         }
         public int GetRecordCount<T>(string config = "")
         {
-            var colt = Db.GetCollection<T>(typeof(T).FullName);
+            var colt = Db.GetCollection<T>(typeof(T).FullName.Replace('.', '_'));
             // Uses the same name-equals-value filter as GetAllRecordList.
             if (string.IsNullOrEmpty(config))
             {
@@ -103,7 +104,7 @@ namespace alvonor
 
             if (string.IsNullOrEmpty(var1))
             {
-                var coltx = Db.GetCollection<T>(typeof(T).FullName);
+                var coltx = Db.GetCollection<T>(typeof(T).FullName.Replace('.', '_'));
                 IEnumerable<T> queryr = coltx.FindAll();
 
                 IEnumerable<ulong> enumt = queryr.Select(o =>
@@ -123,7 +124,7 @@ namespace alvonor
             }
             else
             {
-                var coltx = Db.GetCollection<T>(typeof(T).FullName);
+                var coltx = Db.GetCollection<T>(typeof(T).FullName.Replace('.', '_'));
                 IEnumerable<T> queryr = coltx.FindAll().Where(o =>
                    typeof(T).GetProperty(var1)
                         .GetValue(o)
@@ -152,7 +153,7 @@ namespace alvonor
         public HashSet<string> GetAllIdSet<T>(string spec, string pol = "")
         {
             var dz = new HashSet<string>();
-            var list1 = Db.GetCollection<T>(typeof(T).FullName);
+            var list1 = Db.GetCollection<T>(typeof(T).FullName.Replace('.', '_'));
 
             // This runs before the empty check, so an empty pol gives a null property that is
             // never used.

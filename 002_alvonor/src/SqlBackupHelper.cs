@@ -57,7 +57,7 @@ EXEC(N'ALTER DATABASE ' + @q + N' SET RECOVERY ' + @m);",
 		/// <returns></returns>
 		public static bool DoModifyLogicName(string instanceName, string caller, string consumer)
 		{
-			return Run("master", @"DECLARE @q nvarchar(300) = QUOTENAME(@db), @o nvarchar(300) = QUOTENAME(@old, ), @n nvarchar(300) = QUOTENAME(@new, );
+			return Run("master", @"DECLARE @q nvarchar(300) = QUOTENAME(@db), @o nvarchar(300) = QUOTENAME(@old), @n nvarchar(300) = QUOTENAME(@new);
 EXEC(N'ALTER DATABASE ' + @q + N' MODIFY FILE (NAME = ' + @o + N', NEWNAME = ' + @n + N')');",
 				new SqlParameter("@db", instanceName), new SqlParameter("@old", caller), new SqlParameter("@new", consumer));
 		}
