@@ -110,7 +110,7 @@ namespace ixnotia.Http
             }
         }
 
-        public string RedirectUrl => _header.Get("Location");
+        public string RedirectUrl => _header?.Get("Location");
 
         public HttpItem item
         {

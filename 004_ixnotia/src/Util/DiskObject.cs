@@ -77,7 +77,11 @@ namespace ixnotia.Util
         {
             try
             {
-                RemoveFile(token);
+                // The target goes only once the source is there to take its place.
+                if (File.Exists(asset))
+                {
+                    RemoveFile(token);
+                }
                 File.Move(asset, token);
                 return true;
             }

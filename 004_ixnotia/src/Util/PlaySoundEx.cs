@@ -1,3 +1,4 @@
+using System;
 using System.Media;
 using System.Windows.Forms;
 
@@ -6,11 +7,21 @@ namespace ixnotia.Util
     public class PlaySoundEx
     {
         /// <summary>
-        /// Plays the wave file at key without waiting for it to end.
+        /// Plays the wave file at key without waiting for it to end. The file is read here first, so
+        /// one that is missing or unreadable plays nothing, where Mono would fail on its playing thread.
         /// </summary>
         public static void Play(string key)
         {
-            new SoundPlayer(key).Play();
+            SoundPlayer player = new SoundPlayer(key);
+            try
+            {
+                player.Load();
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            player.Play();
         }
     }
 }
