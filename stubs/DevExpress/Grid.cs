@@ -31,10 +31,18 @@ namespace DevExpress.XtraGrid
         public bool Visible { get; set; }
     }
 
+    /// <summary>A footer summary of a column: SummaryType over its rows, shown through DisplayFormat.</summary>
+    public class GridColumnSummaryItem
+    {
+        public DevExpress.Data.SummaryItemType SummaryType { get; set; } = DevExpress.Data.SummaryItemType.None;
+        public string DisplayFormat { get; set; }
+    }
+
     /// <summary>The grid: an inner DataGridView shows the rows of DataSource through MainView.</summary>
     public class GridControl : UserControl, ISupportInitialize
     {
         readonly DataGridView _table;
+        readonly Panel _footer = new Panel { Dock = DockStyle.Bottom, Height = 22, Visible = false };
         object _dataSource;
         BaseView _mainView;
 
@@ -57,10 +65,19 @@ namespace DevExpress.XtraGrid
                 BindingContext = new BindingContext(),
             };
             Controls.Add(_table);
+            Controls.Add(_footer);
+            // The grid's own mouse events come from the rows it shows (the table fills it from 0,0).
+            _table.MouseDown += (s, e) => OnMouseDown(e);
+            _table.MouseMove += (s, e) => OnMouseMove(e);
+            _table.MouseUp += (s, e) => OnMouseUp(e);
+            _table.Click += (s, e) => OnClick(e);
+            _table.DoubleClick += (s, e) => OnDoubleClick(e);
         }
 
         /// <summary>The DataGridView that shows the rows.</summary>
         public DataGridView Table { get { return _table; } }
+        /// <summary>The strip under the rows that shows the column summaries (OptionsView.ShowFooter).</summary>
+        internal Panel Footer { get { return _footer; } }
 
         public BaseView MainView
         {
@@ -113,8 +130,11 @@ namespace DevExpress.XtraGrid.Columns
 
     public class OptionsColumn
     {
-        public bool AllowEdit { get; set; } = true;
-        public bool ReadOnly { get; set; }
+        bool _allowEdit = true, _readOnly;
+        internal Action Changed;
+        public bool AllowEdit { get { return _allowEdit; } set { _allowEdit = value; Changed?.Invoke(); } }
+        public bool ReadOnly { get { return _readOnly; } set { _readOnly = value; Changed?.Invoke(); } }
+        public DefaultBoolean Printable { get; set; }
         public bool AllowFocus { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowMove { get; set; } = true;
@@ -179,6 +199,8 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
+        public GridColumn() { OptionsColumn.Changed = () => View?.OptionsChanged(); }
         public ColumnView View { get; internal set; }
         /// <summary>Made by PopulateColumns; such columns give way when the caller adds its own.</summary>
         internal bool Populated { get; set; }
@@ -317,7 +339,18 @@ namespace DevExpress.XtraGrid.Views.Base
         bool _building;
         int _focused = GridControl.InvalidRowHandle;
 
-        public ColumnView() { Columns = new GridColumnCollection(this); }
+        public ColumnView() { Columns = new GridColumnCollection(this); OptionsBehavior.Changed = OptionsChanged; }
+
+        /// <summary>Passes changed options on to the inner grid at once.</summary>
+        internal virtual void OptionsChanged()
+        {
+            DataGridView t = Table;
+            if (t == null) return;
+            t.ReadOnly = !Editable;
+            foreach (DataGridViewColumn dc in t.Columns) if (dc.Tag is GridColumn c) dc.ReadOnly = !ColumnEditable(c);
+        }
+
+        bool ColumnEditable(GridColumn c) { return c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly && Editable; }
 
         public GridColumnCollection Columns { get; private set; }
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
@@ -445,7 +478,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 dc.HeaderText = c.Caption;
                 dc.Visible = c.Visible;
                 dc.Width = Math.Max(c.Width, 5);
-                dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || !Editable;
+                dc.ReadOnly = !ColumnEditable(c);
                 dc.SortMode = c.OptionsColumn.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 if (!string.IsNullOrEmpty(c.DisplayFormat.FormatString)) dc.DefaultCellStyle.Format = c.DisplayFormat.FormatString.Replace("{0:", "").Replace("}", "");
                 dc.Tag = c;
@@ -703,14 +736,17 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
     public enum GridMenuType { User, Summary, Column, Group, Row }
 
+    /// <summary>The options that the inner grid shows; a change reaches it at once.</summary>
     public class GridOptionsView
     {
+        bool _showIndicator = true, _showFooter, _showColumnHeaders = true, _columnAutoWidth = true;
+        internal Action Changed;
         public bool ShowGroupPanel { get; set; } = true;
-        public bool ShowIndicator { get; set; } = true;
-        public bool ShowFooter { get; set; }
-        public bool ShowColumnHeaders { get; set; } = true;
+        public bool ShowIndicator { get { return _showIndicator; } set { _showIndicator = value; Changed?.Invoke(); } }
+        public bool ShowFooter { get { return _showFooter; } set { _showFooter = value; Changed?.Invoke(); } }
+        public bool ShowColumnHeaders { get { return _showColumnHeaders; } set { _showColumnHeaders = value; Changed?.Invoke(); } }
         public bool ShowAutoFilterRow { get; set; }
-        public bool ColumnAutoWidth { get; set; } = true;
+        public bool ColumnAutoWidth { get { return _columnAutoWidth; } set { _columnAutoWidth = value; Changed?.Invoke(); } }
         public bool RowAutoHeight { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
@@ -725,8 +761,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsBehavior
     {
-        public bool Editable { get; set; } = true;
-        public bool ReadOnly { get; set; }
+        bool _editable = true, _readOnly;
+        internal Action Changed;
+        public bool Editable { get { return _editable; } set { _editable = value; Changed?.Invoke(); } }
+        public bool ReadOnly { get { return _readOnly; } set { _readOnly = value; Changed?.Invoke(); } }
         public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
@@ -737,8 +775,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsSelection
     {
-        public bool MultiSelect { get; set; }
-        public GridMultiSelectMode MultiSelectMode { get; set; }
+        bool _multiSelect;
+        GridMultiSelectMode _multiSelectMode;
+        internal Action Changed;
+        public bool MultiSelect { get { return _multiSelect; } set { _multiSelect = value; Changed?.Invoke(); } }
+        public GridMultiSelectMode MultiSelectMode { get { return _multiSelectMode; } set { _multiSelectMode = value; Changed?.Invoke(); } }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool EnableAppearanceHideSelection { get; set; } = true;
@@ -749,8 +790,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsCustomization
     {
-        public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
+        bool _allowColumnMoving = true, _allowColumnResizing = true;
+        internal Action Changed;
+        public bool AllowColumnMoving { get { return _allowColumnMoving; } set { _allowColumnMoving = value; Changed?.Invoke(); } }
+        public bool AllowColumnResizing { get { return _allowColumnResizing; } set { _allowColumnResizing = value; Changed?.Invoke(); } }
         public bool AllowFilter { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
         public bool AllowSort { get; set; } = true;
@@ -925,8 +968,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>The table view: rows and columns, shown by the grid's DataGridView.</summary>
     public class GridView : ColumnView
     {
-        public GridView() { }
-        public GridView(GridControl grid) { GridControl = grid; }
+        public GridView() { OptionsView.Changed = OptionsSelection.Changed = OptionsCustomization.Changed = OptionsChanged; }
+        public GridView(GridControl grid) : this() { GridControl = grid; }
 
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
@@ -980,10 +1023,46 @@ namespace DevExpress.XtraGrid.Views.Grid
             ApplyOptions();
             t.Paint += (s, e) =>
             {
+                GridControl.Footer.Invalidate();
                 if (t.Rows.Count > 0 || CustomDrawEmptyForeground == null) return;
                 CustomDrawEmptyForeground(this, new CustomDrawEventArgs(e.Graphics, t.DisplayRectangle, Appearance.Empty));
             };
+            GridControl.Footer.Paint += (s, e) => PaintFooter(e.Graphics);
         }
+
+        /// <summary>Draws each shown column's summary under it, through CustomDrawFooterCell.</summary>
+        void PaintFooter(Graphics g)
+        {
+            DataGridView t = Table;
+            Panel footer = GridControl.Footer;
+            foreach (DataGridViewColumn dc in t.Columns)
+            {
+                Rectangle cell = dc.Visible ? t.GetColumnDisplayRectangle(dc.Index, false) : Rectangle.Empty;
+                if (!(dc.Tag is GridColumn c) || cell.Width <= 0) continue;
+                FooterCellCustomDrawEventArgs a = new FooterCellCustomDrawEventArgs(g, new Rectangle(cell.Left, 0, cell.Width, footer.Height - 1), Appearance.FooterPanel, c, SummaryText(c));
+                CustomDrawFooterCell?.Invoke(this, a);
+                if (!a.Handled) a.Painter.DrawObject(a.Info);
+            }
+        }
+
+        /// <summary>The column's summary over all rows, or "" when it has none.</summary>
+        public string SummaryText(GridColumn column)
+        {
+            DevExpress.Data.SummaryItemType type = column.SummaryItem.SummaryType;
+            if (type == DevExpress.Data.SummaryItemType.None || type == DevExpress.Data.SummaryItemType.Custom) return "";
+            List<decimal> values = new List<decimal>();
+            for (int r = 0; r < RowCount; r++) { decimal d; if (decimal.TryParse(Convert.ToString(GetRowCellValue(r, column)), out d)) values.Add(d); }
+            object result;
+            if (type == DevExpress.Data.SummaryItemType.Count) result = RowCount;
+            else if (values.Count == 0) return "";
+            else if (type == DevExpress.Data.SummaryItemType.Sum) result = values.Sum();
+            else if (type == DevExpress.Data.SummaryItemType.Min) result = values.Min();
+            else if (type == DevExpress.Data.SummaryItemType.Max) result = values.Max();
+            else result = values.Average();
+            return string.Format(string.IsNullOrEmpty(column.SummaryItem.DisplayFormat) ? "{0}" : column.SummaryItem.DisplayFormat, result);
+        }
+
+        internal override void OptionsChanged() { ApplyOptions(); }
 
         /// <summary>Applies the grid's settings to the DataGridView.</summary>
         internal void ApplyOptions()
@@ -999,7 +1078,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             t.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
             t.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             if (RowHeight > 0) t.RowTemplate.Height = RowHeight;
-            t.ReadOnly = !Editable;
+            base.OptionsChanged();
+            GridControl.Footer.Visible = OptionsView.ShowFooter;
             bool h = HorzScrollVisibility != ScrollVisibility.Never, v = VertScrollVisibility != ScrollVisibility.Never;
             t.ScrollBars = h && v ? ScrollBars.Both : h ? ScrollBars.Horizontal : v ? ScrollBars.Vertical : ScrollBars.None;
         }
@@ -1093,12 +1173,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || CustomDrawCell == null) return;
             GridColumn col = t.Columns[e.ColumnIndex].Tag as GridColumn;
             AppearanceObject ap = new AppearanceObject { BackColor = e.CellStyle.BackColor, ForeColor = e.CellStyle.ForeColor, Font = e.CellStyle.Font };
-            RowCellCustomDrawEventArgs a = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, ap, e.RowIndex, col, e.Value, Convert.ToString(e.FormattedValue));
+            string shown = Convert.ToString(e.FormattedValue);
+            RowCellCustomDrawEventArgs a = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, ap, e.RowIndex, col, e.Value, shown);
             CustomDrawCell(this, a);
             if (a.Handled) { e.Handled = true; return; }
             e.CellStyle.BackColor = ap.BackColor;
             e.CellStyle.ForeColor = ap.ForeColor;
             if (ap.Options.UseFont) e.CellStyle.Font = ap.Font;
+            if (a.DisplayText == shown || e.Value is bool) return;
+            // A handler changed the text: the cell shows that text instead of its value.
+            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            e.PaintBackground(e.CellBounds, selected);
+            TextRenderer.DrawText(e.Graphics, a.DisplayText, e.CellStyle.Font, e.CellBounds, selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
         }
 
         protected override void PaintRowHeader(DataGridViewRowPostPaintEventArgs e)
@@ -1138,7 +1225,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Writes the visible rows to a file as tab-separated text.</summary>
         public void ExportToText(string path)
         {
-            List<GridColumn> cols = VisibleColumns;
+            List<GridColumn> cols = VisibleColumns.Where(c => c.OptionsColumn.Printable != DefaultBoolean.False).ToList();
             using (System.IO.StreamWriter w = new System.IO.StreamWriter(path, false, System.Text.Encoding.UTF8))
             {
                 w.WriteLine(string.Join("\t", cols.Select(c => c.Caption)));

@@ -335,6 +335,7 @@ namespace DevExpress.XtraTreeList
             Columns = new TreeListColumnCollection(this);
             Nodes = new TreeListNodes(this, null);
             Controls.Add(_view);
+            ShowEmptyArea();
             _view.AfterSelect += (s, e) => { if (!Syncing) SetFocusedNode(e.Node?.Tag as TreeListNode); };
             _view.AfterCheck += (s, e) =>
             {
@@ -412,7 +413,7 @@ namespace DevExpress.XtraTreeList
             else if (nodeData is DataRow row)
                 foreach (TreeListColumn c in Columns) if (c.FieldName != null && row.Table.Columns.Contains(c.FieldName)) node.SetValueSilently(c, row[c.FieldName]);
             (parentNode != null ? parentNode.Nodes : Nodes).AddNode(node);
-            if (_update == 0) AddView(node);
+            if (_update == 0) { AddView(node); ShowEmptyArea(); }
             return node;
         }
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag) { TreeListNode n = AppendNode(nodeData, parentNode); n.Tag = tag; return n; }
@@ -466,7 +467,7 @@ namespace DevExpress.XtraTreeList
         public void ExpandAll() { foreach (TreeListNode n in AllNodes()) n.Expanded = true; }
         public void CollapseAll() { foreach (TreeListNode n in AllNodes()) n.Expanded = false; }
         public void ExpandToLevel(int level) { foreach (TreeListNode n in AllNodes()) n.Expanded = n.Level < level; }
-        public void ClearNodes() { Nodes.Clear(); _view.Nodes.Clear(); _focused = null; Selection.Clear(); }
+        public void ClearNodes() { Nodes.Clear(); _view.Nodes.Clear(); _focused = null; Selection.Clear(); ShowEmptyArea(); }
         public void DeleteNode(TreeListNode node) { node?.Remove(); }
         public void DeleteSelectedNodes() { foreach (TreeListNode n in Selection.ToList()) n.Remove(); }
         public void SelectNode(TreeListNode node) { if (node != null && !Selection.Contains(node)) Selection.Add(node); SelectionChanged?.Invoke(this, EventArgs.Empty); }
@@ -561,11 +562,22 @@ namespace DevExpress.XtraTreeList
             _view.BeginUpdate();
             _view.CheckBoxes = OptionsView.ShowCheckBoxes;
             _view.Nodes.Clear();
-            foreach (TreeListNode n in AllNodes()) AddView(n);
-            foreach (TreeListNode n in AllNodes()) if (n.Expanded) n.View.Expand();
+            // A hidden node is left out with its children.
+            foreach (TreeListNode n in AllNodes()) { n.View = null; if (n.Visible && (n.ParentNode == null || n.ParentNode.View != null)) AddView(n); }
+            foreach (TreeListNode n in AllNodes()) if (n.Expanded) n.View?.Expand();
             if (_focused?.View != null) _view.SelectedNode = _focused.View;
             _view.EndUpdate();
             Syncing = false;
+            ShowEmptyArea();
+        }
+
+        /// <summary>With no node shown the list itself paints its empty area (CustomDrawEmptyArea).</summary>
+        void ShowEmptyArea() { _view.Visible = _view.Nodes.Count > 0; Invalidate(); }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!_view.Visible) CustomDrawEmptyArea?.Invoke(this, new DevExpress.XtraGrid.Views.Base.CustomDrawEventArgs(e.Graphics, ClientRectangle, Appearance.Empty));
         }
 
         void AddView(TreeListNode n)
@@ -602,6 +614,7 @@ namespace DevExpress.XtraTreeList
         internal void OnNodeRemoved(TreeListNode n)
         {
             n.View?.Remove();
+            ShowEmptyArea();
             if (_focused == n || (_focused != null && _focused.HasAsParent(n))) SetFocusedNode(null);
         }
     }
