@@ -17,5 +17,9 @@ namespace dalmetia
         /// </summary>
         public const string DataTypeName = "DataType";
         public const string IsExported = "IsExported";
+        /// <summary>
+        /// An ENullStatus name or number: whether the column must be filled.
+        /// </summary>
+        public const string NullStatus = "NullStatus";
     }
 }

@@ -155,8 +155,16 @@ namespace dalmetia
             }
         }
 
+        /// <summary>
+        /// Writes each value kept by SetProperty to the debug output, one "key = value" line each.
+        /// </summary>
         public static void PrintUserData(this XtraForm config)
         {
+            var dic = config.Tag as Dictionary<object, object>;
+            if (dic == null)
+                return;
+            foreach (var pair in dic)
+                System.Diagnostics.Debug.WriteLine(pair.Key + " = " + pair.Value);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Data;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -11,10 +12,13 @@ using Newtonsoft.Json.Linq;
 namespace dalmetia
 {
     /// <summary>
-    /// 简单列模型，供CreateBySimple使用
+    /// 简单列模型，供CreateBySimple使用：字段名、标题，宽度为0时取列的默认宽度
     /// </summary>
     public class TColumnModel
     {
+        public string FieldName { get; set; }
+        public string Caption { get; set; }
+        public int Width { get; set; }
     }
 
     /// <summary>
@@ -41,14 +45,40 @@ namespace dalmetia
         public static event EventHandler ReflectEvent;
 
         public static event EventHandler RunEvent;
+
+        /// <summary>
+        /// 通知订阅的表格按标题重新适应列宽
+        /// </summary>
+        public static void Reflect(object sender)
+        {
+            EventHandler handler = ReflectEvent;
+            if (handler != null)
+                handler(sender, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// 通知订阅的表格按当前任务的表格配置(JobInitHelper.GetParam)重新缩放列宽
+        /// </summary>
+        public static void Run(object sender)
+        {
+            EventHandler handler = RunEvent;
+            if (handler != null)
+                handler(sender, EventArgs.Empty);
+        }
     }
 
     /// <summary>
-    /// 当前的编辑表单布局，未设置时为null
+    /// 当前的编辑表单布局，未设置时每次取一个新的EditFormUserControlNew
     /// </summary>
     public static class LayoutiOS_View
     {
-        public static object Item { get; set; }
+        private static object m_Item;
+
+        public static object Item
+        {
+            get { return m_Item ?? new EditFormUserControlNew(); }
+            set { m_Item = value; }
+        }
     }
 
     /// <summary>
@@ -60,13 +90,20 @@ namespace dalmetia
 
     public static class JobInitHelper
     {
+        private static IGridConfBase m_Param;
+
         /// <summary>
-        /// The grid configuration of the running job; none is registered, so BestFitScale falls
-        /// back to FastFitEx.
+        /// The grid configuration of the running job, as SetParam left it; null until a job sets
+        /// one, and BestFitScale then falls back to FastFitEx.
         /// </summary>
         public static IGridConfBase GetParam()
         {
-            return null;
+            return m_Param;
+        }
+
+        public static void SetParam(IGridConfBase conf)
+        {
+            m_Param = conf;
         }
     }
 
@@ -77,31 +114,116 @@ namespace dalmetia
         Required = 2,
     }
 
-    public class NullException
+    /// <summary>
+    /// 必填列为空时的异常，FieldName为该列的字段名
+    /// </summary>
+    public class NullException : Exception
     {
+        public string FieldName { get; set; }
+
+        public override string Message
+        {
+            get { return $"{FieldName} 不能为空"; }
+        }
     }
 
     /// <summary>
-    /// 表格列配置，说明该列是否必填
+    /// 表格列配置：标题、宽度、是否显示，说明该列是否必填
     /// </summary>
     public interface IGridConfColBase
     {
+        string FieldName { get; }
+        string Caption { get; }
+        int Width { get; }
+        bool Visible { get; }
         ENullStatus CastNullException(NullException e);
+    }
+
+    /// <summary>
+    /// One column row of a grid configuration, read under the library's keys (ColumnConf,
+    /// ColumnMetaConf) or, where those are absent, the configuration table's (BUSINESS_FIELD_NAME,
+    /// FIELD_CAPTION, HIDE_FIELD_DEFAULT_Y_N, ONLYSHOW, DISPLAY_WIDTH). Flags read true for
+    /// true, "Y" or 1.
+    /// </summary>
+    public class GridConfCol : IGridConfColBase
+    {
+        public GridConfCol(JObject row)
+        {
+            Row = row ?? new JObject();
+        }
+
+        public JObject Row { get; private set; }
+
+        public string FieldName { get { return Text(ColumnConf.FieldName, "BUSINESS_FIELD_NAME"); } }
+        public string Name { get { return Text(ColumnConf.Name); } }
+        public string Caption { get { return Text(ColumnConf.Caption, ColumnMetaConf.ShowCaption, ColumnMetaConf.StdCaption, "FIELD_CAPTION") ?? FieldName; } }
+        public int Width { get { return Number(ColumnConf.Width, ColumnMetaConf.DefWidth, "DISPLAY_WIDTH") ?? 0; } }
+        public int MinWidth { get { return Number(ColumnConf.MinWidth) ?? 0; } }
+        public int MaxWidth { get { return Number(ColumnConf.MaxWidth) ?? 0; } }
+        public bool Visible { get { return Flag(ColumnConf.Visible, ColumnMetaConf.IsChecked) ?? Text("HIDE_FIELD_DEFAULT_Y_N") != "Y"; } }
+        public bool Editable { get { return Flag(ColumnMetaConf.IsEditCol) ?? Text("ONLYSHOW") != "Y"; } }
+        public bool IsFixedCol { get { return Flag(ColumnMetaConf.IsFixedCol) ?? false; } }
+        public bool IsExported { get { return Flag(ColumnConf.IsExported) ?? true; } }
+        /// <summary>One of the ColumnType names, lower case; null when not given.</summary>
+        public string DataType { get { return Text(ColumnConf.DataTypeName)?.ToLower(); } }
+        /// <summary>The decimal places a number shows; null when not given.</summary>
+        public int? DotRound { get { return Number(ColumnMetaConf.DotRound); } }
+        /// <summary>The footer summary, by SummaryItemType name (Sum, Count, Min, Max, Average).</summary>
+        public SummaryItemType FooterStat
+        {
+            get
+            {
+                SummaryItemType type;
+                return Enum.TryParse(Text(ColumnMetaConf.FooterStat), true, out type) ? type : SummaryItemType.None;
+            }
+        }
+
+        /// <summary>
+        /// The column's NullStatus (an ENullStatus name or number; None when not given); e gets
+        /// the column's field name.
+        /// </summary>
+        public ENullStatus CastNullException(NullException e)
+        {
+            if (e != null)
+                e.FieldName = FieldName;
+            ENullStatus status;
+            return Enum.TryParse(Text(ColumnConf.NullStatus), true, out status) ? status : ENullStatus.None;
+        }
+
+        private string Text(params string[] keys)
+        {
+            JToken token = keys.Select(o => Row[o]).FirstOrDefault(o => o != null && o.Type != JTokenType.Null);
+            return token == null ? null : token.ToString();
+        }
+
+        private int? Number(params string[] keys)
+        {
+            decimal value;
+            return decimal.TryParse(Text(keys), out value) ? (int?)(int)value : null;
+        }
+
+        private bool? Flag(params string[] keys)
+        {
+            string text = Text(keys);
+            if (text == null)
+                return null;
+            return text == "Y" || text == "1" || text.Equals("true", StringComparison.OrdinalIgnoreCase);
+        }
     }
 
     public static class IGridConfBaseExtensions
     {
         /// <summary>
-        /// The configuration row at the given index of JArrGridConf (zero-based, or one-based when
-        /// zeroBased is false); null when there is none.
+        /// The configuration row of JArrGridConf whose field name is id (ignoring case when asked);
+        /// null when there is none.
         /// </summary>
-        public static object ItemsById(this IGridConfBase conf, int id, bool zeroBased)
+        public static IGridConfColBase ItemsById(this IGridConfBase conf, string id, bool ignoreCase)
         {
             JArray rows = conf == null ? null : conf.JArrGridConf;
-            int index = zeroBased ? id : id - 1;
-            if (rows == null || index < 0 || index >= rows.Count)
+            if (rows == null || string.IsNullOrEmpty(id))
                 return null;
-            return rows[index];
+            StringComparison comparison = ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
+            return rows.OfType<JObject>().Select(o => new GridConfCol(o)).FirstOrDefault(o => string.Equals(o.FieldName, id, comparison));
         }
     }
 
@@ -143,19 +265,42 @@ namespace dalmetia
 
     public static class UIMode
     {
+        /// <summary>
+        /// The columns the form's IForm.OpModeInfo names: its UniRead codes in View, its UniWrite
+        /// codes in Edit; both empty for a form that is no IForm.
+        /// </summary>
         public static FormModes GetFormModes(Form form)
         {
-            return new FormModes();
+            FormModes modes = new FormModes();
+            IForm owner = form as IForm;
+            if (owner == null || owner.OpModeInfo == null)
+                return modes;
+            foreach (KeyValuePair<string, UniModeTime> code in owner.OpModeInfo.AuthCodes)
+                (code.Value == UniModeTime.UniWrite ? modes.Edit : modes.View).Add(code.Key);
+            return modes;
         }
 
+        /// <summary>
+        /// The columns of the active form, as the expression allows: when it returns false the
+        /// form's write columns are read-only too.
+        /// </summary>
         public static FormModes GetFormModesByExpression(Func<bool> expression)
         {
-            return new FormModes();
+            FormModes modes = GetFormModes(Form.ActiveForm);
+            if (expression != null && !expression())
+            {
+                modes.View.AddRange(modes.Edit);
+                modes.Edit.Clear();
+            }
+            return modes;
         }
 
+        /// <summary>
+        /// The PSI modes name the same columns as the plain ones.
+        /// </summary>
         public static FormModes GetFormModesPsi(Form form)
         {
-            return new FormModes();
+            return GetFormModes(form);
         }
     }
 
@@ -276,10 +421,12 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// Placeholder: the grid needs no preparation before the view binds its data request.
+        /// Keeps the time of the grid's last data request under _refresh_time: it is stamped each
+        /// time the grid is shown or hidden, before the view's data request runs.
         /// </summary>
         public static void BindEvent_AjaxDataRequest(this GridControl control)
         {
+            control.VisibleChanged += (sender, e) => control.SetProperty(GridViewExtensions_DataSource._refresh_time, DateTime.Now);
         }
     }
 }

@@ -131,8 +131,27 @@ namespace dalmetia
             _startRowHandle = _endRowHandle = -1;
         }
 
+        /// <summary>
+        /// Outside a drag, a selection made by click, keys or code becomes the drag's range: its
+        /// first and last rows, -1 when none is selected. _filterFlag is raised while it runs, so
+        /// a re-entrant call returns at once; _contextFlag tells whether rows are selected.
+        /// </summary>
         private void gridView1_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            if (_filterFlag || IsMouseDown)
+                return;
+            _filterFlag = true;
+            try
+            {
+                int[] rows = _gridView.GetSelectedRows();
+                _contextFlag = rows.Length > 0;
+                _startRowHandle = _contextFlag ? rows[0] : -1;
+                _endRowHandle = _contextFlag ? rows[rows.Length - 1] : -1;
+            }
+            finally
+            {
+                _filterFlag = false;
+            }
         }
 
         public static GridViewBoxed Setting(GridView ident)

@@ -1,12 +1,16 @@
+using DevExpress.XtraGrid.Views.Grid;
+
 namespace dalmetia
 {
     public static partial class GridViewExtensions_ClearSession
     {
         /// <summary>
-        /// Placeholder: the session keeps no per-row settings to clear.
+        /// Takes the record of that row out of the grid's data source.
         /// </summary>
-        private static void ClearSetting(int rowHandle)
+        private static void ClearSetting(GridView view, int rowHandle)
         {
+            if (view.IsValidRowHandle(rowHandle))
+                view.DeleteRow(rowHandle);
         }
     }
 }

@@ -19,16 +19,16 @@ namespace dalmetia
         public static int ClearSession(this GridView reference, int ord_High, bool comparedir)
         {
             // -1 selects the last data row. With no rows this is -1 again. Other values pass
-            // through unchecked and are returned as given.
+            // through and are returned as given; a handle with no row clears nothing.
             if (ord_High==-1)
             {
                 ord_High = reference.DataRowCount - 1;
-                ClearSetting(ord_High);
+                ClearSetting(reference, ord_High);
                 return ord_High;
             }
             else
             {
-                ClearSetting(ord_High); ;
+                ClearSetting(reference, ord_High); ;
                 return ord_High;
             }
            

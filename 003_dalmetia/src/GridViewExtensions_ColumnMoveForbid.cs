@@ -1,3 +1,4 @@
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Runtime.CompilerServices;
 
@@ -7,8 +8,16 @@ namespace dalmetia
     /// Column-move extension for GridView.
     /// </summary>
     public static class GridViewExtensions_ColumnMoveForbid {
+        /// <summary>
+        /// The user can no longer drag the view's columns to other places; false for no view.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool ColumnMoveForbid(this GridView view) {
+            if (view == null)
+                return false;
+            view.OptionsCustomization.AllowColumnMoving = false;
+            foreach (GridColumn column in view.Columns)
+                column.OptionsColumn.AllowMove = false;
             return true;
         }
 

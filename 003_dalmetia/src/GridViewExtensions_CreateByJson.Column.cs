@@ -1,4 +1,7 @@
 using System;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json.Linq;
@@ -16,10 +19,10 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// Applies one column entry of the grid configuration to the column added last:
-        /// BUSINESS_FIELD_NAME names the field and its caption,
-        /// HIDE_FIELD_DEFAULT_Y_N "Y" hides it, ONLYSHOW "Y" makes it read-only and DISPLAY_WIDTH
-        /// sets its width. done runs after each entry.
+        /// Applies one column entry of the grid configuration (read as a GridConfCol) to the
+        /// column added last: field, name, caption, visibility, editing, widths, fixing, export,
+        /// DataType (a ColumnType name), DotRound decimals and the FooterStat summary, which shows
+        /// the footer. done runs after each entry.
         /// </summary>
         private static void SetColumnType(JObject entry, GridView view, Action done)
         {
@@ -28,17 +31,49 @@ namespace dalmetia
             GridColumn column = view.Columns[view.Columns.Count - 1];
             if (entry != null)
             {
-                string field = entry.Value<string>("BUSINESS_FIELD_NAME");
-                column.FieldName = field;
-                column.Caption = field;
-                column.Visible = entry.Value<string>("HIDE_FIELD_DEFAULT_Y_N") != "Y";
-                column.OptionsColumn.AllowEdit = entry.Value<string>("ONLYSHOW") != "Y";
-                int? width = entry.Value<int?>("DISPLAY_WIDTH");
-                if (width.HasValue && width.Value > 0)
-                    column.Width = width.Value;
+                GridConfCol conf = new GridConfCol(entry);
+                column.FieldName = conf.FieldName;
+                if (conf.Name != null)
+                    column.Name = conf.Name;
+                column.Caption = RA.Lng.TR(conf.Caption);
+                column.Visible = conf.Visible;
+                column.OptionsColumn.AllowEdit = conf.Editable;
+                if (conf.Width > 0)
+                    column.Width = conf.Width;
+                column.MinWidth = conf.MinWidth;
+                column.MaxWidth = conf.MaxWidth;
+                column.Fixed = conf.IsFixedCol ? FixedStyle.Left : FixedStyle.None;
+                column.OptionsColumn.Printable = conf.IsExported ? DefaultBoolean.Default : DefaultBoolean.False;
+                if (conf.DataType == ColumnType.TypeBool)
+                    column.ColumnEdit = new RepositoryItemCheckEdit();
+                if (conf.DataType == ColumnType.TypeInt32 || conf.DotRound.HasValue)
+                {
+                    column.DisplayFormat.FormatType = FormatType.Numeric;
+                    column.DisplayFormat.FormatString = "N" + (conf.DotRound ?? 0);
+                }
+                column.SummaryItem.SummaryType = conf.FooterStat;
+                if (conf.FooterStat != SummaryItemType.None)
+                    view.OptionsView.ShowFooter = true;
             }
             if (done != null)
                 done();
+        }
+
+        /// <summary>
+        /// Gives the column that the conf row names the row's caption, width and visibility.
+        /// </summary>
+        private static void SetColumnConf(GridView view, GridConfCol conf)
+        {
+            GridColumn column = view.Columns.ColumnByFieldName(conf.FieldName);
+            if (column == null)
+                return;
+            string caption = RA.Lng.TR(conf.Caption);
+            if (column.Caption != caption)
+                column.Caption = caption;
+            if (conf.Width > 0 && column.Width != conf.Width)
+                column.Width = conf.Width;
+            if (column.Visible != conf.Visible)
+                column.Visible = conf.Visible;
         }
     }
 }

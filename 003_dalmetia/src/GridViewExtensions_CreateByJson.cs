@@ -56,6 +56,15 @@ namespace dalmetia
         {
             if (instance == null || result == null)
                 return;
+            // A change to a row of the conf reaches the column that row names: caption, width
+            // and visibility.
+            if (result.JArrGridConf != null)
+            {
+                foreach (JObject row in result.JArrGridConf.OfType<JObject>())
+                {
+                    row.PropertyChanged += (o, e) => SetColumnConf(instance, new GridConfCol(row));
+                }
+            }
             // Each call attaches one more handler, so binding the same view twice runs the caption
             // change twice per header draw.
             instance.CustomDrawColumnHeader += (o, e) =>
@@ -64,9 +73,9 @@ namespace dalmetia
                 if (col == null)
                     return;
 
-                // The field name is read as an integer id. A header with no matching conf keeps
-                // its caption unchanged.
-                IGridConfColBase conf = result.ItemsById(col.FieldName.ToIntExt(), true) as IGridConfColBase;
+                // The conf row is found by the column's field name. A header with no matching conf
+                // keeps its caption unchanged.
+                IGridConfColBase conf = result.ItemsById(col.FieldName, true) as IGridConfColBase;
 
                 if (conf == null)
                     return;

@@ -12,10 +12,13 @@ namespace dalmetia {
     /// </summary>
     public static class GridViewExtensions_GetRowHeight
     {
+        /// <summary>
+        /// The view's RowHeight, or defaultRowHeight while it is not set, plus reserve pixels.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetRowHeight(this GridView view, int reserve = 0, int defaultRowHeight = 21)
         {
-           return default(int);
+            return (view.RowHeight > 0 ? view.RowHeight : defaultRowHeight) + reserve;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,4 +1,5 @@
 using DevExpress.XtraGrid.Views.Grid;
+using System;
 using System.Runtime.CompilerServices;
 
 namespace dalmetia
@@ -8,10 +9,22 @@ namespace dalmetia
     /// </summary>
     public static class GridViewExtensions_GetViewPortRows
     {
+        /// <summary>
+        /// The whole rows that fit in the grid between the column headers and the footer, each
+        /// GetRowHeight high; a header or footer without its own height takes one row's.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetViewPortRows(this GridView view)
         {
-            return 0;
+            if (view == null || view.GridControl == null)
+                return 0;
+            int rowHeight = view.GetRowHeight();
+            int height = view.GridControl.ClientSize.Height;
+            if (view.OptionsView.ShowColumnHeaders)
+                height -= view.ColumnPanelRowHeight > 0 ? view.ColumnPanelRowHeight : rowHeight;
+            if (view.OptionsView.ShowFooter)
+                height -= view.FooterPanelHeight > 0 ? view.FooterPanelHeight : rowHeight;
+            return Math.Max(0, height / rowHeight);
         }
 
         /// <summary>

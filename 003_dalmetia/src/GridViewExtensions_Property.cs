@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Diagnostics;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace dalmetia
@@ -47,8 +49,16 @@ namespace dalmetia
             return true;
         }
 
+        /// <summary>
+        /// Writes each value kept by SetProperty to the debug output, one "key = value" line each.
+        /// </summary>
         public static void PrintUserData(this GridView key)
         {
+            Dictionary<object, object> dic = key == null || key.GridControl == null ? null : key.GridControl.Tag as Dictionary<object, object>;
+            if (dic == null)
+                return;
+            foreach (KeyValuePair<object, object> pair in dic)
+                Debug.WriteLine(pair.Key + " = " + pair.Value);
         }
     }
 }

@@ -19,9 +19,15 @@ namespace dalmetia
             reference.Appearance.FocusedCell.ForeColor = reference.Appearance.SelectedRow.ForeColor;
         }
 
+        /// <summary>
+        /// True after SetShowFocusRect: the focused cell is framed and drawn in the selected-row
+        /// colors.
+        /// </summary>
         public static bool GetShowFocusRect(this GridView first)
         {
-            return false;
+            return first != null && first.FocusRectStyle == DrawFocusRectStyle.CellFocus
+                && first.Appearance.FocusedCell.BackColor == first.Appearance.SelectedRow.BackColor
+                && first.Appearance.FocusedCell.ForeColor == first.Appearance.SelectedRow.ForeColor;
         }
 
         public static void SetReadColumnListProperty(this GridView init, List<string> pol)
@@ -95,6 +101,7 @@ namespace dalmetia
 
             // Keeps the selection highlight visible after the grid loses focus.
             init.OptionsSelection.EnableAppearanceHideSelection = false;
+            init.SetColumnListEditable();
         }
         public static void RunAsEditor(this GridView res, Func<bool> token = null)
         {
@@ -113,6 +120,7 @@ namespace dalmetia
             res.OptionsBehavior.Editable = true;
             res.OptionsView.ShowAutoFilterRow = false;
             res.SetShowFocusRect();
+            res.SetColumnListEditable();
         }
 
         public static void RunAsPsiReader(this GridView init)
@@ -124,6 +132,7 @@ namespace dalmetia
             init.SetShowFocusRect();
 
             init.OptionsSelection.EnableAppearanceHideSelection = false;
+            init.SetColumnListEditable();
         }
         public static void RunAsPsiEditor(this GridView info)
         {
@@ -132,6 +141,24 @@ namespace dalmetia
             info.OptionsBehavior.Editable = true;
             info.OptionsView.ShowAutoFilterRow = true;
             info.SetShowFocusRect();
+            info.SetColumnListEditable();
+        }
+
+        /// <summary>
+        /// The columns of the stored read list become read-only, those of the edit list editable;
+        /// the others keep their setting.
+        /// </summary>
+        private static void SetColumnListEditable(this GridView view)
+        {
+            List<string> readList = view.GetReadColumnListProperty();
+            List<string> editList = view.GetProperty(nameof(SetEditColumnListProperty)) as List<string>;
+            foreach (GridColumn column in view.Columns)
+            {
+                if (readList != null && readList.Contains(column.FieldName))
+                    column.OptionsColumn.AllowEdit = false;
+                else if (editList != null && editList.Contains(column.FieldName))
+                    column.OptionsColumn.AllowEdit = true;
+            }
         }
 
         // Excute On RunAs

@@ -7,6 +7,7 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -41,14 +42,37 @@ namespace dalmetia
         }
         #region auto fill interfaces
         /// <summary>
-        /// This always returns true, so AddControlToRightSide always applies its width rules.
+        /// Puts the given controls or layout items on a new line under the root's items, each to
+        /// the right of the one before. False while no LayoutControl is set or when an argument is
+        /// neither; with no arguments there is nothing to order, so AddControlToRightSide's call
+        /// gives true.
         /// </summary>
         public bool AutoLineOrdered(params object[] arrObj)
         {
-            return true;
+            return AutoOrdered(InsertType.Right, arrObj);
         }
+        /// <summary>
+        /// The same, each under the one before.
+        /// </summary>
         public bool AutoVerticalLineOrdered(params object[] arrObj)
         {
+            return AutoOrdered(InsertType.Bottom, arrObj);
+        }
+
+        private bool AutoOrdered(InsertType insertType, object[] arrObj)
+        {
+            if (dicCallback == null || arrObj.Any(o => !(o is Control) && !(o is BaseLayoutItem)))
+                return false;
+            BaseLayoutItem previous = null;
+            foreach (object obj in arrObj)
+            {
+                BaseLayoutItem item = obj as BaseLayoutItem;
+                if (item == null)
+                    item = dicCallback.Root.AddItem(((Control)obj).Name, (Control)obj, previous, insertType);
+                else
+                    dicCallback.Root.AddItem(item, previous, insertType);
+                previous = item;
+            }
             return true;
         }
         #endregion

@@ -18,8 +18,8 @@ namespace dalmetia
             {
                 for (int i = 0; i < group.Items.Count; i++)
                 {
-                    // Plain control items print nothing. Only nested groups are written, indented
-                    // four spaces per nesting level, with their children wrapped in braces.
+                    // Control items print their own line; nested groups are written indented four
+                    // spaces per nesting level, with their children wrapped in braces.
                     LayoutControlItem item = group.Items[i] as LayoutControlItem;
 
                     if (item == null)
@@ -40,6 +40,7 @@ namespace dalmetia
                         }
                         continue;
                     }
+                    item.PrintInfos();
                 }
             };
 

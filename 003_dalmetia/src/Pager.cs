@@ -417,7 +417,7 @@ namespace dalmetia
                 //启用或禁用上一页
                 if (previousFlag == false)
                 {
-                    simpleButton3.ImageIndex = 0;
+                    simpleButton1.ImageIndex = 0;
 
                     //不可用
                     simpleButton1.Enabled = false;

@@ -176,9 +176,9 @@ namespace dalmetia
     }
 
     /// <summary>
-    /// 带按钮的编辑框
+    /// 带按钮的编辑框: the underlined LineEditEx, whose BtnClick is its button
     /// </summary>
-    public class ButtonEditEx : ButtonEdit
+    public class ButtonEditEx : LineEditEx
     {
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -41,44 +42,127 @@ namespace dalmetia
             
             _ConsumerCallback = reference;
         }
+        /// <summary>
+        /// Checking a node checks or unchecks its related nodes with it: its descendants take its
+        /// state and each ancestor follows its children (checked when all are, indeterminate when
+        /// some are). Each node that changes goes to the node callback; the checked node's F values
+        /// go to the value callback.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void BindEvent_AutoSelectRelNodes()
         {
+            _ConsumerCallback.BindEvent_AutoSelectRelNodes(GetCallback, m_ValueCallback);
+            _ConsumerCallback.AfterCheckNode += StopCallback;
         }
+        /// <summary>
+        /// The related nodes of a node that is being checked (rejectcaller false) or unchecked.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void GetCallback(TreeListNode value, bool rejectcaller)
         {
+            ManageCallback(value, rejectcaller);
+            VerifyCallback(value.ParentNode, rejectcaller);
         }
+        /// <summary>
+        /// The node and all its descendants take the state.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ManageCallback(DevExpress.XtraTreeList.Nodes.TreeListNode value, bool useattr)
         {
+            SetState(value, useattr ? CheckState.Checked : CheckState.Unchecked);
+            foreach (TreeListNode child in value.Nodes)
+                ManageCallback(child, useattr);
         }
+        /// <summary>
+        /// The node and its ancestors follow their children.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void VerifyCallback(DevExpress.XtraTreeList.Nodes.TreeListNode node, bool checkord)
         {
+            if (node == null)
+                return;
+            bool all = node.Nodes.All(o => o.CheckState == CheckState.Checked);
+            bool none = node.Nodes.All(o => o.CheckState == CheckState.Unchecked);
+            SetState(node, all ? CheckState.Checked : none ? CheckState.Unchecked : CheckState.Indeterminate);
+            VerifyCallback(node.ParentNode, checkord);
         }
+        /// <summary>
+        /// After a check the id set holds the ids of the tree's checked nodes.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void StopCallback(object ident, NodeEventArgs connection)
         {
+            _IdSet.Clear();
+            foreach (TreeListNode node in _ConsumerCallback.GetAllCheckedNodes())
+                _IdSet.Add(node.Id);
+        }
+
+        private void SetState(TreeListNode node, CheckState state)
+        {
+            if (node.CheckState == state)
+                return;
+            node.CheckState = state;
+            if (setterCallback != null)
+                setterCallback(node, state != CheckState.Unchecked);
         }
     }
 
     public static class TreeListExtensions_BestFit
     {
+        /// <summary>
+        /// 展示数据: like the grid's BestShow, the tree fits its columns to their captions on
+        /// BestSmoothFit.Reflect and scales them to the running job's configuration on Run.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BestShow(this DevExpress.XtraTreeList.TreeList spec)
         {
-            
+            BestSmoothFit.ReflectEvent += (i, j) => { spec.FastFit(); };
+            BestSmoothFit.RunEvent += (o, j) => { spec.BestFitScale(JobInitHelper.GetParam()); };
         }
+        /// <summary>
+        /// 自适应算法-中等效果, as the grid's: state 100 makes the columns total offset + 100, any
+        /// other positive state widens the first column by state, zero or less makes the total
+        /// offset.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BestFitEx(this DevExpress.XtraTreeList.TreeList key, int versionreg = 400, int position_dic = 30)
         {
-
+            if (key.Columns.Count == 0)
+                return;
+            int width = key.Columns.Sum(i => i.Width);
+            if (position_dic == 100)
+                key.Columns[0].Width = key.Columns[0].Width + versionreg + position_dic - width;
+            else if (position_dic > 0)
+                key.Columns[0].Width = key.Columns[0].Width + position_dic;
+            else
+                key.Columns[0].Width = key.Columns[0].Width + (versionreg - width);
         }
+        /// <summary>
+        /// 契合TreeList的比例, as the grid's: the columns fill the tree's width less a margin and,
+        /// past 14 rows of fixed height, the scroll bar; with no configuration each column takes
+        /// its caption's width and the first the rest.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BestFitScale(this DevExpress.XtraTreeList.TreeList key, IGridConfBase second)
         {
+            if (key.Columns.Count == 0)
+                return;
+            if (second == null)
+            {
+                key.FastFit();
+                key.BestFitEx(key.Width, 0);
+                return;
+            }
+            int widthf = key.OptionsBehavior.AutoNodeHeight == false && key.VisibleNodesCount > 14 ? SystemInformation.VerticalScrollBarWidth + 1 : 0;
+            widthf += 6;
+            int width = key.Columns.Sum(i => i.Width);
+            key.BestFitEx(key.Width, key.Width - widthf - width);
+        }
 
+        private static void FastFit(this DevExpress.XtraTreeList.TreeList tree)
+        {
+            foreach (DevExpress.XtraTreeList.Columns.TreeListColumn column in tree.Columns)
+                column.Width = TextRenderer.MeasureText(column.Caption ?? "", tree.Font).Width + 20;
         }
     }
     public static class TreeListExtensions_CheckboxSelectorColumn
@@ -86,16 +170,33 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetXPCheckboxSelectorColumn(this DevExpress.XtraTreeList.TreeList param)
         {
-            
+            // Each node gets a check box, and checking picks several nodes.
+            param.BeginUpdate();
+            param.OptionsView.ShowCheckBoxes = true;
+            param.OptionsSelection.MultiSelect = true;
+            param.EndUpdate();
         }
     }
     public static class TreeListExtensions_ClearSession
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <summary>
+        /// 清除会话中特定记录, as the grid's: removes the node at that index (-1 the last, 0 the
+        /// first), counting shown nodes with usefilter and all nodes, parents first, without, and
+        /// returns the index.
+        /// </summary>
         public static int ClearSession(this DevExpress.XtraTreeList.TreeList last, int indexresult, bool usefilter)
         {
-            // Returns 0 in every case, whatever indexresult and usefilter hold.
-            return 0;
+            List<TreeListNode> nodes = new List<TreeListNode>();
+            if (usefilter)
+                nodes.AddRange(Enumerable.Range(0, last.AllNodesCount).Select(last.GetNodeByVisibleIndex).TakeWhile(o => o != null));
+            else
+                last.NodesIterator.DoOperation(o => nodes.Add(o));
+            if (indexresult == -1)
+                indexresult = nodes.Count - 1;
+            if (indexresult >= 0 && indexresult < nodes.Count)
+                last.DeleteNode(nodes[indexresult]);
+            return indexresult;
         }
 
     }
@@ -104,9 +205,8 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static T GetFocusedModelEx<T>(this DevExpress.XtraTreeList.TreeList first) where T : class
         {
-            // The class constraint on T is what lets null be assigned here, so callers must treat
-            // a null result as "no model".
-            T r = null;
+            // The focused node's data record; null when no node is focused or it holds no T.
+            T r = first.FocusedNode == null ? null : first.GetDataRecordByNode(first.FocusedNode) as T;
 
             return r;
         }
@@ -114,8 +214,14 @@ namespace dalmetia
     public static class TreeListExtensions_PreOrderScan
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <summary>
+        /// Visits every node, each parent before its children, with its level and its place in
+        /// the visit (from 0).
+        /// </summary>
         public static void PreOrderScan(this DevExpress.XtraTreeList.TreeList reference, Action<TreeListNode, int, int> counter)
         {
+            int index = 0;
+            reference.NodesIterator.DoOperation(o => counter(o, o.Level, index++));
         }
     }
 }

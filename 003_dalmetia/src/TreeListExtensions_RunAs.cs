@@ -40,9 +40,8 @@ namespace dalmetia
         /// <param name="selection"></param>
         public static void SetEditColumnListProperty(this TreeList last, List<string> selection)
         {
-            // Writes the same Tag slot as the read-only list, so whichever setter ran last is what
-            // GetReadColumnListProperty returns.
-            last.Tag = selection;
+            // Kept in the user state, apart from the read-only list in Tag.
+            last.SetUserStateProperty("EditColumnList", selection);
         }
 
         /// <summary>
@@ -95,8 +94,8 @@ namespace dalmetia
             #region  title
             // With the same mode as last time it returns before captions, column editors and nodes
             // are touched, so a repeat call does not re-apply read-only flags for a newly focused
-            // node.
-            if (task.GetUserStateProperty<int>("RunAs") == (int)attr)
+            // node. A tree with no mode yet counts as NORMAL, so its first mode is applied.
+            if (task.GetUserStateProperty<int>("RunAs", (int)EGridViewRunAs.NORMAL) == (int)attr)
             {
                 return;
             }

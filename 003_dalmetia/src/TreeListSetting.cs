@@ -111,7 +111,7 @@ namespace dalmetia
         /// <summary>
         /// Static, so this state is shared by every tree passed to AutoFollowCheck.
         /// m_UpdateReference blocks re-entry, m_UpdateReference_msg is the step counter, and
-        /// m_LoadReference gates the whole sequence.
+        /// m_LoadReference gates the whole sequence: ApplyCatShow and ApplyFullShow raise it.
         /// </summary>
         private static double m_LoadReference = 0;
         private static int m_UpdateReference_msg = 0, m_UpdateReference = 0;
@@ -215,7 +215,7 @@ namespace dalmetia
 
                 case 8:
                     {
-                        var node = res.GetNodeByVisibleIndex(9);
+                        var node = res.GetNodeByVisibleIndex(8);
                         if (null == node ||
                             0 >= node.Nodes.Count)
                             break;
@@ -235,7 +235,7 @@ namespace dalmetia
 
                 case 10:
                     {
-                        var node = res.GetNodeByVisibleIndex(11);
+                        var node = res.GetNodeByVisibleIndex(10);
                         if (null == node ||
                            false == node.Expanded ||
                            0 >= node.Nodes.Count)
@@ -266,13 +266,13 @@ namespace dalmetia
                         {
                             var node2 = node.Nodes[i];
                             if (null == node2 || false == node2.Expanded ||
-                           0 >= node.Nodes.Count)
+                           0 >= node2.Nodes.Count)
                                 break;
                             for (int j = 0; j < node2.Nodes.Count; j++)
                             {
                                 var node3 = node2.Nodes[j];
                                 if (null == node3 || false == node3.Expanded ||
-                           0 < node.Nodes.Count)
+                           0 >= node3.Nodes.Count)
                                     continue;
                                 node3.SetValue(1, System.IO.Path.Combine(node3.Nodes[0].GetValue(1) as string, node3.Nodes[0].GetValue(0) as string));
                             }
@@ -321,13 +321,15 @@ namespace dalmetia
                 return;
             TreeList view = (TreeList)first;
             view.BeginUpdate();
-            TreeListRow instance = new TreeListRow(0);
+            TreeListRow instance = new TreeListRow(view, 0);
             instance.FarPathSlot();
             view.EndUpdate();
             // A failed layout restore is swallowed and the current layout is kept. ApplyFullShow
             // reads the same key, so both share one stored layout.
             try { view.RestoreLayoutFromRegistry(HKCU.View.MKURye("DIR_LAYOUT_LIST10A"), DevExpress.Utils.OptionsLayoutBase.FullLayout); }
             catch (Exception) { }
+            // The tree is shown: AutoFollowCheck may run its steps.
+            m_LoadReference = 1;
         }
 
         /// <summary>
@@ -340,11 +342,12 @@ namespace dalmetia
                 return;
             TreeList view = (TreeList)v;
             view.BeginUpdate();
-            TreeListRow sep = new TreeListRow(0);
+            TreeListRow sep = new TreeListRow(view, 0);
             sep.FarShiftRecord();
             view.EndUpdate();
             try { view.RestoreLayoutFromRegistry(HKCU.View.MKURye("DIR_LAYOUT_LIST10A"), DevExpress.Utils.OptionsLayoutBase.FullLayout); }
             catch (Exception) { }
+            m_LoadReference = 1;
         }
     }
 }

@@ -24,25 +24,33 @@ namespace dalmetia
     }
 
     /// <summary>
-    /// 目录树的行布局，ApplyCatShow与ApplyFullShow使用
+    /// 目录树的行布局，ApplyCatShow与ApplyFullShow使用：节点在level层以下时为目录或记录
     /// </summary>
     public class TreeListRow
     {
+        private TreeList m_Tree;
         private int m_Level;
 
-        public TreeListRow(int level)
+        public TreeListRow(TreeList tree, int level)
         {
+            m_Tree = tree;
             m_Level = level;
         }
 
-        /// <summary>Placeholder: keeps the current rows.</summary>
+        /// <summary>
+        /// 只显示目录：below the level, a node shows only when it has children.
+        /// </summary>
         public void FarPathSlot()
         {
+            m_Tree.NodesIterator.DoOperation(n => n.Visible = n.Level <= m_Level || n.HasChildren);
         }
 
-        /// <summary>Placeholder: keeps the current rows.</summary>
+        /// <summary>
+        /// 显示全部记录：every node shows.
+        /// </summary>
         public void FarShiftRecord()
         {
+            m_Tree.NodesIterator.DoOperation(n => n.Visible = true);
         }
     }
 
@@ -53,9 +61,12 @@ namespace dalmetia
     {
         public static class View
         {
+            /// <summary>
+            /// No registry path of this program is known, so the name comes back as given.
+            /// </summary>
             public static string MKURye(string name)
             {
-                return @"HKEY_CURRENT_USER\Software\dalmetia\" + name;
+                return name;
             }
         }
     }
@@ -94,21 +105,55 @@ namespace dalmetia
         }
     }
 
+    /// <summary>
+    /// 节点的标志：只读标志与状态选中标志，按节点保存，不占用Tag
+    /// </summary>
     public static class TreeListNodeExtensions_Flag
     {
-        /// <summary>Placeholder: node flags are not kept.</summary>
+        private class NodeFlags
+        {
+            public bool ReadOnly;
+            public bool StateChecked;
+        }
+
+        private static readonly ConditionalWeakTable<TreeListNode, NodeFlags> m_Flags = new ConditionalWeakTable<TreeListNode, NodeFlags>();
+
         public static void SetReadOnlyFlag(this TreeListNode node, bool readOnly)
         {
+            m_Flags.GetOrCreateValue(node).ReadOnly = readOnly;
         }
 
-        /// <summary>Placeholder: node flags are not kept.</summary>
+        public static bool GetReadOnlyFlag(this TreeListNode node)
+        {
+            return m_Flags.GetOrCreateValue(node).ReadOnly;
+        }
+
+        /// <summary>
+        /// 浏览模式：the node is read-only and its state unchecked.
+        /// </summary>
         public static void SetE3dParamsBrowser(this TreeListNode node)
         {
+            NodeFlags flags = m_Flags.GetOrCreateValue(node);
+            flags.ReadOnly = true;
+            flags.StateChecked = false;
         }
 
-        /// <summary>Placeholder: node flags are not kept.</summary>
+        /// <summary>
+        /// Sets the node's state flag, and with cascade its descendants' too.
+        /// </summary>
         public static void SetBrivonorStateChecked(this TreeListNode node, bool isChecked, bool cascade)
         {
+            m_Flags.GetOrCreateValue(node).StateChecked = isChecked;
+            if (cascade)
+            {
+                foreach (TreeListNode child in node.Nodes)
+                    child.SetBrivonorStateChecked(isChecked, true);
+            }
+        }
+
+        public static bool GetBrivonorStateChecked(this TreeListNode node)
+        {
+            return m_Flags.GetOrCreateValue(node).StateChecked;
         }
     }
 }

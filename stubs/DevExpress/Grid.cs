@@ -1134,6 +1134,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Apply(rs.Appearance, e.CellStyle);
             }
             Apply(col.AppearanceCell, e.CellStyle);
+            AppearanceObject chosen = e.RowIndex == FocusedRowHandle && !Appearance.FocusedRow.ForeColor.IsEmpty ? Appearance.FocusedRow : Appearance.SelectedRow;
+            if (!chosen.ForeColor.IsEmpty) e.CellStyle.SelectionForeColor = chosen.ForeColor;
             if (RowCellStyle != null)
             {
                 RowCellStyleEventArgs cs = new RowCellStyleEventArgs(e.RowIndex, col, GetRowCellValue(e.RowIndex, col));
