@@ -50,6 +50,7 @@ namespace dalmetia
                 {
                     column.DisplayFormat.FormatType = FormatType.Numeric;
                     column.DisplayFormat.FormatString = "N" + (conf.DotRound ?? 0);
+                    column.SummaryItem.DisplayFormat = "{0:" + column.DisplayFormat.FormatString + "}";
                 }
                 column.SummaryItem.SummaryType = conf.FooterStat;
                 if (conf.FooterStat != SummaryItemType.None)
