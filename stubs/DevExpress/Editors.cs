@@ -934,6 +934,8 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public ButtonImageOptions ImageOptions { get; } = new ButtonImageOptions();
+        /// <summary>The image's place in ImageOptions.ImageList, kept with or without a list.</summary>
+        public new int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
         public object StyleController { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool AllowFocus { get; set; } = true;
