@@ -142,10 +142,25 @@ namespace dalmetia {
         }
 
         /// <summary>
-        /// An omitted colour arrives as default(Color), which equals Color.Empty, not black.
+        /// Appends cfg, then a line break when outputident2 is set, in the colour state, and scrolls
+        /// to the end when validateconnection3 is set. An omitted colour arrives as default(Color),
+        /// which equals Color.Empty, not black: the text keeps the control's own colour. A call from
+        /// another thread is handed to the control's thread.
         /// </summary>
         public static void AddLine(this RichEditControl reference, string cfg, Color state = default(Color), bool outputident2 = true, bool validateconnection3 = true) {
-            
+            if (reference.InvokeRequired) {
+                reference.BeginInvoke(new System.Action(() => reference.AddLine(cfg, state, outputident2, validateconnection3)));
+                return;
+            }
+            DevExpress.XtraRichEdit.API.Native.DocumentRange range = reference.Document.AppendText(outputident2 ? cfg + System.Environment.NewLine : cfg);
+            if (!state.IsEmpty) {
+                DevExpress.XtraRichEdit.API.Native.CharacterProperties cp = reference.Document.BeginUpdateCharacters(range);
+                cp.ForeColor = state;
+                reference.Document.EndUpdateCharacters(cp);
+            }
+            if (validateconnection3) {
+                reference.ScrollToLastEx();
+            }
         }
 
         /// <summary>
@@ -155,8 +170,12 @@ namespace dalmetia {
             return;
         }
 
+        /// <summary>
+        /// One log line: the time, then second, in the colour comp; scrolls to it when containsvar12
+        /// is set.
+        /// </summary>
         public static void AddLog(this DevExpress.XtraRichEdit.RichEditControl last, string second, Color comp = default(Color), bool containsvar12 = true) {
-            
+            last.AddLine(System.DateTime.Now.ToString("HH:mm:ss ") + second, comp, true, containsvar12);
         }
         
         public static void SetBackColorEx(this RichEditControl i, int resultPosition, int idxfield, Color item2) {}
@@ -170,8 +189,12 @@ namespace dalmetia {
         public static void ClearForeColor(this RichEditControl value) {
         }
 
+        /// <summary>
+        /// Puts the caret at the end of the text and scrolls it into view.
+        /// </summary>
         public static void ScrollToLastEx(this DevExpress.XtraRichEdit.RichEditControl init) {
-            return;
+            init.Document.CaretPosition = init.Document.Range.End;
+            init.ScrollToCaret();
         }
 
         internal static object AssetTemplate(int value)

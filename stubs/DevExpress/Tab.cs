@@ -212,9 +212,58 @@ namespace DevExpress.XtraRichEdit.API.Native
         internal Document(RichTextBox box) { _box = box; }
         public string Text { get { return _box.Text; } set { _box.Text = value; } }
         public string RtfText { get { return _box.Rtf; } set { _box.Rtf = value; } }
-        public void AppendText(string text) { _box.AppendText(text); }
+        public DocumentRange Range { get { return new DocumentRange(0, _box.TextLength); } }
+        public DocumentPosition CaretPosition { get { return new DocumentPosition(_box.SelectionStart); } set { _box.Select(value.ToInt(), 0); } }
+
+        /// <summary>Appends the text in the box's own colour and returns where it went.</summary>
+        public DocumentRange AppendText(string text)
+        {
+            // Mono's box drops the colours of text it held before its window was made.
+            IntPtr handle = _box.Handle;
+            int start = _box.TextLength;
+            _box.Select(start, 0);
+            _box.SelectionColor = _box.ForeColor;
+            _box.AppendText(text);
+            return new DocumentRange(start, _box.TextLength - start);
+        }
+
+        public CharacterProperties BeginUpdateCharacters(DocumentRange range) { return new CharacterProperties(range); }
+
+        /// <summary>Applies the colour set on the properties to their range.</summary>
+        public void EndUpdateCharacters(CharacterProperties properties)
+        {
+            if (!properties.ForeColor.HasValue) return;
+            _box.Select(properties.Range.Start.ToInt(), properties.Range.Length);
+            _box.SelectionColor = properties.ForeColor.Value;
+            _box.Select(_box.TextLength, 0);
+        }
         public void InsertText(int position, string text) { _box.Text = _box.Text.Insert(Math.Min(position, _box.TextLength), text); }
         public void Delete() { _box.Clear(); }
+    }
+
+    /// <summary>A place in the text, as a character offset.</summary>
+    public class DocumentPosition
+    {
+        readonly int _offset;
+        public DocumentPosition(int offset) { _offset = offset; }
+        public int ToInt() { return _offset; }
+    }
+
+    /// <summary>A run of the text.</summary>
+    public class DocumentRange
+    {
+        public DocumentRange(int start, int length) { Start = new DocumentPosition(start); Length = length; End = new DocumentPosition(start + length); }
+        public DocumentPosition Start { get; private set; }
+        public DocumentPosition End { get; private set; }
+        public int Length { get; private set; }
+    }
+
+    /// <summary>The character formatting of a range, applied by Document.EndUpdateCharacters.</summary>
+    public class CharacterProperties
+    {
+        internal CharacterProperties(DocumentRange range) { Range = range; }
+        internal DocumentRange Range { get; private set; }
+        public Color? ForeColor { get; set; }
     }
 }
 
