@@ -134,7 +134,17 @@ namespace DevExpress.XtraBars
 
     public class BarStaticItem : BarItem
     {
-        internal override Control CreateRibbonControl() { return new Label { Text = Caption, AutoSize = true, Margin = new System.Windows.Forms.Padding(4) }; }
+        /// <summary>A label that follows the caption (a status text), its group box widened to hold it.</summary>
+        internal override Control CreateRibbonControl()
+        {
+            Label l = new Label { Text = Caption, AutoSize = true, Margin = new System.Windows.Forms.Padding(4) };
+            ChangedInternal += (s, e) =>
+            {
+                l.Text = Caption;
+                if (l.Parent?.Parent is GroupBox box) box.Width = Math.Max(box.Width, l.Parent.PreferredSize.Width + 8);
+            };
+            return l;
+        }
         public StringAlignment TextAlignment { get; set; }
     }
 
