@@ -35,6 +35,14 @@ namespace app
         }
 
         /// <summary>
+        /// Takes the oldest waiting record out; false when none is waiting.
+        /// </summary>
+        public static bool PopData(out TaobaoLinkModel first)
+        {
+            return _queue.TryDequeue(out first);
+        }
+
+        /// <summary>
         /// Records are queued in list order; an empty list leaves IsRunning unchanged.
         /// </summary>
         public static void PushDataList(List<TaobaoLinkModel> param)
