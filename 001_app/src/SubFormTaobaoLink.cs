@@ -133,14 +133,15 @@ namespace app
 
         private void ReleaseResources(object sender, EventArgs e)
         {
-            (chromiumBrowser).Dispose();
-            (engineControl).Dispose();
-            (gridConf).Dispose();
+            // A part that was never created (no browser engine on this machine) is skipped.
+            (chromiumBrowser)?.Dispose();
+            (engineControl)?.Dispose();
+            (gridConf)?.Dispose();
 
-            (linkSpider).Dispose();
-            (requestHandler).Dispose();
+            (linkSpider)?.Dispose();
+            (requestHandler)?.Dispose();
 
-            (linkBll).Dispose();
+            (linkBll)?.Dispose();
 
             (linkModels).Clear();
             productJson = new JObject();
@@ -945,6 +946,7 @@ namespace app
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "登记拍卖链接";
             this.Load += new System.EventHandler(this.SubFormTaobaoLink_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ReleaseResources);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenuStart)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtProgress.Properties)).EndInit();
@@ -1457,6 +1459,7 @@ namespace app
         }
         private bool BuildTableRows()
         {
+            this.gridControl1.DataSource = new BindingList<TaobaoLinkModel>(SellerLinks(linkModels));
             return true;
         }
         private void linkRegister_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -1605,7 +1608,7 @@ namespace app
             this.progressBar.
                 Position = connection > 0 ? length_res * 100 / connection : 0;
         }
-        private void PerformStart(
+        internal void PerformStart(
             object sender,
             EventArgs e)
         {
