@@ -55,6 +55,7 @@ namespace app
             this.adapterContainer = new DevExpress.XtraTab.XtraTabControl();
             this.paramContainer = new DevExpress.XtraTab.XtraTabPage();
             this.m_ConfigurationContainer = new DevExpress.XtraTab.XtraTabPage();
+            this.m_LogContainer = new DevExpress.XtraRichEdit.RichEditControl();
             this.m_AdvisorContainer = new dalmetia.BottomWidget();
             this._ParserContainer = new System.Windows.Forms.Timer(this.m_ModelContainer);
             ((System.ComponentModel.ISupportInitialize)(this._TokenizerContainer)).BeginInit();
@@ -420,10 +421,20 @@ namespace app
             // 
             // m_ConfigurationContainer
             // 
+            this.m_ConfigurationContainer.Controls.Add(this.m_LogContainer);
             this.m_ConfigurationContainer.Controls.Add(this._TemplateContainer);
             this.m_ConfigurationContainer.Name = "m_ConfigurationContainer";
             this.m_ConfigurationContainer.Size = new System.Drawing.Size(1198, 590);
             this.m_ConfigurationContainer.Text = XPageNameSpace.Name_运行日志;
+            // 
+            // m_LogContainer
+            // 
+            this.m_LogContainer.ActiveViewType = DevExpress.XtraRichEdit.RichEditViewType.Simple;
+            this.m_LogContainer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_LogContainer.Name = "m_LogContainer";
+            this.m_LogContainer.ReadOnly = true;
+            this.m_LogContainer.Size = new System.Drawing.Size(1198, 566);
+            this.m_LogContainer.TabIndex = 1;
             // 
             // m_AdvisorContainer
             // 

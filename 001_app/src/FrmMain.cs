@@ -23,6 +23,12 @@ using app.Api;
 using alvonor;
 using CefSharp;
 using CefSharp.WinForms;
+using System.Collections.Generic;
+using System.Reflection;
+using DataCollect.Helper;
+using DataCollect.Models;
+using ixnotia;
+using ixnotia.Util;
 
 using BitRef = System.Int64;
 using static ShopLinkApp.Db.DbModel;
@@ -64,6 +70,18 @@ namespace app
 
         private static FrmMain          OrderMessage;
 
+        /// <summary>
+        /// 窗口消息泵保存的链接数。
+        /// </summary>
+        private int							m_nSavedLinks = 0;
+
+        /// <summary>
+        /// 淘宝联盟邀请码 (PID), kept in the business page's settings.
+        /// </summary>
+        private string						m_sTaobaoMmPid = "";
+
+        private const string				TaobaoMmPidKey = "sTaobaoMmPid";
+
         public FrmMain()
 			: base()
 		{
@@ -86,6 +104,27 @@ namespace app
         /// <param name="e"></param>
         private async void Form_MessagePump(object sender, EventArgs e)
         {
+            // 链接爬虫放入队列的链接, 交给链接表保存
+            List<TaobaoLinkModel> links = new List<TaobaoLinkModel>();
+            TaobaoLinkModel link;
+            while (RedirectIOThd_链接采集.PopData(out link))
+            {
+                links.Add(link);
+            }
+            if (links.Count == 0)
+            {
+                return;
+            }
+            try
+            {
+                TaobaoLinkBLL.Instance.SaveLinks(links);
+                m_nSavedLinks += links.Count;
+            }
+            catch (Exception ex)
+            {
+                AddStatusLog("保存链接失败: " + ex.Message, ColorEx.RedStr);
+            }
+            this.candidateContainer.Caption = string.Format("链接: 本次 {0} 条, 已保存 {1} 条", links.Count, m_nSavedLinks);
         }
 
         /// <summary>
@@ -109,6 +148,27 @@ namespace app
             _HostForm(licensePage, m_LicenseForm);
 
             this.adapterContainer.SelectedTabPage = this.paramContainer;
+
+            // 业务页设置: 卖家列表与淘宝联盟邀请码
+            using (DictionaryScaffold conf = new DictionaryScaffold(SubFormTaobaoLink.PageConfFile))
+            {
+                m_FormTaobaoLink.LoadSellers(conf);
+                m_sTaobaoMmPid = (string)conf[TaobaoMmPidKey] ?? "";
+            }
+            if (m_sTaobaoMmPid != "")
+            {
+                this.globalContainer.Caption = "PID: " + m_sTaobaoMmPid;
+            }
+            _InitPage_BottomInfo();
+        }
+
+        /// <summary>
+        /// Log lines sent through StatusMsgHelper come to this window.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            StatusMsgHelper.WndHandle = this.Handle;
         }
 
         /// <summary>
@@ -129,7 +189,7 @@ namespace app
         /// <returns></returns>
         private async Task _InitPage_BottomInfo()
         {
-
+            InitBottomData();
         }
 
         #region "底部栏"
@@ -139,7 +199,9 @@ namespace app
         /// </summary>
         public void InitBottomData()
         {
-
+            m_AdvisorContainer.VersionStr = "版本 " + Assembly.GetExecutingAssembly().GetName().Version;
+            // Unlicensed until the licence check succeeds; the licence page sets it then.
+            m_AdvisorContainer.VipEndTime = "VIP状态: 未授权";
         }
 
         #endregion
@@ -176,6 +238,7 @@ namespace app
         /// <param name="e"></param>
         private void MainForm_FormClosingEvent(object sender, FormClosingEventArgs e)
         {
+            m_FormTaobaoLink.StopAll();
         }
 
         /// <summary>
@@ -185,6 +248,17 @@ namespace app
         /// <param name="e"></param>
         private void MainForm_FormClosedEvent(object sender, FormClosedEventArgs e)
         {
+            _ParserContainer.Stop();
+            // 队列中还没保存的链接
+            Form_MessagePump(this, EventArgs.Empty);
+            using (DictionaryScaffold conf = new DictionaryScaffold(SubFormTaobaoLink.PageConfFile))
+            {
+                m_FormTaobaoLink.SaveSellers(conf);
+                conf[TaobaoMmPidKey] = m_sTaobaoMmPid;
+                conf.Save();
+            }
+            m_FormTaobaoLink.Close();
+            AppLog.SystemLog.Info("程序退出");
         }
 
         /// <summary>
@@ -192,6 +266,19 @@ namespace app
         /// </summary>
         private void _SelectTaobaoMmPid()
         {
+            string pid = MsgDialog.GetInputText("请输入淘宝联盟邀请码 (PID):", "选择淘宝联盟邀请码", m_sTaobaoMmPid);
+            if (pid == null)
+            {
+                return;
+            }
+            if (pid.Trim() == "")
+            {
+                MsgDialog.Warning("淘宝联盟邀请码不能为空。");
+                return;
+            }
+            m_sTaobaoMmPid = pid.Trim();
+            this.globalContainer.Caption = "PID: " + m_sTaobaoMmPid;
+            AddStatusLog("淘宝联盟邀请码: " + m_sTaobaoMmPid);
         }
 
         /// <summary>
@@ -220,6 +307,8 @@ namespace app
         #endregion
         public void OpenQQ()
         {
+            AddStatusLog("打开客服链接: " + m_AdvisorContainer.OfficeUrl);
+            Win32Helper.UrlShortcut(m_AdvisorContainer.OfficeUrl, "联系QQ");
         }
         /// <summary>
         /// 窗口消息处理.
@@ -227,7 +316,49 @@ namespace app
         /// <param name="m"></param>
         protected override void WndProc(ref System.Windows.Forms.Message m)
         {
-            base.WndProc(ref m);
+            // Macros.WM_LOG_MSG has the value of CustomMsgDefine.WM_LOG_MSG.
+            switch (m.Msg)
+            {
+                case CustomMsgDefine.WM_LOG_MSG:
+                case Macros.WM_RUN_LOG:
+                    StatusMsg msg = StatusMsgHelper.GetLogMsg(m);
+                    AddStatusLog(msg.LogMsg, msg.LogColor);
+                    break;
+                case CustomMsgDefine.WM_NEED_LOGIN_SYSTEM:
+                    NeedLoginAuthProcEx();
+                    break;
+                case CustomMsgDefine.WM_OPEN_SERVICE_QQ:
+                    OpenQQ();
+                    break;
+                case CustomMsgDefine.WM_PLAY_POPUP_SOUND:
+                    // The wave file is the message id of the BigParam sent with it. Under Mono a
+                    // file that cannot be loaded fails on a pool thread and ends the program.
+                    string wav = CustomMsgPush.GetBigMsg(m).getMsgId();
+                    if (System.IO.File.Exists(wav))
+                    {
+                        PlaySoundEx.Play(wav);
+                    }
+                    else
+                    {
+                        AddStatusLog("提示音文件不存在: " + wav, ColorEx.RedStr);
+                    }
+                    break;
+                case CustomMsgDefine.WM_COLLECT_START_REQ:
+                    if (_CanStart())
+                    {
+                        m_FormTaobaoLink.PerformStart(this, EventArgs.Empty);
+                    }
+                    break;
+                case CustomMsgDefine.WM_LOGIN_SUBMIT:
+                    Dlg_LoginDialogEvent(this, EventArgs.Empty);
+                    break;
+                case CustomMsgDefine.WM_EXPORT_EXCEL_REQ:
+                    _ExportData();
+                    break;
+                default:
+                    base.WndProc(ref m);
+                    break;
+            }
         }
 
         #region "LOG日志输出"
@@ -238,6 +369,7 @@ namespace app
         /// <param name="Color"></param>
         public void AddStatusLog(string str, StringRef Color = "BLACK")
         {
+            AddStatusLog(str, ColorEx.GetColorFromName(Color));
         }
 
         /// <summary>
@@ -246,6 +378,13 @@ namespace app
         /// </summary>
         public void AddStatusLog(string str, System.Drawing.Color exColor)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action(() => AddStatusLog(str, exColor)));
+                return;
+            }
+            m_LogContainer.AddLog(str, exColor);
+            m_AdvisorContainer.LogMsg = str;
         }
 
         #endregion
@@ -259,7 +398,7 @@ namespace app
         /// <param name="e"></param>
         private void _MnuAdd_ItemClickEvent(object sender, ItemClickEventArgs e)
         {
-            
+            _AddSeller(false);
         }
 
         /// <summary>
@@ -269,7 +408,11 @@ namespace app
         /// <param name="e"></param>
         private void _MnuEnable_ItemClickEvent(object sender, ItemClickEventArgs e)
         {
-            
+            if (_SelectedSeller() != null)
+            {
+                m_FormTaobaoLink.EnableSeller(true);
+                AddStatusLog("已启用店铺: " + m_FormTaobaoLink.SelectedSeller);
+            }
         }
 
         /// <summary>
@@ -279,7 +422,11 @@ namespace app
         /// <param name="e"></param>
         private void _MnuTest_ItemClickEvent(object sender, ItemClickEventArgs e)
         {
-
+            if (_SelectedSeller() != null)
+            {
+                int count = m_FormTaobaoLink.TestSeller();
+                AddStatusLog(string.Format("测试店铺 {0}: {1} 条链接", m_FormTaobaoLink.SelectedSeller, count), ColorEx.BlueStr);
+            }
         }
 
         /// <summary>
@@ -289,7 +436,12 @@ namespace app
         /// <param name="e"></param>
         private void _MnuDelete_ItemClickEvent(object sender, ItemClickEventArgs e)
         {
-
+            string seller = _SelectedSeller();
+            if (seller != null)
+            {
+                m_FormTaobaoLink.RemoveSeller();
+                AddStatusLog("已删除店铺: " + seller);
+            }
         }
 
         /// <summary>
@@ -299,7 +451,7 @@ namespace app
         /// <param name="e"></param>
         private void _MnuInsert_ItemClickEvent(object sender, ItemClickEventArgs e)
         {
-            
+            _AddSeller(true);
         }
 
         /// <summary>
@@ -309,7 +461,41 @@ namespace app
         /// <param name="e"></param>
         private void _MnuDisable_ItemClickEvent(object sender, ItemClickEventArgs e)
         {
-            
+            if (_SelectedSeller() != null)
+            {
+                m_FormTaobaoLink.EnableSeller(false);
+                AddStatusLog("已禁用店铺: " + m_FormTaobaoLink.SelectedSeller);
+            }
+        }
+
+        /// <summary>
+        /// 添加店铺 (插入: 在所选店铺之前). An empty name, or one already listed, is refused.
+        /// </summary>
+        private void _AddSeller(bool bInsert)
+        {
+            string name = MsgDialog.GetInputText("请输入店铺(卖家ID):", bInsert ? "插入店铺" : "添加店铺");
+            if (name == null)
+            {
+                return;
+            }
+            if (!m_FormTaobaoLink.AddSeller(name.Trim(), bInsert))
+            {
+                MsgDialog.Warning("店铺名称为空或已在列表中。");
+                return;
+            }
+            AddStatusLog("已添加店铺: " + name.Trim());
+        }
+
+        /// <summary>
+        /// The seller chosen in the business page's filter, or null with a message when none is.
+        /// </summary>
+        private string _SelectedSeller()
+        {
+            if (m_FormTaobaoLink.SelectedSeller == null)
+            {
+                MsgDialog.Warning("请先在业务页的卖家过滤 (全部) 中选择店铺。");
+            }
+            return m_FormTaobaoLink.SelectedSeller;
         }
         #endregion
         /// <summary>

@@ -10,6 +10,7 @@ namespace app
         private DevExpress.XtraTab.XtraTabControl adapterContainer;
         private DevExpress.XtraTab.XtraTabPage paramContainer;
         private DevExpress.XtraTab.XtraTabPage m_ConfigurationContainer;
+        private DevExpress.XtraRichEdit.RichEditControl m_LogContainer;
         private System.Windows.Forms.Timer _ParserContainer;
         private dalmetia.BottomWidget m_AdvisorContainer;
         private DevExpress.XtraBars.Ribbon.RibbonControl _TokenizerContainer;
