@@ -1,0 +1,290 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using DataCollect.Models;
+using DevExpress.XtraBars;
+using ixnotia.Util;
+using Xunit;
+
+namespace tests
+{
+    /// <summary>
+    /// The main window's own jobs, through the program as Main starts it. Main points
+    /// SQLiteHelper.ConnectStr at the program's database, so this runs in that collection.
+    /// </summary>
+    [Collection("SQLiteHelper.ConnectStr")]
+    public class AppMainWindowTests
+    {
+        /// <summary>
+        /// Runs the program's Main; once the main window shows, runs job on its thread, then closes
+        /// the window. Fails on anything job or the program throws.
+        /// </summary>
+        private static void RunProgram(Action<app.FrmMain> job)
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                EventHandler idle = null;
+                idle = (s, e) =>
+                {
+                    var main = app.FrmMain.GetRef();
+                    if (main == null || !main.Visible)
+                    {
+                        return;
+                    }
+                    Application.Idle -= idle;
+                    try
+                    {
+                        job(main);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+                    main.Close();
+                };
+                Application.Idle += idle;
+                try
+                {
+                    typeof(app.FrmMain).Assembly.EntryPoint.Invoke(null, null);
+                }
+                catch (Exception ex)
+                {
+                    error = error ?? ex;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the main window did not close");
+            Assert.Null(error);
+        }
+
+        /// <summary>
+        /// Hands the window a message whose lParam holds value, as user32 SendMessage does for the
+        /// senders in 004 (it does not deliver under Mono).
+        /// </summary>
+        private static void Deliver<T>(app.FrmMain main, int msg, T value)
+        {
+            IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(T)));
+            try
+            {
+                Marshal.StructureToPtr(value, ptr, false);
+                Message m = Message.Create(StatusMsgHelper.WndHandle, msg, IntPtr.Zero, ptr);
+                typeof(app.FrmMain).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { m });
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(ptr);
+            }
+        }
+
+        /// <summary>
+        /// Answers the next modal window titled title: puts text into its box, if it has one, and
+        /// presses OK. Each window seen is added to seen.
+        /// </summary>
+        private static System.Windows.Forms.Timer Answer(string title, string text, List<string> seen = null)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Text == title);
+                if (dialog == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                TextBox box = dialog.Controls.OfType<TextBox>().FirstOrDefault();
+                if (box != null)
+                {
+                    box.Text = text;
+                }
+                seen?.Add(title);
+                dialog.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// Clicks the ribbon button with this caption.
+        /// </summary>
+        private static void Click(Control main, string caption)
+        {
+            Button button = All(main).OfType<Button>().First(b => b.Text == caption);
+            button.PerformClick();
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control inner in All(c))
+                {
+                    yield return inner;
+                }
+            }
+        }
+
+        private static T Find<T>(Control main, string name) where T : Control
+        {
+            return (T)main.Controls.Find(name, true)[0];
+        }
+
+        private static Color ColourOf(RichTextBox log, string line)
+        {
+            int at = log.Text.IndexOf(line);
+            Assert.True(at >= 0, "not on the run log: " + line);
+            log.Select(at, line.Length);
+            return log.SelectionColor;
+        }
+
+        private static TaobaoLinkModel Link(string productId, string seller)
+        {
+            return new TaobaoLinkModel { sProductId = productId, sTitle = "item " + productId, sWangWang = seller, sDetailUrl = "http://127.0.0.1/item/" + productId };
+        }
+
+        /// <summary>
+        /// Hands links to the business page as the link spider's _CloneEvent does.
+        /// </summary>
+        private static app.SubFormTaobaoLink Fetched(app.FrmMain main, params TaobaoLinkModel[] links)
+        {
+            var page = Find<app.SubFormTaobaoLink>(main, "SubFormTaobaoLink");
+            typeof(app.SubFormTaobaoLink).GetMethod("OnLinksFetched", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { links.ToList() });
+            return page;
+        }
+
+        [Fact]
+        public void LogLine_SentAsStatusMsgHelperSendsIt_ShowsOnRunLogInItsColour_FromAnyThread()
+        {
+            IntPtr handle = IntPtr.Zero;
+            IntPtr target = IntPtr.Zero;
+            Color sent = default, threaded = default;
+            string bar = null;
+            RunProgram(main =>
+            {
+                handle = main.Handle;
+                target = StatusMsgHelper.WndHandle;
+                Deliver(main, CustomMsgDefine.WM_LOG_MSG, new StatusMsg { LogMsg = "登记了三条链接", LogColor = ColorEx.RedStr });
+                var other = new Thread(() => main.AddStatusLog("后台线程的一行", Color.Green));
+                other.Start();
+                other.Join();
+                Application.DoEvents();
+                var log = Find<RichTextBox>(main, "m_LogContainer");
+                sent = ColourOf(log, "登记了三条链接");
+                threaded = ColourOf(log, "后台线程的一行");
+                bar = Find<StatusStrip>(main, "StatusBars").Items["logMsg"].Text;
+            });
+            Assert.Equal(handle, target);
+            Assert.Equal(Color.Red.ToArgb(), sent.ToArgb());
+            Assert.Equal(Color.Green.ToArgb(), threaded.ToArgb());
+            Assert.Equal("后台线程的一行", bar);
+        }
+
+        [Fact]
+        public void WndProc_RoutesRunLogSoundAndServiceMessages()
+        {
+            Color runLog = default, sound = default;
+            string text = null;
+            RunProgram(main =>
+            {
+                Deliver(main, ixnotia.Macros.WM_RUN_LOG, new StatusMsg { LogMsg = "第2页完成", LogColor = ColorEx.GreenStr });
+                Deliver(main, CustomMsgDefine.WM_PLAY_POPUP_SOUND, new SLParam { MsgId = CustomMsgDefine.WM_PLAY_POPUP_SOUND, JsnStr = "{\"msgId\":\"no-such-popup.wav\"}" });
+                // Opening the link fails here without a browser; that message box is answered.
+                using (Answer("", null))
+                {
+                    Deliver(main, CustomMsgDefine.WM_OPEN_SERVICE_QQ, new SLParam { MsgId = CustomMsgDefine.WM_OPEN_SERVICE_QQ, JsnStr = "{}" });
+                }
+                var log = Find<RichTextBox>(main, "m_LogContainer");
+                runLog = ColourOf(log, "第2页完成");
+                sound = ColourOf(log, "提示音文件不存在: no-such-popup.wav");
+                text = log.Text;
+            });
+            Assert.Equal(Color.Green.ToArgb(), runLog.ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), sound.ToArgb());
+            Assert.Contains("打开客服链接: www.vendor.example", text);
+        }
+
+        [Fact]
+        public void SellerCommands_ManageTheFilterList_RefuseAnEmptyName_AndKeepItForTheNextStart()
+        {
+            string file = Path.GetFullPath(app.SubFormTaobaoLink.PageConfFile);
+            string kept = File.Exists(file) ? File.ReadAllText(file) : null;
+            File.Delete(file);
+            var seen = new List<string>();
+            var rows = new List<int>();
+            var menus = new List<string>();
+            string log = null;
+            try
+            {
+                RunProgram(main =>
+                {
+                    var page = Fetched(main, Link("s1", "shopA"), Link("s2", "shopA"), Link("s3", "shopB"));
+                    var grid = Find<DevExpress.XtraGrid.GridControl>(page, "gridControl1");
+                    var menu = (PopupMenu)Find<DevExpress.XtraEditors.DropDownButton>(page, "btnSellerFilter").DropDownControl;
+                    Action<string> choose = caption => menu.ItemLinks.Cast<BarItemLink>().First(l => l.Item.Caption == caption).Item.PerformClick();
+                    Action shown = () => rows.Add(((IList)grid.DataSource).Count);
+                    Action listed = () => menus.Add(string.Join(",", menu.ItemLinks.Cast<BarItemLink>().Select(l => l.Item.Caption)));
+
+                    using (Answer("添加店铺", "shopA", seen)) Click(main, "添加店铺");
+                    using (Answer("添加店铺", "  ", seen))
+                    using (Answer("提示", null, seen)) Click(main, "添加店铺");
+                    listed();
+                    choose("shopA");
+                    shown();
+                    using (Answer("插入店铺", "shopB", seen)) Click(main, "插入店铺");
+                    listed();
+                    Click(main, "禁用店铺");
+                    shown();
+                    choose("全部");
+                    shown();
+                    choose("shopA (已禁用)");
+                    Click(main, "启用店铺");
+                    Click(main, "测试店铺");
+                    shown();
+                    Click(main, "删除店铺");
+                    listed();
+                    log = Find<RichTextBox>(main, "m_LogContainer").Text;
+                });
+                Assert.Equal(new[] { "添加店铺", "添加店铺", "提示", "插入店铺" }, seen);
+                Assert.Equal(new[] { "全部,shopA", "全部,shopB,shopA", "全部,shopB" }, menus);
+                // shopA's two links; none while it is disabled; then only shopB's; shopA's again.
+                Assert.Equal(new[] { 2, 0, 1, 2 }, rows);
+                Assert.Contains("测试店铺 shopA: 2 条链接", log);
+                Assert.Contains("已删除店铺: shopA", log);
+                Assert.Equal("shopB", (string)Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(file))["sellers"][0]["Name"]);
+            }
+            finally
+            {
+                if (kept == null) File.Delete(file); else File.WriteAllText(file, kept);
+            }
+        }
+
+        [Fact]
+        public void Close_SavesTheLinksStillQueued_AndReleasesTheBusinessPage()
+        {
+            string[] ids = { Guid.NewGuid().ToString("N"), Guid.NewGuid().ToString("N") };
+            app.SubFormTaobaoLink page = null;
+            RunProgram(main =>
+            {
+                page = Fetched(main, Link(ids[0], "shopA"));
+                // Pushed by the spider just before the window closes; the pump has not run since.
+                app.RedirectIOThd_链接采集.PushDataList(ids.Select(id => Link(id, "shopA")).ToList());
+            });
+            int saved = app.TaobaoLinkBLL.Instance.GetCount("sProductId IN (@a, @b)",
+                new[] { new SQLiteParameter("@a", ids[0]), new SQLiteParameter("@b", ids[1]) });
+            Assert.Equal(2, saved);
+            Assert.False(app.RedirectIOThd_链接采集.PopData(out TaobaoLinkModel left));
+            var links = (List<TaobaoLinkModel>)typeof(app.SubFormTaobaoLink).GetField("linkModels", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+            Assert.Empty(links);
+        }
+    }
+}
