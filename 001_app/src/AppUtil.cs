@@ -79,11 +79,12 @@ namespace app
     public class PapernameUtil
     {
         /// <summary>
-        /// Placeholder.
+        /// Decrypts Base64 DES text with the key 004's DES helper holds; where that key is hidden
+        /// the helper gives an empty string.
         /// </summary>
         public static string DesDecryptBase64Ex(string text)
         {
-            return null;
+            return ixnotia.Http.Helper.DESEncrypt.Decrypt(text);
         }
     }
 

@@ -1,13 +1,19 @@
 using DataCollect.Conf;
 using DataCollect.Models;
 using DevExpress.Utils;
+using System;
 using System.Drawing;
 using System.Reflection;
+using System.Text.RegularExpressions;
 
 namespace app
 {
     public class TaobaoProductHelper
     {
+        /// <summary>
+        /// The product id of a detail link: its id parameter, else the digits that end its path
+        /// (.../123456.html).
+        /// </summary>
         public static string GetProductId(string asset)
         {
             // Null or empty input gives an empty string, not null, so callers can compare or join
@@ -15,20 +21,42 @@ namespace app
             if (string.IsNullOrEmpty(asset))
                 return "";
 
-            return "";
+            Match match = Regex.Match(asset, @"[?&]id=([^&#]+)", RegexOptions.IgnoreCase);
+            if (match.Success)
+                return match.Groups[1].Value;
+            Uri uri;
+            if (!Uri.TryCreate(asset, UriKind.Absolute, out uri))
+                return "";
+            match = Regex.Match(uri.AbsolutePath, @"(\d+)\D*$");
+            return match.Success ? match.Groups[1].Value : "";
         }
 
+        /// <summary>
+        /// The detail link without its tracking parameters: scheme, host and path, and the id
+        /// parameter when it has one. Text that is no absolute link comes back as it is.
+        /// </summary>
         public static string SimpledUrl(string first)
         {
             if (string.IsNullOrEmpty(first))
                 return "";
 
-            return "";
+            Uri uri;
+            if (!Uri.TryCreate(first, UriKind.Absolute, out uri))
+                return first;
+            string simple = uri.GetLeftPart(UriPartial.Path);
+            Match match = Regex.Match(uri.Query, @"[?&]id=([^&#]+)", RegexOptions.IgnoreCase);
+            return match.Success ? simple + "?id=" + match.Groups[1].Value : simple;
         }
 
+        /// <summary>
+        /// True for a shop's own address (a host named shop + digits), which is a shop and not
+        /// a product.
+        /// </summary>
         public static bool IsTaobaoShopUrl(string ident)
         {
-            return true;
+            Uri uri;
+            return Uri.TryCreate(ident, UriKind.Absolute, out uri)
+                && Regex.IsMatch(uri.Host, @"^shop\d*\.", RegexOptions.IgnoreCase);
         }
     }
 

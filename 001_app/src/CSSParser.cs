@@ -1,8 +1,9 @@
 using System;
-
+using System.IO;
 using System.Windows.Forms;
 
 using HtmlAgilityPack;
+using Newtonsoft.Json;
 
 namespace app { 
     public class CSSParser{
@@ -12,29 +13,56 @@ namespace app {
         private SCrossPageData m_Schema;
         internal static CSSParser VisitConfig;
  
+        /// <summary>
+        /// 选择器设置文件, shipped beside conf_TaobaoLink.json: one selector per field of
+        /// SCrossPageData, as XPath (HtmlAgilityPack). sTitleCSS finds each item's title link in
+        /// the page; the others are read from that link.
+        /// </summary>
+        public const string CONF_FILE = "conf_TaobaoLink_css.json";
+
         //定义构造器
         protected CSSParser(){ 
         }
  
         public static CSSParser GetRef(){ 
-            return null;
+            if (repository == null){
+                lock (_Parameter){
+                    if (repository == null){
+                        repository = new CSSParser();
+                    }
+                }
+            }
+            return repository;
         }
  
         //跨页码对象
         public SCrossPageData CrossPageData{
             get{
-                return null; 
+                return m_Schema; 
             }
             set{ 
+                m_Schema = value;
             }
         }
 
-        //初始化
+        //初始化: reads the selectors from the settings file value; false when it cannot be read.
         public bool Init(string value){
-            return true;
+            try{
+                m_Schema = JsonConvert.DeserializeObject<SCrossPageData>(File.ReadAllText(value));
+                return m_Schema != null;
+            }
+            catch (Exception ex){
+                AppLog.ErrorLog.Error("选择器设置读取失败: " + value, ex);
+                return false;
+            }
         }
 
         public void Print(){
+            if (m_Schema == null){
+                return;
+            }
+            AppLog.SystemLog.InfoFormat("选择器: sTitleCSS={0} sHeadImgCSS={1} sPriceIntCSS={2} sPriceFloatCSS={3} sPayCountCSS={4} sShopNameCSS={5}",
+                m_Schema.sTitleCSS, m_Schema.sHeadImgCSS, m_Schema.sPriceIntCSS, m_Schema.sPriceFloatCSS, m_Schema.sPayCountCSS, m_Schema.sShopNameCSS);
         }
 
         public class SCrossPageData{
@@ -50,51 +78,58 @@ namespace app {
 
             public string sTitleCSS {
                 get{
-                    return null;
+                    return _ComparatorContainer;
                 }
                 set{
+                    _ComparatorContainer = value;
                 }
             }
             public string sHeadImgCSS{
                 get{
-                    return null;
+                    return _StrategyContainer;
                 }
                 set{
+                    _StrategyContainer = value;
                 }
             }
             public string sPriceIntCSS {
                 get {
-                    return null;
+                    return m_UtilsContainer;
                 }
                 set {
+                    m_UtilsContainer = value;
                 }
             }
             public string sPriceFloatCSS {
                 get{
-                    return null;
+                    return m_MockContainer;
                 }
                 set{
+                    m_MockContainer = value;
                 }
             }
             public string sPayCountCSS {
                 get{
-                    return null;
+                    return m_ImporterContainer;
                 }
                 set{
+                    m_ImporterContainer = value;
                 }
             }
             public string sShopNameCSS {
                 get{
-                    return null;
+                    return pageContainer;
                 }
                 set{
+                    pageContainer = value;
                 }
             }
             public Action RefreshPageAction {
                 get{ 
-                    return null;
+                    return _InstanceContainer;
                 }
                 set{
+                    _InstanceContainer = value;
                 }
             }
 

@@ -62,9 +62,22 @@ namespace app
         }
         private void FrmImportKeywordInput_Load(object sender, EventArgs e)
         {
+            _InitData();
         }
         public void _InitData()
         {
+            LoadConf();
+            ShowLinkFile();
+        }
+        /// <summary>
+        /// The chosen link file stands in the title.
+        /// </summary>
+        private void ShowLinkFile()
+        {
+            using (DictionaryScaffold conf = new DictionaryScaffold("conf_TaobaoLink.json"))
+            {
+                this.Text = $"链接文件: {conf[DataCollect.Conf.TaobaoLinkConf.LINK_FILE]}";
+            }
         }
         /// <summary>
         /// Reads the current controls without touching the file. sMinPrice stays the trimmed text
@@ -160,16 +173,62 @@ namespace app
             return true;
         }
 
+        /// <summary>
+        /// The search-page URL of a keyword: the URL template of the settings (sUrlTemplate) with
+        /// {keyword}, {sort} (sSortIndex), {price} (sMinPrice) and {page} (nPage) filled in. A line
+        /// that is already a link (http, https, file) is used as it is.
+        /// </summary>
         public static string GetTargetUrl(string asset, JObject visitor)
         {
-            return null;
+            Uri uri;
+            if (Uri.TryCreate(asset, UriKind.Absolute, out uri)
+                && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps || uri.Scheme == Uri.UriSchemeFile))
+            {
+                return asset;
+            }
+            return $"{visitor[DataCollect.Conf.TaobaoLinkConf.URL_TEMPLATE]}"
+                .Replace("{keyword}", Uri.EscapeDataString(asset))
+                .Replace("{sort}", Uri.EscapeDataString($"{visitor[TaobaoLinkSpider_ConfNameSpace.sSortIndex]}"))
+                .Replace("{price}", Uri.EscapeDataString($"{(string)visitor[TaobaoLinkSpider_ConfNameSpace.sMinPrice]}"))
+                .Replace("{page}", $"{visitor["nPage"]}");
         }
 
         private void comboBoxEdit1_SelectedValueChanged(object sender, EventArgs e)
         {
+            SaveConf();
         }
         private void checkedListBoxControl1_ItemCheck(object sender, EventArgs e)
         {
+            SaveConf();
+        }
+        /// <summary>
+        /// 设置链接文件: a text file, one keyword or search link per line.
+        /// </summary>
+        private void simpleButton2_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "文本文件|*.txt|所有文件|*.*";
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                using (DictionaryScaffold conf = new DictionaryScaffold("conf_TaobaoLink.json"))
+                {
+                    conf[DataCollect.Conf.TaobaoLinkConf.LINK_FILE] = dlg.FileName;
+                    conf.Save();
+                }
+                ShowLinkFile();
+            }
+        }
+        /// <summary>
+        /// 开始任务: saves, hands the settings and their file back, and closes.
+        /// </summary>
+        private void simpleButton1_Click(object sender, EventArgs e)
+        {
+            SaveConf();
+            CrossPageData?.actParamJsn?.Invoke(GetConf(), "conf_TaobaoLink.json");
+            this.Close();
         }
 
         protected override void Dispose(bool disposing)
@@ -283,6 +342,7 @@ namespace app
             simpleButton1.StyleController = layoutControl1;
             simpleButton1.TabIndex = 8;
             simpleButton1.Text = "开始任务";
+            simpleButton1.Click += simpleButton1_Click;
             // 
             // simpleButton2
             // 
@@ -293,6 +353,7 @@ namespace app
             simpleButton2.StyleController = layoutControl1;
             simpleButton2.TabIndex = 11;
             simpleButton2.Text = "设置链接文件";
+            simpleButton2.Click += simpleButton2_Click;
             // 
             // Root
             // 

@@ -133,33 +133,33 @@ namespace app
     }
 
     /// <summary>
-    /// 已保存的编辑框值; null where none is saved.
+    /// 已保存的编辑框值 (TaobaoLInk_Defalt_Conf's settings file); null where none is saved.
     /// </summary>
     public class _QueueModel
     {
         public string _MatchContent()
         {
-            return null;
+            return TaobaoLInk_Defalt_Conf.GetSaved("m_NewPageIndexString");
         }
 
         public string _MatchContainer()
         {
-            return null;
+            return TaobaoLInk_Defalt_Conf.GetSaved("m_StartHeadIpString");
         }
 
         public string _MergeContent()
         {
-            return null;
+            return TaobaoLInk_Defalt_Conf.GetSaved("m_PageCountString");
         }
 
         public string _RemoveContent()
         {
-            return null;
+            return TaobaoLInk_Defalt_Conf.GetSaved("m_SubSumString");
         }
 
         public string _RemoveText()
         {
-            return null;
+            return TaobaoLInk_Defalt_Conf.GetSaved("m_RestRangString");
         }
     }
 

@@ -1,4 +1,5 @@
 using alvonor;
+using dalmetia;
 using DataCollect.Conf;
 using DataCollect.Helper;
 using DataCollect.Models;
@@ -56,6 +57,7 @@ namespace app
         private DevExpress.XtraBars.BarButtonItem barBtnRunTest;
         private DevExpress.XtraBars.BarButtonItem barBtnStartRegister;
         private DevExpress.XtraBars.BarButtonItem barBtnUploadRegister;
+        private DevExpress.XtraBars.BarButtonItem barBtnStopRegister;
         private DevExpress.XtraBars.BarButtonItem barBtnExportSellers;
         private DevExpress.XtraBars.BarManager barManager2;
         private DevExpress.XtraBars.BarDockControl barDockControl2Top;
@@ -115,6 +117,7 @@ namespace app
         public SubFormTaobaoLink()
         {
             InitializeComponent();
+            currentForm = this;
         }
 
         /// <summary>
@@ -126,9 +129,9 @@ namespace app
 
         private void SubFormTaobaoLink_Load(object sender, EventArgs e)
         {
-            InitControls();
             LoadDefaults();
             SetupCef();
+            InitControls();
         }
 
         private void ReleaseResources(object sender, EventArgs e)
@@ -168,6 +171,7 @@ namespace app
             this.barBtnRunTest = new DevExpress.XtraBars.BarButtonItem();
             this.barBtnStartRegister = new DevExpress.XtraBars.BarButtonItem();
             this.barBtnUploadRegister = new DevExpress.XtraBars.BarButtonItem();
+            this.barBtnStopRegister = new DevExpress.XtraBars.BarButtonItem();
             this.barBtnExportSellers = new DevExpress.XtraBars.BarButtonItem();
             this.barBtnExportSellerAddrs = new DevExpress.XtraBars.BarButtonItem();
             this.barBtnExportSummary = new DevExpress.XtraBars.BarButtonItem();
@@ -277,6 +281,7 @@ namespace app
             this.btnLoadLinks.Size = new System.Drawing.Size(85, 24);
             this.btnLoadLinks.TabIndex = 0;
             this.btnLoadLinks.Text = "加载拍卖链接";
+            this.btnLoadLinks.Click += new System.EventHandler(this.FetchImageLinks);
             // 
             // btnRegisterOnSale
             // 
@@ -300,8 +305,9 @@ namespace app
             this.barBtnUploadRegister,
             this.barBtnExportSellers,
             this.barBtnExportSellerAddrs,
-            this.barBtnExportSummary});
-            this.barManager1.MaxItemId = 6;
+            this.barBtnExportSummary,
+            this.barBtnStopRegister});
+            this.barManager1.MaxItemId = 7;
             // 
             // barDockControlTop
             // 
@@ -326,18 +332,28 @@ namespace app
             this.barBtnRunTest.Caption = "运行测试";
             this.barBtnRunTest.Id = 0;
             this.barBtnRunTest.Name = "barBtnRunTest";
+            this.barBtnRunTest.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnRunTest_ItemClick);
             // 
             // barBtnStartRegister
             // 
             this.barBtnStartRegister.Caption = "启动登记";
             this.barBtnStartRegister.Id = 1;
             this.barBtnStartRegister.Name = "barBtnStartRegister";
+            this.barBtnStartRegister.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnStartRegister_ItemClick);
             // 
             // barBtnUploadRegister
             // 
             this.barBtnUploadRegister.Caption = "上传登记";
             this.barBtnUploadRegister.Id = 2;
             this.barBtnUploadRegister.Name = "barBtnUploadRegister";
+            this.barBtnUploadRegister.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UploadRegister);
+            // 
+            // barBtnStopRegister
+            // 
+            this.barBtnStopRegister.Caption = "暂停登记";
+            this.barBtnStopRegister.Id = 6;
+            this.barBtnStopRegister.Name = "barBtnStopRegister";
+            this.barBtnStopRegister.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.StopRegister);
             // 
             // barBtnExportSellers
             // 
@@ -369,12 +385,14 @@ namespace app
             this.btnStartRegister.TabIndex = 1;
             this.btnStartRegister.Text = "开始登记(&R)";
             this.btnStartRegister.ToolTip = "开始登记";
+            this.btnStartRegister.Click += new System.EventHandler(this.StartRegister);
             // 
             // popupMenuStart
             // 
             this.popupMenuStart.ItemLinks.Add(this.barBtnRunTest);
             this.popupMenuStart.ItemLinks.Add(this.barBtnStartRegister);
             this.popupMenuStart.ItemLinks.Add(this.barBtnUploadRegister);
+            this.popupMenuStart.ItemLinks.Add(this.barBtnStopRegister);
             this.popupMenuStart.Manager = this.barManager1;
             this.popupMenuStart.Name = "popupMenuStart";
             // 
@@ -400,6 +418,7 @@ namespace app
             this.txtPage.Properties.Appearance.Options.UseBackColor = true;
             this.txtPage.Properties.Appearance.Options.UseFont = true;
             this.txtPage.Properties.ReadOnly = true;
+            this.txtPage.DoubleClick += new System.EventHandler(this.EditBox_DoubleClick);
             this.txtPage.Size = new System.Drawing.Size(46, 18);
             this.txtPage.TabIndex = 108;
             // 
@@ -412,6 +431,7 @@ namespace app
             this.txtMessage.Properties.Appearance.Options.UseBackColor = true;
             this.txtMessage.Properties.Appearance.Options.UseFont = true;
             this.txtMessage.Properties.ReadOnly = true;
+            this.txtMessage.DoubleClick += new System.EventHandler(this.EditBox_DoubleClick);
             this.txtMessage.Size = new System.Drawing.Size(90, 18);
             this.txtMessage.TabIndex = 109;
             // 
@@ -424,6 +444,7 @@ namespace app
             this.txtStart.Properties.Appearance.Options.UseBackColor = true;
             this.txtStart.Properties.Appearance.Options.UseFont = true;
             this.txtStart.Properties.ReadOnly = true;
+            this.txtStart.DoubleClick += new System.EventHandler(this.EditBox_DoubleClick);
             this.txtStart.Size = new System.Drawing.Size(127, 18);
             this.txtStart.TabIndex = 110;
             // 
@@ -436,6 +457,7 @@ namespace app
             this.txtSum.Properties.Appearance.Options.UseBackColor = true;
             this.txtSum.Properties.Appearance.Options.UseFont = true;
             this.txtSum.Properties.ReadOnly = true;
+            this.txtSum.DoubleClick += new System.EventHandler(this.EditBox_DoubleClick);
             this.txtSum.Size = new System.Drawing.Size(127, 18);
             this.txtSum.TabIndex = 111;
             // 
@@ -448,6 +470,7 @@ namespace app
             this.txtRest.Properties.Appearance.Options.UseBackColor = true;
             this.txtRest.Properties.Appearance.Options.UseFont = true;
             this.txtRest.Properties.ReadOnly = true;
+            this.txtRest.DoubleClick += new System.EventHandler(this.EditBox_DoubleClick);
             this.txtRest.Size = new System.Drawing.Size(127, 18);
             this.txtRest.TabIndex = 112;
             // 
@@ -564,8 +587,6 @@ namespace app
             this.layoutItemSeller,
             this.layoutControlItem7,
             this.layoutItemPage,
-            this.layoutItemFetchStatus,
-            this.layoutItemMessage,
             this.layoutItemStatus,
             this.layoutItemSplit,
             this.layoutControlItem8,
@@ -830,17 +851,19 @@ namespace app
             // 
             this.btnFetchStatus.Location = new System.Drawing.Point(8, 0);
             this.btnFetchStatus.Name = "btnFetchStatus";
-            this.btnFetchStatus.Size = new System.Drawing.Size(62, 22);
+            this.btnFetchStatus.Size = new System.Drawing.Size(62, 24);
             this.btnFetchStatus.TabIndex = 1;
             this.btnFetchStatus.Text = "查看详情";
+            this.btnFetchStatus.Click += new System.EventHandler(this.btnFetchStatus_Click);
             // 
             // btnMessage
             // 
             this.btnMessage.Location = new System.Drawing.Point(78, 0);
             this.btnMessage.Name = "btnMessage";
-            this.btnMessage.Size = new System.Drawing.Size(118, 22);
+            this.btnMessage.Size = new System.Drawing.Size(118, 24);
             this.btnMessage.TabIndex = 2;
             this.btnMessage.Text = "查看详情";
+            this.btnMessage.Click += new System.EventHandler(this.btnMessage_Click);
             // 
             // simpleSeparator2
             // 
@@ -1000,6 +1023,19 @@ namespace app
         public void SetupCef(string config = "")
         {
             bool creator = true;
+            // 引擎: created once, filling the page's free split panel under its two buttons;
+            // chromiumBrowser is its browser, whose back button and Backspace go back.
+            if (null == engineControl)
+            {
+                engineControl = new bstcef.EngineControl();
+                engineControl.Dock = DockStyle.Fill;
+                splitContainerControl1.Panel2.Padding = new Padding(0, 26, 0, 0);
+                splitContainerControl1.Panel2.Controls.Add(engineControl);
+                engineControl.createBrowser();
+                chromiumBrowser = engineControl.Browser;
+                chromiumBrowser.MouseDown += (s, e) => { if (e.Button == MouseButtons.XButton1) BrowserGoBack(s, e); };
+                chromiumBrowser.KeyDown += (s, e) => { if (e.KeyCode == Keys.Back) BrowserGoBack(s, e); };
+            }
             try
             {
                 MockRefItem spec = new MockRefItem();
@@ -1012,6 +1048,7 @@ namespace app
                     TaobaoLinkBLL.Instance;
                 //配置
                 linkSpider._RecordEvent = observer_conf;
+                linkSpider.AddInfoFunc = AddInfo;
             }
             catch(Exception ex)
             {
@@ -1102,7 +1139,7 @@ namespace app
             try
             {
                 SetRespCaptuer(
-                   ECollectModeType.CommonCollect);
+                   GetCollectMode());
             }
             catch (Exception ex)
             {
@@ -1448,15 +1485,35 @@ namespace app
         }
         private bool BuildTable()
         {
-            return true;
+            // A fresh list each time; BuildTableRows fills it with the links to show.
+            this.gridControl1.DataSource = new BindingList<TaobaoLinkModel>();
+            return BuildTableRows();
         }
+        /// <summary>
+        /// The links not yet registered, by URL. Nothing marks a link registered yet, so every
+        /// link of linkModels is one.
+        /// </summary>
         private JObject FindUnregisteredLinks()
         {
             JObject properties = new JObject();
+            foreach (TaobaoLinkModel link in linkModels)
+            {
+                properties[link.URL ?? ""] = JObject.FromObject(link);
+            }
             return properties;
         }
         private bool BuildTableRows()
         {
+            BindingList<TaobaoLinkModel> rows =
+                this.gridControl1.DataSource as BindingList<TaobaoLinkModel>;
+            if (null == rows)
+            {
+                return false;
+            }
+            foreach (TaobaoLinkModel link in linkModels)
+            {
+                rows.Add(link);
+            }
             return true;
         }
         private void linkRegister_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -1501,22 +1558,22 @@ namespace app
                 // Only the filesPath branch creates the Order folder. The Html5Path branch relies
                 // on it already existing.
                 if(!Directory.Exists(tomcatconf.getInstance().filesPath
-                    + "\\Order"))
+                    + "/Order"))
                 {
                     Directory.CreateDirectory(tomcatconf.getInstance().filesPath
-                        + "\\Order");
+                        + "/Order");
                 }
                 // clone_result_item is always errors_none, and string.Format writes an enum by its
-                // name, so the file is always "<filesPath>\Order\demoerrors_none.html".
+                // name, so the file is always "<filesPath>/Order/demoerrors_none.html".
                 strUrl =
-                    string.Format(@"{0}\Order\demo{1}.html",
+                    string.Format(@"{0}/Order/demo{1}.html",
                     tomcatconf.getInstance().filesPath,
                     clone_result_item);
             }
             else
             {
                 strUrl =
-                    string.Format(@"{0}\Order\demo{1}.html",
+                    string.Format(@"{0}/Order/demo{1}.html",
                     tomcatconf.getInstance().
                     Html5Path,
                     clone_result_item);
@@ -1569,6 +1626,7 @@ namespace app
             // also empties param and the form ends up with no links.
             linkModels.Clear();
             linkModels = param;
+            BuildTable();
         }
         private void AddInfo(string info, Color color = default)
         {
@@ -1632,7 +1690,8 @@ namespace app
         private void InitGridColumns()
         {
             // An empty BindingList is bound before the columns are added. The column FieldName
-            // values must match TaobaoLinkModel property names, or the cells stay blank.
+            // values must match TaobaoLinkModel property names, or the cells stay blank: 状态,
+            // 拍卖仓位, 交易数 and 拍卖类型 match none and keep their names.
             BindingList<TaobaoLinkModel> bl = new BindingList<TaobaoLinkModel>();
             this.gridControl1.DataSource = bl;
 
@@ -1640,34 +1699,34 @@ namespace app
                 FieldName = "status_nameEvent", Caption = "状态", Visible = true,
                 VisibleIndex = 1, OptionsColumn = { AllowEdit = false},OptionsFilter = { AllowFilter = true } });
             gridView1.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() {
-                FieldName = "shop_idEvent", Caption = "卖家ID", Visible = true,
+                FieldName = "sWangWang", Caption = "卖家ID", Visible = true,
                 VisibleIndex = 2, OptionsColumn = { AllowEdit = false},OptionsFilter = { AllowFilter = true } });
             gridView1.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() {
-                FieldName = "shop_addrEvent", Caption = "卖家地址", Visible = true,
+                FieldName = "sShopName", Caption = "卖家地址", Visible = true,
                 VisibleIndex = 3, OptionsColumn = { AllowEdit = false},OptionsFilter = { AllowFilter = true } });
             gridView1.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() {
-                FieldName = "auction_idEvent", Caption = "拍卖ID", Visible = true,
+                FieldName = "sProductId", Caption = "拍卖ID", Visible = true,
                 VisibleIndex = 4, OptionsColumn = { AllowEdit = false},OptionsFilter = { AllowFilter = true } });
             gridView1.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() {
-                FieldName = "auction_titleEvent", Caption = "拍卖标题", Visible = true,
+                FieldName = "sTitle", Caption = "拍卖标题", Visible = true,
                 VisibleIndex = 5, OptionsColumn = { AllowEdit = false},OptionsFilter = { AllowFilter = true } });
             gridView1.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() {
-                FieldName = "auction_priceEvent", Caption = "拍卖价格", Visible = true,
+                FieldName = "sPrice", Caption = "拍卖价格", Visible = true,
                 VisibleIndex = 6, OptionsColumn = { AllowEdit = false},OptionsFilter = { AllowFilter = true } });
             gridView1.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() {
-                FieldName = "auction_conmentEvent", Caption = "拍卖评论", Visible = true,
+                FieldName = "sCommentCount", Caption = "拍卖评论", Visible = true,
                 VisibleIndex = 7, OptionsColumn = { AllowEdit = false},OptionsFilter = { AllowFilter = true } });
             gridView1.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() {
                 FieldName = "auction_storeEvent", Caption = "拍卖仓位", Visible = true,
                 VisibleIndex = 8, OptionsColumn = { AllowEdit = false},OptionsFilter = { AllowFilter = true } });
             gridView1.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() {
-                FieldName = "auction_saleEvent", Caption = "拍卖销量", Visible = true,
+                FieldName = "sPayCount", Caption = "拍卖销量", Visible = true,
                 VisibleIndex = 9, OptionsColumn = { AllowEdit = false},OptionsFilter = { AllowFilter = true } });
             gridView1.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() {
                 FieldName = "auction_transactionEvent", Caption = "交易数", Visible = true,
                 VisibleIndex = 10, OptionsColumn = { AllowEdit = false},OptionsFilter = { AllowFilter = true } });
             gridView1.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() {
-                FieldName = "auction_img_pathEvent", Caption = "拍卖图片地址", Visible = true,
+                FieldName = "sHeadImg", Caption = "拍卖图片地址", Visible = true,
                 VisibleIndex = 11, OptionsColumn = { AllowEdit = false},OptionsFilter = { AllowFilter = true } });
             gridView1.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() {
                 FieldName = "auction_typeEvent", Caption = "拍卖类型", Visible = true,
@@ -1675,7 +1734,113 @@ namespace app
         }
         private void InitControls()
         {
+            // Columns keep the widths they are given (003's wide table), so the saved ones show.
+            GridViewActualize.ControlforTableScalebyWide(gridView1);
+            gridView1.RefreshData();
             InitGridColumns();
+
+            //表格配置: captions, visibility and widths from gridconf.db, joined to the grid as
+            //003's BindEvent_ColumnConfChanged expects; a width the user changes is saved.
+            gridConf = TaobaoLink_Default_GridConf.Instance;
+            gridView1.BeginUpdate();
+            foreach (JObject conf in gridConf.ResumeConf())
+            {
+                var column = gridView1.Columns.ColumnByFieldName(conf.Value<string>("BUSINESS_FIELD_NAME"));
+                if (null == column)
+                {
+                    continue;
+                }
+                column.Caption = conf.Value<string>("FIELD_CAPTION");
+                column.Visible = "Y" != conf.Value<string>("HIDE_FIELD_DEFAULT_Y_N");
+                column.Width = conf.Value<int>("DISPLAY_WIDTH");
+            }
+            gridView1.EndUpdate();
+            gridView1.BindEvent_ColumnConfChanged(gridConf);
+            gridView1.ColumnWidthChanged += (s, e) =>
+                gridConf.UpdateColumnWidth(e.Column.FieldName, e.Column.Width);
+        }
+
+        /// <summary>
+        /// The edit boxes' values under the ContainerData field each one is applied by
+        /// (ApplyField), or null before the form exists.
+        /// </summary>
+        internal static JObject GetEditValues()
+        {
+            SubFormTaobaoLink form = currentForm;
+            if (null == form)
+            {
+                return null;
+            }
+            JObject values = new JObject();
+            values["m_FirstIndexString"] = form.txtProgress.Text;
+            values["m_NewPageIndexString"] = form.txtPage.Text;
+            values["m_PageCountString"] = form.txtMessage.Text;
+            values["m_StartHeadIpString"] = form.txtStart.Text;
+            values["m_SubSumString"] = form.txtSum.Text;
+            values["m_RestRangString"] = form.txtRest.Text;
+            return values;
+        }
+
+        //启动登记: the keyword dialog, whose 开始任务 loads the task and runs it
+        private void barBtnStartRegister_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            FrmImportKeywordInput dlg = new FrmImportKeywordInput();
+            dlg.CrossPageData = new FrmImportKeywordInput.SCrossPageData();
+            dlg.CrossPageData.actParamJsn = (conf, file) =>
+            {
+                AddInfo(string.Format("开始任务:{0}", conf.ToString(Formatting.None)));
+                SetupCef(file);
+                RunRegister();
+            };
+            dlg.ShowDialog(this);
+        }
+
+        //运行测试
+        private async void barBtnRunTest_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            await RunBackgroundCount();
+        }
+
+        //双击只读编辑框: the Edit method of that box
+        private void EditBox_DoubleClick(object sender, EventArgs e)
+        {
+            if (sender == this.txtPage)
+            {
+                EditPage();
+            }
+            else if (sender == this.txtStart)
+            {
+                EditProgress();
+            }
+            else if (sender == this.txtMessage)
+            {
+                EditMessage();
+            }
+            else if (sender == this.txtSum)
+            {
+                EditSum();
+            }
+            else if (sender == this.txtRest)
+            {
+                EditRest();
+            }
+        }
+
+        //消息: the messages AddInfo collected
+        private void btnMessage_Click(object sender, EventArgs e)
+        {
+            XtraMessageBox.Show(this,
+                string.Join(Environment.NewLine, infoMessages),
+                this.layoutItemMessage.Text);
+        }
+
+        //抓取状态: the run's state and progress
+        private void btnFetchStatus_Click(object sender, EventArgs e)
+        {
+            XtraMessageBox.Show(this,
+                string.Format("执行状态: {0}{3}进度: {1}{3}链接: {2}条",
+                XmlManager.XmlData.m_ExecuteStatusName, this.txtProgress.Text, linkModels.Count, Environment.NewLine),
+                this.layoutItemFetchStatus.Text);
         }
         /// <summary>
         /// ContainerData fields are read by name through reflection, and GetValue(null) requires
@@ -1701,6 +1866,13 @@ namespace app
                 TB_GroupConf.Instance()._defaultPageEvent;
             this.txtRest.EditValue =
                 BayConf.Instance()._defaultPageEvent;
+
+            // The values TaobaoLInk_Defalt_Conf saved go over the defaults.
+            JObject saved = TaobaoLInk_Defalt_Conf.Instance._FieldEvent;
+            foreach (JProperty field in saved.Properties())
+            {
+                ApplyField(saved, field.Name);
+            }
         }
         private void EditPage()
         {
@@ -1712,14 +1884,14 @@ namespace app
             // A non-null stored value is used as is and no dialog opens.
             if (null != result)
             {
-                this.txtRest.EditValue = result;
+                this.txtPage.EditValue = result;
                 return;
             }
 
             string relative_rang =
                 this.txtPage.EditValue.ToString();
-            // The validator accepts any text Convert.ToInt32 can parse. Other text throws
-            // FormatException from inside the dialog.
+            // The validator accepts any text Convert.ToInt32 can parse. The dialog refuses other
+            // text, whose FormatException it catches, and stays open.
             ToolForm ims = new ToolForm(
                 ref relative_rang, ExecuteSpiderEnum.Timer, val =>
                 {
@@ -1729,6 +1901,7 @@ namespace app
                 );
             if (ims.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
+                relative_rang = ims.Value;
                 this.txtPage.EditValue = relative_rang;
                 return;
             }
@@ -1760,6 +1933,7 @@ namespace app
                 );
             if (ims.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
+                relative_rang = ims.Value;
                 this.txtPage.EditValue = relative_rang;
                 return;
             }
@@ -1770,12 +1944,12 @@ namespace app
         {
             object ski;
 
+            // A key that names no ContainerData field, or has no value, is skipped.
             ski =
-                !containerDataType.GetField(
+                null == containerDataType.GetField(
                 key
-                ).Equals(
-                info[key]
-                );
+                ) || null ==
+                info[key];
             if (ski.Equals(true))
             {
                 return;
@@ -1783,7 +1957,7 @@ namespace app
 
             if (containerDataType.GetField(
                 "m_FirstIndexString"
-                ).Equals(key)
+                ).Name.Equals(key)
                 )
             {
                 string spec =
@@ -1796,7 +1970,7 @@ namespace app
 
             if (containerDataType.GetField(
                 "m_NewPageIndexString"
-                ).Equals(key)
+                ).Name.Equals(key)
                 )
             {
                 string spec =
@@ -1808,7 +1982,7 @@ namespace app
 
             if (containerDataType.GetField(
                 "m_PageCountString"
-                ).Equals(key)
+                ).Name.Equals(key)
                 )
             {
                 string spec =
@@ -1821,7 +1995,7 @@ namespace app
 
             if (containerDataType.GetField(
                 "m_StartHeadIpString"
-                ).Equals(key)
+                ).Name.Equals(key)
                 )
             {
                 string spec =
@@ -1834,7 +2008,7 @@ namespace app
 
             if (containerDataType.GetField(
                 "m_SubSumString"
-                ).Equals(key)
+                ).Name.Equals(key)
                 )
             {
                 string spec =
@@ -1847,7 +2021,7 @@ namespace app
 
             if (containerDataType.GetField(
                 "m_RestRangString"
-                ).Equals(key)
+                ).Name.Equals(key)
                 )
             {
                 string spec = Convert.ToString(
@@ -1885,6 +2059,7 @@ namespace app
                 );
             if (ims.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
+                relative_rang = ims.Value;
                 this.txtPage.EditValue = relative_rang;
                 return;
             }
@@ -1914,6 +2089,7 @@ namespace app
                 );
             if (ims.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
+                relative_rang = ims.Value;
                 this.txtPage.EditValue = relative_rang;
                 return;
             }
@@ -1943,6 +2119,7 @@ namespace app
                 );
             if (ims.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
+                relative_rang = ims.Value;
                 this.txtPage.EditValue = relative_rang;
                 return;
             }

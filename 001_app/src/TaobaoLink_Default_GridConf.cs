@@ -296,6 +296,18 @@ namespace app
             }
         }
 
+        /// <summary>
+        /// 用户调整了某列的宽度: recorded among the user's settings, which are then saved.
+        /// </summary>
+        public bool UpdateColumnWidth(string fieldName, int width)
+        {
+            foreach (var pItem in this.visitorEvent.Where(o => o.Value<string>("BUSINESS_FIELD_NAME") == fieldName))
+            {
+                pItem["DISPLAY_WIDTH"] = width;
+            }
+            return this.UpdateColumnWidthByUser("BUSINESS_FIELD_NAME", 60);
+        }
+
         public decimal GetConfVersion()
         {
             decimal resultValue = 1.0m;

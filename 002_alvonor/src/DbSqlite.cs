@@ -49,24 +49,30 @@ namespace alvonor
                 CREATED_AT DATETIME,
                 CREATED_BY TEXT,
                 PRIMARY KEY(TEMP_SEQ, SOURCE_FIELD_NAME))",
+            // 采集到的拍卖链接（TaobaoLinkBLL），表名为模型名，与SQLite_BaseBLL一致
+            @"CREATE TABLE TaobaoLinkModel(
+                nId INTEGER PRIMARY KEY AUTOINCREMENT,
+                sKeyword TEXT, sProductId TEXT, sTitle TEXT, sPrice TEXT, sCommentCount TEXT, sPayCount TEXT,
+                sFreeMail TEXT, sWangWang TEXT, sShopName TEXT, sDetailUrl TEXT, sHeadImg TEXT, sDebugFlag TEXT, sInsertTime TEXT)",
         };
 
         /// <summary>
-        /// TaobaoLink页面表格的列（FieldName, Caption），与SubFormTaobaoLink.InitGridColumns一致
+        /// TaobaoLink页面表格的列（FieldName, Caption），与SubFormTaobaoLink.InitGridColumns一致：
+        /// FieldName为TaobaoLinkModel的属性；没有相符属性的列保留原名
         /// </summary>
         private static readonly string[,] m_TaobaoLinkColumns = new string[,]
         {
             { "status_nameEvent", "状态" },
-            { "shop_idEvent", "卖家ID" },
-            { "shop_addrEvent", "卖家地址" },
-            { "auction_idEvent", "拍卖ID" },
-            { "auction_titleEvent", "拍卖标题" },
-            { "auction_priceEvent", "拍卖价格" },
-            { "auction_conmentEvent", "拍卖评论" },
+            { "sWangWang", "卖家ID" },
+            { "sShopName", "卖家地址" },
+            { "sProductId", "拍卖ID" },
+            { "sTitle", "拍卖标题" },
+            { "sPrice", "拍卖价格" },
+            { "sCommentCount", "拍卖评论" },
             { "auction_storeEvent", "拍卖仓位" },
-            { "auction_saleEvent", "拍卖销量" },
+            { "sPayCount", "拍卖销量" },
             { "auction_transactionEvent", "交易数" },
-            { "auction_img_pathEvent", "拍卖图片地址" },
+            { "sHeadImg", "拍卖图片地址" },
             { "auction_typeEvent", "拍卖类型" },
         };
 

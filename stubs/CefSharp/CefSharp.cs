@@ -1,6 +1,7 @@
 // A stand-in for CefSharp, not the vendor's code: no Chromium is embedded. The browser control
-// fetches the text of the page it is given (http, or a file) and keeps it with its history, so the
-// project's own code can run on the page text; it draws the text instead of rendering it.
+// fetches the text of the page it is given (http, or a file) off the UI thread and keeps it with
+// its history, so the project's own code can run on the page text; it draws the text instead of
+// rendering it.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -72,10 +73,13 @@ namespace CefSharp.WinForms
         private readonly List<string> history = new List<string>();
         private readonly Browser browser;
         private string source = "";
+        private Task<string> page = Task.FromResult("");
 
         public ChromiumWebBrowser(string address = "")
         {
             browser = new Browser(this);
+            // Like a browser, it takes the keyboard when clicked.
+            SetStyle(ControlStyles.Selectable, true);
             if (!string.IsNullOrEmpty(address))
             {
                 Load(address);
@@ -95,12 +99,13 @@ namespace CefSharp.WinForms
         }
 
         /// <summary>
-        /// Fetches the page at url (http(s), file:// or a plain path) and keeps its text.
+        /// Starts fetching the page at url (http(s), file:// or a plain path) and returns, as a
+        /// browser does; the text shows when it has come, and GetSourceAsync gives it.
         /// </summary>
         public void Load(string url)
         {
             history.Add(url);
-            Show(url, Fetch(url));
+            Open(url);
         }
 
         /// <summary>
@@ -109,12 +114,17 @@ namespace CefSharp.WinForms
         public void LoadText(string url, string text)
         {
             history.Add(url);
+            page = Task.FromResult(text ?? "");
             Show(url, text);
         }
 
+        /// <summary>
+        /// The text of the page being shown, once it has come; a page that failed to load
+        /// gives its error.
+        /// </summary>
         public Task<string> GetSourceAsync()
         {
-            return Task.FromResult(source);
+            return page;
         }
 
         internal void GoBack()
@@ -124,8 +134,19 @@ namespace CefSharp.WinForms
                 return;
             }
             history.RemoveAt(history.Count - 1);
-            string url = history[history.Count - 1];
-            Show(url, Fetch(url));
+            Open(history[history.Count - 1]);
+        }
+
+        private void Open(string url)
+        {
+            Address = url;
+            Task<string> fetch = Task.Run(() => Fetch(url));
+            page = fetch;
+            fetch.ContinueWith(t =>
+            {
+                Action show = () => { if (page == fetch) Show(url, t.Result); };
+                if (IsHandleCreated) BeginInvoke(show); else show();
+            }, TaskContinuationOptions.OnlyOnRanToCompletion);
         }
 
         private void Show(string url, string text)
@@ -148,6 +169,12 @@ namespace CefSharp.WinForms
             }
             string path = uri != null && uri.IsFile ? uri.LocalPath : url;
             return File.Exists(path) ? File.ReadAllText(path) : "";
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            base.OnMouseDown(e);
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -163,6 +163,8 @@ namespace DevExpress.XtraGrid.Columns
             set { _visibleIndex = value; _visible = value >= 0; Changed(); }
         }
         public int Width { get { return _width; } set { _width = value; Changed(); } }
+        /// <summary>Takes the width the inner grid already shows, without rebuilding it.</summary>
+        internal void SetWidth(int width) { _width = width; }
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
         public int AbsoluteIndex { get { return View != null ? View.Columns.IndexOf(this) : -1; } }
@@ -247,6 +249,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public int FocusedRowHandle { get; private set; }
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class ColumnEventArgs : EventArgs
+    {
+        public ColumnEventArgs(GridColumn column) { Column = column; }
+        public GridColumn Column { get; private set; }
+    }
+    public delegate void ColumnEventHandler(object sender, ColumnEventArgs e);
 
     public class FocusedRowObjectChangedEventArgs : EventArgs
     {
@@ -361,6 +370,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor;
         public event EventHandler HiddenEditor;
+        /// <summary>Raised when the user drags a column to a new width.</summary>
+        public event ColumnEventHandler ColumnWidthChanged;
 
         /// <summary>The inner DataGridView of the grid, or null before the view has a grid.</summary>
         protected internal DataGridView Table { get { return GridControl?.Table; } }
@@ -392,6 +403,13 @@ namespace DevExpress.XtraGrid.Views.Base
             t.Click += (s, e) => Click?.Invoke(this, e);
             t.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
             t.DataBindingComplete += (s, e) => CheckFocus();
+            t.ColumnWidthChanged += (s, e) =>
+            {
+                GridColumn col = e.Column.Tag as GridColumn;
+                if (_building || col == null || col.Width == e.Column.Width) return;
+                col.SetWidth(e.Column.Width);
+                ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(col));
+            };
             OnDataSourceChanged();
         }
 

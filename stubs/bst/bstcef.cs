@@ -33,6 +33,14 @@ namespace bstcef
             get { return browser != null; }
         }
 
+        /// <summary>
+        /// The browser createBrowser made, or null before.
+        /// </summary>
+        public ChromiumWebBrowser Browser
+        {
+            get { return browser; }
+        }
+
         public KeywordCapRequestHandler RequestHandler { get; set; }
 
         public bool ShowInITaskbar { get; set; }

@@ -1,10 +1,35 @@
+using Newtonsoft.Json.Linq;
+
 namespace DataCollect.Conf
 {
     /// <summary>
-    /// 拍卖链接登记任务配置。
+    /// 拍卖链接登记任务配置, read from conf_TaobaoLink.json (MockRefItem.GetItem).
     /// </summary>
     public class TaobaoLinkConf
     {
+        /// <summary>
+        /// The keys of conf_TaobaoLink.json besides the keyword dialog's own.
+        /// </summary>
+        public const string LINK_FILE = "sLinkFile";
+        public const string URL_TEMPLATE = "sUrlTemplate";
+        public const string LISTEN = "listen";
+
+        /// <summary>
+        /// 关键词设置: the whole of conf_TaobaoLink.json (sort order, price limit, sales limits,
+        /// bShopOnlyOne, URL template).
+        /// </summary>
+        public JObject keyword = new JObject();
+
+        /// <summary>
+        /// 链接文件: a text file, one keyword or search link per line.
+        /// </summary>
+        public string linkFile = "";
+
+        /// <summary>
+        /// 采集页数: the pages fetched for each line.
+        /// </summary>
+        public int pageCount = 1;
+
         /// <summary>
         /// 定时登记设置。
         /// </summary>

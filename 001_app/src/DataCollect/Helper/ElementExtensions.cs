@@ -21,11 +21,12 @@ namespace DataCollect.Helper
         }
 
         /// <summary>
-        /// True when the array holds an entry whose text is the item's text.
+        /// True when the array holds an entry whose text is the item's text (a check-box item's
+        /// value, as CheckedItems lists it).
         /// </summary>
         public static bool ContainsItem(this JArray array, object item)
         {
-            string text = Convert.ToString(item);
+            string text = Convert.ToString(item is DevExpress.XtraEditors.Controls.CheckedListBoxItem check ? check.Value : item);
             return array.Any(o => o.ToString() == text);
         }
     }

@@ -20,6 +20,7 @@ namespace DataCollect.Models
         [ixnotia.Util.RemarkAttribute("记录标识")]
         [ixnotia.Util.HasNewNameAttribute(false)]
         [ixnotia.Util.ComeFieldAttribute("nId")]
+        [ixnotia.Base.Attr_PrimaryKeyAttribute()]
         public virtual int nId { 
             get; 
             set; 
@@ -193,6 +194,7 @@ namespace DataCollect.Models
         /// 链接记录唯一标识: the detail link. Not a column of its own.
         /// </summary>
         [System.Runtime.Serialization.IgnoreDataMemberAttribute()]
+        [ixnotia.Base.Cfg_NotMapAttribute()]
         public string URL
         {
             get { return sDetailUrl; }

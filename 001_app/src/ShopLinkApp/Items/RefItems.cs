@@ -1,5 +1,7 @@
+using System.IO;
 using DataCollect.Conf;
 using DevExpress.XtraBars;
+using Newtonsoft.Json.Linq;
 
 namespace ShopLinkApp.Items
 {
@@ -9,11 +11,19 @@ namespace ShopLinkApp.Items
     public class MockRefItem
     {
         /// <summary>
-        /// Placeholder: returns a default configuration whatever the name.
+        /// The task configuration in the file config (conf_TaobaoLink.json when empty). A missing
+        /// or unreadable file throws; the caller reports the message.
         /// </summary>
         public TaobaoLinkConf GetItem(string config)
         {
-            return new TaobaoLinkConf();
+            JObject obj = JObject.Parse(File.ReadAllText(
+                string.IsNullOrEmpty(config) ? "conf_TaobaoLink.json" : config));
+            TaobaoLinkConf conf = new TaobaoLinkConf();
+            conf.keyword = obj;
+            conf.linkFile = $"{obj[TaobaoLinkConf.LINK_FILE]}";
+            conf.pageCount = (int?)obj[app.TaobaoLinkSpider_ConfNameSpace.sTotalCount] ?? 1;
+            conf.listen._GetEvent = (int?)obj[TaobaoLinkConf.LISTEN] ?? 0;
+            return conf;
         }
     }
 
