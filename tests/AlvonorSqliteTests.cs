@@ -64,8 +64,8 @@ namespace tests
 
             // A user's saved setting overrides the column's default on the next read.
             DbSqlite.ExecuteSqlAnonymity("INSERT INTO DB_TEMP_FIELD(TEMP_SEQ, SOURCE_FIELD_NAME, DISPLAY_WIDTH_DEFAULT, HIDE_FIELD_DEFAULT_Y_N) VALUES(@SEQ, @NAME, @W, @H)",
-                new Dictionary<string, object> { { "@SEQ", 60 }, { "@NAME", "shop_idEvent" }, { "@W", 240 }, { "@H", "Y" } });
-            JObject shop = (JObject)DbSqlite.dt2Json(DbSqlite.QueryTableStructure("TaobaoLink")).Single(o => o.Value<string>("BUSINESS_FIELD_NAME") == "shop_idEvent");
+                new Dictionary<string, object> { { "@SEQ", 60 }, { "@NAME", "sWangWang" }, { "@W", 240 }, { "@H", "Y" } });
+            JObject shop = (JObject)DbSqlite.dt2Json(DbSqlite.QueryTableStructure("TaobaoLink")).Single(o => o.Value<string>("BUSINESS_FIELD_NAME") == "sWangWang");
             Assert.Equal(240, shop.Value<int>("DISPLAY_WIDTH"));
             Assert.Equal("Y", shop.Value<string>("HIDE_FIELD_DEFAULT_Y_N"));
 

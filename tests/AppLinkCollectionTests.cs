@@ -1,0 +1,412 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using app;
+using DataCollect.Models;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace tests
+{
+    /// <summary>
+    /// The program started by its Main, once for these tests, in a working folder of its own
+    /// (the settings files resolve against it); the tests act on its UI thread.
+    /// </summary>
+    public class LinkCollectionApp : IDisposable
+    {
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "linkcollect_" + Guid.NewGuid().ToString("N"));
+        public FrmMain Main;
+        public SubFormTaobaoLink Page;
+        private readonly string m_OldDir = Environment.CurrentDirectory;
+        private readonly Thread m_Thread;
+
+        public LinkCollectionApp()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            Directory.CreateDirectory(Path.Combine(Folder, "html5", "Order"));
+            File.Copy(Path.Combine(bin, CSSParser.CONF_FILE), Path.Combine(Folder, CSSParser.CONF_FILE));
+            File.Copy(Path.Combine(bin, "html5", "Order", "demoerrors_none.html"), Path.Combine(Folder, "html5", "Order", "demoerrors_none.html"));
+            Environment.CurrentDirectory = Folder;
+            var ready = new ManualResetEvent(false);
+            m_Thread = new Thread(() =>
+            {
+                EventHandler idle = null;
+                idle = (s, e) =>
+                {
+                    FrmMain main = FrmMain.GetRef();
+                    if (main == null || !main.Visible)
+                    {
+                        return;
+                    }
+                    Application.Idle -= idle;
+                    Main = main;
+                    Page = (SubFormTaobaoLink)main.Controls.Find("SubFormTaobaoLink", true)[0];
+                    ready.Set();
+                };
+                Application.Idle += idle;
+                typeof(FrmMain).Assembly.EntryPoint.Invoke(null, null);
+            });
+            m_Thread.SetApartmentState(ApartmentState.STA);
+            m_Thread.Start();
+            Assert.True(ready.WaitOne(TimeSpan.FromMinutes(2)), "the main window did not show");
+        }
+
+        public T Ui<T>(Func<T> func)
+        {
+            return (T)Main.Invoke(func);
+        }
+
+        public void Ui(Action action)
+        {
+            Main.Invoke(action);
+        }
+
+        public void Dispose()
+        {
+            Ui(() => Main.Close());
+            m_Thread.Join(TimeSpan.FromMinutes(1));
+            Environment.CurrentDirectory = m_OldDir;
+            Directory.Delete(Folder, true);
+        }
+    }
+
+    [Collection("SQLiteHelper.ConnectStr")]
+    public class AppLinkCollectionTests : IClassFixture<LinkCollectionApp>
+    {
+        private readonly LinkCollectionApp app;
+
+        public AppLinkCollectionTests(LinkCollectionApp fixture)
+        {
+            app = fixture;
+        }
+
+        private static T F<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private void WaitFor(Func<bool> done, string what)
+        {
+            for (int i = 0; i < 300 && !app.Ui(done); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.True(app.Ui(done), what);
+        }
+
+        private T WaitForm<T>() where T : Form
+        {
+            WaitFor(() => Application.OpenForms.OfType<T>().Any(), typeof(T).Name + " did not open");
+            return app.Ui(() => Application.OpenForms.OfType<T>().First());
+        }
+
+        private string WaitMessageBox()
+        {
+            Form box = null;
+            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, "no message box");
+            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            app.Ui(() => box.Close());
+            return text;
+        }
+
+        private void DoubleClick(Control box)
+        {
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Writes the task settings, then 启动登记 → the keyword dialog's 开始任务, and waits for the run.
+        /// </summary>
+        private void RunTask(JObject conf, bool wait = true)
+        {
+            File.WriteAllText(Path.Combine(app.Folder, "conf_TaobaoLink.json"), conf.ToString());
+            var start = F<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStartRegister");
+            app.Page.BeginInvoke((Action)(() => start.PerformClick()));
+            FrmImportKeywordInput dlg = WaitForm<FrmImportKeywordInput>();
+            app.Ui(() => F<Button>(dlg, "simpleButton1").PerformClick());
+            if (wait)
+            {
+                WaitFor(() => !F<TaobaoLinkSpider>(app.Page, "linkSpider")._AddEvent, "the run did not end");
+            }
+        }
+
+        /// <summary>
+        /// Pages &lt;key&gt;_s1.html and _s2.html (no _s3: that page fails) with items whose links
+        /// name the host key.example, and the link file holding key.
+        /// </summary>
+        private JObject FilePages(string key, string page1, string page2)
+        {
+            string item = "<div class=\"item\"><a class=\"title\" href=\"{0}\">{1}</a><img src=\"/i.jpg\"><span class=\"price-int\">{2}</span><span class=\"price-float\">{3}</span><span class=\"sales\">{4}人付款</span><span class=\"shop\">{5}</span></div>\n";
+            Func<string, string> html = rows => "<html><body>\n" + string.Join("", rows.Split(';').Select(r => string.Format(item, r.Split('|')))) + "</body></html>";
+            File.WriteAllText(Path.Combine(app.Folder, key + "_s1.html"), html(page1));
+            File.WriteAllText(Path.Combine(app.Folder, key + "_s2.html"), html(page2));
+            return Conf(key, new Uri(Path.Combine(app.Folder, "{keyword}_s{page}.html")).AbsoluteUri.Replace("%7B", "{").Replace("%7D", "}"));
+        }
+
+        /// <summary>
+        /// Task settings: three pages for the one line key, the price limit 100.
+        /// </summary>
+        private JObject Conf(string key, string template)
+        {
+            File.WriteAllText(Path.Combine(app.Folder, key + ".txt"), key + "\n");
+            return new JObject
+            {
+                ["sUrlTemplate"] = template,
+                ["sLinkFile"] = Path.Combine(app.Folder, key + ".txt"),
+                ["sTotalCount"] = 3,
+                ["listen"] = 1,
+                ["sMinPrice"] = 100,
+                ["sSortIndex"] = "综合排序",
+                ["checked_options"] = new JArray("stop_qq"),
+            };
+        }
+
+        private string[] GridColumn(string field)
+        {
+            var view = F<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
+            return app.Ui(() => Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToArray());
+        }
+
+        [Fact]
+        public void StartTask_KeepsLinksPassingTheFilters_ReportsTheFailedPage()
+        {
+            string key = "filters";
+            JObject conf = FilePages(key,
+                "https://filters.example/item.htm?id=1&spm=a|A1|25|.80|120|甲;" +
+                "https://filters.example/item.htm?id=2|B2|300|.00|50|乙;" +
+                "https://filters.example/item.htm?id=3|C3|59|.00|40|丙;" +
+                "https://filters.example/item.htm?id=4|D4|8|.00|5|丁;" +
+                "https://shop123.filters.example/|E5|10|.00|90|戊;" +
+                "https://filters.example/item.htm?id=6|F6|12|.00|70|甲",
+                "https://filters.example/item.htm?id=7&spm=b|G7|9|.90|3000|己;" +
+                "https://filters.example/item.htm?id=1&spm=c|A1|25|.80|120|甲");
+            conf["sMinSale"] = 10;
+            conf["bShopOnlyOne"] = true;
+            // C3 is kept already.
+            TaobaoLinkBLL.Instance.Add(new TaobaoLinkModel { sTitle = "C3", sDetailUrl = "https://filters.example/item.htm?id=3" }, "test");
+            try
+            {
+                RunTask(conf);
+            }
+            finally
+            {
+                alvonor.SQLiteHelper.ExecuteNonQuery("DELETE FROM TaobaoLinkModel WHERE sTitle = @t", CommandType.Text, new SQLiteParameter("@t", "C3"));
+            }
+
+            // B2 dearer than 100, C3 kept, D4 sells under 10, E5 a shop, F6 a second link of 甲,
+            // the second A1 kept already in this run.
+            Assert.Equal(new[] { "A1", "G7" }, GridColumn("sTitle"));
+            Assert.Equal(new[] { "1", "7" }, GridColumn("sProductId"));
+            Assert.Equal(new[] { "25.80", "9.90" }, GridColumn("sPrice"));
+            string[] file = File.ReadAllLines(Path.Combine(app.Folder, AppConst.LAST_COLLECTED_FNAME));
+            Assert.Equal(2, file.Length);
+            Assert.Equal("https://filters.example/item.htm?id=7", JObject.Parse(file[1])["sDetailUrl"]);
+            var messages = F<System.Collections.Generic.List<string>>(app.Page, "infoMessages");
+            Assert.Contains(messages, m => m.Contains("第3页加载失败"));
+            Assert.Equal(ExecuteLinkSpider.STATUS_FINISHED, XmlManager.XmlData.m_ExecuteStatusName);
+            Assert.Equal("3/3", app.Ui(() => app.Page.Controls.Find("txtProgress", true)[0].Text));
+        }
+
+        [Fact]
+        public void SecondRun_SkipsWhatTheFirstKept()
+        {
+            JObject conf = FilePages("again", "https://again.example/item.htm?id=1|A1|25|.80|120|甲", "https://again.example/item.htm?id=2|B2|9|.00|80|乙");
+            RunTask(conf);
+            Assert.Equal(new[] { "A1", "B2" }, GridColumn("sTitle"));
+
+            RunTask(conf);
+            Assert.Empty(GridColumn("sTitle"));
+            Assert.Empty(File.ReadAllLines(Path.Combine(app.Folder, AppConst.LAST_COLLECTED_FNAME)));
+        }
+
+        [Fact]
+        public void AfterRun_RegisterLinkShowsResultPage_DetailsShowMessagesAndStatus()
+        {
+            RunTask(FilePages("page", "https://page.example/item.htm?id=1|P1|25|.80|120|甲", "https://page.example/item.htm?id=2|P2|9|.00|80|乙"));
+
+            var link = F<LinkLabel>(app.Page, "linkRegister");
+            app.Ui(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }));
+            string shown = app.Ui(() => F<CefSharp.WinForms.ChromiumWebBrowser>(app.Page, "chromiumBrowser").GetSourceAsync().Result);
+            Assert.Contains("P2", shown);
+            Assert.Contains(ExecuteLinkSpider.STATUS_FINISHED, shown);
+
+            var message = F<Button>(app.Page, "btnMessage");
+            app.Page.BeginInvoke((Action)(() => message.PerformClick()));
+            Assert.Contains("page 第2页: 1条, 登记1条", WaitMessageBox());
+            var status = F<Button>(app.Page, "btnFetchStatus");
+            app.Page.BeginInvoke((Action)(() => status.PerformClick()));
+            Assert.Contains("登记完成", WaitMessageBox());
+        }
+
+        [Fact]
+        public void StopRegister_StopsTheRunBeforeItsNextPage()
+        {
+            var socket = new TcpListener(IPAddress.Loopback, 0);
+            socket.Start();
+            int port = ((IPEndPoint)socket.LocalEndpoint).Port;
+            socket.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
+            listener.Start();
+            var second = new ManualResetEvent(false);
+            var release = new ManualResetEvent(false);
+            int pages = 0;
+            var server = new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext ctx = listener.GetContext();
+                        if (Interlocked.Increment(ref pages) == 2)
+                        {
+                            second.Set();
+                            release.WaitOne(TimeSpan.FromSeconds(30));
+                        }
+                        byte[] body = System.Text.Encoding.UTF8.GetBytes("<html><body><div class=\"item\"><a class=\"title\" href=\"https://stop.example/item.htm?id=" + pages + "\">S" + pages + "</a></div></body></html>");
+                        ctx.Response.OutputStream.Write(body, 0, body.Length);
+                        ctx.Response.Close();
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            });
+            server.Start();
+            try
+            {
+                RunTask(Conf("stop", string.Format("http://127.0.0.1:{0}/{{keyword}}_s{{page}}.html", port)), false);
+                Assert.True(second.WaitOne(TimeSpan.FromSeconds(30)), "the second page was not asked for");
+
+                var stop = F<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStopRegister");
+                app.Ui(() => stop.PerformClick());
+                release.Set();
+                WaitFor(() => !F<TaobaoLinkSpider>(app.Page, "linkSpider")._AddEvent, "the run did not stop");
+
+                Assert.Equal(2, pages);
+                Assert.Equal(ExecuteLinkSpider.STATUS_STOPPED, XmlManager.XmlData.m_ExecuteStatusName);
+                Assert.Equal("1/3", app.Ui(() => app.Page.Controls.Find("txtProgress", true)[0].Text));
+                Assert.Equal(2, File.ReadAllLines(Path.Combine(app.Folder, AppConst.LAST_COLLECTED_FNAME)).Length);
+            }
+            finally
+            {
+                release.Set();
+                listener.Close();
+            }
+        }
+
+        [Fact]
+        public void DoubleClickedBox_EditsItsValue_RefusedValueKeepsTheDialog()
+        {
+            File.Delete(Path.Combine(app.Folder, TaobaoLInk_Defalt_Conf.FILE_NAME));
+            Control page = app.Page.Controls.Find("txtPage", true)[0];
+            app.Page.BeginInvoke((Action)(() => DoubleClick(page)));
+            ToolForm tool = WaitForm<ToolForm>();
+            Control value = tool.Controls.Find("txtValue", true)[0];
+            var ok = F<Button>(tool, "btnOK");
+
+            app.Ui(() => value.Text = "abc");
+            tool.BeginInvoke((Action)(() => ok.PerformClick()));
+            Assert.Contains("abc", WaitMessageBox());
+            Assert.True(app.Ui(() => tool.Visible));
+
+            app.Ui(() => value.Text = "120");
+            app.Ui(() => ok.PerformClick());
+            WaitFor(() => page.Text == "120", "the page box did not take the value");
+        }
+
+        [Fact]
+        public void RunParameters_RecordedAndSaved_GiveTheBoxesTheirValues()
+        {
+            Control page = app.Page.Controls.Find("txtPage", true)[0];
+            Control sum = app.Page.Controls.Find("txtSum", true)[0];
+            try
+            {
+                app.Ui(() =>
+                {
+                    page.Text = "555";
+                    sum.Text = "777";
+                    TaobaoLInk_Defalt_Conf.Instance._SettleEvent();
+                    TaobaoLInk_Defalt_Conf.StaticSave();
+                    page.Text = "1";
+                    sum.Text = "1";
+                });
+                Assert.Equal("777", new _QueueModel()._RemoveContent());
+
+                // A saved value is used as it is: no dialog opens.
+                app.Ui(() => DoubleClick(sum));
+                Assert.Equal("777", app.Ui(() => sum.Text));
+                app.Ui(() => typeof(SubFormTaobaoLink).GetMethod("LoadDefaults", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Page, null));
+                Assert.Equal("555", app.Ui(() => page.Text));
+            }
+            finally
+            {
+                TaobaoLInk_Defalt_Conf.Instance._FieldEvent = new JObject();
+                File.Delete(Path.Combine(app.Folder, TaobaoLInk_Defalt_Conf.FILE_NAME));
+            }
+        }
+
+        [Fact]
+        public void Grid_TakesWidthsFromGridconf_SavesAWidthTheUserChanges()
+        {
+            var grid = F<DevExpress.XtraGrid.GridControl>(app.Page, "gridControl1");
+            DataGridViewColumn column = app.Ui(() => grid.Table.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "sProductId"));
+            Func<object> saved = () => alvonor.SQLiteHelper.ExecuteScalar("SELECT COALESCE(f.DISPLAY_WIDTH_DEFAULT, c.DISPLAY_WIDTH) FROM DB_TABLE_COLUMN c LEFT JOIN DB_TEMP_FIELD f ON f.SOURCE_FIELD_NAME = c.BUSINESS_FIELD_NAME WHERE c.BUSINESS_FIELD_NAME = @f",
+                CommandType.Text, new SQLiteParameter("@f", "sProductId"));
+            int width = Convert.ToInt32(saved());
+            Assert.Equal(width, app.Ui(() => column.Width));
+            Assert.Equal("拍卖ID", app.Ui(() => column.HeaderText));
+            try
+            {
+                app.Ui(() => column.Width = width + 60);
+                Assert.Equal(width + 60, Convert.ToInt32(saved()));
+            }
+            finally
+            {
+                app.Ui(() => column.Width = width);
+            }
+        }
+
+        [Fact]
+        public void KeywordDialog_LoadsItsSettings_SavesACheckedOption()
+        {
+            string file = Path.Combine(app.Folder, "conf_TaobaoLink.json");
+            File.WriteAllText(file, "{\"sMinPrice\": 42, \"sSortIndex\": \"信用排序\", \"checked_options\": [\"skip_captcha\"]}");
+            var start = F<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStartRegister");
+            app.Page.BeginInvoke((Action)(() => start.PerformClick()));
+            FrmImportKeywordInput dlg = WaitForm<FrmImportKeywordInput>();
+            var options = F<DevExpress.XtraEditors.CheckedListBoxControl>(dlg, "checkedListBoxControl1");
+            try
+            {
+                Assert.Equal("42", app.Ui(() => F<Control>(dlg, "memoEdit1").Text));
+                Assert.Equal("信用排序", app.Ui(() => F<Control>(dlg, "comboBoxEdit1").Text));
+                Assert.True(app.Ui(() => options.GetItemChecked(3)));
+
+                app.Ui(() => options.SetItemChecked(1, true));
+                Assert.Equal(new[] { "stop_qq", "stop_sale", "skip_captcha" },
+                    JObject.Parse(File.ReadAllText(file))["checked_options"].Select(o => (string)o).ToArray());
+            }
+            finally
+            {
+                app.Ui(() => dlg.Close());
+            }
+        }
+
+        [Fact]
+        public void GetTargetUrl_FillsTheTemplate_UsesALinkAsItIs()
+        {
+            var conf = new JObject { ["sUrlTemplate"] = "http://search.example/s?q={keyword}&sort={sort}&price={price}&page={page}", ["sSortIndex"] = "信用排序", ["sMinPrice"] = 12.5, ["nPage"] = 2 };
+            Assert.Equal("http://search.example/s?q=%E6%89%8B%E6%9C%BA&sort=%E4%BF%A1%E7%94%A8%E6%8E%92%E5%BA%8F&price=12.5&page=2",
+                FrmImportKeywordInput.GetTargetUrl("手机", conf));
+            Assert.Equal("https://list.example/a?b=1", FrmImportKeywordInput.GetTargetUrl("https://list.example/a?b=1", conf));
+        }
+    }
+}
