@@ -110,7 +110,7 @@ namespace app
             m_SelectedSeller = seller;
             btnSellerFilter.Text = seller == null ? AllSellersText : seller.Name;
             FillSellerMenu();
-            BuildTableRows();
+            BuildTable();
         }
 
         /// <summary>

@@ -13,22 +13,16 @@ namespace app
     {
         private static readonly TaobaoLinkBLL m_Instance = new TaobaoLinkBLL();
 
-        private const string CreateTableSql = @"CREATE TABLE IF NOT EXISTS [TaobaoLinkModel](
-            [nId] INTEGER PRIMARY KEY AUTOINCREMENT, [sKeyword] TEXT, [sProductId] TEXT, [sTitle] TEXT,
-            [sPrice] TEXT, [sCommentCount] TEXT, [sPayCount] TEXT, [sFreeMail] TEXT, [sWangWang] TEXT,
-            [sShopName] TEXT, [sDetailUrl] TEXT, [sHeadImg] TEXT, [sDebugFlag] TEXT, [sInsertTime] TEXT)";
-
         public static TaobaoLinkBLL Instance
         {
             get { return m_Instance; }
         }
 
         /// <summary>
-        /// 保存采集到的链接: all in one transaction, the table created first where it is missing.
+        /// 保存采集到的链接: all in one transaction, into the table DbSqlite.Open creates.
         /// </summary>
         public bool SaveLinks(List<TaobaoLinkModel> links)
         {
-            SQLiteHelper.ExecuteNonQuery(CreateTableSql, CommandType.Text);
             return AddList(links, "");
         }
 
