@@ -59,14 +59,11 @@ namespace dalmetia
         {
             get
             {
-                if (!(this.BoardMsgLst?.HasValues ?? false))
+                var r = this.CurrentBoard;
+                if (r == null)
                 {
                     return null;
                 }
-
-                int index = this._trueId % this.BoardMsgLst.Count;
-
-                var r = this.BoardMsgLst[index];
 
                 string c = r["id"].ToString();
 
@@ -83,7 +80,10 @@ namespace dalmetia
         /// <param name="e">事件参数</param>
         private void HyperLinkLabelControl1_Click(object sender, System.EventArgs e)
         {
-            
+            // The shown message's "url", when it has one.
+            string url = this.CurrentBoard?["url"]?.ToString();
+            if (!string.IsNullOrEmpty(url))
+                ixnotia.Util.Win32Helper.UrlShortcut(url, this.hyperLinkLabelControl1.Text);
         }
 
 
@@ -102,7 +102,7 @@ namespace dalmetia
         /// <param name="e"></param>
         private void repShrink_Click(object sender, EventArgs e)
         {
-            
+            this.BtnClick?.Invoke(this, e);
         }
         #endregion 事件
 
@@ -115,7 +115,40 @@ namespace dalmetia
         /// <param name="e">参数</param>
         private void TimerPrintNews_Tick(object sender, EventArgs e)
         {
-            
+            // Counts the 200 ms ticks; once SwitchInterval has passed, the next message shows.
+            this._switchInternalCount += this.timer1.Interval;
+            if (this._switchInternalCount < this.SwitchInterval)
+                return;
+            this._switchInternalCount = 0;
+            this._trueId++;
+            this.PrintNews();
+        }
+
+        /// <summary>
+        /// 当前消息，没有消息时为null
+        /// </summary>
+        private JToken CurrentBoard
+        {
+            get
+            {
+                if (!(this.BoardMsgLst?.HasValues ?? false))
+                {
+                    return null;
+                }
+                return this.BoardMsgLst[this._trueId % this.BoardMsgLst.Count];
+            }
+        }
+
+        /// <summary>
+        /// 显示当前消息的标题；没有消息时显示“暂无数据”
+        /// </summary>
+        private void PrintNews()
+        {
+            JToken board = this.CurrentBoard;
+            this.NoDataLabel.Visible = board == null;
+            this.hyperLinkLabelControl1.Visible = board != null;
+            if (board != null)
+                this.hyperLinkLabelControl1.Text = board["title"]?.ToString();
         }
         #endregion
 

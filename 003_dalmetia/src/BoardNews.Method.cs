@@ -17,17 +17,32 @@ namespace dalmetia
         /// <param name="e">事件参数</param>
         private void OnMainFormClosed(object sender, System.EventArgs e)
         {
-            
+            this.TimerStartRun.Stop();
+            this.timer1.Stop();
         }
 
         /// <summary>
-        /// 滚动
+        /// 滚动：首条消息出现后开始轮换
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void TimerStartRun_Tick(object sender, System.EventArgs e)
         {            
-            
+            this.TimerStartRun.Stop();
+            this.PrintNews();
+            this.timer1.Start();
+        }
+
+        /// <summary>
+        /// Once shown in its form, the board starts running, and stops when that form closes.
+        /// </summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            Form main = this.FindForm();
+            if (main != null)
+                main.FormClosed += this.OnMainFormClosed;
+            this.TimerStartRun.Start();
         }
         #endregion 事件
     }

@@ -85,6 +85,7 @@ namespace dalmetia
             // TimerStartRun
             // 
             this.TimerStartRun.Interval = 1000;
+            this.TimerStartRun.Tick += new System.EventHandler(this.TimerStartRun_Tick);
             // 
             // NoDataLabel
             // 

@@ -118,6 +118,8 @@ namespace dalmetia
             this.wiseLink.IsLink = true;
             this.wiseLink.Name = "wiseLink";
             this.wiseLink.Text = "http://homepage.example";
+            this.wiseLink.MouseEnter += new System.EventHandler(this.WiseLink_OnMouseEnter);
+            this.wiseLink.MouseLeave += new System.EventHandler(this.WiseLink_onMouseleave);
             // 
             // toolStripStatusLabel_vName
             // 

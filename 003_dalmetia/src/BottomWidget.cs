@@ -34,10 +34,8 @@ namespace dalmetia
         /// <param name="pred">Color</param>
         public void SetLog(string init, Color pred)
         {
-            // This goes through VipEndTime, so it sets the text and colour of the diskInfo label,
-            // not logMsg.
-            this.VipEndTime = init;
-            this.diskInfo.ForeColor = pred;
+            this.LogMsg = init;
+            this.logMsg.ForeColor = pred;
         }
 
         public string OfficeUrl
@@ -49,19 +47,26 @@ namespace dalmetia
             }
         }
 
+        /// <summary>
+        /// The VIP state links to the office site.
+        /// </summary>
         private void CloudLabelControl_Click(object sender, EventArgs e)
         {
-            
+            string url = this.OfficeUrl;
+            if (!url.Contains("://"))
+                url = "http://" + url;
+            ixnotia.Util.Win32Helper.UrlShortcut(url, "官网");
         }
 
         /// <summary>
-        /// onmouseenter
+        /// onmouseenter: a hand cursor and the link's address as a tip
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void WiseLink_OnMouseEnter(object sender, EventArgs e)
         {
-            
+            this.statusBars.Cursor = Cursors.Hand;
+            this.toolTip1.Show(this.wiseLink.Text, this.statusBars, this.wiseLink.Bounds.Left, -this.statusBars.Height);
         }
 
         /// <summary>
@@ -71,7 +76,8 @@ namespace dalmetia
         /// <param name="e"></param>
         private void WiseLink_onMouseleave(object sender, EventArgs e)
         {
-            
+            this.statusBars.Cursor = Cursors.Default;
+            this.toolTip1.Hide(this.statusBars);
         }
     }
 }

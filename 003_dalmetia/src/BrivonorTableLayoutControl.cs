@@ -59,8 +59,10 @@ namespace dalmetia
         public void AddCategory(string caption, int level = 0)
         {
             // The caption goes in first and the separator second, so the line appears under the
-            // caption.
+            // caption. Each level indents the caption 16 pixels more.
             xTableLayoutPanel.SetCategory(caption);
+            Control label = xTableLayoutPanel.GetControlFromPosition(0, xTableLayoutPanel.RowCount - 1);
+            label.Margin = new System.Windows.Forms.Padding(3 + level * 16, 3, 3, 3);
 
             xTableLayoutPanel.AddHSpan(new Label { AutoSize = false, Height = 2, BorderStyle = BorderStyle.Fixed3D, Dock = DockStyle.Fill });            
         }

@@ -21,9 +21,16 @@ namespace dalmetia
         [Description("是否有内边框信息")]
         public bool HasInnerBorder
         {
-            get { return true; }
-            set {}
+            get { return m_HasInnerBorder; }
+            set
+            {
+                // The editor and the button step 1 pixel in, so the border drawn in OnPaint shows.
+                m_HasInnerBorder = value;
+                this.Padding = new Padding(value ? 1 : 0);
+                this.Invalidate();
+            }
         }
+        private bool m_HasInnerBorder;
 
 
         [Category("自定义")]
@@ -58,11 +65,18 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// This paints nothing and does not call the base, so handlers on the Paint event are not
-        /// raised.
+        /// With HasInnerBorder, draws a 1-pixel border round the editor in the chosen colour, or
+        /// grey while none is chosen.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
+            base.OnPaint(e);
+            if (!m_HasInnerBorder) return;
+            Color color = this.TargetColor.IsEmpty ? Color.Gray : this.TargetColor;
+            using (Pen pen = new Pen(color))
+            {
+                e.Graphics.DrawRectangle(pen, 0, 0, this.Width - 1, this.Height - 1);
+            }
         }
 
         /// <summary>
@@ -84,6 +98,7 @@ namespace dalmetia
         private void ColorPickEditValueChanged(object sender, EventArgs e)
         {
             m_ColorChanged = true;
+            this.Invalidate();
         }
 
         protected override void Dispose(bool disposing)
@@ -121,7 +136,8 @@ namespace dalmetia
             this.Controls.Add(this.colorPickEdit1);
             this.Controls.Add(this.btnColor);
             this.Name = "ColorPicker";
-            this.Size = new System.Drawing.Size(150, 20);
+            this.HasInnerBorder = true;
+            this.Size = new System.Drawing.Size(150, 22);
             this.ResumeLayout(false);
         }
     }

@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json.Linq;
 
@@ -121,6 +124,23 @@ namespace dalmetia
                 config.Properties.Items.Add(item);
                 i++;
             }
+            config.Properties.DrawItem -= DrawItemBackColor;
+            config.Properties.DrawItem += DrawItemBackColor;
+        }
+
+        /// <summary>
+        /// A MyComboItem with a BackColor is drawn on that colour in white; other items keep the
+        /// default drawing.
+        /// </summary>
+        private static void DrawItemBackColor(object sender, ListBoxDrawItemEventArgs e)
+        {
+            MyComboItem item = e.Item as MyComboItem;
+            if (item == null || item.BackColor == null)
+                return;
+            using (SolidBrush back = new SolidBrush(item.BackColor.Value))
+                e.Graphics.FillRectangle(back, e.Bounds);
+            TextRenderer.DrawText(e.Graphics, item.ToString(), e.Appearance.Font, e.Bounds, Color.White, TextFormatFlags.VerticalCenter);
+            e.Handled = true;
         }
 
         public static bool SelectItemByText(this ComboBoxEdit setup, string connection)

@@ -47,7 +47,7 @@ namespace dalmetia
 
         public static void ReadOnly(this DateEdit key,bool ignorecol)
         {
-            key.Properties.ReadOnly = true;
+            key.Properties.ReadOnly = ignorecol;
             key.Properties.Appearance.BackColor = System.Drawing.Color.White;
             // Without UseBackColor the White back colour set above is not applied.
             key.Properties.Appearance.Options.UseBackColor = true;

@@ -18,6 +18,7 @@ namespace dalmetia
         private static readonly Dictionary<string, Font> m_OtfFonts;
         private static readonly Dictionary<string, Font> m_Fonts;
         private static Dictionary<int, float> m_IconFontSizes;
+        private static readonly FontFamily m_Family;
 
         static FontImages()
         {
@@ -25,12 +26,12 @@ namespace dalmetia
             // CodeBase is a URI string, so the folder that holds the font depends on
             // MenuDao.AnalogIdentifier being stripped before Path.GetDirectoryName runs.
             string basePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase.Replace(MenuDao.AnalogIdentifier, ""));
-            string fontDirectory = Path.Combine(basePath, "00000001");
+            string fontDirectory = Path.Combine(basePath, "Font");
             if (!Directory.Exists(fontDirectory))
             {
                 Directory.CreateDirectory(fontDirectory);
             }
-            string FullName = Path.Combine(basePath, @"Font\FontAwesome.otf");
+            string FullName = Path.Combine(fontDirectory, "FontAwesome.otf");
             // The embedded font is written to disk only when the file is missing, so later runs
             // reuse the copy already there.
             if (!File.Exists(FullName))
@@ -44,6 +45,9 @@ namespace dalmetia
             // Only this one file is added, so every lookup of Families[0] in this class gets this
             // same family.
             m_FontCollection.AddFontFile(FullName);
+            // libgdiplus (Mono) draws a private font in its default font, which has none of these
+            // glyphs; where a font of the same family is installed, that one is used.
+            m_Family = Array.Find(new InstalledFontCollection().Families, f => f.Name == m_FontCollection.Families[0].Name) ?? m_FontCollection.Families[0];
             //此处设置字号大小
             float index = 8.0f;
             // This builds 71 point sizes from 8.0 to 43.0 in steps of 0.5, so i = 70 gives 8 + 70
@@ -52,7 +56,7 @@ namespace dalmetia
             for (int i = 0; i <= 70; i++)
             {
                 var testKey = "otf-" + index;
-                m_OtfFonts.Add(testKey, new Font(m_FontCollection.Families[0], index, FontStyle.Regular, GraphicsUnit.Point));
+                m_OtfFonts.Add(testKey, new Font(m_Family, index, FontStyle.Regular, GraphicsUnit.Point));
                 index = index + 0.5f;
             }
         }
@@ -62,7 +66,7 @@ namespace dalmetia
         /// </summary>
         public static FontFamily FontAwesome
         {
-            get { return m_FontCollection.Families[0]; }
+            get { return m_Family; }
         }
 
         /// <summary>
@@ -70,8 +74,9 @@ namespace dalmetia
         /// </summary>
         public static FontFamily ElegantIcons
         {
-            // This returns the same family as FontAwesome, because only one font file is loaded.
-            get { return m_FontCollection.Families[0]; }
+            // No package serves the Elegant Icons font, so this returns the same family as
+            // FontAwesome: only one font file is loaded.
+            get { return m_Family; }
         }
 
         /// <summary>
@@ -79,8 +84,9 @@ namespace dalmetia
         /// </summary>
         public static Icon GetIcon(FontIcons icon, int size = 32, Color? foreColor = null, Color? backColor = null)
         {
-            var icoindex = BuildIconSize(icon, foreColor, backColor);
-            return BuildIcon(icoindex, size);
+            // BuildIconSize keeps the colours; the icon itself is drawn at the size asked for.
+            BuildIconSize(icon, foreColor, backColor);
+            return BuildIcon(icon, size);
 
         }
 
@@ -171,9 +177,7 @@ namespace dalmetia
         /// <returns></returns>
         public static DevExpress.XtraEditors.Repository.RepositoryItemTextEdit GetStringPlug(int mask = 0)
         {
-            // This shares MapPlug with GetMoneyPlug, so mask is passed where GetMoneyPlug passes
-            // decimal places.
-            return MapPlug(mask);
+            return TextPlug(mask);
         }
 
         /// <summary>

@@ -121,8 +121,18 @@ namespace dalmetia
         /// <returns></returns>
         public static bool OpenSaveExcelDialog(out string sPath, SaveFileDialogInfo info)
         {
-            sPath = "";
-            return (true);
+            // Without a default file name the keyword and the time make one; without a filter
+            // the dialog offers xlsx files.
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Title = info.DialogTitle;
+                dialog.InitialDirectory = info.InitDir;
+                dialog.Filter = info.Filter ?? GetFilterString(EFilterType.eFilterXLSX);
+                dialog.FileName = string.IsNullOrEmpty(info.DefaultFileName) ? GetOutFileNameWithDateTime(info.Keyword) : info.DefaultFileName;
+                bool ok = dialog.ShowDialog() == DialogResult.OK;
+                sPath = ok ? dialog.FileName : "";
+                return ok;
+            }
         }
         #endregion
 
@@ -132,7 +142,10 @@ namespace dalmetia
         /// <returns></returns>
         public static string GetSoftDataFullPath()
         {
-            return null;
+            // The data folder beside the program, made when missing.
+            string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+            System.IO.Directory.CreateDirectory(path);
+            return path;
         }
 
         /// <summary>
@@ -142,16 +155,30 @@ namespace dalmetia
         /// <returns></returns>
         public static string GetOutFileNameWithDateTime(string prefix)
         {
-            return (null);
+            return prefix + DateTime.Now.ToString("yyyyMMddHHmmss");
         }
 
         /// <summary>
-        /// Called with no arguments, params gives arrFilter as an empty array, not null. Passing
-        /// null explicitly is the only way it can be null.
+        /// The dialog filter for the given types, in their order. Called with no arguments, or with
+        /// null, it offers all files.
         /// </summary>
         public static string GetFilterString(params EFilterType[] arrFilter)
         {
-            return null;
+            if (arrFilter == null || arrFilter.Length == 0)
+                arrFilter = new[] { EFilterType.eFilterAll };
+            string[] parts = new string[arrFilter.Length];
+            for (int i = 0; i < arrFilter.Length; i++)
+            {
+                switch (arrFilter[i])
+                {
+                    case EFilterType.eFilterXLSX: parts[i] = "Excel文件(*.xlsx)|*.xlsx"; break;
+                    case EFilterType.eFilterXLS: parts[i] = "Excel 97-2003文件(*.xls)|*.xls"; break;
+                    case EFilterType.eFilterCSV: parts[i] = "CSV文件(*.csv)|*.csv"; break;
+                    case EFilterType.eFilterTXT: parts[i] = "文本文件(*.txt)|*.txt"; break;
+                    default: parts[i] = "所有文件(*.*)|*.*"; break;
+                }
+            }
+            return string.Join("|", parts);
         }
 
         internal static bool SortVisitor(DialogResult i)

@@ -13,12 +13,9 @@ namespace dalmetia
         }
 
 
-        /// <summary>
-        /// Empty and does not call the base, so Paint handlers are not raised.
-        /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
-
+            base.OnPaint(e);
         }
 
         protected override void Dispose(bool disposing)

@@ -66,9 +66,10 @@ namespace dalmetia
         [Description("是否启用鼠标效果"), Category("自定义")]
         public Boolean EnabledMouseEffect
         {
-            get { return true; }
-            set { }
+            get { return m_EnabledMouseEffect; }
+            set { m_EnabledMouseEffect = value; }
         }
+        private Boolean m_EnabledMouseEffect = true;
 
         /// <summary>
         /// Reads and writes the inner editor's text rather than this control's own Text.
@@ -142,8 +143,10 @@ namespace dalmetia
         //设置是否允许小数点
         public void BeUsedAsDecimal(int decimalDigits = 3)
         {
-            // Once switched on, decimal mode stays on for the life of the control.
+            // Once switched on, decimal mode stays on for the life of the control. The editor's
+            // mask takes at most decimalDigits places after the point.
             m_allowDecimal = true;
+            textEdit.BeUsedAsDecimal(decimalDigits);
         }
         #endregion
 

@@ -18,7 +18,7 @@ namespace dalmetia
         {
             // The last two arguments turn on fade-in and fade-out. The caller owns the returned
             // manager and must pass it to CloseWaitForm.
-            var manager = new SplashScreenManager(owner, typeof(WaitForm), true, true);
+            var manager = new SplashScreenManager(owner, typeof(WaitForm1), true, true);
 
             manager.ShowWaitForm();
             // Caption and description are set after the wait form is shown, so they apply to the

@@ -15,17 +15,20 @@ namespace dalmetia
         /// <returns>返回计算出的字符串大小</returns>
         public static SizeF MeasureString(Form g, string s, Font f)
         {
-            return new SizeF();
+            using (Graphics graphics = g.CreateGraphics())
+            {
+                return graphics.MeasureString(s, f);
+            }
         }
 
         /// <summary>
-        /// SMM单位向像素转换
+        /// SMM单位向像素转换：一个单位为0.1毫米，254个单位为一英寸
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
         public static int LM2Pixel(double value)
         {
-            return (int)0;
+            return (int)Math.Round(value * DpiX() / 254.0);
         }
 
         /// <summary>
@@ -35,7 +38,33 @@ namespace dalmetia
         /// <returns></returns>
         public static double Pixel2LM(int pixel)
         {
-            return (int)0;
+            return pixel * 254.0 / DpiX();
+        }
+
+        /// <summary>
+        /// The screen's horizontal dots per inch: gdi32 LOGPIXELSX (88) where gdi32 is, else what
+        /// the screen's Graphics reports.
+        /// </summary>
+        private static float DpiX()
+        {
+            using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero))
+            {
+                float dpi = graphics.DpiX;
+                IntPtr hdc = graphics.GetHdc();
+                try
+                {
+                    int caps = EnableCallback(hdc, 88);
+                    if (caps > 0) dpi = caps;
+                }
+                catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+                {
+                }
+                finally
+                {
+                    graphics.ReleaseHdc(hdc);
+                }
+                return dpi;
+            }
         }
 
         internal static MeasureHelper ChangeVisitor;

@@ -1,3 +1,5 @@
+using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace dalmetia
@@ -29,8 +31,19 @@ namespace dalmetia
         {
             return SystemMsgBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
+        /// <summary>
+        /// Shows the text in a small box that closes itself after time seconds.
+        /// </summary>
         public static void DisplayShortTime(string text, int time = 1)
         {
+            using (Form form = new Form { Text = "提示", Width = 320, Height = 120, StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false })
+            using (Timer timer = new Timer { Interval = Math.Max(1, time * 1000) })
+            {
+                form.Controls.Add(new Label { Dock = DockStyle.Fill, Text = text, TextAlign = ContentAlignment.MiddleCenter });
+                timer.Tick += (sender, e) => form.Close();
+                form.Shown += (sender, e) => timer.Start();
+                form.ShowDialog();
+            }
         }
         /// <summary>
         /// messageHeight is passed through unchanged, so the default of 65535 reaches SystemMsgBox

@@ -13,6 +13,12 @@ namespace dalmetia
         /// the static Setting methods.
         /// </summary>
         public void Setting(PopupControlContainer value) {
+            // A plain popup that sizes to its content and closes on a click outside it.
+            value.AutoSize = true;
+            value.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            value.ShowCloseButton = false;
+            value.ShowSizeGrip = false;
+            value.CloseOnOuterMouseClick = true;
         }
     }
 }

@@ -7,8 +7,12 @@ namespace dalmetia
     {
         private static RectangleHelper StartVisitor;
 
+        /// <summary>
+        /// Writes the name and the rectangle's bounds to the trace output.
+        /// </summary>
         public static void Print(Rectangle value, string selection)
         {
+            System.Diagnostics.Trace.WriteLine($"{selection}: X={value.X}, Y={value.Y}, Width={value.Width}, Height={value.Height}");
         }
 
         /// <summary>
@@ -19,7 +23,8 @@ namespace dalmetia
         /// <returns></returns>
         public static bool InRectangle(Rectangle rArea, Point pt)
         {
-            return (true);
+            // The left and top edges are inside, the right and bottom edges outside.
+            return rArea.Contains(pt);
         }
 
         internal static bool DisableVisitor()

@@ -160,8 +160,10 @@ namespace dalmetia
 
         private static Color GetItemColor(object item)
         {
-            // Only a MyComboItem whose Value is an int is read as an ARGB colour; anything else is
-            // drawn LightGoldenrodYellow.
+            // A MyComboColorItem gives its own colour, and a MyComboItem whose Value is an int is
+            // read as an ARGB colour; anything else is drawn LightGoldenrodYellow.
+            if (item is MyComboColorItem colorItem)
+                return colorItem.ColorObj;
             return item is MyComboItem myComboItem && myComboItem.Value is int argb ? Color.FromArgb(argb) : Color.LightGoldenrodYellow;
         }
     }

@@ -48,13 +48,29 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// 弹出specHigh高的备注框
+        /// 普通文本输入，mask大于0时为最大长度
+        /// </summary>
+        private static RepositoryItemTextEdit TextPlug(int mask)
+        {
+            return new RepositoryItemTextEdit { MaxLength = mask };
+        }
+
+        /// <summary>
+        /// 弹出specHigh高的备注框：弹出时带入编辑框的文本，关闭时写回
         /// </summary>
         private static RepositoryItemPopupContainerEdit DisablePlug(int specHigh)
         {
             PopupContainerControl popup = new PopupContainerControl { Height = specHigh };
-            popup.Controls.Add(new MemoEdit { Dock = DockStyle.Fill });
-            return new RepositoryItemPopupContainerEdit { PopupControl = popup };
+            MemoEdit memo = new MemoEdit { Dock = DockStyle.Fill };
+            popup.Controls.Add(memo);
+            RepositoryItemPopupContainerEdit plug = new RepositoryItemPopupContainerEdit { PopupControl = popup };
+            plug.Popup += (sender, e) => memo.Text = ((BaseEdit)sender).Text;
+            plug.Closed += (sender, e) =>
+            {
+                if (e.CloseMode != PopupCloseMode.Cancel)
+                    ((BaseEdit)sender).EditValue = memo.Text;
+            };
+            return plug;
         }
 
         private static RepositoryItemTextEdit NumericPlug(string editMask)

@@ -54,6 +54,7 @@ namespace dalmetia
                 ssm = new SSM();
                 ssm._SplashManager = SplashScreenManager.Default;
             }
+            SplashScreenManager.Default.ShowWaitForm();
             SplashScreenManager.Default.SetWaitFormCaption(strCaption);
             SplashScreenManager.Default.SetWaitFormDescription(strDesc);
             // With no parent form, the default wait form is closed straight away, even though its
@@ -107,6 +108,7 @@ namespace dalmetia
                 ssm = new SSM();
                 ssm._SplashManager = SplashScreenManager.Default;
             }
+            SplashScreenManager.Default.ShowWaitForm();
             SplashScreenManager.Default.SetWaitFormCaption(strCaption);
             SplashScreenManager.Default.SetWaitFormDescription(strDesc);
             if (frm == null) SplashScreenManager.CloseDefaultWaitForm();
@@ -122,7 +124,8 @@ namespace dalmetia
         public static void OpenSSM_LockAsync(Func<WaitFormDialog,Task> task,string strCaption = "请等待",string strDesc = "正在加载中...",bool containsCancel=false)
         {
             // This manager is never made Default, so UpdateLog and CloseSSM do not reach it. Its
-            // 500 ms ClosingDelay is also handed to WaitFormDialog.
+            // 500 ms ClosingDelay is also handed to WaitFormDialog, which waits it out before it
+            // closes.
             SplashScreenManager ssm =  new SplashScreenManager(typeof(WaitForm1), true, true);
             ssm.ClosingDelay = 500;//默认延迟
             ssm.SetWaitFormCaption(strCaption);
@@ -134,9 +137,16 @@ namespace dalmetia
                 var frm = new WaitFormDialog((int)ssm.ClosingDelay);
                 ssm.ShowWaitForm();
                 ssm.RegisterUserForm(frm);
-                // The task is not awaited. The form is closed as soon as task returns its Task,
-                // whether or not that Task has completed.
-                var action = task(frm);
+                // The dialog runs task once it shows and closes when the task finishes; being
+                // modal, it locks the calling window until then.
+                Task action = null;
+                frm.CrossPageData = new WaitFormDialog.SCrossPageData
+                {
+                    Caption = strCaption,
+                    Desc = strDesc,
+                    DoingAction = f => action = task(f)
+                };
+                frm.ShowDialog();
                 if (!action.IsCompleted)
                 {
                     if (action.IsFaulted)

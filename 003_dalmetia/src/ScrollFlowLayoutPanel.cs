@@ -33,11 +33,10 @@ namespace dalmetia
         {
         }
 
-        /// <summary>
-        /// Overridden without calling base, so this panel never raises its own MouseClick event.
-        /// </summary>
         protected override void OnMouseClick(MouseEventArgs e)
-        { }
+        {
+            base.OnMouseClick(e);
+        }
 
         protected override void OnMouseEnter(EventArgs e)
         {

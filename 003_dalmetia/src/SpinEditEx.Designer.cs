@@ -17,7 +17,7 @@ namespace dalmetia
             // 
             // spinEdit
             // 
-            this.spinEdit.Dock = DockStyle.Fill;
+            this.spinEdit.Dock = DockStyle.Top;
             this.spinEdit.Location = new Point(0, 0);
             this.spinEdit.Name = "spinEdit";
             this.spinEdit.Size = new Size(150, 20);
@@ -34,7 +34,7 @@ namespace dalmetia
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(this.spinEdit);
             this.Name = "SpinEditEx";
-            this.Size = new Size(150, 20);
+            this.Size = new Size(150, 22);
             ((ISupportInitialize)(this.spinEdit.Properties)).EndInit();
             this.ResumeLayout(false);
         }

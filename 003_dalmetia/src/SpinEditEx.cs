@@ -36,6 +36,9 @@ namespace dalmetia
         public SpinEditEx()
         {
             InitializeComponent();
+            this.LineColor = Color.Green;
+            this.m_HoverColor = Color.FromArgb(255, 145, 88, 122);
+            this.SetIdeaHeight();
         }
 
         /// <summary>线条颜色</summary>
@@ -93,6 +96,12 @@ namespace dalmetia
         /// <summary>OnPaint事件，在这里绘制线框</summary>
         protected override void OnPaint(PaintEventArgs e)
         {
+            base.OnPaint(e);
+            // A 2-pixel underline below the editor docked at the top, as LineEditEx draws it.
+            using (Pen pen = new Pen(LineColor, 2))
+            {
+                e.Graphics.DrawLine(pen, 0, this.Height - 1, this.Width, this.Height - 1);
+            }
         }
 
         /// <summary>按钮点击事件</summary>
@@ -112,12 +121,20 @@ namespace dalmetia
             // When EnabledMouseEffect is false, hover handling stops here.
             if (!EnabledMouseEffect)
                 return;
+            // The repaint puts the LineColor underline back over the hover line.
+            this.Invalidate();
         }
 
         private void spinEdit_MouseEnter(object sender, EventArgs e)
         {
             if (!EnabledMouseEffect)
                 return;
+            // Drawn straight on the screen, so it lasts until the next repaint.
+            using (Graphics g = this.CreateGraphics())
+            using (Pen pen = new Pen(m_HoverColor, 2))
+            {
+                g.DrawLine(pen, 0, this.Height - 1, this.Width, this.Height - 1);
+            }
         }
 
         /* 当控件不再是窗体的活动控件时发生
@@ -125,11 +142,14 @@ namespace dalmetia
          */
         private void spinEdit_Leave(object sender, EventArgs e)
         {
+            this.Invalidate();
+            this.Leave?.Invoke(this, e);
         }
 
         /* 	当控件验证时发生 */
         private void spinEdit_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            this.Validating?.Invoke(this, e);
         }
 
         /// <summary>
@@ -137,17 +157,23 @@ namespace dalmetia
         /// </summary>
         private void spinEdit_EditValueChanging(object sender, EventArgs e)
         {
+            this.BtnClick?.Invoke(this, e);
         }
 
         /// <summary>调整编辑框高度</summary>
         public void SetIdeaHeight()
         {
+            ResolveTextBehavior();
+            // The underline takes the 2 pixels under the editor, as in LineEditEx.
+            this.Height = this.spinEdit.Height + 2;
         }
 
         /// <summary>判断并处理多行文本与空文本时的行为不一致</summary>
         private bool ResolveTextBehavior()
         {
-            return true;
+            // An empty text shows the prompt as a null value does; true when there is a prompt.
+            spinEdit.Properties.NullValuePromptShowForEmptyValue = true;
+            return !string.IsNullOrEmpty(spinEdit.Properties.NullValuePrompt);
         }
 
         /// <summary>打印一些信息</summary>
@@ -177,6 +203,10 @@ namespace dalmetia
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -74,19 +74,16 @@ namespace dalmetia
                 // 宽高比
                 float ncolumnPct = ((float)nFixedHeight * 100) / (float)31;
                 // 根据宽高比，计算固定宽度
-                int ncalWidth = (int)((float)(this.m_FixedHeight * ncolumnPct) / (float)100);
+                int ncalWidth = (int)((float)(nFixedHeight * ncolumnPct) / (float)100);
                 // ncolumnPct scales the new value so that 31 maps to 100. ncalWidth multiplies
-                // that by the height stored before this call. For example, an old height of 31 and
-                // a new value of 62 give 62 * 100 / 31 = 200, then ncalWidth 62 and pictureWidth
-                // 31.
+                // that by the new height. For example, 31 gives 100, then ncalWidth 31 and
+                // pictureWidth 15; 62 gives 200, then ncalWidth 124 and pictureWidth 62.
                 var pictureWidth = ncalWidth / 2;
-                // With FixedWidth 100 and pictureWidth 31, the label gets 100 - (31 - 20) = 89.
+                // With FixedWidth 100 and pictureWidth 62, the label gets 100 - (62 - 20) = 58.
                 var nResWidth = this.m_FixedWidth - (pictureWidth - 20);
 
                 this.pictureEdit1.Width = pictureWidth;
                 this.hyperlinkLabelControl1.Width = nResWidth;
-                // The new height is stored only after the widths are calculated, so the next call
-                // scales from this value.
                 this.m_FixedHeight = nFixedHeight;
             }
         }

@@ -137,9 +137,24 @@ namespace dalmetia
             };
         }
 
+        bool _Hovering;
+
         //通用事件处理器
         void OnHoverChanged(object sender, EventArgs e)
         {
+            // Enter and leave both come here and alternate, so each call flips the state. Moving
+            // in shows HoveredImage when one is set; moving out puts back the pressed image of a
+            // checked control, else DefaultImage.
+            this._Hovering = !this._Hovering;
+            if (this._Hovering)
+            {
+                if (this._Hovered != null)
+                    btn.Image = this._Hovered;
+            }
+            else
+            {
+                btn.Image = this._Checked && this._Pressed != null ? this._Pressed : this._Default;
+            }
         }
 
         void ShowPressedImage(object sender, EventArgs e)

@@ -68,15 +68,15 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// Returns 1 after advancing and repainting. It returns -1 only when CurrentStep already
-        /// exceeds the step count, and it throws when no list is set.
+        /// Returns 1 after advancing and repainting. It returns -1 when CurrentStep is already the
+        /// last step, and it throws when no list is set.
         /// </summary>
         public int NextStep()
         {
             if (m_ListDataSource == null)
                 throw new NullReferenceException("步骤列表数据源为空引用");
 
-            if (this.m_CurrentStep > m_ListDataSource.Count)
+            if (this.m_CurrentStep >= m_ListDataSource.Count)
                 return -1;
 
             this.m_CurrentStep++;
@@ -86,7 +86,7 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// Returns 1 after stepping back. It returns -1 only when CurrentStep is already below 1,
+        /// Returns 1 after stepping back. It returns -1 when CurrentStep is already the first step,
         /// and it throws when no list is set.
         /// </summary>
         public int PreStep()
@@ -94,7 +94,7 @@ namespace dalmetia
             if (m_ListDataSource == null)
                 throw new NullReferenceException("步骤列表数据源为空引用");
 
-            if (this.m_CurrentStep < 1)
+            if (this.m_CurrentStep <= 1)
             {
                 return -1;
             }
@@ -106,6 +106,8 @@ namespace dalmetia
 
         public StepViewer()
         {
+            this.DoubleBuffered = true;
+            this.ResizeRedraw = true;
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -115,8 +117,43 @@ namespace dalmetia
 
             int width = this.Width;
             int height = this.Height;
+            if (m_ListDataSource == null || m_ListDataSource.Count == 0)
+                return;
 
-            
+            // 每一步一个圆点，圆点之间连线；已完成的用完成色，当前步骤用当前色，其余用未完成色
+            Graphics g = e.Graphics;
+            g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            int count = m_ListDataSource.Count;
+            int diameter = Math.Max(8, Math.Min(28, height / 2 - 4));
+            int top = 4;
+            float slot = (float)width / count;
+            for (int i = 0; i < count; i++)
+            {
+                int step = i + 1;
+                float center = slot * i + slot / 2;
+                Color fill = step < m_CurrentStep ? m_CompletedColor : step == m_CurrentStep ? m_CurrentFillColor : m_UnfinishedColor;
+                if (i < count - 1)
+                {
+                    using (Pen line = new Pen(step < m_CurrentStep ? m_CompletedColor : m_UnfinishedColor, 2))
+                        g.DrawLine(line, center + diameter / 2, top + diameter / 2, center + slot - diameter / 2, top + diameter / 2);
+                }
+                RectangleF dot = new RectangleF(center - diameter / 2, top, diameter, diameter);
+                using (Brush brush = new SolidBrush(fill))
+                    g.FillEllipse(brush, dot);
+                if (step == m_CurrentStep)
+                {
+                    using (Pen border = new Pen(m_CurrentBorderColor, 2))
+                        g.DrawEllipse(border, dot.X - 3, dot.Y - 3, dot.Width + 6, dot.Height + 6);
+                }
+                using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+                {
+                    g.DrawString(m_ListDataSource[i].StepOrder.ToString(), this.Font, Brushes.White, dot, format);
+                    RectangleF caption = new RectangleF(slot * i, top + diameter + 4, slot, height - top - diameter - 4);
+                    format.LineAlignment = StringAlignment.Near;
+                    using (Brush text = new SolidBrush(step <= m_CurrentStep ? m_CompletedColor : this.ForeColor))
+                        g.DrawString(m_ListDataSource[i].StepName + "\n" + m_ListDataSource[i].StepDesc, this.Font, text, caption, format);
+                }
+            }
         }
 
         /// <summary>

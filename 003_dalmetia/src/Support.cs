@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
@@ -145,21 +146,21 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// An image list holding the named image from the folder, empty when the file is absent.
+        /// An image list holding the named image from the folder (written with either separator),
+        /// or a blank 16x16 placeholder when the file is absent.
         /// </summary>
         public static object Icon16sImages(this string name, string folder)
         {
             ImageList list = new ImageList();
-            string path = Path.Combine(folder, name);
-            if (File.Exists(path))
-                list.Images.Add(Image.FromFile(path));
+            string path = Path.Combine(folder.Replace('\\', Path.DirectorySeparatorChar), name);
+            list.Images.Add(File.Exists(path) ? Image.FromFile(path) : new Bitmap(16, 16));
             return list;
         }
 
-        /// <summary>Placeholder: no SVG art ships, so there is no image.</summary>
+        /// <summary>Placeholder: no SVG art ships, so the image is a blank one.</summary>
         public static DevExpress.Utils.Svg.SvgImage ImageToSvg(this string name, int index)
         {
-            return null;
+            return new DevExpress.Utils.Svg.SvgImage();
         }
     }
 
@@ -183,10 +184,33 @@ namespace dalmetia
     }
 
     /// <summary>
-    /// 选择对话框的内容区
+    /// 选择对话框的内容区：json的每个字段一个勾选项，字段名为值，字段值为显示文本
     /// </summary>
     public class SelectDialogControl : XtraUserControl
     {
+        public void SetData(JObject data)
+        {
+            this.SuspendLayout();
+            this.Controls.Clear();
+            JProperty[] props = data == null ? new JProperty[0] : data.Properties().ToArray();
+            // Docked to the top in reverse, so the first field comes first.
+            foreach (JProperty prop in props.Reverse())
+                this.Controls.Add(new CheckEdit { Text = prop.Value.ToString(), Tag = prop.Name, Dock = DockStyle.Top, Height = 24 });
+            this.Height = Math.Max(24, props.Length * 24);
+            this.ResumeLayout();
+        }
+
+        /// <summary>选中项的值，按显示顺序</summary>
+        public List<string> GetSelectedValues()
+        {
+            return this.Controls.OfType<CheckEdit>().Reverse().Where(c => c.Checked).Select(c => (string)c.Tag).ToList();
+        }
+
+        public void CheckAll()
+        {
+            foreach (CheckEdit check in this.Controls.OfType<CheckEdit>())
+                check.Checked = true;
+        }
     }
 }
 

@@ -109,7 +109,7 @@ namespace dalmetia
 
         /// <summary>
         /// Every time the field loses focus, switches the keyboard to the input language installed
-        /// for the zh-CN culture.
+        /// for the en-US culture.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BindEvent_SwitchToEnglishInput(this TextEdit @this)
@@ -119,7 +119,7 @@ namespace dalmetia
                 Control cv = new Control();
                 cv.ImeMode = ImeMode.On;
                 System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.Default;
-                System.Windows.Forms.InputLanguage language = System.Windows.Forms.InputLanguage.FromCulture(new System.Globalization.CultureInfo("zh-CN"));
+                System.Windows.Forms.InputLanguage language = System.Windows.Forms.InputLanguage.FromCulture(new System.Globalization.CultureInfo("en-US"));
                 // FromCulture returns null when no layout for that culture is installed. The
                 // current input language is then left unchanged.
                 if (language != null)

@@ -13,7 +13,7 @@ namespace dalmetia
         /// <returns></returns>
         public static List<string> GetKeywordList(string str)
         {
-            return (null);
+            return ixnotia.Util.KeywordInputHelper.GetKeywordList(str);
         }
 
         internal static void GetVisitor()

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace dalmetia
@@ -50,11 +51,16 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// Because base.OnPaint is not called, handlers attached to this control's Paint event are
-        /// never raised.
+        /// Draws from Y0 to Height - Y1 at x = Offset, in ForeColor, as HLine draws across. Because
+        /// base.OnPaint is not called, handlers attached to this control's Paint event are never
+        /// raised.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
+            using (Pen pen = new Pen(this.ForeColor))
+            {
+                e.Graphics.DrawLine(pen, m_Offset, m_Y0, m_Offset, this.Height - m_Y1);
+            }
         }
 
         /// <summary>

@@ -42,11 +42,17 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// The closing delay of the splash manager that hosts this dialog; the dialog itself does
-        /// not wait on it.
+        /// 关闭前的延迟(毫秒)
+        /// </summary>
+        private int m_ClosingDelay;
+
+        /// <summary>
+        /// The closing delay of the splash manager that hosts this dialog: the dialog stays that
+        /// long after its action finishes.
         /// </summary>
         internal WaitFormDialog(int closingDelay) : this()
         {
+            m_ClosingDelay = closingDelay;
         }
 
         /// <summary>
@@ -58,6 +64,7 @@ namespace dalmetia
             this.progressPanel.Caption = this.CrossPageData.Caption;
 
             await this.CrossPageData.DoingAction(this);
+            await Task.Delay(m_ClosingDelay);
 
             this.Close();
         }

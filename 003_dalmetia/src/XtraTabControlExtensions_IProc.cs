@@ -15,7 +15,19 @@ namespace dalmetia
         /// <param name="first"></param>
         /// <param name="col_amount"></param>
         /// <returns></returns>
-        public static T GetIfc<T>(this XtraTabControl first, int col_amount = -1) where T : class { return default(T); }
+        public static T GetIfc<T>(this XtraTabControl first, int col_amount = -1) where T : class
+        {
+            // -1 means the selected page. The page's hosted form (or another control) that
+            // implements T is the answer; a page without one, or no such page, gives null.
+            XtraTabPage page = col_amount < 0 ? first.SelectedTabPage
+                : col_amount < first.TabPages.Count ? first.TabPages[col_amount] : null;
+            if (page == null) return null;
+            foreach (System.Windows.Forms.Control control in page.Controls)
+            {
+                if (control is T found) return found;
+            }
+            return null;
+        }
 
         #endregion
     }

@@ -6,17 +6,42 @@ using DevExpress.XtraNavBar;
 
 namespace dalmetia {
     public static class TableLayoutPanelExtensions {
+        /// <summary>
+        /// The wheel scrolls the panel under the pointer, as FlowLayoutPanelExtensions does it.
+        /// </summary>
         public static void BetterSupportScroll(this System.Windows.Forms.TableLayoutPanel tableLayoutPanel) {
+            UnaCallbackHandler.TranslateEnterProcess(tableLayoutPanel, InsertModel, WriteModel);
         }
 
+        /// <summary>
+        /// Scrolls up by the wheel's delta, stopping at the top.
+        /// </summary>
         private static void InsertModel(object asset, object cfg) {
+            TableLayoutPanel panel = asset as TableLayoutPanel;
+            MouseEventArgs e = cfg as MouseEventArgs;
+            panel.VerticalScroll.Value = System.Math.Max(panel.VerticalScroll.Minimum, panel.VerticalScroll.Value - e.Delta);
         }
 
+        /// <summary>
+        /// Scrolls down by the wheel's delta, stopping at the bottom.
+        /// </summary>
         private static void WriteModel(object asset, object visitor) {
+            TableLayoutPanel panel = asset as TableLayoutPanel;
+            MouseEventArgs e = visitor as MouseEventArgs;
+            panel.VerticalScroll.Value = System.Math.Min(panel.VerticalScroll.Maximum, panel.VerticalScroll.Value + e.Delta);
         }
 
+        /// <summary>
+        /// Writes the panel's grid and each control's cell to the trace output.
+        /// </summary>
         public static void PrintInfo(this System.Windows.Forms.TableLayoutPanel tableLayoutPanel)
         {
+            System.Diagnostics.Trace.WriteLine($"{tableLayoutPanel.Name}: {tableLayoutPanel.RowCount} x {tableLayoutPanel.ColumnCount}");
+            foreach (Control control in tableLayoutPanel.Controls)
+            {
+                TableLayoutPanelCellPosition cell = tableLayoutPanel.GetPositionFromControl(control);
+                System.Diagnostics.Trace.WriteLine($"  {control.Name} ({control.GetType().Name}): row {cell.Row}, column {cell.Column}");
+            }
         }
         internal static bool RevertTemplate()
         {
@@ -48,9 +73,12 @@ namespace dalmetia {
         }
 
         public static void ShowIt(this NavBarControl i) {
+            i.Visible = true;
+            i.BringToFront();
         }
         
         public static void HideIt(this DevExpress.XtraNavBar.NavBarControl setup) {
+            setup.Visible = false;
         }
         internal static bool RunTemplate()
         {
@@ -82,11 +110,20 @@ namespace dalmetia {
         /// after they are rebuilt.
         /// </summary>
         public static void BeUsedAsDecimal(this DevExpress.XtraEditors.TextEdit v, int cfghigh = 3) {
-            return;
+            // A number with at most cfghigh places after the point.
+            v.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            v.Properties.Mask.EditMask = "f" + cfghigh;
         }
-        public static void BeUsedAsInt32Num(this DevExpress.XtraEditors.TextEdit init) {}
+        public static void BeUsedAsInt32Num(this DevExpress.XtraEditors.TextEdit init) {
+            // Whole numbers, no longer than int.MinValue is written.
+            init.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            init.Properties.Mask.EditMask = "d";
+            init.Properties.MaxLength = int.MinValue.ToString().Length;
+        }
         public static void BeUsedAsInt64Num(this DevExpress.XtraEditors.TextEdit info) {
-            return;
+            info.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            info.Properties.Mask.EditMask = "d";
+            info.Properties.MaxLength = long.MinValue.ToString().Length;
         }
 
         internal static object PopRule(int value)

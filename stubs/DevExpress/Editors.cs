@@ -197,6 +197,13 @@ namespace DevExpress.XtraEditors
         {
             TextBox box = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
             box.TextChanged += (s, e) => { if (!Syncing) SetValueFromInner(box.Text); };
+            // A key that would leave text the mask refuses is dropped.
+            box.KeyPress += (s, e) =>
+            {
+                if (char.IsControl(e.KeyChar)) return;
+                string next = box.Text.Remove(box.SelectionStart, box.SelectionLength).Insert(box.SelectionStart, e.KeyChar.ToString());
+                if (!Properties.Mask.Accepts(next)) e.Handled = true;
+            };
             return box;
         }
         public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
@@ -353,7 +360,8 @@ namespace DevExpress.XtraEditors
             if (content == null) return;
             _drop = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
             _drop.Items.Add(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty });
-            _drop.Closed += (s, e) => OnPopupClosed(e.CloseReason == ToolStripDropDownCloseReason.ItemClicked ? PopupCloseMode.Normal : PopupCloseMode.Cancel);
+            // A click outside the drop-down accepts it as a click inside does; Escape cancels.
+            _drop.Closed += (s, e) => OnPopupClosed(e.CloseReason == ToolStripDropDownCloseReason.ItemClicked || e.CloseReason == ToolStripDropDownCloseReason.AppClicked ? PopupCloseMode.Normal : PopupCloseMode.Cancel);
             Popup?.Invoke(this, EventArgs.Empty);
             if (IsHandleCreated) _drop.Show(this, new Point(0, Height));
         }
@@ -543,14 +551,14 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A time editor; EditValue is a DateTime.</summary>
+    /// <summary>A time editor; EditValue is a DateTime, or the typed text until it is read as one.</summary>
     public class TimeEdit : ButtonEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTimeEdit(); }
         public new RepositoryItemTimeEdit Properties { get { return (RepositoryItemTimeEdit)base.Properties; } }
         public DateTime Time
         {
-            get { return EditValue is DateTime d ? d : DateTime.MinValue; }
+            get { return EditValue is DateTime d ? d : DateTime.TryParse(Convert.ToString(EditValue), out DateTime t) ? t : DateTime.MinValue; }
             set { EditValue = value; }
         }
     }

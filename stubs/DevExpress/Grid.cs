@@ -586,7 +586,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 try { text = f.Contains("{") ? string.Format(f, value) : (value as IFormattable)?.ToString(f, null) ?? value.ToString(); }
                 catch (FormatException) { text = value.ToString(); }
             }
-            else text = value.ToString();
+            else text = column.ColumnEdit is RepositoryItemTextEdit edit ? edit.GetDisplayText(value) : value.ToString();
             if (CustomColumnDisplayText != null)
             {
                 CustomColumnDisplayTextEventArgs e = new CustomColumnDisplayTextEventArgs { Column = column, Value = value, DisplayText = text, ListSourceRowIndex = rowHandle };
@@ -1046,7 +1046,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridView t = Table;
             GridColumn col = t.Columns[e.ColumnIndex].Tag as GridColumn;
             if (col == null) return;
-            if (HasCustomDisplayText) { e.Value = DisplayText(col, e.Value, e.RowIndex); e.FormattingApplied = true; }
+            if (HasCustomDisplayText || col.ColumnEdit is RepositoryItemTextEdit) { e.Value = DisplayText(col, e.Value, e.RowIndex); e.FormattingApplied = true; }
             if (RowStyle != null)
             {
                 RowStyleEventArgs rs = new RowStyleEventArgs(e.RowIndex);

@@ -231,6 +231,11 @@ namespace DevExpress.XtraEditors.Repository
 
     public enum FormatType { None, Numeric, DateTime, Custom }
 
+    /// <summary>
+    /// An editor's input mask. Only numeric masks act here: "d" takes whole numbers, "n2" or "f3"
+    /// numbers with at most that many places (two without a count); the mask also writes the
+    /// value when UseMaskAsDisplayFormat is set.
+    /// </summary>
     public class MaskProperties
     {
         public string EditMask { get; set; }
@@ -240,6 +245,34 @@ namespace DevExpress.XtraEditors.Repository
         public bool BeepOnError { get; set; }
         public bool SaveLiteral { get; set; }
         public bool ShowPlaceHolders { get; set; }
+
+        bool IsNumeric { get { return MaskType == DevExpress.XtraEditors.Mask.MaskType.Numeric && !string.IsNullOrEmpty(EditMask); } }
+
+        int Decimals
+        {
+            get
+            {
+                if (char.ToLower(EditMask[0]) == 'd') return 0;
+                int places;
+                return int.TryParse(EditMask.Substring(1), out places) ? places : 2;
+            }
+        }
+
+        /// <summary>True when the text may stand in the editor: anything without a numeric mask.</summary>
+        internal bool Accepts(string text)
+        {
+            if (!IsNumeric) return true;
+            string pattern = Decimals > 0 ? @"^-?[\d,]*(\.\d{0," + Decimals + "})?$" : @"^-?[\d,]*$";
+            return System.Text.RegularExpressions.Regex.IsMatch(text, pattern);
+        }
+
+        /// <summary>The value written by a numeric mask, or null where none applies.</summary>
+        internal string Format(object value)
+        {
+            decimal number;
+            if (!UseMaskAsDisplayFormat || !IsNumeric || !decimal.TryParse(Convert.ToString(value), out number)) return null;
+            return char.ToLower(EditMask[0]) == 'd' ? decimal.Truncate(number).ToString("F0") : number.ToString(EditMask);
+        }
     }
 
     /// <summary>The settings of an editor. Changes are passed on to the editor that owns them.</summary>
@@ -332,6 +365,7 @@ namespace DevExpress.XtraEditors.Repository
         public MaskProperties Mask { get; } = new MaskProperties();
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public override BaseEdit CreateEditor() { return new TextEdit(); }
+        public override string GetDisplayText(object value) { return base.GetDisplayText(Mask.Format(value) ?? value); }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
@@ -370,6 +404,15 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaisePopup(object sender) { Popup?.Invoke(sender, EventArgs.Empty); }
         internal void RaiseClosed(object sender, ClosedEventArgs e) { Closed?.Invoke(sender, e); }
         internal void RaiseQueryPopUp(object sender, CancelEventArgs e) { QueryPopUp?.Invoke(sender, e); }
+        /// <summary>Takes the other item's settings and its popup handlers, as an in-place editor does.</summary>
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (!(item is RepositoryItemPopupBase other)) return;
+            Closed += other.Closed;
+            QueryPopUp += other.QueryPopUp;
+            Popup += other.Popup;
+        }
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
@@ -434,6 +477,11 @@ namespace DevExpress.XtraEditors.Repository
         public PopupContainerControl PopupControl { get; set; }
         public bool CloseOnOuterMouseClick { get; set; } = true;
         public override BaseEdit CreateEditor() { return new PopupContainerEdit(); }
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemPopupContainerEdit other) PopupControl = other.PopupControl;
+        }
     }
 
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupContainerEdit

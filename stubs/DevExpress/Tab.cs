@@ -306,8 +306,17 @@ namespace DevExpress.XtraSplashScreen
             if (_form != null && !_form.IsDisposed) { _form.Close(); _form.Dispose(); }
             _form = null;
         }
-        public void SetWaitFormCaption(string caption) { _caption = caption; (_form as DevExpress.XtraWaitForm.WaitForm)?.SetCaption(caption); }
-        public void SetWaitFormDescription(string description) { _description = description; (_form as DevExpress.XtraWaitForm.WaitForm)?.SetDescription(description); }
+        public void SetWaitFormCaption(string caption) { _caption = caption; OnWaitForm(f => f.SetCaption(caption)); }
+        public void SetWaitFormDescription(string description) { _description = description; OnWaitForm(f => f.SetDescription(description)); }
+
+        /// <summary>Acts on the wait form on its own thread; callers may be on another.</summary>
+        void OnWaitForm(Action<DevExpress.XtraWaitForm.WaitForm> act)
+        {
+            DevExpress.XtraWaitForm.WaitForm f = _form as DevExpress.XtraWaitForm.WaitForm;
+            if (f == null || f.IsDisposed) return;
+            if (f.InvokeRequired) f.BeginInvoke(act, f);
+            else act(f);
+        }
         /// <summary>Forms that stay usable while the wait form shows; kept only.</summary>
         public void RegisterUserForm(Form form) { if (form != null) _userForms.Add(form); }
         public void UnregisterUserForm(Form form) { _userForms.Remove(form); }
