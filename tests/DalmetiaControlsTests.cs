@@ -55,18 +55,35 @@ namespace tests
 
         static int Argb(int r, int g, int b) { return Color.FromArgb(r, g, b).ToArgb(); }
 
-        /// <summary>Runs with the WinForms context the program's UI thread has.</summary>
+        /// <summary>
+        /// Continuations come back to this thread, as they do to the program's UI thread. Mono's
+        /// own WinForms context sends them to the thread that made the process's first control.
+        /// </summary>
+        sealed class ThisThreadContext : SynchronizationContext
+        {
+            readonly Control m_Control = new Control();
+            public ThisThreadContext() { m_Control.CreateControl(); }
+            public override void Post(SendOrPostCallback d, object state) { m_Control.BeginInvoke(d, state); }
+            public override void Send(SendOrPostCallback d, object state) { m_Control.Invoke(d, state); }
+        }
+
         static void OnUiThread(Action action)
         {
             SynchronizationContext old = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
             try { action(); }
-            finally { SynchronizationContext.SetSynchronizationContext(old); }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(old);
+                WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
+            }
         }
 
         static string WaitCaption()
         {
-            WaitForm1 form = Application.OpenForms.OfType<WaitForm1>().FirstOrDefault(f => f.Visible);
+            WaitForm1 form = Application.OpenForms.OfType<WaitForm1>().LastOrDefault(f => f.Visible);
             return form == null ? null : Field<ProgressPanel>(form, "progressPanel1").Caption;
         }
 
@@ -75,7 +92,7 @@ namespace tests
         {
             string shown = null;
             System.Windows.Forms.Timer probe = new System.Windows.Forms.Timer { Interval = 300 };
-            probe.Tick += (s, e) => { probe.Stop(); shown = Application.OpenForms.Cast<Form>().Last().Controls[0].Text; };
+            probe.Tick += (s, e) => { probe.Stop(); shown = Application.OpenForms.Cast<Form>().Last(f => f.Text == "提示").Controls[0].Text; };
             probe.Start();
             Stopwatch watch = Stopwatch.StartNew();
 
@@ -125,6 +142,7 @@ namespace tests
         {
             try
             {
+                SplashScreenManager.Default = null;
                 OnUiThread(() =>
                 {
                     using (Form owner = new Form())

@@ -175,7 +175,7 @@ namespace tests
                 string title = null;
                 save.Tick += (s, e) =>
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault();
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Text == "导出");
                     if (dialog == null) return;
                     save.Stop();
                     title = dialog.Text;
@@ -247,7 +247,9 @@ namespace tests
             log4net.Appender.MemoryAppender memory = new log4net.Appender.MemoryAppender();
             logger.AddAppender(memory);
             bool configured = logger.Repository.Configured;
+            log4net.Core.Level level = logger.Level;
             logger.Repository.Configured = true;
+            logger.Level = log4net.Core.Level.Debug;
             try
             {
                 LogFactory.AddLog数据请求中2();
@@ -258,6 +260,7 @@ namespace tests
             {
                 logger.RemoveAppender(memory);
                 logger.Repository.Configured = configured;
+                logger.Level = level;
             }
         }
     }
