@@ -269,18 +269,21 @@ namespace tests
         }
 
         [Fact]
-        public void Close_SavesTheLinksStillQueued_AndReleasesTheBusinessPage()
+        public void Close_StopsTheCollection_SavesTheLinksStillQueued_AndReleasesTheBusinessPage()
         {
             string[] ids = { Guid.NewGuid().ToString("N"), Guid.NewGuid().ToString("N") };
             app.SubFormTaobaoLink page = null;
             RunProgram(main =>
             {
                 page = Fetched(main, Link(ids[0], "shopA"));
+                // A collection is running when the window closes.
+                app.ExecuteLinkSpider.Instance()._StartEvent();
                 // Pushed by the spider just before the window closes; the pump has not run since.
                 app.RedirectIOThd_链接采集.PushDataList(ids.Select(id => Link(id, "shopA")).ToList());
             });
             int saved = app.TaobaoLinkBLL.Instance.GetCount("sProductId IN (@a, @b)",
                 new[] { new SQLiteParameter("@a", ids[0]), new SQLiteParameter("@b", ids[1]) });
+            Assert.True(app.ExecuteLinkSpider.Instance().IsStopped);
             Assert.Equal(2, saved);
             Assert.False(app.RedirectIOThd_链接采集.PopData(out TaobaoLinkModel left));
             var links = (List<TaobaoLinkModel>)typeof(app.SubFormTaobaoLink).GetField("linkModels", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
