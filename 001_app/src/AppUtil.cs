@@ -21,6 +21,32 @@ namespace app
         public static string WriteExportFileFormat = "excel";
 
         public static bool IsReloadAfterExport = false;
+
+        /// <summary>
+        /// 间隔时长: the seconds between two export blocks (导出设置, ParamSetting).
+        /// </summary>
+        public static int SleepLong = 2;
+
+        private const string FormatKey = "sExportFormat";
+        private const string ReloadKey = "bReloadAfterExport";
+        private const string SleepLongKey = "nSleepLong";
+
+        /// <summary>
+        /// The export settings kept in the business page's settings (SubFormTaobaoLink.PageConfFile).
+        /// </summary>
+        public static void LoadExportConf(DataCollect.Helper.DictionaryScaffold conf)
+        {
+            WriteExportFileFormat = (string)conf[FormatKey] ?? WriteExportFileFormat;
+            IsReloadAfterExport = (bool?)conf[ReloadKey] ?? IsReloadAfterExport;
+            SleepLong = (int?)conf[SleepLongKey] ?? SleepLong;
+        }
+
+        public static void SaveExportConf(DataCollect.Helper.DictionaryScaffold conf)
+        {
+            conf[FormatKey] = WriteExportFileFormat;
+            conf[ReloadKey] = IsReloadAfterExport;
+            conf[SleepLongKey] = SleepLong;
+        }
     }
 
     /// <summary>

@@ -158,10 +158,10 @@ namespace app
 
                     ReportController.StartExportFile();
                     ReportController.AddSheetDataXAll(200, strQuaryEnd);
-                    // AddSheetDataExport is called once per block.
+                    // AddSheetDataExport is called once per block, each block the next page of 1000.
                     for (int i = 0; i < nExportLine; i++)
                     {
-                        ReportController.AddSheetDataExport(1, 200, _ShowFieldList, jsnCaptionConf, strQuaryEnd);
+                        ReportController.AddSheetDataExport(i + 1, 1000, _ShowFieldList, jsnCaptionConf, strQuaryEnd);
                     }
                     string strExportInfo = string.Empty;
 
@@ -207,8 +207,10 @@ namespace app
             // Since GetDic runs inside Task.Run, the worker is started without a UI
             // synchronization context. These handlers therefore run on thread-pool threads, so
             // actLog and RefreshPageAction must tolerate that.
+            var workerDone = new TaskCompletionSource<bool>();
             worker.RunWorkerCompleted += (o, mye) =>
             {
+                workerDone.SetResult(true);
 
 
                 System.Diagnostics.Debug.WriteLine("导出结束，记录数" + state["allCount"]);
@@ -237,9 +239,10 @@ namespace app
             // This must be set before RunWorkerAsync. BackgroundWorker rejects ReportProgress
             // calls when it is false.
             worker.WorkerReportsProgress = true;
-            // GetDic returns as soon as the worker starts. Callers awaiting it do not wait for the
-            // file to be written.
+            // GetDic returns once the worker has written the file, so the export keeps the
+            // Mach.Export key until then.
             worker.RunWorkerAsync();
+            await workerDone.Task;
 
           
             #endregion

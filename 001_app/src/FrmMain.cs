@@ -20,6 +20,7 @@ using System.Drawing.Drawing2D;
 using app.Object;
 using DevExpress.Skins;
 using app.Api;
+using app.Api.Installer;
 using alvonor;
 using CefSharp;
 using CefSharp.WinForms;
@@ -154,6 +155,7 @@ namespace app
             {
                 m_FormTaobaoLink.LoadSellers(conf);
                 m_sTaobaoMmPid = (string)conf[TaobaoMmPidKey] ?? "";
+                AppUtil.LoadExportConf(conf);
             }
             if (m_sTaobaoMmPid != "")
             {
@@ -217,18 +219,35 @@ namespace app
 
 
         /// <summary>
-        /// 產生統計數據。
+        /// 產生統計數據: the links of each seller in the run log, then the summary's export.
         /// </summary>
         private void TestExportData()
         {
+            List<string> fields = ExportUtil.Fields(ExportUtil.ITEM_SUMMARY);
+            JObject captions = ExportUtil.FieldCaptions(fields);
+            System.Data.DataTable rows = ExportUtil.QueryPage(fields, 1, int.MaxValue);
+            AddStatusLog(string.Format("產生統計數據: {0} 个卖家", rows.Rows.Count), ColorEx.BlueStr);
+            foreach (System.Data.DataRow row in rows.Rows)
+            {
+                AddStatusLog(string.Join(", ", fields.ConvertAll(o => captions[o] + ": " + row[o])));
+            }
+            m_FormTaobaoLink.ExportItem(ExportUtil.ITEM_SUMMARY);
         }
 
+        /// <summary>
+        /// 导出数据: all the kept links.
+        /// </summary>
         private void _ExportData()
         {
+            m_FormTaobaoLink.ExportItem(ExportUtil.ITEM_LINKS);
         }
 
+        /// <summary>
+        /// 加载数据: the kept links into the business page's grid.
+        /// </summary>
         private void _LoadData()
         {
+            AddStatusLog(string.Format("加载数据: {0} 条链接", m_FormTaobaoLink.LoadKeptLinks()));
         }
 
         /// <summary>
@@ -255,6 +274,7 @@ namespace app
             {
                 m_FormTaobaoLink.SaveSellers(conf);
                 conf[TaobaoMmPidKey] = m_sTaobaoMmPid;
+                AppUtil.SaveExportConf(conf);
                 conf.Save();
             }
             m_FormTaobaoLink.Close();

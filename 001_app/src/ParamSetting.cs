@@ -52,12 +52,12 @@ namespace app
         }
         private void simpleButton9_Click(object sender, EventArgs e)
         {
-
+            SearchDic();
         }
 
         private void simpleButton10_Click(object sender, EventArgs e)
         {
-
+            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
 
         private void textEdit2_KeyPress(object sender, KeyPressEventArgs e)

@@ -1760,6 +1760,7 @@ namespace app
             gridView1.BindEvent_ColumnConfChanged(gridConf);
             gridView1.ColumnWidthChanged += (s, e) =>
                 gridConf.UpdateColumnWidth(e.Column.FieldName, e.Column.Width);
+            InitExportMenu();
         }
 
         /// <summary>

@@ -655,6 +655,9 @@ namespace DevExpress.XtraEditors
         {
             NumericUpDown n = new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue };
             n.ValueChanged += (s, e) => { if (!Syncing) SetValueFromInner(n.Value); };
+            // A number typed in is the value at once, as a dialog's OK may close it before the
+            // box is left.
+            n.TextChanged += (s, e) => { decimal d; if (!Syncing && decimal.TryParse(n.Text, out d)) SetValueFromInner(d); };
             return n;
         }
         public SpinEdit() { EditValue = 0m; }
