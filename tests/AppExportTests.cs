@@ -1,0 +1,293 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using app;
+using DataCollect.Models;
+using DevExpress.XtraBars;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
+using Xunit;
+
+namespace tests
+{
+    /// <summary>
+    /// The exports, 加载数据 and 导出设置 through the program as Main starts it (LinkCollectionApp's
+    /// working folder; the files go to its data/), each test on a store holding only its links.
+    /// </summary>
+    [Collection("SQLiteHelper.ConnectStr")]
+    public class AppExportTests : IClassFixture<LinkCollectionApp>, IDisposable
+    {
+        private readonly LinkCollectionApp app;
+
+        public AppExportTests(LinkCollectionApp fixture)
+        {
+            app = fixture;
+            string conf = Path.Combine(app.Folder, ExportConf);
+            if (!File.Exists(conf))
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ExportConf), conf);
+            }
+            Clear();
+        }
+
+        private const string ExportConf = global::app.Api.Installer.ExportUtil.CONF_FILE;
+
+        public void Dispose()
+        {
+            Clear();
+        }
+
+        private static void Clear()
+        {
+            alvonor.SQLiteHelper.ExecuteNonQuery("DELETE FROM TaobaoLinkModel", System.Data.CommandType.Text);
+        }
+
+        private static T F<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private void WaitFor(Func<bool> done, string what)
+        {
+            for (int i = 0; i < 300 && !app.Ui(done); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.True(app.Ui(done), what);
+        }
+
+        private string Log()
+        {
+            return app.Ui(() => app.Main.Controls.Find("m_LogContainer", true)[0].Text);
+        }
+
+        private static int Results(string log)
+        {
+            return log.Split('\n').Count(l => l.Contains("导出结果："));
+        }
+
+        private static void Save(params string[] sellerTitleAddress)
+        {
+            TaobaoLinkBLL.Instance.SaveLinks(sellerTitleAddress.Select(o => o.Split('|'))
+                .Select(o => new TaobaoLinkModel { sWangWang = o[0], sTitle = o[1], sShopName = o[2], sDetailUrl = "https://export.example/item.htm?id=" + o[1] }).ToList());
+        }
+
+        private void ClickRibbon(string caption)
+        {
+            app.Ui(() => AllControls(app.Main).OfType<Button>().First(b => b.Text == caption).PerformClick());
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control inner in AllControls(c))
+                {
+                    yield return inner;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs click and waits until the export has logged its result and given the Mach.Export
+        /// key back; returns that result line.
+        /// </summary>
+        private string Export(Action click)
+        {
+            int before = Results(Log());
+            app.Ui(click);
+            return Exported(before);
+        }
+
+        private string Exported(int before)
+        {
+            WaitFor(() => Results(Log()) > before, "the export did not end");
+            var sole = new bstlib.AppSole();
+            for (int i = 0; i < 100 && sole.EnterEdit(Mach.Export); i++)
+            {
+                Thread.Sleep(50);
+            }
+            sole.LeaveEdit(Mach.Export);
+            return Log().Split('\n').Last(l => l.Contains("导出结果："));
+        }
+
+        private string DataFile(string name)
+        {
+            return Path.Combine(app.Folder, "data", name);
+        }
+
+        private static List<string[]> Sheet(string file)
+        {
+            using (FileStream stream = File.OpenRead(file))
+            {
+                ISheet sheet = new XSSFWorkbook(stream).GetSheetAt(0);
+                return Enumerable.Range(0, sheet.LastRowNum + 1).Select(r => sheet.GetRow(r).Cells.Select(c => c.ToString()).ToArray()).ToList();
+            }
+        }
+
+        private PopupMenu GridMenu()
+        {
+            return F<PopupMenu>(app.Page, "popupMenuGrid");
+        }
+
+        private void ClickGridItem(string caption)
+        {
+            GridMenu().ItemLinks.Cast<BarItemLink>().First(l => l.Item.Caption == caption).Item.PerformClick();
+        }
+
+        [Fact]
+        public void ExportData_WritesTheKeptLinksToXlsx_AndToTxtWithTheFormatSetToTxt()
+        {
+            Save("shopA|A1|甲", "shopB|B1|乙", "shopA|A2|甲");
+            Assert.Contains("3条记录已写入", Export(() => ClickRibbon("导出数据")));
+            List<string[]> rows = Sheet(DataFile("TaobaoLink_links.xlsx"));
+            int title = Array.IndexOf(rows[0], "拍卖标题");
+            int seller = Array.IndexOf(rows[0], "卖家ID");
+            Assert.Equal(new[] { "A1", "B1", "A2" }, rows.Skip(1).Select(r => r[title]));
+            Assert.Equal(new[] { "shopA", "shopB", "shopA" }, rows.Skip(1).Select(r => r[seller]));
+
+            string conf = Path.Combine(app.Folder, SubFormTaobaoLink.PageConfFile);
+            File.WriteAllText(conf, "{\"sExportFormat\": \"txt\"}");
+            try
+            {
+                AppUtil.LoadExportConf(new DataCollect.Helper.DictionaryScaffold(conf));
+                Export(() => ClickRibbon("导出数据"));
+            }
+            finally
+            {
+                AppUtil.WriteExportFileFormat = "excel";
+                File.Delete(conf);
+            }
+            string[][] lines = File.ReadAllLines(DataFile("TaobaoLink_links.txt")).Select(l => l.Split('\t')).ToArray();
+            Assert.Equal(rows.Count, lines.Length);
+            Assert.Equal(rows[0], lines[0]);
+            Assert.Equal(new[] { "A1", "B1", "A2" }, lines.Skip(1).Select(r => r[title]));
+        }
+
+        [Fact]
+        public void GridMenu_ExportsSellersTheirAddressesAndTheirCounts()
+        {
+            Save("shopA|A1|甲", "shopB|B1|乙", "shopA|A2|甲", "shopA|A3|甲");
+            Assert.Equal(new[] { "导出登记卖家列表", "导出登记拍卖链接卖家地址列表", "导出卖家拍卖链接登记数量汇总", "导出设置" },
+                GridMenu().ItemLinks.Cast<BarItemLink>().Select(l => l.Item.Caption));
+
+            Export(() => ClickGridItem("导出登记卖家列表"));
+            Export(() => ClickGridItem("导出登记拍卖链接卖家地址列表"));
+            Export(() => ClickGridItem("导出卖家拍卖链接登记数量汇总"));
+
+            Assert.Equal(new[] { "卖家ID", "shopA", "shopB" }, Sheet(DataFile("TaobaoLink_sellers.xlsx")).Select(r => string.Join("|", r)));
+            Assert.Equal(new[] { "卖家ID|卖家地址", "shopA|甲", "shopB|乙" }, Sheet(DataFile("TaobaoLink_seller_addrs.xlsx")).Select(r => string.Join("|", r)));
+            var perSeller = TaobaoLinkBLL.Instance.GetModelList(null, null, null, null).GroupBy(o => o.sWangWang).Select(g => g.Key + "|" + g.Count());
+            Assert.Equal(new[] { "卖家ID|登记数量" }.Concat(perSeller), Sheet(DataFile("TaobaoLink_summary.xlsx")).Select(r => string.Join("|", r)));
+        }
+
+        [Fact]
+        public void GenerateStatistics_LogsEachSellersLinks_AndExportsTheSummary()
+        {
+            Save("shopA|A1|甲", "shopB|B1|乙", "shopA|A2|甲");
+            var item = F<BarButtonItem>(app.Main, "m_MethodContainer");
+            Assert.Contains("2条记录已写入", Export(() => item.PerformClick()));
+
+            string log = Log();
+            Assert.Contains("產生統計數據: 2 个卖家", log);
+            Assert.Contains("卖家ID: shopA, 登记数量: 2", log);
+            Assert.Contains("卖家ID: shopB, 登记数量: 1", log);
+            Assert.Equal("shopA|2", string.Join("|", Sheet(DataFile("TaobaoLink_summary.xlsx"))[1]));
+        }
+
+        [Fact]
+        public void LoadData_ShowsTheLinksKeptBefore()
+        {
+            Save("shopA|A1|甲", "shopB|B1|乙");
+            var view = F<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
+            Func<string[]> titles = () => app.Ui(() => Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, "sTitle"))).ToArray());
+            Assert.Empty(titles());
+
+            ClickRibbon("加载数据");
+
+            Assert.Equal(new[] { "A1", "B1" }, titles());
+            Assert.Contains("加载数据: 2 条链接", Log());
+        }
+
+        [Fact]
+        public void SecondExportWhileOneRuns_IsRefusedWithTheMessage_TheFirstWritesEveryBlock()
+        {
+            Save(Enumerable.Range(1, 1001).Select(i => "shop" + i % 3 + "|T" + i + "|addr").ToArray());
+            AppUtil.SleepLong = 1;
+            Form box = null;
+            string text = null;
+            try
+            {
+                int before = Results(Log());
+                int writing = Log().Split('\n').Count(l => l.Contains("导出数据量"));
+                ClickRibbon("导出数据");
+                // The first export is writing its blocks.
+                WaitFor(() => Log().Split('\n').Count(l => l.Contains("导出数据量")) > writing, "the first export did not start writing");
+                ClickRibbon("导出数据");
+                WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, "no message box");
+                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                Exported(before);
+            }
+            finally
+            {
+                AppUtil.SleepLong = 2;
+                box?.Invoke(new Action(box.Close));
+            }
+            Assert.Equal("当前己在导出中,本次提交已取消!", text);
+            List<string[]> rows = Sheet(DataFile("TaobaoLink_links.xlsx"));
+            int title = Array.IndexOf(rows[0], "拍卖标题");
+            // The second block of 1000 is the next page, not the first again.
+            Assert.Equal(Enumerable.Range(1, 1001).Select(i => "T" + i), rows.Skip(1).Select(r => r[title]));
+        }
+
+        [Fact]
+        public void ExportWithNoLinks_WritesTheHeaderOnly_AndSaysSo()
+        {
+            Assert.Contains("没有记录, 只写入了表头", Export(() => ClickRibbon("导出数据")));
+            List<string[]> rows = Sheet(DataFile("TaobaoLink_links.xlsx"));
+            Assert.Single(rows);
+            Assert.Contains("详情链接", rows[0]);
+        }
+
+        [Fact]
+        public void ExportSetting_EnterKeepsTheInterval_CancelLeavesIt()
+        {
+            Func<ParamSetting> open = () =>
+            {
+                app.Page.BeginInvoke((Action)(() => ClickGridItem("导出设置")));
+                WaitFor(() => Application.OpenForms.OfType<ParamSetting>().Any(), "导出设置 did not open");
+                return app.Ui(() => Application.OpenForms.OfType<ParamSetting>().First());
+            };
+            try
+            {
+                ParamSetting dlg = open();
+                var spin = F<DevExpress.XtraEditors.SpinEdit>(dlg, "spEditlong");
+                app.Ui(() =>
+                {
+                    spin.Text = "5";
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(spin, new object[] { new KeyPressEventArgs('\r') });
+                });
+                WaitFor(() => !dlg.Visible, "Enter did not close the dialog");
+                Assert.Equal(5, AppUtil.SleepLong);
+
+                dlg = open();
+                app.Ui(() =>
+                {
+                    F<DevExpress.XtraEditors.SpinEdit>(dlg, "spEditlong").Text = "9";
+                    F<Button>(dlg, "simpleButton10").PerformClick();
+                });
+                WaitFor(() => !dlg.Visible, "取消 did not close the dialog");
+                Assert.Equal(5, AppUtil.SleepLong);
+            }
+            finally
+            {
+                AppUtil.SleepLong = 2;
+            }
+        }
+    }
+}
