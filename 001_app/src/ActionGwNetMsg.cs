@@ -65,9 +65,12 @@ namespace app
             return msgResult;
         }
 
+        /// <summary>
+        /// Posts ivk as JSON to the gateway action def and returns the answer; null when none.
+        /// </summary>
         public static async Task<JObject> GwReqV2(String def, JObject ivk)
         {
-            return null;
+            return await AppAction.PostAction(def, ivk);
         }
     }
 }

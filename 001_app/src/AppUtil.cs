@@ -1,7 +1,9 @@
 using System;
 using System.Threading.Tasks;
+using ixnotia.Http;
 using ixnotia.Util;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace app
 {
@@ -24,13 +26,70 @@ namespace app
     }
 
     /// <summary>
-    /// 服务端动作请求. Placeholder: there is no server to ask, so no reply comes back.
+    /// 服务端动作请求: the server is the one the program's server address names (conf_server.json,
+    /// working directory, shipped beside app.exe).
     /// </summary>
     public class AppAction
     {
-        public static Task<BigParam> ActionReq(string action, BigParam param)
+        public const string CONF_FILE = "conf_server.json";
+        public const string SERVER_URL = "sServerUrl";
+
+        /// <summary>
+        /// 网关动作的路径: the action's name follows it.
+        /// </summary>
+        public const string ACTION_PATH = "v2/action/";
+
+        /// <summary>
+        /// The server's address from the settings, ending in "/"; empty when none is set.
+        /// </summary>
+        public static string ServerUrl
         {
-            return Task.FromResult<BigParam>(null);
+            get
+            {
+                string url = (string)JsonConfer.ReadConf(CONF_FILE)?[SERVER_URL] ?? "";
+                return url == "" || url.EndsWith("/") ? url : url + "/";
+            }
+        }
+
+        /// <summary>
+        /// Asks the server for path (GET, or POST with a JSON body); a server that does not answer
+        /// gives status 0 and the reason as the text.
+        /// </summary>
+        public static HttpResult Request(string path, string json = null)
+        {
+            try
+            {
+                return null == json ? RequestEx.Get(ServerUrl + path, 1)
+                    : RequestEx.Post(ServerUrl + path, json, 1, 10, "application/json");
+            }
+            catch (Exception ex)
+            {
+                return new HttpResult { Html = ex.Message };
+            }
+        }
+
+        /// <summary>
+        /// Why a request failed: the reason no server answered, or the status and text of its answer.
+        /// </summary>
+        public static string Reason(HttpResult result)
+        {
+            return 0 == result.StatusCode ? result.Html : string.Format("{0} {1}", (int)result.StatusCode, result.Html);
+        }
+
+        /// <summary>
+        /// Posts param as JSON to the action's path off the calling thread and returns the
+        /// server's answer (a refusal included); null when no JSON answer comes.
+        /// </summary>
+        public static async Task<BigParam> ActionReq(string action, BigParam param)
+        {
+            JObject answer = await PostAction(action, CustomMsgPush.ToJson(param ?? new BigParam()));
+            return null == answer ? null : CustomMsgPush.ToBigParam(answer);
+        }
+
+        public static Task<JObject> PostAction(string action, JObject param)
+        {
+            return Task.Run(() => JsonConfer.ReadStr(Request(ACTION_PATH + Uri.EscapeDataString(action ?? ""),
+                (param ?? new JObject()).ToString(Formatting.None)).Html) as JObject);
         }
     }
 

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
+using DataCollect.Models;
 using DevExpress.XtraEditors;
 
 namespace app
@@ -112,12 +115,62 @@ namespace app
     }
 
     /// <summary>
-    /// 登记队列。
+    /// 登记队列: the registration requests (T_EXECUTE_INFO), the newest first.
     /// </summary>
     public class _QueueEvent : XtraForm
     {
+        private DevExpress.XtraGrid.GridControl gridControl1;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+
+        public _QueueEvent()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Loads the requests into the list, each state by its name.
+        /// </summary>
         public void _LoaderEvent()
         {
+            List<T_EXECUTE_INFO> rows = ExecuteInfoBLL.Instance.GetRequests();
+            rows.ForEach(o => o.statusEvent = ExecuteInfoBLL.StatusName(o.statusEvent));
+            this.gridControl1.DataSource = new BindingList<T_EXECUTE_INFO>(rows);
+            this.Text = string.Format("登记队列: {0}条", rows.Count);
+        }
+
+        private void InitializeComponent()
+        {
+            this.gridControl1 = new DevExpress.XtraGrid.GridControl();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.SuspendLayout();
+            // 
+            // gridControl1
+            // 
+            this.gridControl1.Dock = DockStyle.Fill;
+            this.gridControl1.MainView = this.gridView1;
+            this.gridControl1.Name = "gridControl1";
+            this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridView1});
+            this.gridView1.GridControl = this.gridControl1;
+            this.gridView1.Name = "gridView1";
+            this.gridControl1.DataSource = new BindingList<T_EXECUTE_INFO>();
+            string[,] columns = { { "idEvent", "标识" }, { "configEvent", "配置" }, { "statusEvent", "状态" },
+                { "startTime", "开始时间" }, { "fetchedCountEvent", "已获取" } };
+            for (int i = 0; i < columns.GetLength(0); i++)
+            {
+                this.gridView1.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn() {
+                    FieldName = columns[i, 0], Caption = columns[i, 1], Visible = true,
+                    VisibleIndex = i + 1, OptionsColumn = { AllowEdit = false } });
+            }
+            // 
+            // _QueueEvent
+            // 
+            this.ClientSize = new System.Drawing.Size(620, 300);
+            this.Controls.Add(this.gridControl1);
+            this.Name = "_QueueEvent";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "登记队列";
+            this.ResumeLayout(false);
         }
     }
 

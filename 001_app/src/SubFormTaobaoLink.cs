@@ -1492,15 +1492,17 @@ namespace app
             return BuildTableRows();
         }
         /// <summary>
-        /// The links not yet registered, by URL. Nothing marks a link registered yet, so every
-        /// link of linkModels is one.
+        /// The links not yet registered (none of registeredLinks), by URL.
         /// </summary>
         private JObject FindUnregisteredLinks()
         {
             JObject properties = new JObject();
             foreach (TaobaoLinkModel link in linkModels)
             {
-                properties[link.URL ?? ""] = JObject.FromObject(link);
+                if (!registeredLinks.Contains(link.URL ?? ""))
+                {
+                    properties[link.URL ?? ""] = JObject.FromObject(link);
+                }
             }
             return properties;
         }

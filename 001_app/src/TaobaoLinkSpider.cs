@@ -12,6 +12,7 @@ using DataCollect.Conf;
 using DataCollect.Models;
 using HtmlAgilityPack;
 using Newtonsoft.Json.Linq;
+using ShopLinkApp.Items;
 
 namespace app
 {
@@ -49,6 +50,7 @@ namespace app
         {
             m_Engine = engine;
             _RecordEvent = conf;
+            ExecuteLinkSpider.Instance().Spider = this;
         }
 
         /// <summary>
@@ -378,11 +380,23 @@ namespace app
         {
             get { return m_Stopped; }
         }
+
+        /// <summary>
+        /// The spider the business page set up last: the one a timed registration runs.
+        /// </summary>
+        public TaobaoLinkSpider Spider;
     }
 
+    /// <summary>
+    /// 定时登记: armed for a time, it runs the link spider then; when that run is over
+    /// ExporterRefItem.Instance.timer_over_stop is raised. Armed and fired on the UI thread; its
+    /// state goes to the run log.
+    /// </summary>
     public class ExecuteLinkSpiderTimer
     {
         private static readonly ExecuteLinkSpiderTimer m_Instance = new ExecuteLinkSpiderTimer();
+        private System.Windows.Forms.Timer m_Timer;
+        private TaobaoLinkSpider m_Running;
 
         public static ExecuteLinkSpiderTimer instance()
         {
@@ -390,10 +404,71 @@ namespace app
         }
 
         /// <summary>
-        /// Placeholder: 停止定时登记.
+        /// The time it is armed for; null when disarmed.
+        /// </summary>
+        public DateTime? NextTime { get; private set; }
+
+        /// <summary>
+        /// Arms it for at, in place of an earlier time.
+        /// </summary>
+        public void Start(DateTime at)
+        {
+            Disarm();
+            NextTime = at;
+            m_Timer = new System.Windows.Forms.Timer();
+            m_Timer.Interval = (int)Math.Max(1, (at - DateTime.Now).TotalMilliseconds);
+            m_Timer.Tick += (s, e) => Fire();
+            m_Timer.Start();
+            RunLog.Add(string.Format("定时登记: 将于 {0:yyyy-MM-dd HH:mm:ss} 开始", at), Color.Blue);
+        }
+
+        private void Fire()
+        {
+            Disarm();
+            m_Running = ExecuteLinkSpider.Instance().Spider;
+            if (null == m_Running)
+            {
+                RunLog.Add("定时登记: 没有可运行的登记", Color.Red);
+                return;
+            }
+            RunLog.Add("定时登记: 开始登记", Color.Blue);
+            m_Running._CloneEvent += OnRunOver;
+            m_Running.RecordAllAndPub();
+        }
+
+        private void OnRunOver(List<TaobaoLinkModel> links)
+        {
+            m_Running._CloneEvent -= OnRunOver;
+            m_Running = null;
+            RunLog.Add(string.Format("定时登记: 登记结束, {0}条", links.Count), Color.Blue);
+            ExporterRefItem.Instance.timer_over_stop?.Invoke(this, null);
+        }
+
+        private bool Disarm()
+        {
+            bool armed = null != m_Timer;
+            m_Timer?.Dispose();
+            m_Timer = null;
+            NextTime = null;
+            return armed;
+        }
+
+        /// <summary>
+        /// 停止定时登记: disarmed, and a timed run going on is no longer followed.
         /// </summary>
         public void Stop()
         {
+            bool armed = Disarm();
+            if (null != m_Running)
+            {
+                m_Running._CloneEvent -= OnRunOver;
+                m_Running = null;
+                armed = true;
+            }
+            if (armed)
+            {
+                RunLog.Add("定时登记: 已停止", Color.Blue);
+            }
         }
     }
 

@@ -57,6 +57,14 @@ namespace alvonor
         };
 
         /// <summary>
+        /// 登记请求（app的_ListModel，T_EXECUTE_INFO），表名为模型名；每次Open时建立缺少的表，
+        /// so a store made before the table existed gets it too
+        /// </summary>
+        private const string m_ExecuteInfoSql = @"CREATE TABLE IF NOT EXISTS T_EXECUTE_INFO(
+                nId INTEGER PRIMARY KEY AUTOINCREMENT,
+                configEvent TEXT, idEvent TEXT, statusEvent TEXT, fetchedCountEvent TEXT, startTime TEXT, waitTime TEXT, criteriaEvent TEXT)";
+
+        /// <summary>
         /// TaobaoLink页面表格的列（FieldName, Caption），与SubFormTaobaoLink.InitGridColumns一致：
         /// FieldName为TaobaoLinkModel的属性；没有相符属性的列保留原名
         /// </summary>
@@ -104,6 +112,7 @@ namespace alvonor
                 }
                 SQLiteHelper.ExecuteTrans(cmds);
             }
+            SQLiteHelper.ExecuteNonQuery(m_ExecuteInfoSql, CommandType.Text);
         }
 
         /// <summary>

@@ -61,7 +61,7 @@ namespace ixnotia.Util
         /// <summary>
         /// A nested BigParam becomes a nested object, a string value a string.
         /// </summary>
-        private static JObject ToJson(BigParam msg)
+        public static JObject ToJson(BigParam msg)
         {
             JObject obj = new JObject();
             foreach (var pair in msg.Items)
@@ -71,7 +71,7 @@ namespace ixnotia.Util
             return obj;
         }
 
-        private static BigParam ToBigParam(JObject obj)
+        public static BigParam ToBigParam(JObject obj)
         {
             BigParam result = new BigParam();
             foreach (var prop in obj.Properties())

@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using Newtonsoft.Json.Linq;
 
 namespace DataCollect.Conf
@@ -13,6 +15,7 @@ namespace DataCollect.Conf
         public const string LINK_FILE = "sLinkFile";
         public const string URL_TEMPLATE = "sUrlTemplate";
         public const string LISTEN = "listen";
+        public const string REGISTER_TIME = "sRegisterTime";
 
         /// <summary>
         /// 关键词设置: the whole of conf_TaobaoLink.json (sort order, price limit, sales limits,
@@ -42,6 +45,27 @@ namespace DataCollect.Conf
         /// 登记方式: 0 未设置; 1、3 立即登记; 2、4 定时登记。
         /// </summary>
         public int _GetEvent;
+
+        /// <summary>
+        /// 定时登记时间设置: the time of day (HH:mm or HH:mm:ss) a timed registration runs at.
+        /// </summary>
+        public string sRegisterTime = "";
+
+        /// <summary>
+        /// The next time of day sRegisterTime names after now (tomorrow once today's has passed);
+        /// null when it names none.
+        /// </summary>
+        public DateTime? NextTime(DateTime now)
+        {
+            TimeSpan time;
+            if (!TimeSpan.TryParse(sRegisterTime ?? "", CultureInfo.InvariantCulture, out time)
+                || time < TimeSpan.Zero || time >= TimeSpan.FromDays(1))
+            {
+                return null;
+            }
+            DateTime next = now.Date + time;
+            return next > now ? next : next.AddDays(1);
+        }
     }
 
     /// <summary>

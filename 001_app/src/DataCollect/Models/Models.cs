@@ -1,10 +1,15 @@
 namespace DataCollect.Models
 {
     /// <summary>
-    /// 执行记录。
+    /// 执行记录: one registration request of the queue (table T_EXECUTE_INFO, ExecuteInfoBLL).
     /// </summary>
     public class T_EXECUTE_INFO
     {
+        /// <summary>
+        /// Record key, given by the table.
+        /// </summary>
+        [ixnotia.Base.Attr_PrimaryKeyAttribute()]
+        public int nId { get; set; }
         public string configEvent { get; set; }
         public string idEvent { get; set; }
         public string statusEvent { get; set; }
@@ -29,21 +34,34 @@ namespace DataCollect.Models
     /// </summary>
     public class KD_ORDER_COLLECT_LIST
     {
+        /// <summary>
+        /// 登记上传的服务器路径。
+        /// </summary>
+        public const string UPLOAD_PATH = "v2/taobaolink/upload";
+
+        /// <summary>
+        /// The server path and the links (detail link → link) of the request.
+        /// </summary>
         public string _PatchEvent { get; set; }
         public object _IssueEvent { get; set; }
 
+        private Newtonsoft.Json.Linq.JObject m_Links = new Newtonsoft.Json.Linq.JObject();
+
         /// <summary>
-        /// Placeholder.
+        /// Gathers the business page's collected links not yet registered.
         /// </summary>
         public void _SettleEvent()
         {
+            m_Links = app.SubFormTaobaoLink.GetUnregisteredLinks() ?? new Newtonsoft.Json.Linq.JObject();
         }
 
         /// <summary>
-        /// Placeholder.
+        /// Prepares the request: the upload path and the gathered links.
         /// </summary>
         public void _PostEvent()
         {
+            _PatchEvent = UPLOAD_PATH;
+            _IssueEvent = m_Links;
         }
     }
 

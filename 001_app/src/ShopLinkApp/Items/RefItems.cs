@@ -1,3 +1,5 @@
+using System;
+using System.Drawing;
 using System.IO;
 using DataCollect.Conf;
 using DevExpress.XtraBars;
@@ -23,6 +25,7 @@ namespace ShopLinkApp.Items
             conf.linkFile = $"{obj[TaobaoLinkConf.LINK_FILE]}";
             conf.pageCount = (int?)obj[app.TaobaoLinkSpider_ConfNameSpace.sTotalCount] ?? 1;
             conf.listen._GetEvent = (int?)obj[TaobaoLinkConf.LISTEN] ?? 0;
+            conf.listen.sRegisterTime = $"{obj[TaobaoLinkConf.REGISTER_TIME]}";
             return conf;
         }
     }
@@ -48,17 +51,23 @@ namespace ShopLinkApp.Items
     }
 
     /// <summary>
-    /// 定时登记设置。
+    /// 定时登记设置: the listen settings the registration timer is armed with, and its time.
     /// </summary>
     public class CandidateRefItem
     {
         private static readonly CandidateRefItem m_Instance = new CandidateRefItem();
         private int m_TimerPartypid;
+        private DateTime? m_Time;
 
         public static CandidateRefItem Instance
         {
             get { return m_Instance; }
         }
+
+        /// <summary>
+        /// 定时登记设置 of the last timed registration (_CandidateModel.timer_process).
+        /// </summary>
+        public ListenConf Listen;
 
         public void setTimer_partypid(int value)
         {
@@ -66,17 +75,38 @@ namespace ShopLinkApp.Items
         }
 
         /// <summary>
-        /// Placeholder.
+        /// 系统定义的时间: the next registration time of the listen settings (those of the last
+        /// timed registration, else those of conf_TaobaoLink.json).
         /// </summary>
         public void setSystemDefinedTimer()
         {
+            if (null == Listen)
+            {
+                try
+                {
+                    Listen = new MockRefItem().GetItem("").listen;
+                }
+                catch (Exception ex)
+                {
+                    app.RunLog.Add("定时登记: " + ex.Message, Color.Red);
+                }
+            }
+            m_Time = Listen?.NextTime(DateTime.Now);
         }
 
         /// <summary>
-        /// Placeholder.
+        /// Arms the registration timer for the time set; without one it stays disarmed and the run
+        /// log says why.
         /// </summary>
         public void EmulateModel()
         {
+            if (null == m_Time)
+            {
+                app.ExecuteLinkSpiderTimer.instance().Stop();
+                app.RunLog.Add(string.Format("定时登记: 未设置定时登记时间 ({0})", TaobaoLinkConf.REGISTER_TIME), Color.Red);
+                return;
+            }
+            app.ExecuteLinkSpiderTimer.instance().Start(m_Time.Value);
         }
     }
 }
