@@ -382,6 +382,7 @@ namespace app
                     if (null == accepted)
                     {
                         AddInfoFunc?.Invoke("上传登记失败: " + AppAction.Reason(result), Color.Red);
+                        RunLog.Add("上传登记失败: " + AppAction.Reason(result), Color.Red);
                         return;
                     }
                     SubFormTaobaoLink.MarkRegistered(accepted.Select(o => (string)o));

@@ -1795,6 +1795,9 @@ namespace app
                 AddInfo(string.Format("开始任务:{0}", conf.ToString(Formatting.None)));
                 SetupCef(file);
                 RunRegister();
+                // 开始登记 (disabled once its request was received) opens its menu again: 暂停登记 and
+                // 上传登记 are there, and a second request is refused while this one is active.
+                (btnStartRegister).Enabled = true;
             };
             dlg.ShowDialog(this);
         }
