@@ -1,0 +1,287 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using app;
+using DataCollect.Models;
+using ixnotia.Util;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace tests
+{
+    /// <summary>
+    /// Registration through the program started by its Main (LinkCollectionApp): the request
+    /// queue, timed registration, and the upload, fetch and gateway requests against the
+    /// registration server stand-in, started here on a free port the server setting names.
+    /// </summary>
+    [Collection("SQLiteHelper.ConnectStr")]
+    public class AppRegistrationTests : IClassFixture<LinkCollectionApp>
+    {
+        private readonly LinkCollectionApp app;
+
+        public AppRegistrationTests(LinkCollectionApp fixture)
+        {
+            app = fixture;
+            // The queue outlives a run in gridconf.db: start from none.
+            alvonor.SQLiteHelper.ExecuteNonQuery("DELETE FROM T_EXECUTE_INFO", CommandType.Text);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _ManagerModel.FILE_NAME), Path.Combine(app.Folder, _ManagerModel.FILE_NAME), true);
+        }
+
+        private static T F<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private void WaitFor(Func<bool> done, string what)
+        {
+            for (int i = 0; i < 300 && !app.Ui(done); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.True(app.Ui(done), what);
+        }
+
+        private string WaitMessageBox()
+        {
+            Form box = null;
+            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, "no message box");
+            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            app.Ui(() => box.Close());
+            return text;
+        }
+
+        private string RunLog()
+        {
+            return app.Ui(() => app.Main.Controls.Find("m_LogContainer", true)[0].Text);
+        }
+
+        private List<string> Messages()
+        {
+            return F<List<string>>(app.Page, "infoMessages");
+        }
+
+        private void Invoke(string method, params object[] args)
+        {
+            typeof(SubFormTaobaoLink).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Page, args);
+        }
+
+        private static int FreePort()
+        {
+            var socket = new TcpListener(IPAddress.Loopback, 0);
+            socket.Start();
+            int port = ((IPEndPoint)socket.LocalEndpoint).Port;
+            socket.Stop();
+            return port;
+        }
+
+        /// <summary>
+        /// Points the server setting at a free port and starts the stand-in there (not when
+        /// start is false: nothing answers).
+        /// </summary>
+        private RegistrationServer.Server Server(bool start = true)
+        {
+            int port = FreePort();
+            File.WriteAllText(Path.Combine(app.Folder, AppAction.CONF_FILE), new JObject { [AppAction.SERVER_URL] = string.Format("http://127.0.0.1:{0}", port) }.ToString());
+            var server = new RegistrationServer.Server(port);
+            if (start)
+            {
+                server.Start();
+            }
+            return server;
+        }
+
+        /// <summary>
+        /// The business page shows links (as a run hands them over), then 上传登记.
+        /// </summary>
+        private void Upload(params TaobaoLinkModel[] links)
+        {
+            app.Ui(() => Invoke("OnLinksFetched", links.ToList()));
+            var upload = F<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnUploadRegister");
+            int before = Messages().Count;
+            app.Ui(() => upload.PerformClick());
+            WaitFor(() => Messages().Skip(before).Any(m => m.StartsWith("上传登记成功") || m.StartsWith("上传登记失败") || m.StartsWith("上传登记: 没有")), "the upload did not end");
+        }
+
+        private static TaobaoLinkModel Link(string id, string title = null, string image = null)
+        {
+            return new TaobaoLinkModel { sProductId = id, sTitle = title, sHeadImg = image, sDetailUrl = "https://reg.example/item.htm?id=" + id };
+        }
+
+        private string[] GridColumn(string field)
+        {
+            var view = F<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
+            return app.Ui(() => Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToArray());
+        }
+
+        [Fact]
+        public void StartRegister_RecordsARequest_RefusesASecondWhileActive_StopEndsIt()
+        {
+            Func<string[]> states = () => ExecuteInfoBLL.Instance.GetRequests().Select(o => o.statusEvent).ToArray();
+            app.Page.BeginInvoke((Action)(() => Invoke("StartRegister", null, EventArgs.Empty)));
+            Assert.Equal("接收登记请求成功", WaitMessageBox());
+            Assert.Equal(new[] { "2" }, states());
+            Assert.Contains("登记请求 1 (TaobaoLink): 正在登记", RunLog());
+
+            app.Page.BeginInvoke((Action)(() => Invoke("StartRegister", null, EventArgs.Empty)));
+            Assert.StartsWith("目前已经在登记", WaitMessageBox());
+            Assert.Equal(new[] { "2" }, states());
+
+            var stop = F<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStopRegister");
+            app.Ui(() => stop.PerformClick());
+            Assert.Equal(new[] { "3" }, states());
+            app.Page.BeginInvoke((Action)(() => Invoke("StartRegister", null, EventArgs.Empty)));
+            Assert.Equal("接收登记请求成功", WaitMessageBox());
+        }
+
+        [Fact]
+        public void QueueButton_ListsTheRequests()
+        {
+            new _ListModel()._InitiateMessage(new T_EXECUTE_INFO { configEvent = "TaobaoLink", idEvent = "1", statusEvent = "3", startTime = "2026-01-02 03:04:05" });
+            app.Ui(() => AllButtons(app.Main).First(b => b.Text == "登记队列").PerformClick());
+            Form form = null;
+            WaitFor(() => (form = Application.OpenForms.OfType<_QueueEvent>().FirstOrDefault()) != null, "登记队列 did not open");
+            var view = F<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+            Assert.Equal(new object[] { "1", "TaobaoLink", ExecuteLinkSpider.STATUS_STOPPED, "2026-01-02 03:04:05" },
+                app.Ui(() => new[] { "idEvent", "configEvent", "statusEvent", "startTime" }.Select(f => view.GetRowCellValue(0, f)).ToArray()));
+            app.Ui(() => form.Close());
+        }
+
+        private static IEnumerable<Button> AllButtons(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => (c is Button b ? new[] { b } : new Button[0]).Concat(AllButtons(c)));
+        }
+
+        [Fact]
+        public void TimedRegistration_RunsAtItsTime_IsRearmedForTheNextDay_ResetTimerRearms()
+        {
+            string key = "timed";
+            File.WriteAllText(Path.Combine(app.Folder, key + "_s1.html"), "<html><body><div class=\"item\"><a class=\"title\" href=\"https://timed.example/item.htm?id=1\">T1</a></div></body></html>");
+            File.WriteAllText(Path.Combine(app.Folder, key + ".txt"), key + "\n");
+            DateTime at = DateTime.Now.AddSeconds(5);
+            at = at.AddTicks(-(at.Ticks % TimeSpan.TicksPerSecond));
+            File.WriteAllText(Path.Combine(app.Folder, "conf_TaobaoLink.json"), new JObject
+            {
+                ["sUrlTemplate"] = new Uri(Path.Combine(app.Folder, "{keyword}_s{page}.html")).AbsoluteUri.Replace("%7B", "{").Replace("%7D", "}"),
+                ["sLinkFile"] = Path.Combine(app.Folder, key + ".txt"),
+                ["sTotalCount"] = 1,
+                ["listen"] = 2,
+                ["sRegisterTime"] = at.ToString("HH:mm:ss"),
+                ["checked_options"] = new JArray(),
+            }.ToString());
+            ExecuteLinkSpiderTimer timer = ExecuteLinkSpiderTimer.instance();
+            app.Ui(() => Invoke("OnLinksFetched", new List<TaobaoLinkModel>()));
+            try
+            {
+                var start = F<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStartRegister");
+                app.Page.BeginInvoke((Action)(() => start.PerformClick()));
+                FrmImportKeywordInput dlg = null;
+                WaitFor(() => (dlg = Application.OpenForms.OfType<FrmImportKeywordInput>().FirstOrDefault()) != null, "the keyword dialog did not open");
+                app.Ui(() => F<Button>(dlg, "simpleButton1").PerformClick());
+                Assert.Equal(at, app.Ui(() => timer.NextTime));
+                Assert.Empty(GridColumn("sTitle"));
+
+                WaitFor(() => timer.NextTime == at.AddDays(1), "the timed run did not re-arm the timer");
+                Assert.Equal(new[] { "T1" }, GridColumn("sTitle"));
+                Assert.Contains("定时登记: 登记结束, 1条", RunLog());
+
+                app.Ui(() => timer.Stop());
+                Assert.Null(timer.NextTime);
+                app.Ui(() => AllButtons(app.Main).First(b => b.Text == "重置定时").PerformClick());
+                Assert.Equal(at.AddDays(1), app.Ui(() => timer.NextTime));
+            }
+            finally
+            {
+                app.Ui(() => timer.Stop());
+            }
+        }
+
+        [Fact]
+        public void UploadRegister_SendsTheUnregisteredLinks_MarksTheAcceptedRegistered()
+        {
+            RegistrationServer.Server server = Server();
+            try
+            {
+                Upload(Link("1", "A"), Link("2", "B"));
+                Assert.Contains("上传登记成功: 服务器接受2条, 共2条", Messages());
+                Assert.Equal("2/2", app.Ui(() => app.Page.Controls.Find("txtProgress", true)[0].Text));
+
+                // Both are registered now: only a new link goes up.
+                Upload(Link("1", "A"), Link("2", "B"), Link("3", "C"));
+                Assert.Contains("上传登记成功: 服务器接受1条, 共1条", Messages());
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void FetchImageLinks_BringsTheKeptImagesAndTitlesIntoTheGrid()
+        {
+            RegistrationServer.Server server = Server();
+            try
+            {
+                Upload(Link("7", "标题7", "http://img.example/7.jpg"), Link("8", "标题8", "http://img.example/8.jpg"));
+                // A later grid holds link 7 without its image and title, and not link 8.
+                app.Ui(() => Invoke("OnLinksFetched", new List<TaobaoLinkModel> { Link("7") }));
+
+                app.Ui(() => F<Button>(app.Page, "btnLoadLinks").PerformClick());
+                WaitFor(() => GridColumn("sTitle").Contains("标题8"), "the titles did not come");
+                Assert.Equal(new[] { "7", "8" }, GridColumn("sProductId"));
+                Assert.Equal(new[] { "标题7", "标题8" }, GridColumn("sTitle"));
+                Assert.Equal(new[] { "http://img.example/7.jpg", "http://img.example/8.jpg" }, GridColumn("sHeadImg"));
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task GatewayRequests_PostTheirJson_ReturnTheAnswer()
+        {
+            RegistrationServer.Server server = Server();
+            try
+            {
+                BigParam tag = new BigParam();
+                tag.Add("k", "v");
+                BigParam answer = await ActionGwNetMsg.AllocateReq(0, "col", tag);
+                Assert.Equal(SvrAppUpdater.SoName, answer.getMsgId());
+                Assert.Equal("col", answer.getParam().Items[AppNewDefErr.Page]);
+                Assert.Equal("v", ((BigParam)answer.getParam().Items[AppNewDefErr.ErrCol]).Items["k"]);
+
+                JObject reply = await ActionGwNetMsg.GwReqV2("gw_test", new JObject { ["n"] = 5 });
+                Assert.Equal(5, (int)reply["param"]["n"]);
+                // A refusal is an answer too: it comes back, not null.
+                Assert.Equal(403, (int)(await ActionGwNetMsg.GwReqV2("login", new JObject()))["code"]);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task ServerNotAnswering_EachRequestReportsTheFailure()
+        {
+            Server(false);
+            Upload(Link("21", "X"));
+            Assert.Contains(Messages(), m => m.StartsWith("上传登记失败"));
+
+            app.Ui(() => F<Button>(app.Page, "btnLoadLinks").PerformClick());
+            WaitFor(() => RunLog().Contains("获取宝贝标题链接错误"), "the failed fetch was not reported");
+            Assert.Contains("获取图片链接错误", RunLog());
+            Assert.Contains("上传登记失败", RunLog());
+
+            Assert.Null(await ActionGwNetMsg.AllocateReq(0, "col", new BigParam()));
+            Assert.Null(await ActionGwNetMsg.GwReqV2("gw_test", new JObject()));
+        }
+    }
+}
