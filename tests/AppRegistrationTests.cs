@@ -22,16 +22,35 @@ namespace tests
     /// registration server stand-in, started here on a free port the server setting names.
     /// </summary>
     [Collection("SQLiteHelper.ConnectStr")]
-    public class AppRegistrationTests : IClassFixture<LinkCollectionApp>
+    public class AppRegistrationTests : IClassFixture<LinkCollectionApp>, IDisposable
     {
         private readonly LinkCollectionApp app;
+
+        /// <summary>
+        /// Mono's WinForms context posts continuations (await, Post) to a control made on the
+        /// thread that first used it, an earlier test's; while these tests run, it posts them to
+        /// the program's UI thread, as when the program runs alone.
+        /// </summary>
+        private static readonly FieldInfo InvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly object m_InvokeControl = InvokeControl?.GetValue(null);
 
         public AppRegistrationTests(LinkCollectionApp fixture)
         {
             app = fixture;
+            app.Ui(() =>
+            {
+                Control control = new Control();
+                control.CreateControl();
+                InvokeControl?.SetValue(null, control);
+            });
             // The queue outlives a run in gridconf.db: start from none.
             alvonor.SQLiteHelper.ExecuteNonQuery("DELETE FROM T_EXECUTE_INFO", CommandType.Text);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _ManagerModel.FILE_NAME), Path.Combine(app.Folder, _ManagerModel.FILE_NAME), true);
+        }
+
+        public void Dispose()
+        {
+            InvokeControl?.SetValue(null, m_InvokeControl);
         }
 
         private static T F<T>(object owner, string name)
