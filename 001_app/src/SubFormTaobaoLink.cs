@@ -1492,15 +1492,17 @@ namespace app
             return BuildTableRows();
         }
         /// <summary>
-        /// The links not yet registered, by URL. Nothing marks a link registered yet, so every
-        /// link of linkModels is one.
+        /// The links not yet registered (none of registeredLinks), by URL.
         /// </summary>
         private JObject FindUnregisteredLinks()
         {
             JObject properties = new JObject();
             foreach (TaobaoLinkModel link in linkModels)
             {
-                properties[link.URL ?? ""] = JObject.FromObject(link);
+                if (!registeredLinks.Contains(link.URL ?? ""))
+                {
+                    properties[link.URL ?? ""] = JObject.FromObject(link);
+                }
             }
             return properties;
         }
@@ -1794,6 +1796,9 @@ namespace app
                 AddInfo(string.Format("开始任务:{0}", conf.ToString(Formatting.None)));
                 SetupCef(file);
                 RunRegister();
+                // 开始登记 (disabled once its request was received) opens its menu again: 暂停登记 and
+                // 上传登记 are there, and a second request is refused while this one is active.
+                (btnStartRegister).Enabled = true;
             };
             dlg.ShowDialog(this);
         }
