@@ -78,15 +78,15 @@ namespace app
         }
 
         /// <summary>
-        /// Asks the server for path (GET, or POST with a JSON body); a server that does not answer
-        /// gives status 0 and the reason as the text.
+        /// Asks the server (server, ending in "/", else ServerUrl) for path (GET, or POST with a
+        /// JSON body); a server that does not answer gives status 0 and the reason as the text.
         /// </summary>
-        public static HttpResult Request(string path, string json = null)
+        public static HttpResult Request(string path, string json = null, string server = null)
         {
             try
             {
-                return null == json ? RequestEx.Get(ServerUrl + path, 1)
-                    : RequestEx.Post(ServerUrl + path, json, 1, 10, "application/json");
+                return null == json ? RequestEx.Get((server ?? ServerUrl) + path, 1)
+                    : RequestEx.Post((server ?? ServerUrl) + path, json, 1, 10, "application/json");
             }
             catch (Exception ex)
             {

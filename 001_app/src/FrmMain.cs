@@ -147,6 +147,8 @@ namespace app
             this.adapterContainer.TabPages.Add(licensePage);
             m_LicenseForm = new SubFormLicense();
             _HostForm(licensePage, m_LicenseForm);
+            m_LicenseForm.LoginDialogEvent += new EventHandler(Dlg_LoginDialogEvent);
+            m_LicenseForm.btnAuthState.Click += (s, e) => m_FormTaobaoLink.ShowAuthForm();
 
             this.adapterContainer.SelectedTabPage = this.paramContainer;
 
@@ -202,8 +204,16 @@ namespace app
         public void InitBottomData()
         {
             m_AdvisorContainer.VersionStr = "版本 " + Assembly.GetExecutingAssembly().GetName().Version;
-            // Unlicensed until the licence check succeeds; the licence page sets it then.
-            m_AdvisorContainer.VipEndTime = "VIP状态: 未授权";
+            // Unlicensed until the licence server verifies a login (SetLoginedStatus).
+            m_AdvisorContainer.VipEndTime = m_bLogined ? "VIP状态: 已授权" : "VIP状态: 未授权";
+        }
+
+        /// <summary>
+        /// 当前授权状态, as AuthedForm shows it: verified or not, and the last verification's result.
+        /// </summary>
+        internal string LicenceState
+        {
+            get { return (m_bLogined ? "已授权" : "未授权") + "\r\n最近一次验证: " + (null == m_Token ? "未登录" : m_Token.Reason); }
         }
 
         #endregion
@@ -215,6 +225,24 @@ namespace app
         /// <param name="e"></param>
         private async void Dlg_LoginDialogEvent(object sender, EventArgs e)
         {
+            if (null == m_Token)
+            {
+                m_Token = new DataCollect.CCL.LotterCCL();
+            }
+            // Only the answer to the latest login counts.
+            int nTokenRef = ++m_nTokenRef;
+            string account = m_LicenseForm.Account;
+            string password = m_LicenseForm.Password;
+            m_LicenseForm.SetState("正在验证登录…", Color.Black);
+            bool bVerified = await Task.Run(() => m_Token.Verify(account, password));
+            if (nTokenRef != m_nTokenRef)
+            {
+                return;
+            }
+            SetLoginedStatus(bVerified);
+            string msg = bVerified ? "登录已验证: " + account : "登录未通过验证, 程序未授权: " + m_Token.Reason;
+            m_LicenseForm.SetState(msg, bVerified ? Color.Green : Color.Red);
+            AddStatusLog(msg, bVerified ? ColorEx.GreenStr : ColorEx.RedStr);
         }
 
 
@@ -306,6 +334,10 @@ namespace app
         /// </summary>
         public void NeedLoginAuthProcEx()
         {
+            string msg = "服务器要求登录验证: 请输入账号和密码登录。";
+            m_LicenseForm.SetState(msg, Color.Red);
+            AddStatusLog(msg, ColorEx.RedStr);
+            SwitchToLicensePage();
         }
         #region ""
         /// <summary>
@@ -313,7 +345,8 @@ namespace app
         /// </summary>
         public void SwitchToLicensePage()
         {
-
+            this.adapterContainer.SelectedTabPage = (XtraTabPage)m_LicenseForm.Parent;
+            AddStatusLog(XPageNameSpace.Name_注册登录 + ": " + (m_bLogined ? "登录已验证" : "未授权, 请输入账号和密码登录"));
         }
 
         /// <summary>
@@ -322,7 +355,8 @@ namespace app
         /// <param name="bLogined"></param>
         public void SetLoginedStatus(bool bLogined)
         {
-
+            m_bLogined = bLogined;
+            InitBottomData();
         }
         #endregion
         public void OpenQQ()
@@ -367,6 +401,11 @@ namespace app
                     if (_CanStart())
                     {
                         m_FormTaobaoLink.PerformStart(this, EventArgs.Empty);
+                    }
+                    else
+                    {
+                        AddStatusLog("拒绝开始: 程序未授权, 请先在注册登录页登录。", ColorEx.RedStr);
+                        SwitchToLicensePage();
                     }
                     break;
                 case CustomMsgDefine.WM_LOGIN_SUBMIT:
@@ -623,9 +662,12 @@ namespace app
         {
         }
 
+        /// <summary>
+        /// Whether the licence server verified the login.
+        /// </summary>
         private bool _CanStart()
         {
-            return true;
+            return m_bLogined;
         }
 
         #region "异常信息读取"

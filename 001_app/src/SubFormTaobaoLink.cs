@@ -2135,7 +2135,7 @@ namespace app
             this.EditSum();
         }
 
-        private void ShowAuthForm()
+        internal void ShowAuthForm()
         {
             AuthedForm form = new AuthedForm();
             // The form is modeless, so this returns immediately.

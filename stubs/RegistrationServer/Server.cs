@@ -1,8 +1,9 @@
 // A stand-in for the registration server, not that server's code: nothing names the real one and it
 // cannot be had here. It listens on 127.0.0.1 at the port it is given, keeps the registrations
 // uploaded to it (for as long as it runs), answers the fetch requests from what it keeps, answers a
-// gateway action with a result made from the request, and refuses every licence, login,
-// activation and payment request.
+// gateway action with a result made from the request, answers a pay query unpaid (paid only for
+// what a test's own SetPaid call names), and refuses every other licence, login, activation and
+// payment request.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,6 +23,7 @@ namespace RegistrationServer
         public const string FETCH_PATH = "v2/taobaolink/fetch";
         public const string FETCH_TITLE_PATH = "v2/taobaolink/fetchtitle";
         public const string ACTION_PATH = "v2/action/";
+        public const string PAY_QUERY_PATH = "v2/pay/query";
 
         /// <summary>
         /// A request whose path (gateway actions included) names one of these is refused: licence,
@@ -37,6 +39,11 @@ namespace RegistrationServer
         private readonly Dictionary<string, JObject> m_Links = new Dictionary<string, JObject>();
         private readonly List<string> m_Order = new List<string>();
 
+        /// <summary>
+        /// The soft ids a test's own call marked paid; every other one is unpaid.
+        /// </summary>
+        private readonly HashSet<int> m_Paid = new HashSet<int>();
+
         public Server(int port)
         {
             m_Listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
@@ -51,6 +58,14 @@ namespace RegistrationServer
         public void Stop()
         {
             m_Listener.Close();
+        }
+
+        public void SetPaid(int softId)
+        {
+            lock (m_Paid)
+            {
+                m_Paid.Add(softId);
+            }
         }
 
         private void Serve()
@@ -96,6 +111,15 @@ namespace RegistrationServer
         private string Answer(string method, string path, string body, ref int status, ref string type)
         {
             string lower = path.ToLowerInvariant();
+            if (lower == PAY_QUERY_PATH && method == "POST")
+            {
+                // 支付查询: {"nSoftId": N} is answered with whether N is paid.
+                int softId = (int)JObject.Parse(body)["nSoftId"];
+                lock (m_Paid)
+                {
+                    return new JObject { ["code"] = 0, ["nSoftId"] = softId, ["paid"] = m_Paid.Contains(softId) }.ToString(Formatting.None);
+                }
+            }
             if (RefusedWords.Any(w => lower.Contains(w)))
             {
                 status = 403;

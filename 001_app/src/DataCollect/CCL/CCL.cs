@@ -3,11 +3,15 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using app;
 using app.Api.Installer;
+using ixnotia.Http;
+using ixnotia.Util;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
@@ -16,10 +20,56 @@ using NPOI.XSSF.UserModel;
 namespace DataCollect.CCL
 {
     /// <summary>
-    /// 令牌验证 (FrmMain.m_Token). Placeholder.
+    /// 令牌验证 (FrmMain.m_Token): asks the licence server to verify a login. The server is the
+    /// program's server address (conf_server.json), or the extended verification server the same
+    /// settings name (sExtServerUrl) when FrmMain.g_bForceExtSys is set. A login is verified only
+    /// when the server answers 200 with code 0 and a token; a refusal, or no answer, leaves it
+    /// unverified, with the reason.
     /// </summary>
     public class LotterCCL
     {
+        public const string VERIFY_PATH = "v2/license/verify";
+        public const string EXT_SERVER_URL = "sExtServerUrl";
+
+        /// <summary>
+        /// The token of the last verified login; null while none is verified.
+        /// </summary>
+        public string Token { get; private set; }
+
+        /// <summary>
+        /// The last verification's result: verified, or why not.
+        /// </summary>
+        public string Reason { get; private set; } = "未登录";
+
+        public bool Verify(string account, string password)
+        {
+            Token = null;
+            HttpResult result = AppAction.Request(VERIFY_PATH,
+                new JObject { ["account"] = account, ["password"] = password }.ToString(Formatting.None), Server);
+            JObject answer = JsonConfer.ReadStr(result.Html) as JObject;
+            if (HttpStatusCode.OK == result.StatusCode && 0 == (int?)answer?["code"] && !string.IsNullOrEmpty((string)answer["token"]))
+            {
+                Token = (string)answer["token"];
+                Reason = "登录已验证";
+                return true;
+            }
+            Reason = 0 == result.StatusCode ? "没有服务器应答: " + result.Html
+                : string.Format("服务器拒绝了登录 ({0}): {1}", (int)result.StatusCode, (string)answer?["msg"] ?? result.Html);
+            return false;
+        }
+
+        /// <summary>
+        /// The extended verification server when FrmMain.g_bForceExtSys is set and the settings
+        /// name one; else null, the program's server address.
+        /// </summary>
+        private static string Server
+        {
+            get
+            {
+                string url = FrmMain.g_bForceExtSys ? (string)JsonConfer.ReadConf(AppAction.CONF_FILE)?[EXT_SERVER_URL] : null;
+                return string.IsNullOrEmpty(url) ? null : url.TrimEnd('/') + "/";
+            }
+        }
     }
 
     /// <summary>
