@@ -335,9 +335,9 @@ namespace app
         public void NeedLoginAuthProcEx()
         {
             string msg = "服务器要求登录验证: 请输入账号和密码登录。";
+            SwitchToLicensePage();
             m_LicenseForm.SetState(msg, Color.Red);
             AddStatusLog(msg, ColorEx.RedStr);
-            SwitchToLicensePage();
         }
         #region ""
         /// <summary>
@@ -404,8 +404,8 @@ namespace app
                     }
                     else
                     {
-                        AddStatusLog("拒绝开始: 程序未授权, 请先在注册登录页登录。", ColorEx.RedStr);
                         SwitchToLicensePage();
+                        AddStatusLog("拒绝开始: 程序未授权, 请先在注册登录页登录。", ColorEx.RedStr);
                     }
                     break;
                 case CustomMsgDefine.WM_LOGIN_SUBMIT:
