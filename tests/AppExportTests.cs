@@ -19,13 +19,10 @@ namespace tests
     /// working folder; the files go to its data/), each test on a store holding only its links.
     /// </summary>
     [Collection("SQLiteHelper.ConnectStr")]
-    public class AppExportTests : IClassFixture<LinkCollectionApp>, IDisposable
+    public class AppExportTests : AppTestBase, IClassFixture<LinkCollectionApp>, IDisposable
     {
-        private readonly LinkCollectionApp app;
-
-        public AppExportTests(LinkCollectionApp fixture)
+        public AppExportTests(LinkCollectionApp fixture) : base(fixture)
         {
-            app = fixture;
             string conf = Path.Combine(app.Folder, ExportConf);
             if (!File.Exists(conf))
             {
@@ -46,25 +43,6 @@ namespace tests
             alvonor.SQLiteHelper.ExecuteNonQuery("DELETE FROM TaobaoLinkModel", System.Data.CommandType.Text);
         }
 
-        private static T F<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        private void WaitFor(Func<bool> done, string what)
-        {
-            for (int i = 0; i < 300 && !app.Ui(done); i++)
-            {
-                Thread.Sleep(100);
-            }
-            Assert.True(app.Ui(done), what);
-        }
-
-        private string Log()
-        {
-            return app.Ui(() => app.Main.Controls.Find("m_LogContainer", true)[0].Text);
-        }
-
         private static int Results(string log)
         {
             return log.Split('\n').Count(l => l.Contains("导出结果："));
@@ -76,44 +54,27 @@ namespace tests
                 .Select(o => new TaobaoLinkModel { sWangWang = o[0], sTitle = o[1], sShopName = o[2], sDetailUrl = "https://export.example/item.htm?id=" + o[1] }).ToList());
         }
 
-        private void ClickRibbon(string caption)
-        {
-            app.Ui(() => AllControls(app.Main).OfType<Button>().First(b => b.Text == caption).PerformClick());
-        }
-
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control inner in AllControls(c))
-                {
-                    yield return inner;
-                }
-            }
-        }
-
         /// <summary>
         /// Runs click and waits until the export has logged its result and given the Mach.Export
         /// key back; returns that result line.
         /// </summary>
         private string Export(Action click)
         {
-            int before = Results(Log());
+            int before = Results(RunLog());
             app.Ui(click);
             return Exported(before);
         }
 
         private string Exported(int before)
         {
-            WaitFor(() => Results(Log()) > before, "the export did not end");
+            WaitFor(() => Results(RunLog()) > before, "the export did not end");
             var sole = new bstlib.AppSole();
             for (int i = 0; i < 100 && sole.EnterEdit(Mach.Export); i++)
             {
                 Thread.Sleep(50);
             }
             sole.LeaveEdit(Mach.Export);
-            return Log().Split('\n').Last(l => l.Contains("导出结果："));
+            return RunLog().Split('\n').Last(l => l.Contains("导出结果："));
         }
 
         private string DataFile(string name)
@@ -193,7 +154,7 @@ namespace tests
             var item = F<BarButtonItem>(app.Main, "m_MethodContainer");
             Assert.Contains("2条记录已写入", Export(() => item.PerformClick()));
 
-            string log = Log();
+            string log = RunLog();
             Assert.Contains("產生統計數據: 2 个卖家", log);
             Assert.Contains("卖家ID: shopA, 登记数量: 2", log);
             Assert.Contains("卖家ID: shopB, 登记数量: 1", log);
@@ -211,7 +172,7 @@ namespace tests
             ClickRibbon("加载数据");
 
             Assert.Equal(new[] { "A1", "B1" }, titles());
-            Assert.Contains("加载数据: 2 条链接", Log());
+            Assert.Contains("加载数据: 2 条链接", RunLog());
         }
 
         [Fact]
@@ -219,24 +180,21 @@ namespace tests
         {
             Save(Enumerable.Range(1, 1001).Select(i => "shop" + i % 3 + "|T" + i + "|addr").ToArray());
             AppUtil.SleepLong = 1;
-            Form box = null;
             string text = null;
             try
             {
-                int before = Results(Log());
-                int writing = Log().Split('\n').Count(l => l.Contains("导出数据量"));
+                int before = Results(RunLog());
+                int writing = RunLog().Split('\n').Count(l => l.Contains("导出数据量"));
                 ClickRibbon("导出数据");
                 // The first export is writing its blocks.
-                WaitFor(() => Log().Split('\n').Count(l => l.Contains("导出数据量")) > writing, "the first export did not start writing");
+                WaitFor(() => RunLog().Split('\n').Count(l => l.Contains("导出数据量")) > writing, "the first export did not start writing");
                 ClickRibbon("导出数据");
-                WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, "no message box");
-                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                text = WaitMessageBox();
                 Exported(before);
             }
             finally
             {
                 AppUtil.SleepLong = 2;
-                box?.Invoke(new Action(box.Close));
             }
             Assert.Equal("当前己在导出中,本次提交已取消!", text);
             List<string[]> rows = Sheet(DataFile("TaobaoLink_links.xlsx"));

@@ -21,65 +21,20 @@ namespace tests
     /// the server setting names), which refuses every login and activation.
     /// </summary>
     [Collection("SQLiteHelper.ConnectStr")]
-    public class AppLicenceTests : IClassFixture<LinkCollectionApp>, IDisposable
+    public class AppLicenceTests : AppTestBase, IClassFixture<LinkCollectionApp>
     {
-        private readonly LinkCollectionApp app;
         private readonly SubFormLicense page;
 
-        /// <summary>
-        /// Mono's WinForms context posts continuations to a control made on the thread that first
-        /// used it; while these tests run, it posts them to the program's UI thread.
-        /// </summary>
-        private static readonly FieldInfo InvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
-        private readonly object m_InvokeControl = InvokeControl?.GetValue(null);
-
-        public AppLicenceTests(LinkCollectionApp fixture)
+        public AppLicenceTests(LinkCollectionApp fixture) : base(fixture)
         {
-            app = fixture;
-            app.Ui(() =>
-            {
-                Control control = new Control();
-                control.CreateControl();
-                InvokeControl?.SetValue(null, control);
-            });
             page = F<SubFormLicense>(app.Main, "m_LicenseForm");
             // The user is on the licence page (a button on a page not shown does not click).
             app.Ui(() => ((DevExpress.XtraTab.XtraTabControl)app.Main.Controls.Find("adapterContainer", true)[0]).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)page.Parent);
         }
 
-        public void Dispose()
-        {
-            InvokeControl?.SetValue(null, m_InvokeControl);
-        }
-
-        private static T F<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        private void WaitFor(Func<bool> done, string what)
-        {
-            for (int i = 0; i < 300 && !app.Ui(done); i++)
-            {
-                Thread.Sleep(100);
-            }
-            Assert.True(app.Ui(done), what);
-        }
-
-        private T WaitForm<T>() where T : Form
-        {
-            WaitFor(() => Application.OpenForms.OfType<T>().Any(), typeof(T).Name + " did not open");
-            return app.Ui(() => Application.OpenForms.OfType<T>().First());
-        }
-
         private string State()
         {
             return app.Ui(() => F<LabelControl>(page, "lblState").Text);
-        }
-
-        private string RunLog()
-        {
-            return app.Ui(() => app.Main.Controls.Find("m_LogContainer", true)[0].Text);
         }
 
         private string Vip()
@@ -120,22 +75,6 @@ namespace tests
             }
         }
 
-        /// <summary>
-        /// Points the server setting (and extra settings) at a free port and starts the stand-in there.
-        /// </summary>
-        private RegistrationServer.Server Server(JObject settings = null)
-        {
-            var socket = new TcpListener(IPAddress.Loopback, 0);
-            socket.Start();
-            int port = ((IPEndPoint)socket.LocalEndpoint).Port;
-            socket.Stop();
-            JObject conf = settings ?? new JObject { [AppAction.SERVER_URL] = string.Format("http://127.0.0.1:{0}", port) };
-            File.WriteAllText(Path.Combine(app.Folder, AppAction.CONF_FILE), conf.ToString().Replace("PORT", port.ToString()));
-            var server = new RegistrationServer.Server(port);
-            server.Start();
-            return server;
-        }
-
         [Fact]
         public void Login_WithAnEmptyAccountOrPassword_IsRefusedOnThePage()
         {
@@ -147,10 +86,7 @@ namespace tests
                 {
                     Login(login[0], login[1]);
                     Click(page, "btnLogin", true);
-                    Form box = null;
-                    WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, "no message box");
-                    Assert.Equal("账号和密码不能为空。", (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    app.Ui(() => box.Close());
+                    Assert.Equal("账号和密码不能为空。", WaitMessageBox());
                     Assert.Equal("请输入账号和密码。", State());
                 }
                 // Nothing went to the server.

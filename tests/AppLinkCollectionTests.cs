@@ -15,108 +15,11 @@ using Xunit;
 
 namespace tests
 {
-    /// <summary>
-    /// The program started by its Main, once for these tests, in a working folder of its own
-    /// (the settings files resolve against it); the tests act on its UI thread.
-    /// </summary>
-    public class LinkCollectionApp : IDisposable
-    {
-        public readonly string Folder = Path.Combine(Path.GetTempPath(), "linkcollect_" + Guid.NewGuid().ToString("N"));
-        public FrmMain Main;
-        public SubFormTaobaoLink Page;
-        private readonly string m_OldDir = Environment.CurrentDirectory;
-        private readonly Thread m_Thread;
-
-        public LinkCollectionApp()
-        {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            Directory.CreateDirectory(Path.Combine(Folder, "html5", "Order"));
-            File.Copy(Path.Combine(bin, CSSParser.CONF_FILE), Path.Combine(Folder, CSSParser.CONF_FILE));
-            File.Copy(Path.Combine(bin, "html5", "Order", "demoerrors_none.html"), Path.Combine(Folder, "html5", "Order", "demoerrors_none.html"));
-            Environment.CurrentDirectory = Folder;
-            var ready = new ManualResetEvent(false);
-            m_Thread = new Thread(() =>
-            {
-                EventHandler idle = null;
-                idle = (s, e) =>
-                {
-                    FrmMain main = FrmMain.GetRef();
-                    if (main == null || !main.Visible)
-                    {
-                        return;
-                    }
-                    Application.Idle -= idle;
-                    Main = main;
-                    Page = (SubFormTaobaoLink)main.Controls.Find("SubFormTaobaoLink", true)[0];
-                    ready.Set();
-                };
-                Application.Idle += idle;
-                typeof(FrmMain).Assembly.EntryPoint.Invoke(null, null);
-            });
-            m_Thread.SetApartmentState(ApartmentState.STA);
-            m_Thread.Start();
-            Assert.True(ready.WaitOne(TimeSpan.FromMinutes(2)), "the main window did not show");
-            // The store (gridconf.db beside the program) outlives a run, and the main window's pump
-            // keeps every collected link there: start from none kept.
-            alvonor.SQLiteHelper.ExecuteNonQuery("DELETE FROM TaobaoLinkModel", System.Data.CommandType.Text);
-        }
-
-        public T Ui<T>(Func<T> func)
-        {
-            return (T)Main.Invoke(func);
-        }
-
-        public void Ui(Action action)
-        {
-            Main.Invoke(action);
-        }
-
-        public void Dispose()
-        {
-            Ui(() => Main.Close());
-            m_Thread.Join(TimeSpan.FromMinutes(1));
-            Environment.CurrentDirectory = m_OldDir;
-            Directory.Delete(Folder, true);
-        }
-    }
-
     [Collection("SQLiteHelper.ConnectStr")]
-    public class AppLinkCollectionTests : IClassFixture<LinkCollectionApp>
+    public class AppLinkCollectionTests : AppTestBase, IClassFixture<LinkCollectionApp>
     {
-        private readonly LinkCollectionApp app;
-
-        public AppLinkCollectionTests(LinkCollectionApp fixture)
+        public AppLinkCollectionTests(LinkCollectionApp fixture) : base(fixture)
         {
-            app = fixture;
-        }
-
-        private static T F<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        private void WaitFor(Func<bool> done, string what)
-        {
-            for (int i = 0; i < 300 && !app.Ui(done); i++)
-            {
-                Thread.Sleep(100);
-            }
-            Assert.True(app.Ui(done), what);
-        }
-
-        private T WaitForm<T>() where T : Form
-        {
-            WaitFor(() => Application.OpenForms.OfType<T>().Any(), typeof(T).Name + " did not open");
-            return app.Ui(() => Application.OpenForms.OfType<T>().First());
-        }
-
-        private string WaitMessageBox()
-        {
-            Form box = null;
-            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, "no message box");
-            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-            app.Ui(() => box.Close());
-            return text;
         }
 
         private void DoubleClick(Control box)

@@ -13,6 +13,8 @@ using DataCollect.Models;
 using DevExpress.XtraBars;
 using ixnotia.Util;
 using Xunit;
+using static tests.AppTestBase;
+using static tests.LinkCollectionApp;
 
 namespace tests
 {
@@ -23,50 +25,6 @@ namespace tests
     [Collection("SQLiteHelper.ConnectStr")]
     public class AppMainWindowTests
     {
-        /// <summary>
-        /// Runs the program's Main; once the main window shows, runs job on its thread, then closes
-        /// the window. Fails on anything job or the program throws.
-        /// </summary>
-        private static void RunProgram(Action<app.FrmMain> job)
-        {
-            Exception error = null;
-            var thread = new Thread(() =>
-            {
-                EventHandler idle = null;
-                idle = (s, e) =>
-                {
-                    var main = app.FrmMain.GetRef();
-                    if (main == null || !main.Visible)
-                    {
-                        return;
-                    }
-                    Application.Idle -= idle;
-                    try
-                    {
-                        job(main);
-                    }
-                    catch (Exception ex)
-                    {
-                        error = ex;
-                    }
-                    main.Close();
-                };
-                Application.Idle += idle;
-                try
-                {
-                    typeof(app.FrmMain).Assembly.EntryPoint.Invoke(null, null);
-                }
-                catch (Exception ex)
-                {
-                    error = error ?? ex;
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the main window did not close");
-            Assert.Null(error);
-        }
-
         /// <summary>
         /// Hands the window a message whose lParam holds value, as user32 SendMessage does for the
         /// senders in 004 (it does not deliver under Mono).
@@ -120,18 +78,6 @@ namespace tests
         {
             Button button = All(main).OfType<Button>().First(b => b.Text == caption);
             button.PerformClick();
-        }
-
-        private static IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control inner in All(c))
-                {
-                    yield return inner;
-                }
-            }
         }
 
         private static T Find<T>(Control main, string name) where T : Control

@@ -22,63 +22,13 @@ namespace tests
     /// registration server stand-in, started here on a free port the server setting names.
     /// </summary>
     [Collection("SQLiteHelper.ConnectStr")]
-    public class AppRegistrationTests : IClassFixture<LinkCollectionApp>, IDisposable
+    public class AppRegistrationTests : AppTestBase, IClassFixture<LinkCollectionApp>
     {
-        private readonly LinkCollectionApp app;
-
-        /// <summary>
-        /// Mono's WinForms context posts continuations (await, Post) to a control made on the
-        /// thread that first used it, an earlier test's; while these tests run, it posts them to
-        /// the program's UI thread, as when the program runs alone.
-        /// </summary>
-        private static readonly FieldInfo InvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
-        private readonly object m_InvokeControl = InvokeControl?.GetValue(null);
-
-        public AppRegistrationTests(LinkCollectionApp fixture)
+        public AppRegistrationTests(LinkCollectionApp fixture) : base(fixture)
         {
-            app = fixture;
-            app.Ui(() =>
-            {
-                Control control = new Control();
-                control.CreateControl();
-                InvokeControl?.SetValue(null, control);
-            });
             // The queue outlives a run in gridconf.db: start from none.
             alvonor.SQLiteHelper.ExecuteNonQuery("DELETE FROM T_EXECUTE_INFO", CommandType.Text);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _ManagerModel.FILE_NAME), Path.Combine(app.Folder, _ManagerModel.FILE_NAME), true);
-        }
-
-        public void Dispose()
-        {
-            InvokeControl?.SetValue(null, m_InvokeControl);
-        }
-
-        private static T F<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        private void WaitFor(Func<bool> done, string what)
-        {
-            for (int i = 0; i < 300 && !app.Ui(done); i++)
-            {
-                Thread.Sleep(100);
-            }
-            Assert.True(app.Ui(done), what);
-        }
-
-        private string WaitMessageBox()
-        {
-            Form box = null;
-            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, "no message box");
-            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-            app.Ui(() => box.Close());
-            return text;
-        }
-
-        private string RunLog()
-        {
-            return app.Ui(() => app.Main.Controls.Find("m_LogContainer", true)[0].Text);
         }
 
         private List<string> Messages()
@@ -89,31 +39,6 @@ namespace tests
         private void Invoke(string method, params object[] args)
         {
             typeof(SubFormTaobaoLink).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Page, args);
-        }
-
-        private static int FreePort()
-        {
-            var socket = new TcpListener(IPAddress.Loopback, 0);
-            socket.Start();
-            int port = ((IPEndPoint)socket.LocalEndpoint).Port;
-            socket.Stop();
-            return port;
-        }
-
-        /// <summary>
-        /// Points the server setting at a free port and starts the stand-in there (not when
-        /// start is false: nothing answers).
-        /// </summary>
-        private RegistrationServer.Server Server(bool start = true)
-        {
-            int port = FreePort();
-            File.WriteAllText(Path.Combine(app.Folder, AppAction.CONF_FILE), new JObject { [AppAction.SERVER_URL] = string.Format("http://127.0.0.1:{0}", port) }.ToString());
-            var server = new RegistrationServer.Server(port);
-            if (start)
-            {
-                server.Start();
-            }
-            return server;
         }
 
         /// <summary>
@@ -146,7 +71,7 @@ namespace tests
             app.Page.BeginInvoke((Action)(() => Invoke("StartRegister", null, EventArgs.Empty)));
             Assert.Equal("接收登记请求成功", WaitMessageBox());
             Assert.Equal(new[] { "2" }, states());
-            Assert.Contains("登记请求 1 (TaobaoLink): 正在登记", RunLog());
+            WaitFor(() => RunLog().Contains("登记请求 1 (TaobaoLink): 正在登记"), "the request was not logged");
 
             app.Page.BeginInvoke((Action)(() => Invoke("StartRegister", null, EventArgs.Empty)));
             Assert.StartsWith("目前已经在登记", WaitMessageBox());
@@ -163,18 +88,13 @@ namespace tests
         public void QueueButton_ListsTheRequests()
         {
             new _ListModel()._InitiateMessage(new T_EXECUTE_INFO { configEvent = "TaobaoLink", idEvent = "1", statusEvent = "3", startTime = "2026-01-02 03:04:05" });
-            app.Ui(() => AllButtons(app.Main).First(b => b.Text == "登记队列").PerformClick());
+            ClickRibbon("登记队列");
             Form form = null;
             WaitFor(() => (form = Application.OpenForms.OfType<_QueueEvent>().FirstOrDefault()) != null, "登记队列 did not open");
             var view = F<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
             Assert.Equal(new object[] { "1", "TaobaoLink", ExecuteLinkSpider.STATUS_STOPPED, "2026-01-02 03:04:05" },
                 app.Ui(() => new[] { "idEvent", "configEvent", "statusEvent", "startTime" }.Select(f => view.GetRowCellValue(0, f)).ToArray()));
             app.Ui(() => form.Close());
-        }
-
-        private static IEnumerable<Button> AllButtons(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => (c is Button b ? new[] { b } : new Button[0]).Concat(AllButtons(c)));
         }
 
         [Fact]
@@ -212,7 +132,7 @@ namespace tests
 
                 app.Ui(() => timer.Stop());
                 Assert.Null(timer.NextTime);
-                app.Ui(() => AllButtons(app.Main).First(b => b.Text == "重置定时").PerformClick());
+                ClickRibbon("重置定时");
                 Assert.Equal(at.AddDays(1), app.Ui(() => timer.NextTime));
             }
             finally
@@ -290,7 +210,7 @@ namespace tests
         [Fact]
         public async System.Threading.Tasks.Task ServerNotAnswering_EachRequestReportsTheFailure()
         {
-            Server(false);
+            Server(start: false);
             Upload(Link("21", "X"));
             Assert.Contains(Messages(), m => m.StartsWith("上传登记失败"));
 

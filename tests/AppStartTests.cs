@@ -1,6 +1,4 @@
 using System;
-using System.Threading;
-using System.Windows.Forms;
 using Xunit;
 
 namespace tests
@@ -19,42 +17,17 @@ namespace tests
         [Fact]
         public void Main_OpensFrmMain_WithBusinessPageHostingSubFormTaobaoLink()
         {
-            Exception error = null;
             string hostPage = null;
             string pageBox = null;
-            var thread = new Thread(() =>
+            LinkCollectionApp.RunProgram(main =>
             {
-                EventHandler idle = null;
-                idle = (s, e) =>
+                var sub = main.Controls.Find("SubFormTaobaoLink", true);
+                if (sub.Length == 1 && sub[0] is app.SubFormTaobaoLink)
                 {
-                    var main = app.FrmMain.GetRef();
-                    if (main == null || !main.Visible)
-                    {
-                        return;
-                    }
-                    Application.Idle -= idle;
-                    var sub = main.Controls.Find("SubFormTaobaoLink", true);
-                    if (sub.Length == 1 && sub[0] is app.SubFormTaobaoLink)
-                    {
-                        hostPage = sub[0].Parent.Text;
-                        pageBox = sub[0].Controls.Find("txtPage", true)[0].Text;
-                    }
-                    main.Close();
-                };
-                Application.Idle += idle;
-                try
-                {
-                    typeof(app.FrmMain).Assembly.EntryPoint.Invoke(null, null);
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
+                    hostPage = sub[0].Parent.Text;
+                    pageBox = sub[0].Controls.Find("txtPage", true)[0].Text;
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the main window did not close");
-            Assert.Null(error);
             Assert.Equal(app.FrmMain.XPageNameSpace.Name_业务爬虫页, hostPage);
             // LoadDefaults ran when the form loaded.
             Assert.Equal("18500", pageBox);
