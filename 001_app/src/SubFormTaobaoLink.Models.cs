@@ -115,8 +115,8 @@ namespace app
     public class _EnableModel
     {
         /// <summary>
-        /// Marks the active request stopped and stops the service (the link spider or the
-        /// registration timer).
+        /// Marks the active request stopped; StopAll then stops the link spider and the
+        /// registration timer themselves.
         /// </summary>
         public void StopService(ExecuteSpiderEnum service)
         {
@@ -131,14 +131,6 @@ namespace app
             catch (Exception ex)
             {
                 RunLog.Add("停止登记请求失败: " + ex.Message, Color.Red);
-            }
-            if (ExecuteSpiderEnum.Spider == service)
-            {
-                ExecuteLinkSpider.Instance()._ExtendEvent();
-            }
-            else if (ExecuteSpiderEnum.Timer == service)
-            {
-                ExecuteLinkSpiderTimer.instance().Stop();
             }
         }
     }
