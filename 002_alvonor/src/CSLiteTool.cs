@@ -50,16 +50,23 @@ namespace alvonor
             }
         }
 
+        /// <summary>
+        /// Each type gets its own collection, named by the type's full name with '_' for '.',
+        /// since LiteDB takes only letters, digits, '_' and '$' in a collection name.
+        /// </summary>
+        private ILiteCollection<T> Collection<T>()
+        {
+            return Db.GetCollection<T>(typeof(T).FullName.Replace('.', '_'));
+        }
+
         public void InsertRecord<T>(T res, string reg = "")
         {
-            // Each type gets its own collection, named by the type's full name with '_' for '.',
-            // since LiteDB takes only letters, digits, '_' and '$' in a collection name.
-            var colt = Db.GetCollection<T>(typeof(T).FullName.Replace('.', '_'));
+            var colt = Collection<T>();
             colt.Insert(res);
         }
         public List<T> GetAllRecordList<T>(string reference = "")
         {
-            var colt = Db.GetCollection<T>(typeof(T).FullName.Replace('.', '_'));
+            var colt = Collection<T>();
 
             // When a name is given, it serves both as the property to read and as the value to
             // match. A record counts only if that property's text equals its own name. A missing
@@ -78,7 +85,7 @@ namespace alvonor
         }
         public int GetRecordCount<T>(string config = "")
         {
-            var colt = Db.GetCollection<T>(typeof(T).FullName.Replace('.', '_'));
+            var colt = Collection<T>();
             // Uses the same name-equals-value filter as GetAllRecordList.
             if (string.IsNullOrEmpty(config))
             {
@@ -104,7 +111,7 @@ namespace alvonor
 
             if (string.IsNullOrEmpty(var1))
             {
-                var coltx = Db.GetCollection<T>(typeof(T).FullName.Replace('.', '_'));
+                var coltx = Collection<T>();
                 IEnumerable<T> queryr = coltx.FindAll();
 
                 IEnumerable<ulong> enumt = queryr.Select(o =>
@@ -124,7 +131,7 @@ namespace alvonor
             }
             else
             {
-                var coltx = Db.GetCollection<T>(typeof(T).FullName.Replace('.', '_'));
+                var coltx = Collection<T>();
                 IEnumerable<T> queryr = coltx.FindAll().Where(o =>
                    typeof(T).GetProperty(var1)
                         .GetValue(o)
@@ -153,7 +160,7 @@ namespace alvonor
         public HashSet<string> GetAllIdSet<T>(string spec, string pol = "")
         {
             var dz = new HashSet<string>();
-            var list1 = Db.GetCollection<T>(typeof(T).FullName.Replace('.', '_'));
+            var list1 = Collection<T>();
 
             // This runs before the empty check, so an empty pol gives a null property that is
             // never used.
