@@ -72,6 +72,11 @@ namespace tests
             // An existing file is opened as it is, not seeded again.
             DbSqlite.Open(dbFile);
             Assert.Equal(12, DbSqlite.QueryTableStructure("TaobaoLink").Rows.Count);
+
+            // A store made before the program's tables existed gets them when it is opened.
+            SQLiteHelper.ExecuteNonQuery("DROP TABLE TaobaoLinkModel", CommandType.Text);
+            DbSqlite.Open(dbFile);
+            Assert.True(SQLiteHelper.IsExistTable("TaobaoLinkModel"));
         }
     }
 }

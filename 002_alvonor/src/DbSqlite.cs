@@ -49,20 +49,22 @@ namespace alvonor
                 CREATED_AT DATETIME,
                 CREATED_BY TEXT,
                 PRIMARY KEY(TEMP_SEQ, SOURCE_FIELD_NAME))",
-            // 采集到的拍卖链接（TaobaoLinkBLL），表名为模型名，与SQLite_BaseBLL一致
-            @"CREATE TABLE TaobaoLinkModel(
-                nId INTEGER PRIMARY KEY AUTOINCREMENT,
-                sKeyword TEXT, sProductId TEXT, sTitle TEXT, sPrice TEXT, sCommentCount TEXT, sPayCount TEXT,
-                sFreeMail TEXT, sWangWang TEXT, sShopName TEXT, sDetailUrl TEXT, sHeadImg TEXT, sDebugFlag TEXT, sInsertTime TEXT)",
         };
 
         /// <summary>
-        /// 登记请求（app的_ListModel，T_EXECUTE_INFO），表名为模型名；每次Open时建立缺少的表，
-        /// so a store made before the table existed gets it too
+        /// app的表，表名为模型名（与SQLite_BaseBLL一致）：采集到的拍卖链接（TaobaoLinkBLL）和登记请求
+        /// （_ListModel，T_EXECUTE_INFO）；每次Open时建立缺少的表，so a store made before a table existed gets it too
         /// </summary>
-        private const string m_ExecuteInfoSql = @"CREATE TABLE IF NOT EXISTS T_EXECUTE_INFO(
+        private static readonly string[] m_AppTablesSql = new string[]
+        {
+            @"CREATE TABLE IF NOT EXISTS TaobaoLinkModel(
                 nId INTEGER PRIMARY KEY AUTOINCREMENT,
-                configEvent TEXT, idEvent TEXT, statusEvent TEXT, fetchedCountEvent TEXT, startTime TEXT, waitTime TEXT, criteriaEvent TEXT)";
+                sKeyword TEXT, sProductId TEXT, sTitle TEXT, sPrice TEXT, sCommentCount TEXT, sPayCount TEXT,
+                sFreeMail TEXT, sWangWang TEXT, sShopName TEXT, sDetailUrl TEXT, sHeadImg TEXT, sDebugFlag TEXT, sInsertTime TEXT)",
+            @"CREATE TABLE IF NOT EXISTS T_EXECUTE_INFO(
+                nId INTEGER PRIMARY KEY AUTOINCREMENT,
+                configEvent TEXT, idEvent TEXT, statusEvent TEXT, fetchedCountEvent TEXT, startTime TEXT, waitTime TEXT, criteriaEvent TEXT)",
+        };
 
         /// <summary>
         /// TaobaoLink页面表格的列（FieldName, Caption），与SubFormTaobaoLink.InitGridColumns一致：
@@ -112,7 +114,7 @@ namespace alvonor
                 }
                 SQLiteHelper.ExecuteTrans(cmds);
             }
-            SQLiteHelper.ExecuteNonQuery(m_ExecuteInfoSql, CommandType.Text);
+            SQLiteHelper.ExecuteTrans(m_AppTablesSql.Select(o => new SQLite_CommandInfo(o, false)).ToList());
         }
 
         /// <summary>
