@@ -70,11 +70,16 @@ namespace app
         /// </summary>
         public static string ServerUrl
         {
-            get
-            {
-                string url = (string)JsonConfer.ReadConf(CONF_FILE)?[SERVER_URL] ?? "";
-                return url == "" || url.EndsWith("/") ? url : url + "/";
-            }
+            get { return ServerSetting(SERVER_URL) ?? ""; }
+        }
+
+        /// <summary>
+        /// The address the settings name under key, ending in "/"; null when none is set.
+        /// </summary>
+        public static string ServerSetting(string key)
+        {
+            string url = (string)JsonConfer.ReadConf(CONF_FILE)?[key];
+            return string.IsNullOrEmpty(url) ? null : url.EndsWith("/") ? url : url + "/";
         }
 
         /// <summary>

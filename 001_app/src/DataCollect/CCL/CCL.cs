@@ -64,11 +64,7 @@ namespace DataCollect.CCL
         /// </summary>
         private static string Server
         {
-            get
-            {
-                string url = FrmMain.g_bForceExtSys ? (string)JsonConfer.ReadConf(AppAction.CONF_FILE)?[EXT_SERVER_URL] : null;
-                return string.IsNullOrEmpty(url) ? null : url.TrimEnd('/') + "/";
-            }
+            get { return FrmMain.g_bForceExtSys ? AppAction.ServerSetting(EXT_SERVER_URL) : null; }
         }
     }
 
