@@ -385,8 +385,8 @@ namespace app
                     OpenQQ();
                     break;
                 case CustomMsgDefine.WM_PLAY_POPUP_SOUND:
-                    // The wave file is the message id of the BigParam sent with it. Under Mono a
-                    // file that cannot be loaded fails on a pool thread and ends the program.
+                    // The wave file is the message id of the BigParam sent with it; a missing one
+                    // is named in the run log (PlaySoundEx.Play would only play nothing).
                     string wav = CustomMsgPush.GetBigMsg(m).getMsgId();
                     if (System.IO.File.Exists(wav))
                     {
