@@ -11,6 +11,11 @@ namespace app
     public class TaobaoProductHelper
     {
         /// <summary>
+        /// A link's id parameter; group 1 is its value.
+        /// </summary>
+        private const string IdParameter = @"[?&]id=([^&#]+)";
+
+        /// <summary>
         /// The product id of a detail link: its id parameter, else the digits that end its path
         /// (.../123456.html).
         /// </summary>
@@ -21,7 +26,7 @@ namespace app
             if (string.IsNullOrEmpty(asset))
                 return "";
 
-            Match match = Regex.Match(asset, @"[?&]id=([^&#]+)", RegexOptions.IgnoreCase);
+            Match match = Regex.Match(asset, IdParameter, RegexOptions.IgnoreCase);
             if (match.Success)
                 return match.Groups[1].Value;
             Uri uri;
@@ -44,7 +49,7 @@ namespace app
             if (!Uri.TryCreate(first, UriKind.Absolute, out uri))
                 return first;
             string simple = uri.GetLeftPart(UriPartial.Path);
-            Match match = Regex.Match(uri.Query, @"[?&]id=([^&#]+)", RegexOptions.IgnoreCase);
+            Match match = Regex.Match(uri.Query, IdParameter, RegexOptions.IgnoreCase);
             return match.Success ? simple + "?id=" + match.Groups[1].Value : simple;
         }
 
