@@ -39,7 +39,7 @@ namespace app
             tool.CrossPageData = new ExportTool.SCrossPageData
             {
                 jsnCaptions = ExportUtil.ReadDefinitions(),
-                actLog = (text, color) => FrmMain.GetRef()?.AddStatusLog(text, color),
+                actLog = RunLog.Add,
                 RefreshPageAction = () => BeginInvoke(new Action(() => LoadKeptLinks())),
             };
             return tool.ExportSaveAsync(item);
