@@ -35,11 +35,8 @@ namespace dalmetia
                 column.FieldName = conf.FieldName;
                 if (conf.Name != null)
                     column.Name = conf.Name;
-                column.Caption = RA.Lng.TR(conf.Caption);
-                column.Visible = conf.Visible;
+                SetColumnConf(column, conf);
                 column.OptionsColumn.AllowEdit = conf.Editable;
-                if (conf.Width > 0)
-                    column.Width = conf.Width;
                 column.MinWidth = conf.MinWidth;
                 column.MaxWidth = conf.MaxWidth;
                 column.Fixed = conf.IsFixedCol ? FixedStyle.Left : FixedStyle.None;
@@ -61,13 +58,11 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// Gives the column that the conf row names the row's caption, width and visibility.
+        /// Gives the column the conf row's caption, width and visibility; a value it already has
+        /// is not set again.
         /// </summary>
-        private static void SetColumnConf(GridView view, GridConfCol conf)
+        private static void SetColumnConf(GridColumn column, GridConfCol conf)
         {
-            GridColumn column = view.Columns.ColumnByFieldName(conf.FieldName);
-            if (column == null)
-                return;
             string caption = RA.Lng.TR(conf.Caption);
             if (column.Caption != caption)
                 column.Caption = caption;

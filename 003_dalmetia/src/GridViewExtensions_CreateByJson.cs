@@ -62,7 +62,13 @@ namespace dalmetia
             {
                 foreach (JObject row in result.JArrGridConf.OfType<JObject>())
                 {
-                    row.PropertyChanged += (o, e) => SetColumnConf(instance, new GridConfCol(row));
+                    row.PropertyChanged += (o, e) =>
+                    {
+                        GridConfCol conf = new GridConfCol(row);
+                        GridColumn column = instance.Columns.ColumnByFieldName(conf.FieldName);
+                        if (column != null)
+                            SetColumnConf(column, conf);
+                    };
                 }
             }
             // Each call attaches one more handler, so binding the same view twice runs the caption
