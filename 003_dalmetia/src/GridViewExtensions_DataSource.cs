@@ -78,7 +78,7 @@ namespace dalmetia {
             OnFormThread(form, () =>
             {
                 view.XC_SetRealDataSourceObj(list);
-                view.BestRefreshDataSource<T>(0);
+                view.TryAutoFocusedByRowHandle<T>(0);
                 if (callback != null)
                     callback(view.RowCount);
             });
