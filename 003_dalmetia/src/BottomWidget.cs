@@ -52,10 +52,7 @@ namespace dalmetia
         /// </summary>
         private void CloudLabelControl_Click(object sender, EventArgs e)
         {
-            string url = this.OfficeUrl;
-            if (!url.Contains("://"))
-                url = "http://" + url;
-            ixnotia.Util.Win32Helper.UrlShortcut(url, "官网");
+            ixnotia.Util.Win32Helper.UrlShortcut(ixnotia.Http.UrlEx.AutoScheme(this.OfficeUrl, true), "官网");
         }
 
         /// <summary>
