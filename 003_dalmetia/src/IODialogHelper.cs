@@ -155,7 +155,7 @@ namespace dalmetia
         /// <returns></returns>
         public static string GetOutFileNameWithDateTime(string prefix)
         {
-            return prefix + DateTime.Now.ToString("yyyyMMddHHmmss");
+            return prefix + ixnotia.Util.DateTimeEx.GetCurTimeV2();
         }
 
         /// <summary>

@@ -212,7 +212,7 @@ namespace dalmetia {
         /// is set.
         /// </summary>
         public static void AddLog(this DevExpress.XtraRichEdit.RichEditControl last, string second, Color comp = default(Color), bool containsvar12 = true) {
-            last.AddLine(System.DateTime.Now.ToString("HH:mm:ss ") + second, comp, true, containsvar12);
+            last.AddLine(ixnotia.Util.DateTimeEx.GetOnlyTime() + " " + second, comp, true, containsvar12);
         }
         
         public static void SetBackColorEx(this RichEditControl i, int resultPosition, int idxfield, Color item2) {}
