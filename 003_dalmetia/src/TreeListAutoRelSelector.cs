@@ -55,7 +55,7 @@ namespace dalmetia
             _ConsumerCallback.AfterCheckNode += StopCallback;
         }
         /// <summary>
-        /// The related nodes of a node that is being checked (rejectcaller false) or unchecked.
+        /// The related nodes of a node that is being checked (rejectcaller true) or unchecked (false).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void GetCallback(TreeListNode value, bool rejectcaller)
