@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -161,20 +159,13 @@ namespace tests
 
                 view.SetProperty("mode", "reader");
                 form.SetProperty("page", 3);
-                StringWriter written = new StringWriter();
-                TextWriterTraceListener listener = new TextWriterTraceListener(written);
-                Trace.Listeners.Add(listener);
-                try
+                string written = string.Join("\n", DalmetiaHelpersTests.Traced(() =>
                 {
                     view.PrintUserData();
                     form.PrintUserData();
-                }
-                finally
-                {
-                    Trace.Listeners.Remove(listener);
-                }
-                Assert.Contains("mode = reader", written.ToString());
-                Assert.Contains("page = 3", written.ToString());
+                }));
+                Assert.Contains("mode = reader", written);
+                Assert.Contains("page = 3", written);
             }
         }
 

@@ -28,7 +28,8 @@ namespace tests
             return e.Handled;
         }
 
-        static List<string> Traced(Action action)
+        /// <summary>The lines action writes to Trace.</summary>
+        internal static List<string> Traced(Action action)
         {
             StringWriter writer = new StringWriter();
             TextWriterTraceListener listener = new TextWriterTraceListener(writer);

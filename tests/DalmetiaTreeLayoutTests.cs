@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -233,19 +232,9 @@ namespace tests
                 LayoutControlSetting.Setting(layout);
                 Assert.Equal(new Size(194, 24), layout.GetItemByControl(shop).MinSize);
 
-                StringWriter written = new StringWriter();
-                TextWriterTraceListener listener = new TextWriterTraceListener(written);
-                Trace.Listeners.Add(listener);
-                try
-                {
-                    layout.PrintInfos();
-                }
-                finally
-                {
-                    Trace.Listeners.Remove(listener);
-                }
-                Assert.Contains("editShop; Text = editShop", written.ToString());
-                Assert.Contains("btnGo;", written.ToString());
+                string written = string.Join("\n", DalmetiaHelpersTests.Traced(() => layout.PrintInfos()));
+                Assert.Contains("editShop; Text = editShop", written);
+                Assert.Contains("btnGo;", written);
             }
         }
 
