@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using app;
@@ -11,6 +10,7 @@ using DevExpress.XtraBars;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Xunit;
+using static tests.DalmetiaControlsTests;
 
 namespace tests
 {
@@ -93,7 +93,7 @@ namespace tests
 
         private PopupMenu GridMenu()
         {
-            return F<PopupMenu>(app.Page, "popupMenuGrid");
+            return Field<PopupMenu>(app.Page, "popupMenuGrid");
         }
 
         private void ClickGridItem(string caption)
@@ -151,7 +151,7 @@ namespace tests
         public void GenerateStatistics_LogsEachSellersLinks_AndExportsTheSummary()
         {
             Save("shopA|A1|甲", "shopB|B1|乙", "shopA|A2|甲");
-            var item = F<BarButtonItem>(app.Main, "m_MethodContainer");
+            var item = Field<BarButtonItem>(app.Main, "m_MethodContainer");
             Assert.Contains("2条记录已写入", Export(() => item.PerformClick()));
 
             string log = RunLog();
@@ -165,7 +165,7 @@ namespace tests
         public void LoadData_ShowsTheLinksKeptBefore()
         {
             Save("shopA|A1|甲", "shopB|B1|乙");
-            var view = F<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
             Func<string[]> titles = () => app.Ui(() => Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, "sTitle"))).ToArray());
             Assert.Empty(titles());
 
@@ -224,11 +224,11 @@ namespace tests
             try
             {
                 ParamSetting dlg = open();
-                var spin = F<DevExpress.XtraEditors.SpinEdit>(dlg, "spEditlong");
+                var spin = Field<DevExpress.XtraEditors.SpinEdit>(dlg, "spEditlong");
                 app.Ui(() =>
                 {
                     spin.Text = "5";
-                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(spin, new object[] { new KeyPressEventArgs('\r') });
+                    Call(spin, typeof(Control), "OnKeyPress", new KeyPressEventArgs('\r'));
                 });
                 WaitFor(() => !dlg.Visible, "Enter did not close the dialog");
                 Assert.Equal(5, AppUtil.SleepLong);
@@ -236,8 +236,8 @@ namespace tests
                 dlg = open();
                 app.Ui(() =>
                 {
-                    F<DevExpress.XtraEditors.SpinEdit>(dlg, "spEditlong").Text = "9";
-                    F<Button>(dlg, "simpleButton10").PerformClick();
+                    Field<DevExpress.XtraEditors.SpinEdit>(dlg, "spEditlong").Text = "9";
+                    Field<Button>(dlg, "simpleButton10").PerformClick();
                 });
                 WaitFor(() => !dlg.Visible, "取消 did not close the dialog");
                 Assert.Equal(5, AppUtil.SleepLong);

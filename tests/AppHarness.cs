@@ -145,11 +145,6 @@ namespace tests
             app = fixture;
         }
 
-        protected static T F<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         protected void WaitFor(Func<bool> done, string what)
         {
             for (int i = 0; i < 300 && !app.Ui(done); i++)
@@ -172,7 +167,7 @@ namespace tests
         {
             Form box = null;
             WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, "no message box");
-            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            string text = DalmetiaControlsTests.Field<string>(box, "msgbox_text");
             app.Ui(() => box.Close());
             return text;
         }

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using app;
@@ -12,6 +11,7 @@ using DevExpress.XtraEditors;
 using ixnotia.Util;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static tests.DalmetiaControlsTests;
 
 namespace tests
 {
@@ -27,14 +27,14 @@ namespace tests
 
         public AppLicenceTests(LinkCollectionApp fixture) : base(fixture)
         {
-            page = F<SubFormLicense>(app.Main, "m_LicenseForm");
+            page = Field<SubFormLicense>(app.Main, "m_LicenseForm");
             // The user is on the licence page (a button on a page not shown does not click).
             app.Ui(() => ((DevExpress.XtraTab.XtraTabControl)app.Main.Controls.Find("adapterContainer", true)[0]).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)page.Parent);
         }
 
         private string State()
         {
-            return app.Ui(() => F<LabelControl>(page, "lblState").Text);
+            return app.Ui(() => Field<LabelControl>(page, "lblState").Text);
         }
 
         private string Vip()
@@ -44,27 +44,26 @@ namespace tests
 
         private bool CanStart()
         {
-            return app.Ui(() => (bool)typeof(FrmMain).GetMethod("_CanStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Main, null));
+            return app.Ui(() => (bool)Call(app.Main, typeof(FrmMain), "_CanStart"));
         }
 
         private void Deliver(int msg)
         {
-            app.Ui(() => typeof(FrmMain).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(app.Main, new object[] { Message.Create(app.Main.Handle, msg, IntPtr.Zero, IntPtr.Zero) }));
+            app.Ui(() => Call(app.Main, typeof(FrmMain), "WndProc", Message.Create(app.Main.Handle, msg, IntPtr.Zero, IntPtr.Zero)));
         }
 
         private void Login(string account, string password)
         {
             app.Ui(() =>
             {
-                F<TextEdit>(page, "txtAccount").Text = account;
-                F<TextEdit>(page, "txtPassword").Text = password;
+                Field<TextEdit>(page, "txtAccount").Text = account;
+                Field<TextEdit>(page, "txtPassword").Text = password;
             });
         }
 
         private void Click(object owner, string button, bool modal = false)
         {
-            Button b = F<Button>(owner, button);
+            Button b = Field<Button>(owner, button);
             if (modal)
             {
                 app.Main.BeginInvoke((Action)(() => b.PerformClick()));
@@ -179,7 +178,7 @@ namespace tests
             AuthedForm form = WaitForm<AuthedForm>();
             try
             {
-                Assert.StartsWith("未授权\r\n最近一次验证: ", app.Ui(() => F<LabelControl>(form, "lblState").Text));
+                Assert.StartsWith("未授权\r\n最近一次验证: ", app.Ui(() => Field<LabelControl>(form, "lblState").Text));
             }
             finally
             {
@@ -197,7 +196,7 @@ namespace tests
                 _CompilerEvent form = WaitForm<_CompilerEvent>();
                 app.Ui(() => form.ActivationMsg("A", "B", "C"));
                 Click(form, "btnActivate");
-                var result = F<LabelControl>(form, "lblResult");
+                var result = Field<LabelControl>(form, "lblResult");
                 WaitFor(() => result.Text.StartsWith("激活被拒绝: refused"), "the refusal did not show: " + result.Text);
                 Assert.Contains("/v2/action/activate", app.Ui(() => result.Text));
                 app.Ui(() => form.Close());
@@ -218,10 +217,10 @@ namespace tests
                 {
                     Click(page, "btnBuy", true);
                     AddWXDialog dlg = WaitForm<AddWXDialog>();
-                    var state = F<LabelControl>(dlg, "labelControl2");
+                    var state = Field<LabelControl>(dlg, "labelControl2");
                     WaitFor(() => !state.Text.Contains("正在查询"), "the pay state did not come");
-                    Assert.Equal(200, app.Ui(() => F<PictureBox>(dlg, "pictureBox1").Image.Width));
-                    Assert.Equal("拍卖链接登记", app.Ui(() => F<LabelControl>(dlg, "labelControl1").Text));
+                    Assert.Equal(200, app.Ui(() => Field<PictureBox>(dlg, "pictureBox1").Image.Width));
+                    Assert.Equal("拍卖链接登记", app.Ui(() => Field<LabelControl>(dlg, "labelControl1").Text));
                     string text = app.Ui(() => state.Text);
                     app.Ui(() => dlg.Close());
                     return text;

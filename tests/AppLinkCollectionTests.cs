@@ -5,13 +5,13 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using app;
 using DataCollect.Models;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static tests.DalmetiaControlsTests;
 
 namespace tests
 {
@@ -24,7 +24,7 @@ namespace tests
 
         private void DoubleClick(Control box)
         {
-            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+            Call(box, typeof(Control), "OnDoubleClick", EventArgs.Empty);
         }
 
         /// <summary>
@@ -33,13 +33,13 @@ namespace tests
         private void RunTask(JObject conf, bool wait = true)
         {
             File.WriteAllText(Path.Combine(app.Folder, "conf_TaobaoLink.json"), conf.ToString());
-            var start = F<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStartRegister");
+            var start = Field<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStartRegister");
             app.Page.BeginInvoke((Action)(() => start.PerformClick()));
             FrmImportKeywordInput dlg = WaitForm<FrmImportKeywordInput>();
-            app.Ui(() => F<Button>(dlg, "simpleButton1").PerformClick());
+            app.Ui(() => Field<Button>(dlg, "simpleButton1").PerformClick());
             if (wait)
             {
-                WaitFor(() => !F<TaobaoLinkSpider>(app.Page, "linkSpider")._AddEvent, "the run did not end");
+                WaitFor(() => !Field<TaobaoLinkSpider>(app.Page, "linkSpider")._AddEvent, "the run did not end");
             }
         }
 
@@ -76,7 +76,7 @@ namespace tests
 
         private string[] GridColumn(string field)
         {
-            var view = F<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
             return app.Ui(() => Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToArray());
         }
 
@@ -114,7 +114,7 @@ namespace tests
             string[] file = File.ReadAllLines(Path.Combine(app.Folder, AppConst.LAST_COLLECTED_FNAME));
             Assert.Equal(2, file.Length);
             Assert.Equal("https://filters.example/item.htm?id=7", JObject.Parse(file[1])["sDetailUrl"]);
-            var messages = F<System.Collections.Generic.List<string>>(app.Page, "infoMessages");
+            var messages = Field<System.Collections.Generic.List<string>>(app.Page, "infoMessages");
             Assert.Contains(messages, m => m.Contains("第3页加载失败"));
             Assert.Equal(ExecuteLinkSpider.STATUS_FINISHED, XmlManager.XmlData.m_ExecuteStatusName);
             Assert.Equal("3/3", app.Ui(() => app.Page.Controls.Find("txtProgress", true)[0].Text));
@@ -137,17 +137,16 @@ namespace tests
         {
             RunTask(FilePages("page", "https://page.example/item.htm?id=1|P1|25|.80|120|甲", "https://page.example/item.htm?id=2|P2|9|.00|80|乙"));
 
-            var link = F<LinkLabel>(app.Page, "linkRegister");
-            app.Ui(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }));
-            string shown = app.Ui(() => F<CefSharp.WinForms.ChromiumWebBrowser>(app.Page, "chromiumBrowser").GetSourceAsync().Result);
+            var link = Field<LinkLabel>(app.Page, "linkRegister");
+            app.Ui(() => Call(link, typeof(LinkLabel), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0])));
+            string shown = app.Ui(() => Field<CefSharp.WinForms.ChromiumWebBrowser>(app.Page, "chromiumBrowser").GetSourceAsync().Result);
             Assert.Contains("P2", shown);
             Assert.Contains(ExecuteLinkSpider.STATUS_FINISHED, shown);
 
-            var message = F<Button>(app.Page, "btnMessage");
+            var message = Field<Button>(app.Page, "btnMessage");
             app.Page.BeginInvoke((Action)(() => message.PerformClick()));
             Assert.Contains("page 第2页: 1条, 登记1条", WaitMessageBox());
-            var status = F<Button>(app.Page, "btnFetchStatus");
+            var status = Field<Button>(app.Page, "btnFetchStatus");
             app.Page.BeginInvoke((Action)(() => status.PerformClick()));
             Assert.Contains("登记完成", WaitMessageBox());
         }
@@ -192,10 +191,10 @@ namespace tests
                 RunTask(Conf("stop", string.Format("http://127.0.0.1:{0}/{{keyword}}_s{{page}}.html", port)), false);
                 Assert.True(second.WaitOne(TimeSpan.FromSeconds(30)), "the second page was not asked for");
 
-                var stop = F<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStopRegister");
+                var stop = Field<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStopRegister");
                 app.Ui(() => stop.PerformClick());
                 release.Set();
-                WaitFor(() => !F<TaobaoLinkSpider>(app.Page, "linkSpider")._AddEvent, "the run did not stop");
+                WaitFor(() => !Field<TaobaoLinkSpider>(app.Page, "linkSpider")._AddEvent, "the run did not stop");
 
                 Assert.Equal(2, pages);
                 Assert.Equal(ExecuteLinkSpider.STATUS_STOPPED, XmlManager.XmlData.m_ExecuteStatusName);
@@ -217,7 +216,7 @@ namespace tests
             app.Page.BeginInvoke((Action)(() => DoubleClick(page)));
             ToolForm tool = WaitForm<ToolForm>();
             Control value = tool.Controls.Find("txtValue", true)[0];
-            var ok = F<Button>(tool, "btnOK");
+            var ok = Field<Button>(tool, "btnOK");
 
             app.Ui(() => value.Text = "abc");
             tool.BeginInvoke((Action)(() => ok.PerformClick()));
@@ -250,7 +249,7 @@ namespace tests
                 // A saved value is used as it is: no dialog opens.
                 app.Ui(() => DoubleClick(sum));
                 Assert.Equal("777", app.Ui(() => sum.Text));
-                app.Ui(() => typeof(SubFormTaobaoLink).GetMethod("LoadDefaults", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Page, null));
+                app.Ui(() => Call(app.Page, typeof(SubFormTaobaoLink), "LoadDefaults"));
                 Assert.Equal("555", app.Ui(() => page.Text));
             }
             finally
@@ -263,7 +262,7 @@ namespace tests
         [Fact]
         public void Grid_TakesWidthsFromGridconf_SavesAWidthTheUserChanges()
         {
-            var grid = F<DevExpress.XtraGrid.GridControl>(app.Page, "gridControl1");
+            var grid = Field<DevExpress.XtraGrid.GridControl>(app.Page, "gridControl1");
             DataGridViewColumn column = app.Ui(() => grid.Table.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "sProductId"));
             Func<object> saved = () => alvonor.SQLiteHelper.ExecuteScalar("SELECT COALESCE(f.DISPLAY_WIDTH_DEFAULT, c.DISPLAY_WIDTH) FROM DB_TABLE_COLUMN c LEFT JOIN DB_TEMP_FIELD f ON f.SOURCE_FIELD_NAME = c.BUSINESS_FIELD_NAME WHERE c.BUSINESS_FIELD_NAME = @f",
                 CommandType.Text, new SQLiteParameter("@f", "sProductId"));
@@ -286,14 +285,14 @@ namespace tests
         {
             string file = Path.Combine(app.Folder, "conf_TaobaoLink.json");
             File.WriteAllText(file, "{\"sMinPrice\": 42, \"sSortIndex\": \"信用排序\", \"checked_options\": [\"skip_captcha\"]}");
-            var start = F<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStartRegister");
+            var start = Field<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStartRegister");
             app.Page.BeginInvoke((Action)(() => start.PerformClick()));
             FrmImportKeywordInput dlg = WaitForm<FrmImportKeywordInput>();
-            var options = F<DevExpress.XtraEditors.CheckedListBoxControl>(dlg, "checkedListBoxControl1");
+            var options = Field<DevExpress.XtraEditors.CheckedListBoxControl>(dlg, "checkedListBoxControl1");
             try
             {
-                Assert.Equal("42", app.Ui(() => F<Control>(dlg, "memoEdit1").Text));
-                Assert.Equal("信用排序", app.Ui(() => F<Control>(dlg, "comboBoxEdit1").Text));
+                Assert.Equal("42", app.Ui(() => Field<Control>(dlg, "memoEdit1").Text));
+                Assert.Equal("信用排序", app.Ui(() => Field<Control>(dlg, "comboBoxEdit1").Text));
                 Assert.True(app.Ui(() => options.GetItemChecked(3)));
 
                 app.Ui(() => options.SetItemChecked(1, true));

@@ -5,7 +5,6 @@ using System.Data.SQLite;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -14,6 +13,7 @@ using DevExpress.XtraBars;
 using ixnotia.Util;
 using Xunit;
 using static tests.AppTestBase;
+using static tests.DalmetiaControlsTests;
 using static tests.LinkCollectionApp;
 
 namespace tests
@@ -36,7 +36,7 @@ namespace tests
             {
                 Marshal.StructureToPtr(value, ptr, false);
                 Message m = Message.Create(StatusMsgHelper.WndHandle, msg, IntPtr.Zero, ptr);
-                typeof(app.FrmMain).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { m });
+                Call(main, typeof(app.FrmMain), "WndProc", m);
             }
             finally
             {
@@ -104,7 +104,7 @@ namespace tests
         private static app.SubFormTaobaoLink Fetched(app.FrmMain main, params TaobaoLinkModel[] links)
         {
             var page = Find<app.SubFormTaobaoLink>(main, "SubFormTaobaoLink");
-            typeof(app.SubFormTaobaoLink).GetMethod("OnLinksFetched", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { links.ToList() });
+            Call(page, typeof(app.SubFormTaobaoLink), "OnLinksFetched", links.ToList());
             return page;
         }
 
@@ -232,7 +232,7 @@ namespace tests
             Assert.True(app.ExecuteLinkSpider.Instance().IsStopped);
             Assert.Equal(2, saved);
             Assert.False(app.RedirectIOThd_链接采集.PopData(out TaobaoLinkModel left));
-            var links = (List<TaobaoLinkModel>)typeof(app.SubFormTaobaoLink).GetField("linkModels", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+            var links = Field<List<TaobaoLinkModel>>(page, "linkModels");
             Assert.Empty(links);
         }
     }

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using app;
@@ -13,6 +12,7 @@ using DataCollect.Models;
 using ixnotia.Util;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static tests.DalmetiaControlsTests;
 
 namespace tests
 {
@@ -33,12 +33,12 @@ namespace tests
 
         private List<string> Messages()
         {
-            return F<List<string>>(app.Page, "infoMessages");
+            return Field<List<string>>(app.Page, "infoMessages");
         }
 
         private void Invoke(string method, params object[] args)
         {
-            typeof(SubFormTaobaoLink).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Page, args);
+            Call(app.Page, typeof(SubFormTaobaoLink), method, args);
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace tests
         private void Upload(params TaobaoLinkModel[] links)
         {
             app.Ui(() => Invoke("OnLinksFetched", links.ToList()));
-            var upload = F<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnUploadRegister");
+            var upload = Field<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnUploadRegister");
             int before = Messages().Count;
             app.Ui(() => upload.PerformClick());
             WaitFor(() => Messages().Skip(before).Any(m => m.StartsWith("上传登记成功") || m.StartsWith("上传登记失败") || m.StartsWith("上传登记: 没有")), "the upload did not end");
@@ -60,7 +60,7 @@ namespace tests
 
         private string[] GridColumn(string field)
         {
-            var view = F<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
             return app.Ui(() => Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToArray());
         }
 
@@ -77,7 +77,7 @@ namespace tests
             Assert.StartsWith("目前已经在登记", WaitMessageBox());
             Assert.Equal(new[] { "2" }, states());
 
-            var stop = F<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStopRegister");
+            var stop = Field<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStopRegister");
             app.Ui(() => stop.PerformClick());
             Assert.Equal(new[] { "3" }, states());
             app.Page.BeginInvoke((Action)(() => Invoke("StartRegister", null, EventArgs.Empty)));
@@ -91,7 +91,7 @@ namespace tests
             ClickRibbon("登记队列");
             Form form = null;
             WaitFor(() => (form = Application.OpenForms.OfType<_QueueEvent>().FirstOrDefault()) != null, "登记队列 did not open");
-            var view = F<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
             Assert.Equal(new object[] { "1", "TaobaoLink", ExecuteLinkSpider.STATUS_STOPPED, "2026-01-02 03:04:05" },
                 app.Ui(() => new[] { "idEvent", "configEvent", "statusEvent", "startTime" }.Select(f => view.GetRowCellValue(0, f)).ToArray()));
             app.Ui(() => form.Close());
@@ -118,11 +118,11 @@ namespace tests
             app.Ui(() => Invoke("OnLinksFetched", new List<TaobaoLinkModel>()));
             try
             {
-                var start = F<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStartRegister");
+                var start = Field<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStartRegister");
                 app.Page.BeginInvoke((Action)(() => start.PerformClick()));
                 FrmImportKeywordInput dlg = null;
                 WaitFor(() => (dlg = Application.OpenForms.OfType<FrmImportKeywordInput>().FirstOrDefault()) != null, "the keyword dialog did not open");
-                app.Ui(() => F<Button>(dlg, "simpleButton1").PerformClick());
+                app.Ui(() => Field<Button>(dlg, "simpleButton1").PerformClick());
                 Assert.Equal(at, app.Ui(() => timer.NextTime));
                 Assert.Empty(GridColumn("sTitle"));
 
@@ -171,7 +171,7 @@ namespace tests
                 // A later grid holds link 7 without its image and title, and not link 8.
                 app.Ui(() => Invoke("OnLinksFetched", new List<TaobaoLinkModel> { Link("7") }));
 
-                app.Ui(() => F<Button>(app.Page, "btnLoadLinks").PerformClick());
+                app.Ui(() => Field<Button>(app.Page, "btnLoadLinks").PerformClick());
                 WaitFor(() => GridColumn("sTitle").Contains("标题8"), "the titles did not come");
                 Assert.Equal(new[] { "7", "8" }, GridColumn("sProductId"));
                 Assert.Equal(new[] { "标题7", "标题8" }, GridColumn("sTitle"));
@@ -214,7 +214,7 @@ namespace tests
             Upload(Link("21", "X"));
             Assert.Contains(Messages(), m => m.StartsWith("上传登记失败"));
 
-            app.Ui(() => F<Button>(app.Page, "btnLoadLinks").PerformClick());
+            app.Ui(() => Field<Button>(app.Page, "btnLoadLinks").PerformClick());
             WaitFor(() => RunLog().Contains("获取宝贝标题链接错误"), "the failed fetch was not reported");
             Assert.Contains("获取图片链接错误", RunLog());
             Assert.Contains("上传登记失败", RunLog());

@@ -238,8 +238,7 @@ namespace tests
 
                 boxed.IsMouseDown = true;
                 Rectangle row2 = form.Grid.Table.GetCellDisplayRectangle(1, 2, false);
-                typeof(Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(form.Grid.Table, new object[] { new MouseEventArgs(MouseButtons.None, 0, row2.X + 5, row2.Y + 5, 0) });
+                DalmetiaControlsTests.Call(form.Grid.Table, typeof(Control), "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, row2.X + 5, row2.Y + 5, 0));
 
                 Assert.Equal(new[] { 0, 1, 2 }, view.GetSelectedRows());
             }
