@@ -190,11 +190,19 @@ namespace tests
         }
 
         /// <summary>
+        /// Clicks main's (ribbon) button with this caption, on the caller's thread.
+        /// </summary>
+        public static void ClickRibbon(Control main, string caption)
+        {
+            All(main).OfType<Button>().First(b => b.Text == caption).PerformClick();
+        }
+
+        /// <summary>
         /// Clicks the main window's (ribbon) button with this caption.
         /// </summary>
         protected void ClickRibbon(string caption)
         {
-            app.Ui(() => All(app.Main).OfType<Button>().First(b => b.Text == caption).PerformClick());
+            app.Ui(() => ClickRibbon(app.Main, caption));
         }
 
         /// <summary>

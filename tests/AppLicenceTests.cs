@@ -161,14 +161,9 @@ namespace tests
             Assert.Equal("服务器要求登录验证: 请输入账号和密码登录。", State());
 
             business();
-            app.Ui(() => AllButtons(app.Main).First(b => b.Text == "切换到授权页").PerformClick());
+            ClickRibbon("切换到授权页");
             Assert.Equal("注册登录", selected());
             Assert.Contains("注册登录: 未授权, 请输入账号和密码登录", RunLog());
-        }
-
-        private static System.Collections.Generic.IEnumerable<Button> AllButtons(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => (c is Button b ? new[] { b } : new Button[0]).Concat(AllButtons(c)));
         }
 
         [Fact]
@@ -192,7 +187,7 @@ namespace tests
             RegistrationServer.Server server = Server();
             try
             {
-                app.Ui(() => AllButtons(app.Main).First(b => b.Text == "激活").PerformClick());
+                ClickRibbon("激活");
                 _CompilerEvent form = WaitForm<_CompilerEvent>();
                 app.Ui(() => form.ActivationMsg("A", "B", "C"));
                 Click(form, "btnActivate");

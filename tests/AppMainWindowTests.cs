@@ -71,15 +71,6 @@ namespace tests
             return timer;
         }
 
-        /// <summary>
-        /// Clicks the ribbon button with this caption.
-        /// </summary>
-        private static void Click(Control main, string caption)
-        {
-            Button button = All(main).OfType<Button>().First(b => b.Text == caption);
-            button.PerformClick();
-        }
-
         private static T Find<T>(Control main, string name) where T : Control
         {
             return (T)main.Controls.Find(name, true)[0];
@@ -180,23 +171,23 @@ namespace tests
                     Action shown = () => rows.Add(((IList)grid.DataSource).Count);
                     Action listed = () => menus.Add(string.Join(",", menu.ItemLinks.Cast<BarItemLink>().Select(l => l.Item.Caption)));
 
-                    using (Answer("添加店铺", "shopA", seen)) Click(main, "添加店铺");
+                    using (Answer("添加店铺", "shopA", seen)) ClickRibbon(main, "添加店铺");
                     using (Answer("添加店铺", "  ", seen))
-                    using (Answer("提示", null, seen)) Click(main, "添加店铺");
+                    using (Answer("提示", null, seen)) ClickRibbon(main, "添加店铺");
                     listed();
                     choose("shopA");
                     shown();
-                    using (Answer("插入店铺", "shopB", seen)) Click(main, "插入店铺");
+                    using (Answer("插入店铺", "shopB", seen)) ClickRibbon(main, "插入店铺");
                     listed();
-                    Click(main, "禁用店铺");
+                    ClickRibbon(main, "禁用店铺");
                     shown();
                     choose("全部");
                     shown();
                     choose("shopA (已禁用)");
-                    Click(main, "启用店铺");
-                    Click(main, "测试店铺");
+                    ClickRibbon(main, "启用店铺");
+                    ClickRibbon(main, "测试店铺");
                     shown();
-                    Click(main, "删除店铺");
+                    ClickRibbon(main, "删除店铺");
                     listed();
                     log = Find<RichTextBox>(main, "m_LogContainer").Text;
                 });
