@@ -165,13 +165,11 @@ namespace tests
         public void LoadData_ShowsTheLinksKeptBefore()
         {
             Save("shopA|A1|甲", "shopB|B1|乙");
-            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
-            Func<string[]> titles = () => app.Ui(() => Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, "sTitle"))).ToArray());
-            Assert.Empty(titles());
+            Assert.Empty(GridColumn("sTitle"));
 
             ClickRibbon("加载数据");
 
-            Assert.Equal(new[] { "A1", "B1" }, titles());
+            Assert.Equal(new[] { "A1", "B1" }, GridColumn("sTitle"));
             Assert.Contains("加载数据: 2 条链接", RunLog());
         }
 
@@ -218,8 +216,7 @@ namespace tests
             Func<ParamSetting> open = () =>
             {
                 app.Page.BeginInvoke((Action)(() => ClickGridItem("导出设置")));
-                WaitFor(() => Application.OpenForms.OfType<ParamSetting>().Any(), "导出设置 did not open");
-                return app.Ui(() => Application.OpenForms.OfType<ParamSetting>().First());
+                return WaitForm<ParamSetting>();
             };
             try
             {

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using app;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static tests.DalmetiaControlsTests;
 
 namespace tests
 {
@@ -161,13 +162,39 @@ namespace tests
         }
 
         /// <summary>
+        /// The business page's grid: this field of each row shown.
+        /// </summary>
+        protected string[] GridColumn(string field)
+        {
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
+            return app.Ui(() => Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToArray());
+        }
+
+        /// <summary>
+        /// Writes the task settings, then 启动登记 → the keyword dialog's 开始任务, and waits for the run
+        /// unless wait is false.
+        /// </summary>
+        protected void RunTask(JObject conf, bool wait = true)
+        {
+            File.WriteAllText(Path.Combine(app.Folder, "conf_TaobaoLink.json"), conf.ToString());
+            var start = Field<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStartRegister");
+            app.Page.BeginInvoke((Action)(() => start.PerformClick()));
+            FrmImportKeywordInput dlg = WaitForm<FrmImportKeywordInput>();
+            app.Ui(() => Field<Button>(dlg, "simpleButton1").PerformClick());
+            if (wait)
+            {
+                WaitFor(() => !Field<TaobaoLinkSpider>(app.Page, "linkSpider")._AddEvent, "the run did not end");
+            }
+        }
+
+        /// <summary>
         /// Waits for a message box, closes it and returns its text.
         /// </summary>
         protected string WaitMessageBox()
         {
             Form box = null;
             WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, "no message box");
-            string text = DalmetiaControlsTests.Field<string>(box, "msgbox_text");
+            string text = Field<string>(box, "msgbox_text");
             app.Ui(() => box.Close());
             return text;
         }

@@ -28,22 +28,6 @@ namespace tests
         }
 
         /// <summary>
-        /// Writes the task settings, then 启动登记 → the keyword dialog's 开始任务, and waits for the run.
-        /// </summary>
-        private void RunTask(JObject conf, bool wait = true)
-        {
-            File.WriteAllText(Path.Combine(app.Folder, "conf_TaobaoLink.json"), conf.ToString());
-            var start = Field<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStartRegister");
-            app.Page.BeginInvoke((Action)(() => start.PerformClick()));
-            FrmImportKeywordInput dlg = WaitForm<FrmImportKeywordInput>();
-            app.Ui(() => Field<Button>(dlg, "simpleButton1").PerformClick());
-            if (wait)
-            {
-                WaitFor(() => !Field<TaobaoLinkSpider>(app.Page, "linkSpider")._AddEvent, "the run did not end");
-            }
-        }
-
-        /// <summary>
         /// Pages &lt;key&gt;_s1.html and _s2.html (no _s3: that page fails) with items whose links
         /// name the host key.example, and the link file holding key.
         /// </summary>
@@ -72,12 +56,6 @@ namespace tests
                 ["sSortIndex"] = "综合排序",
                 ["checked_options"] = new JArray("stop_qq"),
             };
-        }
-
-        private string[] GridColumn(string field)
-        {
-            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
-            return app.Ui(() => Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToArray());
         }
 
         [Fact]

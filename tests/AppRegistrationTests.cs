@@ -58,12 +58,6 @@ namespace tests
             return new TaobaoLinkModel { sProductId = id, sTitle = title, sHeadImg = image, sDetailUrl = "https://reg.example/item.htm?id=" + id };
         }
 
-        private string[] GridColumn(string field)
-        {
-            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
-            return app.Ui(() => Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToArray());
-        }
-
         [Fact]
         public void StartRegister_RecordsARequest_RefusesASecondWhileActive_StopEndsIt()
         {
@@ -89,8 +83,7 @@ namespace tests
         {
             new _ListModel()._InitiateMessage(new T_EXECUTE_INFO { configEvent = "TaobaoLink", idEvent = "1", statusEvent = "3", startTime = "2026-01-02 03:04:05" });
             ClickRibbon("登记队列");
-            Form form = null;
-            WaitFor(() => (form = Application.OpenForms.OfType<_QueueEvent>().FirstOrDefault()) != null, "登记队列 did not open");
+            Form form = WaitForm<_QueueEvent>();
             var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
             Assert.Equal(new object[] { "1", "TaobaoLink", ExecuteLinkSpider.STATUS_STOPPED, "2026-01-02 03:04:05" },
                 app.Ui(() => new[] { "idEvent", "configEvent", "statusEvent", "startTime" }.Select(f => view.GetRowCellValue(0, f)).ToArray()));
@@ -105,7 +98,7 @@ namespace tests
             File.WriteAllText(Path.Combine(app.Folder, key + ".txt"), key + "\n");
             DateTime at = DateTime.Now.AddSeconds(5);
             at = at.AddTicks(-(at.Ticks % TimeSpan.TicksPerSecond));
-            File.WriteAllText(Path.Combine(app.Folder, "conf_TaobaoLink.json"), new JObject
+            var conf = new JObject
             {
                 ["sUrlTemplate"] = new Uri(Path.Combine(app.Folder, "{keyword}_s{page}.html")).AbsoluteUri.Replace("%7B", "{").Replace("%7D", "}"),
                 ["sLinkFile"] = Path.Combine(app.Folder, key + ".txt"),
@@ -113,16 +106,12 @@ namespace tests
                 ["listen"] = 2,
                 ["sRegisterTime"] = at.ToString("HH:mm:ss"),
                 ["checked_options"] = new JArray(),
-            }.ToString());
+            };
             ExecuteLinkSpiderTimer timer = ExecuteLinkSpiderTimer.instance();
             app.Ui(() => Invoke("OnLinksFetched", new List<TaobaoLinkModel>()));
             try
             {
-                var start = Field<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStartRegister");
-                app.Page.BeginInvoke((Action)(() => start.PerformClick()));
-                FrmImportKeywordInput dlg = null;
-                WaitFor(() => (dlg = Application.OpenForms.OfType<FrmImportKeywordInput>().FirstOrDefault()) != null, "the keyword dialog did not open");
-                app.Ui(() => Field<Button>(dlg, "simpleButton1").PerformClick());
+                RunTask(conf, false);
                 Assert.Equal(at, app.Ui(() => timer.NextTime));
                 Assert.Empty(GridColumn("sTitle"));
 
