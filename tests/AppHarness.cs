@@ -233,16 +233,25 @@ namespace tests
         }
 
         /// <summary>
+        /// A TCP port on this machine that nothing listens on.
+        /// </summary>
+        protected static int FreePort()
+        {
+            var socket = new TcpListener(IPAddress.Loopback, 0);
+            socket.Start();
+            int port = ((IPEndPoint)socket.LocalEndpoint).Port;
+            socket.Stop();
+            return port;
+        }
+
+        /// <summary>
         /// Writes the server settings (settings, PORT standing for the port; by default only the
         /// server address) for a free port and makes the stand-in for it, started unless start is
         /// false (then nothing answers).
         /// </summary>
         protected RegistrationServer.Server Server(JObject settings = null, bool start = true)
         {
-            var socket = new TcpListener(IPAddress.Loopback, 0);
-            socket.Start();
-            int port = ((IPEndPoint)socket.LocalEndpoint).Port;
-            socket.Stop();
+            int port = FreePort();
             JObject conf = settings ?? new JObject { [AppAction.SERVER_URL] = "http://127.0.0.1:PORT" };
             File.WriteAllText(Path.Combine(app.Folder, AppAction.CONF_FILE), conf.ToString().Replace("PORT", port.ToString()));
             var server = new RegistrationServer.Server(port);
