@@ -19,7 +19,7 @@ namespace tests
     /// working folder; the files go to its data/), each test on a store holding only its links.
     /// </summary>
     [Collection("SQLiteHelper.ConnectStr")]
-    public class AppExportTests : AppTestBase, IClassFixture<LinkCollectionApp>, IDisposable
+    public class AppExportTests : AppTestBase, IClassFixture<LinkCollectionApp>
     {
         public AppExportTests(LinkCollectionApp fixture) : base(fixture)
         {
@@ -33,8 +33,9 @@ namespace tests
 
         private const string ExportConf = global::app.Api.Installer.ExportUtil.CONF_FILE;
 
-        public void Dispose()
+        public override void Dispose()
         {
+            base.Dispose();
             Clear();
         }
 

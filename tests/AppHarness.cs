@@ -135,15 +135,21 @@ namespace tests
     /// <summary>
     /// What the tests of the program started by LinkCollectionApp share: reading its fields,
     /// waiting on its UI thread, its message boxes, run log and buttons, and the registration
-    /// server stand-in.
+    /// server stand-in, stopped when the test ends.
     /// </summary>
-    public abstract class AppTestBase
+    public abstract class AppTestBase : IDisposable
     {
         protected readonly LinkCollectionApp app;
+        private readonly List<RegistrationServer.Server> m_Servers = new List<RegistrationServer.Server>();
 
         protected AppTestBase(LinkCollectionApp fixture)
         {
             app = fixture;
+        }
+
+        public virtual void Dispose()
+        {
+            m_Servers.ForEach(server => server.Stop());
         }
 
         protected void WaitFor(Func<bool> done, string what)
@@ -247,7 +253,7 @@ namespace tests
         /// <summary>
         /// Writes the server settings (settings, PORT standing for the port; by default only the
         /// server address) for a free port and makes the stand-in for it, started unless start is
-        /// false (then nothing answers).
+        /// false (then nothing answers); the test's end stops it.
         /// </summary>
         protected RegistrationServer.Server Server(JObject settings = null, bool start = true)
         {
@@ -258,6 +264,7 @@ namespace tests
             if (start)
             {
                 server.Start();
+                m_Servers.Add(server);
             }
             return server;
         }

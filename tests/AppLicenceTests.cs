@@ -73,44 +73,31 @@ namespace tests
         [Fact]
         public void Login_WithAnEmptyAccountOrPassword_IsRefusedOnThePage()
         {
-            RegistrationServer.Server server = Server();
-            try
+            Server();
+            string log = RunLog();
+            foreach (string[] login in new[] { new[] { "", "secret" }, new[] { "user", "" } })
             {
-                string log = RunLog();
-                foreach (string[] login in new[] { new[] { "", "secret" }, new[] { "user", "" } })
-                {
-                    Login(login[0], login[1]);
-                    Click(page, "btnLogin", true);
-                    Assert.Equal("账号和密码不能为空。", WaitMessageBox());
-                    Assert.Equal("请输入账号和密码。", State());
-                }
-                // Nothing went to the server.
-                Assert.Equal(log, RunLog());
+                Login(login[0], login[1]);
+                Click(page, "btnLogin", true);
+                Assert.Equal("账号和密码不能为空。", WaitMessageBox());
+                Assert.Equal("请输入账号和密码。", State());
             }
-            finally
-            {
-                server.Stop();
-            }
+            // Nothing went to the server.
+            Assert.Equal(log, RunLog());
         }
 
         [Fact]
         public void Login_IsRefusedByTheServer_TheProgramStaysUnlicensed_WithNoServerItSaysNoneAnswers()
         {
             RegistrationServer.Server server = Server();
-            try
-            {
-                Login("user", "secret");
-                Click(page, "btnLogin");
-                WaitFor(() => State().Contains("服务器拒绝了登录 (403)"), "the refusal did not show: " + State());
-                Assert.StartsWith("登录未通过验证, 程序未授权", State());
-                Assert.Contains(State(), RunLog());
-                Assert.False(CanStart());
-                Assert.Equal("VIP状态: 未授权", Vip());
-            }
-            finally
-            {
-                server.Stop();
-            }
+            Login("user", "secret");
+            Click(page, "btnLogin");
+            WaitFor(() => State().Contains("服务器拒绝了登录 (403)"), "the refusal did not show: " + State());
+            Assert.StartsWith("登录未通过验证, 程序未授权", State());
+            Assert.Contains(State(), RunLog());
+            Assert.False(CanStart());
+            Assert.Equal("VIP状态: 未授权", Vip());
+            server.Stop();
             // WM_LOGIN_SUBMIT logs in as the page's 登录 does.
             Deliver(CustomMsgDefine.WM_LOGIN_SUBMIT);
             WaitFor(() => State().Contains("没有服务器应答"), "no-answer did not show: " + State());
@@ -122,7 +109,7 @@ namespace tests
         public void Login_WithForceExtSys_AsksTheExtendedServerTheSettingsName()
         {
             // The program's server address answers nothing; the extended server is the stand-in.
-            RegistrationServer.Server server = Server(new JObject { [AppAction.SERVER_URL] = "http://127.0.0.1:9/", [LotterCCL.EXT_SERVER_URL] = "http://127.0.0.1:PORT" });
+            Server(new JObject { [AppAction.SERVER_URL] = "http://127.0.0.1:9/", [LotterCCL.EXT_SERVER_URL] = "http://127.0.0.1:PORT" });
             FrmMain.g_bForceExtSys = true;
             try
             {
@@ -134,7 +121,6 @@ namespace tests
             finally
             {
                 FrmMain.g_bForceExtSys = false;
-                server.Stop();
             }
         }
 
@@ -180,52 +166,38 @@ namespace tests
         [Fact]
         public void Activation_SendsTheThreeValues_ShowsTheRefusal()
         {
-            RegistrationServer.Server server = Server();
-            try
-            {
-                ClickRibbon("激活");
-                _CompilerEvent form = WaitForm<_CompilerEvent>();
-                app.Ui(() => form.ActivationMsg("A", "B", "C"));
-                Click(form, "btnActivate");
-                var result = Field<LabelControl>(form, "lblResult");
-                WaitFor(() => result.Text.StartsWith("激活被拒绝: refused"), "the refusal did not show: " + result.Text);
-                Assert.Contains("/v2/action/activate", app.Ui(() => result.Text));
-                app.Ui(() => form.Close());
-            }
-            finally
-            {
-                server.Stop();
-            }
+            Server();
+            ClickRibbon("激活");
+            _CompilerEvent form = WaitForm<_CompilerEvent>();
+            app.Ui(() => form.ActivationMsg("A", "B", "C"));
+            Click(form, "btnActivate");
+            var result = Field<LabelControl>(form, "lblResult");
+            WaitFor(() => result.Text.StartsWith("激活被拒绝: refused"), "the refusal did not show: " + result.Text);
+            Assert.Contains("/v2/action/activate", app.Ui(() => result.Text));
+            app.Ui(() => form.Close());
         }
 
         [Fact]
         public void PayDialog_ShowsItsImageAndName_SaysUnpaid_PaidOnlyWhenTheServerAnswersSo()
         {
             RegistrationServer.Server server = Server();
-            try
+            Func<string> open = () =>
             {
-                Func<string> open = () =>
-                {
-                    Click(page, "btnBuy", true);
-                    AddWXDialog dlg = WaitForm<AddWXDialog>();
-                    var state = Field<LabelControl>(dlg, "labelControl2");
-                    WaitFor(() => !state.Text.Contains("正在查询"), "the pay state did not come");
-                    Assert.Equal(200, app.Ui(() => Field<PictureBox>(dlg, "pictureBox1").Image.Width));
-                    Assert.Equal("拍卖链接登记", app.Ui(() => Field<LabelControl>(dlg, "labelControl1").Text));
-                    string text = app.Ui(() => state.Text);
-                    app.Ui(() => dlg.Close());
-                    return text;
-                };
-                Assert.Equal("支付状态: 未支付", open());
-                server.SetPaid(SubFormLicense.SoftId);
-                Assert.Equal("支付状态: 已支付", open());
-                // Paying does not licence the program: only the licence server does.
-                Assert.False(CanStart());
-            }
-            finally
-            {
-                server.Stop();
-            }
+                Click(page, "btnBuy", true);
+                AddWXDialog dlg = WaitForm<AddWXDialog>();
+                var state = Field<LabelControl>(dlg, "labelControl2");
+                WaitFor(() => !state.Text.Contains("正在查询"), "the pay state did not come");
+                Assert.Equal(200, app.Ui(() => Field<PictureBox>(dlg, "pictureBox1").Image.Width));
+                Assert.Equal("拍卖链接登记", app.Ui(() => Field<LabelControl>(dlg, "labelControl1").Text));
+                string text = app.Ui(() => state.Text);
+                app.Ui(() => dlg.Close());
+                return text;
+            };
+            Assert.Equal("支付状态: 未支付", open());
+            server.SetPaid(SubFormLicense.SoftId);
+            Assert.Equal("支付状态: 已支付", open());
+            // Paying does not licence the program: only the licence server does.
+            Assert.False(CanStart());
         }
     }
 }

@@ -130,67 +130,46 @@ namespace tests
         [Fact]
         public void UploadRegister_SendsTheUnregisteredLinks_MarksTheAcceptedRegistered()
         {
-            RegistrationServer.Server server = Server();
-            try
-            {
-                Upload(Link("1", "A"), Link("2", "B"));
-                Assert.Contains("上传登记成功: 服务器接受2条, 共2条", Messages());
-                Assert.Equal("2/2", app.Ui(() => app.Page.Controls.Find("txtProgress", true)[0].Text));
+            Server();
+            Upload(Link("1", "A"), Link("2", "B"));
+            Assert.Contains("上传登记成功: 服务器接受2条, 共2条", Messages());
+            Assert.Equal("2/2", app.Ui(() => app.Page.Controls.Find("txtProgress", true)[0].Text));
 
-                // Both are registered now: only a new link goes up.
-                Upload(Link("1", "A"), Link("2", "B"), Link("3", "C"));
-                Assert.Contains("上传登记成功: 服务器接受1条, 共1条", Messages());
-            }
-            finally
-            {
-                server.Stop();
-            }
+            // Both are registered now: only a new link goes up.
+            Upload(Link("1", "A"), Link("2", "B"), Link("3", "C"));
+            Assert.Contains("上传登记成功: 服务器接受1条, 共1条", Messages());
         }
 
         [Fact]
         public void FetchImageLinks_BringsTheKeptImagesAndTitlesIntoTheGrid()
         {
-            RegistrationServer.Server server = Server();
-            try
-            {
-                Upload(Link("7", "标题7", "http://img.example/7.jpg"), Link("8", "标题8", "http://img.example/8.jpg"));
-                // A later grid holds link 7 without its image and title, and not link 8.
-                app.Ui(() => Invoke("OnLinksFetched", new List<TaobaoLinkModel> { Link("7") }));
+            Server();
+            Upload(Link("7", "标题7", "http://img.example/7.jpg"), Link("8", "标题8", "http://img.example/8.jpg"));
+            // A later grid holds link 7 without its image and title, and not link 8.
+            app.Ui(() => Invoke("OnLinksFetched", new List<TaobaoLinkModel> { Link("7") }));
 
-                app.Ui(() => Field<Button>(app.Page, "btnLoadLinks").PerformClick());
-                WaitFor(() => GridColumn("sTitle").Contains("标题8"), "the titles did not come");
-                Assert.Equal(new[] { "7", "8" }, GridColumn("sProductId"));
-                Assert.Equal(new[] { "标题7", "标题8" }, GridColumn("sTitle"));
-                Assert.Equal(new[] { "http://img.example/7.jpg", "http://img.example/8.jpg" }, GridColumn("sHeadImg"));
-            }
-            finally
-            {
-                server.Stop();
-            }
+            app.Ui(() => Field<Button>(app.Page, "btnLoadLinks").PerformClick());
+            WaitFor(() => GridColumn("sTitle").Contains("标题8"), "the titles did not come");
+            Assert.Equal(new[] { "7", "8" }, GridColumn("sProductId"));
+            Assert.Equal(new[] { "标题7", "标题8" }, GridColumn("sTitle"));
+            Assert.Equal(new[] { "http://img.example/7.jpg", "http://img.example/8.jpg" }, GridColumn("sHeadImg"));
         }
 
         [Fact]
         public async System.Threading.Tasks.Task GatewayRequests_PostTheirJson_ReturnTheAnswer()
         {
-            RegistrationServer.Server server = Server();
-            try
-            {
-                BigParam tag = new BigParam();
-                tag.Add("k", "v");
-                BigParam answer = await ActionGwNetMsg.AllocateReq(0, "col", tag);
-                Assert.Equal(SvrAppUpdater.SoName, answer.getMsgId());
-                Assert.Equal("col", answer.getParam().Items[AppNewDefErr.Page]);
-                Assert.Equal("v", ((BigParam)answer.getParam().Items[AppNewDefErr.ErrCol]).Items["k"]);
+            Server();
+            BigParam tag = new BigParam();
+            tag.Add("k", "v");
+            BigParam answer = await ActionGwNetMsg.AllocateReq(0, "col", tag);
+            Assert.Equal(SvrAppUpdater.SoName, answer.getMsgId());
+            Assert.Equal("col", answer.getParam().Items[AppNewDefErr.Page]);
+            Assert.Equal("v", ((BigParam)answer.getParam().Items[AppNewDefErr.ErrCol]).Items["k"]);
 
-                JObject reply = await ActionGwNetMsg.GwReqV2("gw_test", new JObject { ["n"] = 5 });
-                Assert.Equal(5, (int)reply["param"]["n"]);
-                // A refusal is an answer too: it comes back, not null.
-                Assert.Equal(403, (int)(await ActionGwNetMsg.GwReqV2("login", new JObject()))["code"]);
-            }
-            finally
-            {
-                server.Stop();
-            }
+            JObject reply = await ActionGwNetMsg.GwReqV2("gw_test", new JObject { ["n"] = 5 });
+            Assert.Equal(5, (int)reply["param"]["n"]);
+            // A refusal is an answer too: it comes back, not null.
+            Assert.Equal(403, (int)(await ActionGwNetMsg.GwReqV2("login", new JObject()))["code"]);
         }
 
         [Fact]
