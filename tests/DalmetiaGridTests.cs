@@ -28,7 +28,7 @@ namespace tests
         }
 
         /// <summary>A grid configuration held in memory, as a job hands it to the grid.</summary>
-        private class Conf : IGridConfBase
+        internal class Conf : IGridConfBase
         {
             public JArray JArrGridConf { get; set; }
             public List<string> GetShownFieldList() { return null; }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using dalmetia;
 using DevExpress.XtraEditors;
@@ -11,23 +10,12 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace tests
 {
     public class DalmetiaTreeLayoutTests
     {
-        private class Conf : IGridConfBase
-        {
-            public JArray JArrGridConf { get; set; }
-            public List<string> GetShownFieldList() { return null; }
-            public JArray ResumeConf() { return JArrGridConf; }
-            public void LoadCustomConf() { }
-            public Task<bool> SaveCustomConfAsync() { return Task.FromResult(true); }
-            public bool UpdateColumnWidthByUser(string v, int previous_selection) { return true; }
-        }
-
         /// <summary>A shown form holding one control.</summary>
         private static Form Host(Control control)
         {
@@ -107,7 +95,7 @@ namespace tests
                 tree.BestFitEx(400, 0);
                 Assert.Equal(400, tree.Columns.Sum(o => o.Width));
                 tree.BestShow();
-                JobInitHelper.SetParam(new Conf());
+                JobInitHelper.SetParam(new DalmetiaGridTests.Conf());
                 try
                 {
                     BestSmoothFit.Run(form);
