@@ -241,7 +241,7 @@ namespace tests
         /// <summary>
         /// A TCP port on this machine that nothing listens on.
         /// </summary>
-        protected static int FreePort()
+        internal static int FreePort()
         {
             var socket = new TcpListener(IPAddress.Loopback, 0);
             socket.Start();

@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using ixnotia.Http;
 using ixnotia.Util;
 using Microsoft.CSharp;
@@ -25,11 +24,7 @@ namespace tests
             Assert.Equal("kept", File.ReadAllText(target));
 
             // A request to a closed port gets no response, so no redirect either.
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            HttpResult result = RequestEx.DoCommReq("http://127.0.0.1:" + port + "/", new HttpItem());
+            HttpResult result = RequestEx.DoCommReq("http://127.0.0.1:" + AppTestBase.FreePort() + "/", new HttpItem());
             Assert.Equal((HttpStatusCode)0, result.StatusCode);
             Assert.Null(result.RedirectUrl);
 
