@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using app;
@@ -11,6 +10,7 @@ using DevExpress.XtraBars;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Xunit;
+using static tests.DalmetiaControlsTests;
 
 namespace tests
 {
@@ -19,7 +19,7 @@ namespace tests
     /// working folder; the files go to its data/), each test on a store holding only its links.
     /// </summary>
     [Collection("SQLiteHelper.ConnectStr")]
-    public class AppExportTests : AppTestBase, IClassFixture<LinkCollectionApp>, IDisposable
+    public class AppExportTests : AppTestBase, IClassFixture<LinkCollectionApp>
     {
         public AppExportTests(LinkCollectionApp fixture) : base(fixture)
         {
@@ -33,8 +33,9 @@ namespace tests
 
         private const string ExportConf = global::app.Api.Installer.ExportUtil.CONF_FILE;
 
-        public void Dispose()
+        public override void Dispose()
         {
+            base.Dispose();
             Clear();
         }
 
@@ -93,7 +94,7 @@ namespace tests
 
         private PopupMenu GridMenu()
         {
-            return F<PopupMenu>(app.Page, "popupMenuGrid");
+            return Field<PopupMenu>(app.Page, "popupMenuGrid");
         }
 
         private void ClickGridItem(string caption)
@@ -151,7 +152,7 @@ namespace tests
         public void GenerateStatistics_LogsEachSellersLinks_AndExportsTheSummary()
         {
             Save("shopA|A1|甲", "shopB|B1|乙", "shopA|A2|甲");
-            var item = F<BarButtonItem>(app.Main, "m_MethodContainer");
+            var item = Field<BarButtonItem>(app.Main, "m_MethodContainer");
             Assert.Contains("2条记录已写入", Export(() => item.PerformClick()));
 
             string log = RunLog();
@@ -165,13 +166,11 @@ namespace tests
         public void LoadData_ShowsTheLinksKeptBefore()
         {
             Save("shopA|A1|甲", "shopB|B1|乙");
-            var view = F<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
-            Func<string[]> titles = () => app.Ui(() => Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, "sTitle"))).ToArray());
-            Assert.Empty(titles());
+            Assert.Empty(GridColumn("sTitle"));
 
             ClickRibbon("加载数据");
 
-            Assert.Equal(new[] { "A1", "B1" }, titles());
+            Assert.Equal(new[] { "A1", "B1" }, GridColumn("sTitle"));
             Assert.Contains("加载数据: 2 条链接", RunLog());
         }
 
@@ -218,17 +217,16 @@ namespace tests
             Func<ParamSetting> open = () =>
             {
                 app.Page.BeginInvoke((Action)(() => ClickGridItem("导出设置")));
-                WaitFor(() => Application.OpenForms.OfType<ParamSetting>().Any(), "导出设置 did not open");
-                return app.Ui(() => Application.OpenForms.OfType<ParamSetting>().First());
+                return WaitForm<ParamSetting>();
             };
             try
             {
                 ParamSetting dlg = open();
-                var spin = F<DevExpress.XtraEditors.SpinEdit>(dlg, "spEditlong");
+                var spin = Field<DevExpress.XtraEditors.SpinEdit>(dlg, "spEditlong");
                 app.Ui(() =>
                 {
                     spin.Text = "5";
-                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(spin, new object[] { new KeyPressEventArgs('\r') });
+                    Call(spin, typeof(Control), "OnKeyPress", new KeyPressEventArgs('\r'));
                 });
                 WaitFor(() => !dlg.Visible, "Enter did not close the dialog");
                 Assert.Equal(5, AppUtil.SleepLong);
@@ -236,8 +234,8 @@ namespace tests
                 dlg = open();
                 app.Ui(() =>
                 {
-                    F<DevExpress.XtraEditors.SpinEdit>(dlg, "spEditlong").Text = "9";
-                    F<Button>(dlg, "simpleButton10").PerformClick();
+                    Field<DevExpress.XtraEditors.SpinEdit>(dlg, "spEditlong").Text = "9";
+                    Field<Button>(dlg, "simpleButton10").PerformClick();
                 });
                 WaitFor(() => !dlg.Visible, "取消 did not close the dialog");
                 Assert.Equal(5, AppUtil.SleepLong);

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using app;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static tests.DalmetiaControlsTests;
 
 namespace tests
 {
@@ -134,20 +135,21 @@ namespace tests
     /// <summary>
     /// What the tests of the program started by LinkCollectionApp share: reading its fields,
     /// waiting on its UI thread, its message boxes, run log and buttons, and the registration
-    /// server stand-in.
+    /// server stand-in, stopped when the test ends.
     /// </summary>
-    public abstract class AppTestBase
+    public abstract class AppTestBase : IDisposable
     {
         protected readonly LinkCollectionApp app;
+        private readonly List<RegistrationServer.Server> m_Servers = new List<RegistrationServer.Server>();
 
         protected AppTestBase(LinkCollectionApp fixture)
         {
             app = fixture;
         }
 
-        protected static T F<T>(object owner, string name)
+        public virtual void Dispose()
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            m_Servers.ForEach(server => server.Stop());
         }
 
         protected void WaitFor(Func<bool> done, string what)
@@ -166,13 +168,39 @@ namespace tests
         }
 
         /// <summary>
+        /// The business page's grid: this field of each row shown.
+        /// </summary>
+        protected string[] GridColumn(string field)
+        {
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
+            return app.Ui(() => Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToArray());
+        }
+
+        /// <summary>
+        /// Writes the task settings, then 启动登记 → the keyword dialog's 开始任务, and waits for the run
+        /// unless wait is false.
+        /// </summary>
+        protected void RunTask(JObject conf, bool wait = true)
+        {
+            File.WriteAllText(Path.Combine(app.Folder, "conf_TaobaoLink.json"), conf.ToString());
+            var start = Field<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStartRegister");
+            app.Page.BeginInvoke((Action)(() => start.PerformClick()));
+            FrmImportKeywordInput dlg = WaitForm<FrmImportKeywordInput>();
+            app.Ui(() => Field<Button>(dlg, "simpleButton1").PerformClick());
+            if (wait)
+            {
+                WaitFor(() => !Field<TaobaoLinkSpider>(app.Page, "linkSpider")._AddEvent, "the run did not end");
+            }
+        }
+
+        /// <summary>
         /// Waits for a message box, closes it and returns its text.
         /// </summary>
         protected string WaitMessageBox()
         {
             Form box = null;
             WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, "no message box");
-            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            string text = Field<string>(box, "msgbox_text");
             app.Ui(() => box.Close());
             return text;
         }
@@ -195,30 +223,48 @@ namespace tests
         }
 
         /// <summary>
+        /// Clicks main's (ribbon) button with this caption, on the caller's thread.
+        /// </summary>
+        public static void ClickRibbon(Control main, string caption)
+        {
+            All(main).OfType<Button>().First(b => b.Text == caption).PerformClick();
+        }
+
+        /// <summary>
         /// Clicks the main window's (ribbon) button with this caption.
         /// </summary>
         protected void ClickRibbon(string caption)
         {
-            app.Ui(() => All(app.Main).OfType<Button>().First(b => b.Text == caption).PerformClick());
+            app.Ui(() => ClickRibbon(app.Main, caption));
         }
 
         /// <summary>
-        /// Writes the server settings (settings, PORT standing for the port; by default only the
-        /// server address) for a free port and makes the stand-in for it, started unless start is
-        /// false (then nothing answers).
+        /// A TCP port on this machine that nothing listens on.
         /// </summary>
-        protected RegistrationServer.Server Server(JObject settings = null, bool start = true)
+        internal static int FreePort()
         {
             var socket = new TcpListener(IPAddress.Loopback, 0);
             socket.Start();
             int port = ((IPEndPoint)socket.LocalEndpoint).Port;
             socket.Stop();
+            return port;
+        }
+
+        /// <summary>
+        /// Writes the server settings (settings, PORT standing for the port; by default only the
+        /// server address) for a free port and makes the stand-in for it, started unless start is
+        /// false (then nothing answers); the test's end stops it.
+        /// </summary>
+        protected RegistrationServer.Server Server(JObject settings = null, bool start = true)
+        {
+            int port = FreePort();
             JObject conf = settings ?? new JObject { [AppAction.SERVER_URL] = "http://127.0.0.1:PORT" };
             File.WriteAllText(Path.Combine(app.Folder, AppAction.CONF_FILE), conf.ToString().Replace("PORT", port.ToString()));
             var server = new RegistrationServer.Server(port);
             if (start)
             {
                 server.Start();
+                m_Servers.Add(server);
             }
             return server;
         }

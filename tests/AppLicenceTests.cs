@@ -1,10 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using app;
 using DataCollect.CCL;
@@ -12,6 +7,7 @@ using DevExpress.XtraEditors;
 using ixnotia.Util;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static tests.DalmetiaControlsTests;
 
 namespace tests
 {
@@ -27,14 +23,14 @@ namespace tests
 
         public AppLicenceTests(LinkCollectionApp fixture) : base(fixture)
         {
-            page = F<SubFormLicense>(app.Main, "m_LicenseForm");
+            page = Field<SubFormLicense>(app.Main, "m_LicenseForm");
             // The user is on the licence page (a button on a page not shown does not click).
             app.Ui(() => ((DevExpress.XtraTab.XtraTabControl)app.Main.Controls.Find("adapterContainer", true)[0]).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)page.Parent);
         }
 
         private string State()
         {
-            return app.Ui(() => F<LabelControl>(page, "lblState").Text);
+            return app.Ui(() => Field<LabelControl>(page, "lblState").Text);
         }
 
         private string Vip()
@@ -44,27 +40,26 @@ namespace tests
 
         private bool CanStart()
         {
-            return app.Ui(() => (bool)typeof(FrmMain).GetMethod("_CanStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Main, null));
+            return app.Ui(() => (bool)Call(app.Main, typeof(FrmMain), "_CanStart"));
         }
 
         private void Deliver(int msg)
         {
-            app.Ui(() => typeof(FrmMain).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(app.Main, new object[] { Message.Create(app.Main.Handle, msg, IntPtr.Zero, IntPtr.Zero) }));
+            app.Ui(() => Call(app.Main, typeof(FrmMain), "WndProc", Message.Create(app.Main.Handle, msg, IntPtr.Zero, IntPtr.Zero)));
         }
 
         private void Login(string account, string password)
         {
             app.Ui(() =>
             {
-                F<TextEdit>(page, "txtAccount").Text = account;
-                F<TextEdit>(page, "txtPassword").Text = password;
+                Field<TextEdit>(page, "txtAccount").Text = account;
+                Field<TextEdit>(page, "txtPassword").Text = password;
             });
         }
 
         private void Click(object owner, string button, bool modal = false)
         {
-            Button b = F<Button>(owner, button);
+            Button b = Field<Button>(owner, button);
             if (modal)
             {
                 app.Main.BeginInvoke((Action)(() => b.PerformClick()));
@@ -78,44 +73,31 @@ namespace tests
         [Fact]
         public void Login_WithAnEmptyAccountOrPassword_IsRefusedOnThePage()
         {
-            RegistrationServer.Server server = Server();
-            try
+            Server();
+            string log = RunLog();
+            foreach (string[] login in new[] { new[] { "", "secret" }, new[] { "user", "" } })
             {
-                string log = RunLog();
-                foreach (string[] login in new[] { new[] { "", "secret" }, new[] { "user", "" } })
-                {
-                    Login(login[0], login[1]);
-                    Click(page, "btnLogin", true);
-                    Assert.Equal("账号和密码不能为空。", WaitMessageBox());
-                    Assert.Equal("请输入账号和密码。", State());
-                }
-                // Nothing went to the server.
-                Assert.Equal(log, RunLog());
+                Login(login[0], login[1]);
+                Click(page, "btnLogin", true);
+                Assert.Equal("账号和密码不能为空。", WaitMessageBox());
+                Assert.Equal("请输入账号和密码。", State());
             }
-            finally
-            {
-                server.Stop();
-            }
+            // Nothing went to the server.
+            Assert.Equal(log, RunLog());
         }
 
         [Fact]
         public void Login_IsRefusedByTheServer_TheProgramStaysUnlicensed_WithNoServerItSaysNoneAnswers()
         {
             RegistrationServer.Server server = Server();
-            try
-            {
-                Login("user", "secret");
-                Click(page, "btnLogin");
-                WaitFor(() => State().Contains("服务器拒绝了登录 (403)"), "the refusal did not show: " + State());
-                Assert.StartsWith("登录未通过验证, 程序未授权", State());
-                Assert.Contains(State(), RunLog());
-                Assert.False(CanStart());
-                Assert.Equal("VIP状态: 未授权", Vip());
-            }
-            finally
-            {
-                server.Stop();
-            }
+            Login("user", "secret");
+            Click(page, "btnLogin");
+            WaitFor(() => State().Contains("服务器拒绝了登录 (403)"), "the refusal did not show: " + State());
+            Assert.StartsWith("登录未通过验证, 程序未授权", State());
+            Assert.Contains(State(), RunLog());
+            Assert.False(CanStart());
+            Assert.Equal("VIP状态: 未授权", Vip());
+            server.Stop();
             // WM_LOGIN_SUBMIT logs in as the page's 登录 does.
             Deliver(CustomMsgDefine.WM_LOGIN_SUBMIT);
             WaitFor(() => State().Contains("没有服务器应答"), "no-answer did not show: " + State());
@@ -127,7 +109,7 @@ namespace tests
         public void Login_WithForceExtSys_AsksTheExtendedServerTheSettingsName()
         {
             // The program's server address answers nothing; the extended server is the stand-in.
-            RegistrationServer.Server server = Server(new JObject { [AppAction.SERVER_URL] = "http://127.0.0.1:9/", [LotterCCL.EXT_SERVER_URL] = "http://127.0.0.1:PORT" });
+            Server(new JObject { [AppAction.SERVER_URL] = "http://127.0.0.1:9/", [LotterCCL.EXT_SERVER_URL] = "http://127.0.0.1:PORT" });
             FrmMain.g_bForceExtSys = true;
             try
             {
@@ -139,7 +121,6 @@ namespace tests
             finally
             {
                 FrmMain.g_bForceExtSys = false;
-                server.Stop();
             }
         }
 
@@ -162,14 +143,9 @@ namespace tests
             Assert.Equal("服务器要求登录验证: 请输入账号和密码登录。", State());
 
             business();
-            app.Ui(() => AllButtons(app.Main).First(b => b.Text == "切换到授权页").PerformClick());
+            ClickRibbon("切换到授权页");
             Assert.Equal("注册登录", selected());
             Assert.Contains("注册登录: 未授权, 请输入账号和密码登录", RunLog());
-        }
-
-        private static System.Collections.Generic.IEnumerable<Button> AllButtons(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => (c is Button b ? new[] { b } : new Button[0]).Concat(AllButtons(c)));
         }
 
         [Fact]
@@ -179,7 +155,7 @@ namespace tests
             AuthedForm form = WaitForm<AuthedForm>();
             try
             {
-                Assert.StartsWith("未授权\r\n最近一次验证: ", app.Ui(() => F<LabelControl>(form, "lblState").Text));
+                Assert.StartsWith("未授权\r\n最近一次验证: ", app.Ui(() => Field<LabelControl>(form, "lblState").Text));
             }
             finally
             {
@@ -190,52 +166,38 @@ namespace tests
         [Fact]
         public void Activation_SendsTheThreeValues_ShowsTheRefusal()
         {
-            RegistrationServer.Server server = Server();
-            try
-            {
-                app.Ui(() => AllButtons(app.Main).First(b => b.Text == "激活").PerformClick());
-                _CompilerEvent form = WaitForm<_CompilerEvent>();
-                app.Ui(() => form.ActivationMsg("A", "B", "C"));
-                Click(form, "btnActivate");
-                var result = F<LabelControl>(form, "lblResult");
-                WaitFor(() => result.Text.StartsWith("激活被拒绝: refused"), "the refusal did not show: " + result.Text);
-                Assert.Contains("/v2/action/activate", app.Ui(() => result.Text));
-                app.Ui(() => form.Close());
-            }
-            finally
-            {
-                server.Stop();
-            }
+            Server();
+            ClickRibbon("激活");
+            _CompilerEvent form = WaitForm<_CompilerEvent>();
+            app.Ui(() => form.ActivationMsg("A", "B", "C"));
+            Click(form, "btnActivate");
+            var result = Field<LabelControl>(form, "lblResult");
+            WaitFor(() => result.Text.StartsWith("激活被拒绝: refused"), "the refusal did not show: " + result.Text);
+            Assert.Contains("/v2/action/activate", app.Ui(() => result.Text));
+            app.Ui(() => form.Close());
         }
 
         [Fact]
         public void PayDialog_ShowsItsImageAndName_SaysUnpaid_PaidOnlyWhenTheServerAnswersSo()
         {
             RegistrationServer.Server server = Server();
-            try
+            Func<string> open = () =>
             {
-                Func<string> open = () =>
-                {
-                    Click(page, "btnBuy", true);
-                    AddWXDialog dlg = WaitForm<AddWXDialog>();
-                    var state = F<LabelControl>(dlg, "labelControl2");
-                    WaitFor(() => !state.Text.Contains("正在查询"), "the pay state did not come");
-                    Assert.Equal(200, app.Ui(() => F<PictureBox>(dlg, "pictureBox1").Image.Width));
-                    Assert.Equal("拍卖链接登记", app.Ui(() => F<LabelControl>(dlg, "labelControl1").Text));
-                    string text = app.Ui(() => state.Text);
-                    app.Ui(() => dlg.Close());
-                    return text;
-                };
-                Assert.Equal("支付状态: 未支付", open());
-                server.SetPaid(SubFormLicense.SoftId);
-                Assert.Equal("支付状态: 已支付", open());
-                // Paying does not licence the program: only the licence server does.
-                Assert.False(CanStart());
-            }
-            finally
-            {
-                server.Stop();
-            }
+                Click(page, "btnBuy", true);
+                AddWXDialog dlg = WaitForm<AddWXDialog>();
+                var state = Field<LabelControl>(dlg, "labelControl2");
+                WaitFor(() => !state.Text.Contains("正在查询"), "the pay state did not come");
+                Assert.Equal(200, app.Ui(() => Field<PictureBox>(dlg, "pictureBox1").Image.Width));
+                Assert.Equal("拍卖链接登记", app.Ui(() => Field<LabelControl>(dlg, "labelControl1").Text));
+                string text = app.Ui(() => state.Text);
+                app.Ui(() => dlg.Close());
+                return text;
+            };
+            Assert.Equal("支付状态: 未支付", open());
+            server.SetPaid(SubFormLicense.SoftId);
+            Assert.Equal("支付状态: 已支付", open());
+            // Paying does not licence the program: only the licence server does.
+            Assert.False(CanStart());
         }
     }
 }

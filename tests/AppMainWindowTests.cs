@@ -5,7 +5,6 @@ using System.Data.SQLite;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -14,6 +13,7 @@ using DevExpress.XtraBars;
 using ixnotia.Util;
 using Xunit;
 using static tests.AppTestBase;
+using static tests.DalmetiaControlsTests;
 using static tests.LinkCollectionApp;
 
 namespace tests
@@ -36,7 +36,7 @@ namespace tests
             {
                 Marshal.StructureToPtr(value, ptr, false);
                 Message m = Message.Create(StatusMsgHelper.WndHandle, msg, IntPtr.Zero, ptr);
-                typeof(app.FrmMain).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { m });
+                Call(main, typeof(app.FrmMain), "WndProc", m);
             }
             finally
             {
@@ -71,15 +71,6 @@ namespace tests
             return timer;
         }
 
-        /// <summary>
-        /// Clicks the ribbon button with this caption.
-        /// </summary>
-        private static void Click(Control main, string caption)
-        {
-            Button button = All(main).OfType<Button>().First(b => b.Text == caption);
-            button.PerformClick();
-        }
-
         private static T Find<T>(Control main, string name) where T : Control
         {
             return (T)main.Controls.Find(name, true)[0];
@@ -104,7 +95,7 @@ namespace tests
         private static app.SubFormTaobaoLink Fetched(app.FrmMain main, params TaobaoLinkModel[] links)
         {
             var page = Find<app.SubFormTaobaoLink>(main, "SubFormTaobaoLink");
-            typeof(app.SubFormTaobaoLink).GetMethod("OnLinksFetched", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { links.ToList() });
+            Call(page, typeof(app.SubFormTaobaoLink), "OnLinksFetched", links.ToList());
             return page;
         }
 
@@ -180,23 +171,23 @@ namespace tests
                     Action shown = () => rows.Add(((IList)grid.DataSource).Count);
                     Action listed = () => menus.Add(string.Join(",", menu.ItemLinks.Cast<BarItemLink>().Select(l => l.Item.Caption)));
 
-                    using (Answer("添加店铺", "shopA", seen)) Click(main, "添加店铺");
+                    using (Answer("添加店铺", "shopA", seen)) ClickRibbon(main, "添加店铺");
                     using (Answer("添加店铺", "  ", seen))
-                    using (Answer("提示", null, seen)) Click(main, "添加店铺");
+                    using (Answer("提示", null, seen)) ClickRibbon(main, "添加店铺");
                     listed();
                     choose("shopA");
                     shown();
-                    using (Answer("插入店铺", "shopB", seen)) Click(main, "插入店铺");
+                    using (Answer("插入店铺", "shopB", seen)) ClickRibbon(main, "插入店铺");
                     listed();
-                    Click(main, "禁用店铺");
+                    ClickRibbon(main, "禁用店铺");
                     shown();
                     choose("全部");
                     shown();
                     choose("shopA (已禁用)");
-                    Click(main, "启用店铺");
-                    Click(main, "测试店铺");
+                    ClickRibbon(main, "启用店铺");
+                    ClickRibbon(main, "测试店铺");
                     shown();
-                    Click(main, "删除店铺");
+                    ClickRibbon(main, "删除店铺");
                     listed();
                     log = Find<RichTextBox>(main, "m_LogContainer").Text;
                 });
@@ -232,7 +223,7 @@ namespace tests
             Assert.True(app.ExecuteLinkSpider.Instance().IsStopped);
             Assert.Equal(2, saved);
             Assert.False(app.RedirectIOThd_链接采集.PopData(out TaobaoLinkModel left));
-            var links = (List<TaobaoLinkModel>)typeof(app.SubFormTaobaoLink).GetField("linkModels", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+            var links = Field<List<TaobaoLinkModel>>(page, "linkModels");
             Assert.Empty(links);
         }
     }

@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using app;
 using DataCollect.Models;
 using ixnotia.Util;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static tests.DalmetiaControlsTests;
 
 namespace tests
 {
@@ -33,12 +30,12 @@ namespace tests
 
         private List<string> Messages()
         {
-            return F<List<string>>(app.Page, "infoMessages");
+            return Field<List<string>>(app.Page, "infoMessages");
         }
 
         private void Invoke(string method, params object[] args)
         {
-            typeof(SubFormTaobaoLink).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Page, args);
+            Call(app.Page, typeof(SubFormTaobaoLink), method, args);
         }
 
         /// <summary>
@@ -47,7 +44,7 @@ namespace tests
         private void Upload(params TaobaoLinkModel[] links)
         {
             app.Ui(() => Invoke("OnLinksFetched", links.ToList()));
-            var upload = F<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnUploadRegister");
+            var upload = Field<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnUploadRegister");
             int before = Messages().Count;
             app.Ui(() => upload.PerformClick());
             WaitFor(() => Messages().Skip(before).Any(m => m.StartsWith("上传登记成功") || m.StartsWith("上传登记失败") || m.StartsWith("上传登记: 没有")), "the upload did not end");
@@ -56,12 +53,6 @@ namespace tests
         private static TaobaoLinkModel Link(string id, string title = null, string image = null)
         {
             return new TaobaoLinkModel { sProductId = id, sTitle = title, sHeadImg = image, sDetailUrl = "https://reg.example/item.htm?id=" + id };
-        }
-
-        private string[] GridColumn(string field)
-        {
-            var view = F<DevExpress.XtraGrid.Views.Grid.GridView>(app.Page, "gridView1");
-            return app.Ui(() => Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToArray());
         }
 
         [Fact]
@@ -77,7 +68,7 @@ namespace tests
             Assert.StartsWith("目前已经在登记", WaitMessageBox());
             Assert.Equal(new[] { "2" }, states());
 
-            var stop = F<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStopRegister");
+            var stop = Field<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStopRegister");
             app.Ui(() => stop.PerformClick());
             Assert.Equal(new[] { "3" }, states());
             app.Page.BeginInvoke((Action)(() => Invoke("StartRegister", null, EventArgs.Empty)));
@@ -89,9 +80,8 @@ namespace tests
         {
             new _ListModel()._InitiateMessage(new T_EXECUTE_INFO { configEvent = "TaobaoLink", idEvent = "1", statusEvent = "3", startTime = "2026-01-02 03:04:05" });
             ClickRibbon("登记队列");
-            Form form = null;
-            WaitFor(() => (form = Application.OpenForms.OfType<_QueueEvent>().FirstOrDefault()) != null, "登记队列 did not open");
-            var view = F<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+            Form form = WaitForm<_QueueEvent>();
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
             Assert.Equal(new object[] { "1", "TaobaoLink", ExecuteLinkSpider.STATUS_STOPPED, "2026-01-02 03:04:05" },
                 app.Ui(() => new[] { "idEvent", "configEvent", "statusEvent", "startTime" }.Select(f => view.GetRowCellValue(0, f)).ToArray()));
             app.Ui(() => form.Close());
@@ -105,7 +95,7 @@ namespace tests
             File.WriteAllText(Path.Combine(app.Folder, key + ".txt"), key + "\n");
             DateTime at = DateTime.Now.AddSeconds(5);
             at = at.AddTicks(-(at.Ticks % TimeSpan.TicksPerSecond));
-            File.WriteAllText(Path.Combine(app.Folder, "conf_TaobaoLink.json"), new JObject
+            var conf = new JObject
             {
                 ["sUrlTemplate"] = new Uri(Path.Combine(app.Folder, "{keyword}_s{page}.html")).AbsoluteUri.Replace("%7B", "{").Replace("%7D", "}"),
                 ["sLinkFile"] = Path.Combine(app.Folder, key + ".txt"),
@@ -113,16 +103,12 @@ namespace tests
                 ["listen"] = 2,
                 ["sRegisterTime"] = at.ToString("HH:mm:ss"),
                 ["checked_options"] = new JArray(),
-            }.ToString());
+            };
             ExecuteLinkSpiderTimer timer = ExecuteLinkSpiderTimer.instance();
             app.Ui(() => Invoke("OnLinksFetched", new List<TaobaoLinkModel>()));
             try
             {
-                var start = F<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStartRegister");
-                app.Page.BeginInvoke((Action)(() => start.PerformClick()));
-                FrmImportKeywordInput dlg = null;
-                WaitFor(() => (dlg = Application.OpenForms.OfType<FrmImportKeywordInput>().FirstOrDefault()) != null, "the keyword dialog did not open");
-                app.Ui(() => F<Button>(dlg, "simpleButton1").PerformClick());
+                RunTask(conf, false);
                 Assert.Equal(at, app.Ui(() => timer.NextTime));
                 Assert.Empty(GridColumn("sTitle"));
 
@@ -144,67 +130,46 @@ namespace tests
         [Fact]
         public void UploadRegister_SendsTheUnregisteredLinks_MarksTheAcceptedRegistered()
         {
-            RegistrationServer.Server server = Server();
-            try
-            {
-                Upload(Link("1", "A"), Link("2", "B"));
-                Assert.Contains("上传登记成功: 服务器接受2条, 共2条", Messages());
-                Assert.Equal("2/2", app.Ui(() => app.Page.Controls.Find("txtProgress", true)[0].Text));
+            Server();
+            Upload(Link("1", "A"), Link("2", "B"));
+            Assert.Contains("上传登记成功: 服务器接受2条, 共2条", Messages());
+            Assert.Equal("2/2", app.Ui(() => app.Page.Controls.Find("txtProgress", true)[0].Text));
 
-                // Both are registered now: only a new link goes up.
-                Upload(Link("1", "A"), Link("2", "B"), Link("3", "C"));
-                Assert.Contains("上传登记成功: 服务器接受1条, 共1条", Messages());
-            }
-            finally
-            {
-                server.Stop();
-            }
+            // Both are registered now: only a new link goes up.
+            Upload(Link("1", "A"), Link("2", "B"), Link("3", "C"));
+            Assert.Contains("上传登记成功: 服务器接受1条, 共1条", Messages());
         }
 
         [Fact]
         public void FetchImageLinks_BringsTheKeptImagesAndTitlesIntoTheGrid()
         {
-            RegistrationServer.Server server = Server();
-            try
-            {
-                Upload(Link("7", "标题7", "http://img.example/7.jpg"), Link("8", "标题8", "http://img.example/8.jpg"));
-                // A later grid holds link 7 without its image and title, and not link 8.
-                app.Ui(() => Invoke("OnLinksFetched", new List<TaobaoLinkModel> { Link("7") }));
+            Server();
+            Upload(Link("7", "标题7", "http://img.example/7.jpg"), Link("8", "标题8", "http://img.example/8.jpg"));
+            // A later grid holds link 7 without its image and title, and not link 8.
+            app.Ui(() => Invoke("OnLinksFetched", new List<TaobaoLinkModel> { Link("7") }));
 
-                app.Ui(() => F<Button>(app.Page, "btnLoadLinks").PerformClick());
-                WaitFor(() => GridColumn("sTitle").Contains("标题8"), "the titles did not come");
-                Assert.Equal(new[] { "7", "8" }, GridColumn("sProductId"));
-                Assert.Equal(new[] { "标题7", "标题8" }, GridColumn("sTitle"));
-                Assert.Equal(new[] { "http://img.example/7.jpg", "http://img.example/8.jpg" }, GridColumn("sHeadImg"));
-            }
-            finally
-            {
-                server.Stop();
-            }
+            app.Ui(() => Field<Button>(app.Page, "btnLoadLinks").PerformClick());
+            WaitFor(() => GridColumn("sTitle").Contains("标题8"), "the titles did not come");
+            Assert.Equal(new[] { "7", "8" }, GridColumn("sProductId"));
+            Assert.Equal(new[] { "标题7", "标题8" }, GridColumn("sTitle"));
+            Assert.Equal(new[] { "http://img.example/7.jpg", "http://img.example/8.jpg" }, GridColumn("sHeadImg"));
         }
 
         [Fact]
         public async System.Threading.Tasks.Task GatewayRequests_PostTheirJson_ReturnTheAnswer()
         {
-            RegistrationServer.Server server = Server();
-            try
-            {
-                BigParam tag = new BigParam();
-                tag.Add("k", "v");
-                BigParam answer = await ActionGwNetMsg.AllocateReq(0, "col", tag);
-                Assert.Equal(SvrAppUpdater.SoName, answer.getMsgId());
-                Assert.Equal("col", answer.getParam().Items[AppNewDefErr.Page]);
-                Assert.Equal("v", ((BigParam)answer.getParam().Items[AppNewDefErr.ErrCol]).Items["k"]);
+            Server();
+            BigParam tag = new BigParam();
+            tag.Add("k", "v");
+            BigParam answer = await ActionGwNetMsg.AllocateReq(0, "col", tag);
+            Assert.Equal(SvrAppUpdater.SoName, answer.getMsgId());
+            Assert.Equal("col", answer.getParam().Items[AppNewDefErr.Page]);
+            Assert.Equal("v", ((BigParam)answer.getParam().Items[AppNewDefErr.ErrCol]).Items["k"]);
 
-                JObject reply = await ActionGwNetMsg.GwReqV2("gw_test", new JObject { ["n"] = 5 });
-                Assert.Equal(5, (int)reply["param"]["n"]);
-                // A refusal is an answer too: it comes back, not null.
-                Assert.Equal(403, (int)(await ActionGwNetMsg.GwReqV2("login", new JObject()))["code"]);
-            }
-            finally
-            {
-                server.Stop();
-            }
+            JObject reply = await ActionGwNetMsg.GwReqV2("gw_test", new JObject { ["n"] = 5 });
+            Assert.Equal(5, (int)reply["param"]["n"]);
+            // A refusal is an answer too: it comes back, not null.
+            Assert.Equal(403, (int)(await ActionGwNetMsg.GwReqV2("login", new JObject()))["code"]);
         }
 
         [Fact]
@@ -214,7 +179,7 @@ namespace tests
             Upload(Link("21", "X"));
             Assert.Contains(Messages(), m => m.StartsWith("上传登记失败"));
 
-            app.Ui(() => F<Button>(app.Page, "btnLoadLinks").PerformClick());
+            app.Ui(() => Field<Button>(app.Page, "btnLoadLinks").PerformClick());
             WaitFor(() => RunLog().Contains("获取宝贝标题链接错误"), "the failed fetch was not reported");
             Assert.Contains("获取图片链接错误", RunLog());
             Assert.Contains("上传登记失败", RunLog());

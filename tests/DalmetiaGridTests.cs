@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -30,7 +28,7 @@ namespace tests
         }
 
         /// <summary>A grid configuration held in memory, as a job hands it to the grid.</summary>
-        private class Conf : IGridConfBase
+        internal class Conf : IGridConfBase
         {
             public JArray JArrGridConf { get; set; }
             public List<string> GetShownFieldList() { return null; }
@@ -161,20 +159,13 @@ namespace tests
 
                 view.SetProperty("mode", "reader");
                 form.SetProperty("page", 3);
-                StringWriter written = new StringWriter();
-                TextWriterTraceListener listener = new TextWriterTraceListener(written);
-                Trace.Listeners.Add(listener);
-                try
+                string written = string.Join("\n", DalmetiaHelpersTests.Traced(() =>
                 {
                     view.PrintUserData();
                     form.PrintUserData();
-                }
-                finally
-                {
-                    Trace.Listeners.Remove(listener);
-                }
-                Assert.Contains("mode = reader", written.ToString());
-                Assert.Contains("page = 3", written.ToString());
+                }));
+                Assert.Contains("mode = reader", written);
+                Assert.Contains("page = 3", written);
             }
         }
 
@@ -247,8 +238,7 @@ namespace tests
 
                 boxed.IsMouseDown = true;
                 Rectangle row2 = form.Grid.Table.GetCellDisplayRectangle(1, 2, false);
-                typeof(Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(form.Grid.Table, new object[] { new MouseEventArgs(MouseButtons.None, 0, row2.X + 5, row2.Y + 5, 0) });
+                DalmetiaControlsTests.Call(form.Grid.Table, typeof(Control), "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, row2.X + 5, row2.Y + 5, 0));
 
                 Assert.Equal(new[] { 0, 1, 2 }, view.GetSelectedRows());
             }
