@@ -31,6 +31,7 @@ namespace tests
         /// thread that first used the context, maybe an earlier test's, ended since.
         /// </summary>
         private static readonly FieldInfo InvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+        private static readonly object FoundControl = InvokeControl?.GetValue(null);
 
         public LinkCollectionApp()
         {
@@ -54,11 +55,12 @@ namespace tests
 
         /// <summary>
         /// Runs the program's Main on an STA thread of its own; once the main window shows, runs
-        /// shown on its thread, where continuations go from then on, as when the program runs
+        /// shown on its thread, where continuations go while it runs, as when the program runs
         /// alone. failed gets what Main throws. Returns the thread, which ends with the program.
         /// </summary>
         public static Thread StartMain(Action<FrmMain> shown, Action<Exception> failed)
         {
+            Control control = null;
             var thread = new Thread(() =>
             {
                 EventHandler idle = null;
@@ -70,7 +72,7 @@ namespace tests
                         return;
                     }
                     Application.Idle -= idle;
-                    Control control = new Control();
+                    control = new Control();
                     control.CreateControl();
                     InvokeControl?.SetValue(null, control);
                     shown(main);
@@ -83,6 +85,15 @@ namespace tests
                 catch (Exception ex)
                 {
                     failed?.Invoke(ex);
+                }
+                finally
+                {
+                    // This thread's control goes with it: unless a later start has pointed the
+                    // context at its own thread, it is left as it was found.
+                    if (control != null && InvokeControl?.GetValue(null) == control)
+                    {
+                        InvokeControl.SetValue(null, FoundControl);
+                    }
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -161,10 +172,14 @@ namespace tests
             Assert.True(app.Ui(done), what);
         }
 
+        /// <summary>
+        /// Waits for a shown form of type T (not one closed before, still ending its modal loop).
+        /// </summary>
         protected T WaitForm<T>() where T : Form
         {
-            WaitFor(() => Application.OpenForms.OfType<T>().Any(), typeof(T).Name + " did not open");
-            return app.Ui(() => Application.OpenForms.OfType<T>().First());
+            T form = null;
+            WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null, typeof(T).Name + " did not open");
+            return form;
         }
 
         /// <summary>
@@ -201,7 +216,10 @@ namespace tests
             Form box = null;
             WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, "no message box");
             string text = Field<string>(box, "msgbox_text");
-            app.Ui(() => box.Close());
+            // On the box's own thread: an export shows its box from a worker thread. The next
+            // wait must not find this box again before its modal loop has ended.
+            box.Invoke(new Action(box.Close));
+            WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(box), "the message box did not close");
             return text;
         }
 
