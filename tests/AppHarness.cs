@@ -63,11 +63,13 @@ namespace tests
             Control control = null;
             var thread = new Thread(() =>
             {
+                // Mono raises Idle on every thread whose loop idles, an earlier program's too.
+                Thread self = Thread.CurrentThread;
                 EventHandler idle = null;
                 idle = (s, e) =>
                 {
                     FrmMain main = FrmMain.GetRef();
-                    if (main == null || !main.Visible)
+                    if (Thread.CurrentThread != self || main == null || !main.Visible)
                     {
                         return;
                     }
