@@ -49,10 +49,13 @@ namespace tests
             return log.Split('\n').Count(l => l.Contains("导出结果："));
         }
 
-        private static void Save(params string[] sellerTitleAddress)
+        /// <summary>
+        /// Keeps links as the link spider fills them: the shop and the title (the detail link's id).
+        /// </summary>
+        private static void Save(params string[] shopTitle)
         {
-            TaobaoLinkBLL.Instance.SaveLinks(sellerTitleAddress.Select(o => o.Split('|'))
-                .Select(o => new TaobaoLinkModel { sWangWang = o[0], sTitle = o[1], sShopName = o[2], sDetailUrl = "https://export.example/item.htm?id=" + o[1] }).ToList());
+            TaobaoLinkBLL.Instance.SaveLinks(shopTitle.Select(o => o.Split('|'))
+                .Select(o => new TaobaoLinkModel { sShopName = o[0], sTitle = o[1], sDetailUrl = "https://export.example/item.htm?id=" + o[1] }).ToList());
         }
 
         /// <summary>
@@ -105,11 +108,11 @@ namespace tests
         [Fact]
         public void ExportData_WritesTheKeptLinksToXlsx_AndToTxtWithTheFormatSetToTxt()
         {
-            Save("shopA|A1|甲", "shopB|B1|乙", "shopA|A2|甲");
+            Save("shopA|A1", "shopB|B1", "shopA|A2");
             Assert.Contains("3条记录已写入", Export(() => ClickRibbon("导出数据")));
             List<string[]> rows = Sheet(DataFile("TaobaoLink_links.xlsx"));
             int title = Array.IndexOf(rows[0], "拍卖标题");
-            int seller = Array.IndexOf(rows[0], "卖家ID");
+            int seller = Array.IndexOf(rows[0], "卖家地址");
             Assert.Equal(new[] { "A1", "B1", "A2" }, rows.Skip(1).Select(r => r[title]));
             Assert.Equal(new[] { "shopA", "shopB", "shopA" }, rows.Skip(1).Select(r => r[seller]));
 
@@ -134,7 +137,7 @@ namespace tests
         [Fact]
         public void GridMenu_ExportsSellersTheirAddressesAndTheirCounts()
         {
-            Save("shopA|A1|甲", "shopB|B1|乙", "shopA|A2|甲", "shopA|A3|甲");
+            Save("shopA|A1", "shopB|B1", "shopA|A2", "shopA|A3");
             Assert.Equal(new[] { "导出登记卖家列表", "导出登记拍卖链接卖家地址列表", "导出卖家拍卖链接登记数量汇总", "导出设置" },
                 GridMenu().ItemLinks.Cast<BarItemLink>().Select(l => l.Item.Caption));
 
@@ -142,30 +145,30 @@ namespace tests
             Export(() => ClickGridItem("导出登记拍卖链接卖家地址列表"));
             Export(() => ClickGridItem("导出卖家拍卖链接登记数量汇总"));
 
-            Assert.Equal(new[] { "卖家ID", "shopA", "shopB" }, Sheet(DataFile("TaobaoLink_sellers.xlsx")).Select(r => string.Join("|", r)));
-            Assert.Equal(new[] { "卖家ID|卖家地址", "shopA|甲", "shopB|乙" }, Sheet(DataFile("TaobaoLink_seller_addrs.xlsx")).Select(r => string.Join("|", r)));
-            var perSeller = TaobaoLinkBLL.Instance.GetModelList(null, null, null, null).GroupBy(o => o.sWangWang).Select(g => g.Key + "|" + g.Count());
-            Assert.Equal(new[] { "卖家ID|登记数量" }.Concat(perSeller), Sheet(DataFile("TaobaoLink_summary.xlsx")).Select(r => string.Join("|", r)));
+            Assert.Equal(new[] { "卖家地址", "shopA", "shopB" }, Sheet(DataFile("TaobaoLink_sellers.xlsx")).Select(r => string.Join("|", r)));
+            Assert.Equal(new[] { "卖家地址|详情链接" }.Concat(new[] { "shopA|A1", "shopA|A2", "shopA|A3", "shopB|B1" }.Select(o => o.Replace("|", "|https://export.example/item.htm?id="))),
+                Sheet(DataFile("TaobaoLink_seller_addrs.xlsx")).Select(r => string.Join("|", r)));
+            Assert.Equal(new[] { "卖家地址|登记数量", "shopA|3", "shopB|1" }, Sheet(DataFile("TaobaoLink_summary.xlsx")).Select(r => string.Join("|", r)));
         }
 
         [Fact]
         public void GenerateStatistics_LogsEachSellersLinks_AndExportsTheSummary()
         {
-            Save("shopA|A1|甲", "shopB|B1|乙", "shopA|A2|甲");
+            Save("shopA|A1", "shopB|B1", "shopA|A2");
             var item = Field<BarButtonItem>(app.Main, "m_MethodContainer");
             Assert.Contains("2条记录已写入", Export(() => item.PerformClick()));
 
             string log = RunLog();
             Assert.Contains("產生統計數據: 2 个卖家", log);
-            Assert.Contains("卖家ID: shopA, 登记数量: 2", log);
-            Assert.Contains("卖家ID: shopB, 登记数量: 1", log);
+            Assert.Contains("卖家地址: shopA, 登记数量: 2", log);
+            Assert.Contains("卖家地址: shopB, 登记数量: 1", log);
             Assert.Equal("shopA|2", string.Join("|", Sheet(DataFile("TaobaoLink_summary.xlsx"))[1]));
         }
 
         [Fact]
         public void LoadData_ShowsTheLinksKeptBefore()
         {
-            Save("shopA|A1|甲", "shopB|B1|乙");
+            Save("shopA|A1", "shopB|B1");
             Assert.Empty(GridColumn("sTitle"));
 
             ClickRibbon("加载数据");
@@ -177,7 +180,7 @@ namespace tests
         [Fact]
         public void SecondExportWhileOneRuns_IsRefusedWithTheMessage_TheFirstWritesEveryBlock()
         {
-            Save(Enumerable.Range(1, 1001).Select(i => "shop" + i % 3 + "|T" + i + "|addr").ToArray());
+            Save(Enumerable.Range(1, 1001).Select(i => "shop" + i % 3 + "|T" + i).ToArray());
             AppUtil.SleepLong = 1;
             string text = null;
             try

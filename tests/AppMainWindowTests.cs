@@ -86,7 +86,7 @@ namespace tests
 
         private static TaobaoLinkModel Link(string productId, string seller)
         {
-            return new TaobaoLinkModel { sProductId = productId, sTitle = "item " + productId, sWangWang = seller, sDetailUrl = "http://127.0.0.1/item/" + productId };
+            return new TaobaoLinkModel { sProductId = productId, sTitle = "item " + productId, sShopName = seller, sDetailUrl = "http://127.0.0.1/item/" + productId };
         }
 
         /// <summary>

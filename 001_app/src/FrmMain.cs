@@ -532,7 +532,7 @@ namespace app
         /// </summary>
         private void _AddSeller(bool bInsert)
         {
-            string name = MsgDialog.GetInputText("请输入店铺(卖家ID):", bInsert ? "插入店铺" : "添加店铺");
+            string name = MsgDialog.GetInputText("请输入店铺名称:", bInsert ? "插入店铺" : "添加店铺");
             if (name == null)
             {
                 return;

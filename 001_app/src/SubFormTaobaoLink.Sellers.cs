@@ -10,7 +10,7 @@ namespace app
     /// <summary>
     /// 卖家(店铺)列表: kept in the page's settings, listed in popupMenuSeller; the seller chosen
     /// there filters the grid, and the links of a disabled seller are left out of it. A link's
-    /// seller is its sWangWang (卖家ID).
+    /// seller is its sShopName (店铺名称), as the link spider records it.
     /// </summary>
     public partial class SubFormTaobaoLink
     {
@@ -101,8 +101,8 @@ namespace app
         private List<TaobaoLinkModel> SellerLinks(List<TaobaoLinkModel> links)
         {
             HashSet<string> disabled = new HashSet<string>(m_Sellers.Where(o => !o.Enabled).Select(o => o.Name));
-            return links.Where(o => !disabled.Contains(o.sWangWang)
-                && (m_SelectedSeller == null || o.sWangWang == m_SelectedSeller.Name)).ToList();
+            return links.Where(o => !disabled.Contains(o.sShopName)
+                && (m_SelectedSeller == null || o.sShopName == m_SelectedSeller.Name)).ToList();
         }
 
         private void SelectSeller(SellerItem seller)
