@@ -131,12 +131,13 @@ namespace tests
         {
             Color runLog = default, sound = default;
             string text = null;
+            var boxes = new List<string>();
             RunProgram(main =>
             {
                 Deliver(main, ixnotia.Macros.WM_RUN_LOG, new StatusMsg { LogMsg = "第2页完成", LogColor = ColorEx.GreenStr });
                 Deliver(main, CustomMsgDefine.WM_PLAY_POPUP_SOUND, new SLParam { MsgId = CustomMsgDefine.WM_PLAY_POPUP_SOUND, JsnStr = "{\"msgId\":\"no-such-popup.wav\"}" });
-                // Opening the link fails here without a browser; that message box is answered.
-                using (Answer("", null))
+                // Opening the link may fail here without a browser: the run log says so, no message box.
+                using (Answer("", null, boxes))
                 {
                     Deliver(main, CustomMsgDefine.WM_OPEN_SERVICE_QQ, new SLParam { MsgId = CustomMsgDefine.WM_OPEN_SERVICE_QQ, JsnStr = "{}" });
                 }
@@ -147,7 +148,8 @@ namespace tests
             });
             Assert.Equal(Color.Green.ToArgb(), runLog.ToArgb());
             Assert.Equal(Color.Red.ToArgb(), sound.ToArgb());
-            Assert.Contains("打开客服链接: www.vendor.example", text);
+            Assert.Contains("打开客服链接: http://www.vendor.example", text);
+            Assert.Empty(boxes);
         }
 
         [Fact]

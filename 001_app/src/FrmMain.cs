@@ -359,10 +359,22 @@ namespace app
             InitBottomData();
         }
         #endregion
+        /// <summary>
+        /// 联系QQ: the bottom bar's customer-service link, with its scheme as the bar's own links
+        /// get it; a failure goes to the run log.
+        /// </summary>
         public void OpenQQ()
         {
-            AddStatusLog("打开客服链接: " + m_AdvisorContainer.OfficeUrl);
-            Win32Helper.UrlShortcut(m_AdvisorContainer.OfficeUrl, "联系QQ");
+            string url = ixnotia.Http.UrlEx.AutoScheme(m_AdvisorContainer.OfficeUrl, true);
+            AddStatusLog("打开客服链接: " + url);
+            try
+            {
+                System.Diagnostics.Process.Start(url);
+            }
+            catch (Exception ex)
+            {
+                AddStatusLog("打开客服链接失败: " + ex.Message, ColorEx.RedStr);
+            }
         }
         /// <summary>
         /// 窗口消息处理.
