@@ -55,6 +55,24 @@ namespace tests
             return new TaobaoLinkModel { sProductId = id, sTitle = title, sHeadImg = image, sDetailUrl = "https://reg.example/item.htm?id=" + id };
         }
 
+        /// <summary>
+        /// Task settings for the one line key: one page, in the working folder, whose one item is
+        /// T1 of key.example.
+        /// </summary>
+        private JObject OneItemTask(string key, int listen)
+        {
+            File.WriteAllText(Path.Combine(app.Folder, key + "_s1.html"), "<html><body><div class=\"item\"><a class=\"title\" href=\"https://" + key + ".example/item.htm?id=1\">T1</a></div></body></html>");
+            File.WriteAllText(Path.Combine(app.Folder, key + ".txt"), key + "\n");
+            return new JObject
+            {
+                ["sUrlTemplate"] = new Uri(Path.Combine(app.Folder, "{keyword}_s{page}.html")).AbsoluteUri.Replace("%7B", "{").Replace("%7D", "}"),
+                ["sLinkFile"] = Path.Combine(app.Folder, key + ".txt"),
+                ["sTotalCount"] = 1,
+                ["listen"] = listen,
+                ["checked_options"] = new JArray(),
+            };
+        }
+
         [Fact]
         public void StartRegister_RecordsARequest_RefusesASecondWhileActive_StopEndsIt()
         {
@@ -88,22 +106,12 @@ namespace tests
         }
 
         [Fact]
-        public void TimedRegistration_RunsAtItsTime_IsRearmedForTheNextDay_ResetTimerRearms()
+        public void TimedRegistration_RunsAtItsTime_IsRearmedForTheNextDay_ResetTimerRearmsFromTheSettings()
         {
-            string key = "timed";
-            File.WriteAllText(Path.Combine(app.Folder, key + "_s1.html"), "<html><body><div class=\"item\"><a class=\"title\" href=\"https://timed.example/item.htm?id=1\">T1</a></div></body></html>");
-            File.WriteAllText(Path.Combine(app.Folder, key + ".txt"), key + "\n");
             DateTime at = DateTime.Now.AddSeconds(5);
             at = at.AddTicks(-(at.Ticks % TimeSpan.TicksPerSecond));
-            var conf = new JObject
-            {
-                ["sUrlTemplate"] = new Uri(Path.Combine(app.Folder, "{keyword}_s{page}.html")).AbsoluteUri.Replace("%7B", "{").Replace("%7D", "}"),
-                ["sLinkFile"] = Path.Combine(app.Folder, key + ".txt"),
-                ["sTotalCount"] = 1,
-                ["listen"] = 2,
-                ["sRegisterTime"] = at.ToString("HH:mm:ss"),
-                ["checked_options"] = new JArray(),
-            };
+            JObject conf = OneItemTask("timed", 2);
+            conf["sRegisterTime"] = at.ToString("HH:mm:ss");
             ExecuteLinkSpiderTimer timer = ExecuteLinkSpiderTimer.instance();
             app.Ui(() => Invoke("OnLinksFetched", new List<TaobaoLinkModel>()));
             try
@@ -118,8 +126,11 @@ namespace tests
 
                 app.Ui(() => timer.Stop());
                 Assert.Null(timer.NextTime);
+                // 重置定时 reads the registration time the settings give now.
+                conf["sRegisterTime"] = at.AddHours(2).ToString("HH:mm:ss");
+                File.WriteAllText(Path.Combine(app.Folder, "conf_TaobaoLink.json"), conf.ToString());
                 ClickRibbon("重置定时");
-                Assert.Equal(at.AddDays(1), app.Ui(() => timer.NextTime));
+                Assert.Equal(at.AddHours(2), app.Ui(() => timer.NextTime));
             }
             finally
             {

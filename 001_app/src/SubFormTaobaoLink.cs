@@ -1243,6 +1243,8 @@ namespace app
         {
             CandidateRefItem timerItem = CandidateRefItem.Instance;
             timerItem.setTimer_partypid(0);
+            // 重置定时 re-arms from the settings as they are now, not as an earlier run read them.
+            timerItem.Listen = null;
             timerItem.setSystemDefinedTimer();
             timerItem.EmulateModel();
         }

@@ -65,7 +65,8 @@ namespace ShopLinkApp.Items
         }
 
         /// <summary>
-        /// 定时登记设置 of the last timed registration (_CandidateModel.timer_process).
+        /// 定时登记设置 the timer was last armed with: a timed registration's
+        /// (_CandidateModel.timer_process), or conf_TaobaoLink.json's, read again on 重置定时.
         /// </summary>
         public ListenConf Listen;
 
@@ -75,8 +76,8 @@ namespace ShopLinkApp.Items
         }
 
         /// <summary>
-        /// 系统定义的时间: the next registration time of the listen settings (those of the last
-        /// timed registration, else those of conf_TaobaoLink.json).
+        /// 系统定义的时间: the next registration time of the listen settings (Listen, else those of
+        /// conf_TaobaoLink.json).
         /// </summary>
         public void setSystemDefinedTimer()
         {
