@@ -94,6 +94,15 @@ namespace tests
         }
 
         [Fact]
+        public void ActiveRequest_HoldsTheCountOfLinksItsRunKept()
+        {
+            app.Page.BeginInvoke((Action)(() => Invoke("StartRegister", null, EventArgs.Empty)));
+            Assert.Equal("接收登记请求成功", WaitMessageBox());
+            RunTask(OneItemTask("counted", 1));
+            Assert.Equal("1", ExecuteInfoBLL.Instance.GetRequests().Single().fetchedCountEvent);
+        }
+
+        [Fact]
         public void QueueButton_ListsTheRequests()
         {
             new _ListModel()._InitiateMessage(new T_EXECUTE_INFO { configEvent = "TaobaoLink", idEvent = "1", statusEvent = "3", startTime = "2026-01-02 03:04:05" });

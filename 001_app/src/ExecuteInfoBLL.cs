@@ -60,5 +60,15 @@ namespace app
             }
             return active.Count;
         }
+
+        /// <summary>
+        /// 已获取 of every active request: count, the links its run kept.
+        /// </summary>
+        public void SetFetchedCount(int count)
+        {
+            List<T_EXECUTE_INFO> active = GetRequests(null, STATUS_ACTIVE);
+            active.ForEach(o => o.fetchedCountEvent = count.ToString());
+            UpdateList(active, "");
+        }
     }
 }

@@ -172,6 +172,7 @@ namespace app
                         Raise(() => _ConnectEvent?.Invoke(done, total));
                     }
                 }
+                ExecuteInfoBLL.Instance.SetFetchedCount(all.Count);
             }
             catch (Exception ex)
             {
