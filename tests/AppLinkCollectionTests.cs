@@ -203,6 +203,24 @@ namespace tests
         }
 
         [Fact]
+        public void InputDialog_TakesWhatIsTyped_EnterConfirms()
+        {
+            app.Main.BeginInvoke((Action)(() => ClickRibbon(app.Main, "选择淘宝联盟邀请码")));
+            Form dialog = null;
+            WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "选择淘宝联盟邀请码")) != null, "the dialog did not open");
+            // Typed, then Enter, into the control that has the focus.
+            Control focused = app.Ui(() => dialog.ActiveControl);
+            app.Ui(() =>
+            {
+                focused.Text = "mm_26";
+                Message enter = Message.Create(focused.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                focused.PreProcessMessage(ref enter);
+            });
+            WaitFor(() => !dialog.Visible, "Enter did not close the dialog");
+            Assert.Contains("淘宝联盟邀请码: mm_26", RunLog());
+        }
+
+        [Fact]
         public void RunParameters_RecordedAndSaved_GiveTheBoxesTheirValues()
         {
             Control page = app.Page.Controls.Find("txtPage", true)[0];

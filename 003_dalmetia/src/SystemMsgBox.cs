@@ -36,7 +36,8 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// Returns the typed text, or null when the box is cancelled.
+        /// Returns the typed text, or null when the box is cancelled. The box has the focus, so
+        /// Enter confirms.
         /// </summary>
         public static string ShowInputBox(string prompt, string title, string initvalue)
         {
@@ -47,6 +48,7 @@ namespace dalmetia
                 form.Controls.Add(box);
                 form.Controls.Add(label);
                 form.Height = 160;
+                form.ActiveControl = box;
                 return form.ShowDialog() == DialogResult.OK ? box.Text : null;
             }
         }
