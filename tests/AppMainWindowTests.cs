@@ -127,6 +127,21 @@ namespace tests
         }
 
         [Fact]
+        public void BottomBar_AfterALongLine_StillShowsTheVersionTheLineAndTheVipState()
+        {
+            string[] shown = null;
+            RunProgram(main =>
+            {
+                main.AddStatusLog("登录未通过验证, 程序未授权: " + new string('x', 300));
+                Application.DoEvents();
+                var bar = Find<StatusStrip>(main, "StatusBars");
+                shown = new[] { "versionInfo", "logMsg", "diskInfo" }.Where(name => bar.Items[name].Placement == ToolStripItemPlacement.Main
+                    && bar.Items[name].Bounds.Right <= main.ClientSize.Width).ToArray();
+            });
+            Assert.Equal(new[] { "versionInfo", "logMsg", "diskInfo" }, shown);
+        }
+
+        [Fact]
         public void WndProc_RoutesRunLogSoundAndServiceMessages()
         {
             Color runLog = default, sound = default;

@@ -57,6 +57,7 @@ namespace dalmetia
             this.statusBars.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
+            this.statusBars.AutoSize = false;
             this.statusBars.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.statusBars.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.versionInfo,
@@ -84,6 +85,7 @@ namespace dalmetia
             // 
             // LogMsg
             // 
+            this.logMsg.AutoSize = false;
             this.logMsg.Name = "logMsg";
             this.logMsg.Size = new System.Drawing.Size(64, 25);
             this.logMsg.Spring = true;
