@@ -130,6 +130,7 @@ namespace tests
         public void BottomBar_AfterALongLine_StillShowsTheVersionTheLineAndTheVipState()
         {
             string[] shown = null;
+            int inked = 0;
             RunProgram(main =>
             {
                 main.AddStatusLog("登录未通过验证, 程序未授权: " + new string('x', 300));
@@ -137,8 +138,13 @@ namespace tests
                 var bar = Find<StatusStrip>(main, "StatusBars");
                 shown = new[] { "versionInfo", "logMsg", "diskInfo" }.Where(name => bar.Items[name].Placement == ToolStripItemPlacement.Main
                     && bar.Items[name].Bounds.Right <= main.ClientSize.Width).ToArray();
+                // The line is drawn inside its label, cut to it (the items are drawn on no background).
+                Bitmap shot = Paint(bar);
+                Rectangle log = Rectangle.Intersect(bar.Items["logMsg"].Bounds, new Rectangle(Point.Empty, shot.Size));
+                inked = Enumerable.Range(log.Left, log.Width).Count(x => shot.GetPixel(x, log.Top + log.Height / 2).A > 0);
             });
             Assert.Equal(new[] { "versionInfo", "logMsg", "diskInfo" }, shown);
+            Assert.True(inked > 0, "the line is not drawn in its label");
         }
 
         [Fact]

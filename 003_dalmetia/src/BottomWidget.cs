@@ -25,6 +25,24 @@ namespace dalmetia
         public BottomWidget()
         {
             this.InitializeComponent();
+            this.statusBars.Renderer = new OneLineRenderer();
+        }
+
+        /// <summary>
+        /// A text wider than its label is drawn on one line from the label's left edge, cut at its
+        /// right edge (Mono's renderer places it left of the label, and wraps it).
+        /// </summary>
+        private class OneLineRenderer : ToolStripProfessionalRenderer
+        {
+            protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
+            {
+                if (!e.Item.ContentRectangle.Contains(e.TextRectangle))
+                {
+                    e.TextRectangle = e.Item.ContentRectangle;
+                    e.TextFormat = e.TextFormat & ~(TextFormatFlags.Right | TextFormatFlags.HorizontalCenter) | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis;
+                }
+                base.OnRenderItemText(e);
+            }
         }
 
         /// <summary>
