@@ -42,6 +42,18 @@ namespace tests
             return bitmap;
         }
 
+        /// <summary>How many pixels of the bitmap within area match.</summary>
+        internal static int Pixels(Bitmap shot, Rectangle area, Func<Color, bool> match)
+        {
+            int count = 0;
+            for (int x = area.Left; x < area.Right; x++)
+                for (int y = area.Top; y < area.Bottom; y++)
+                    if (match(shot.GetPixel(x, y))) count++;
+            return count;
+        }
+
+        internal static bool Dark(Color c) { return c.A > 0 && c.GetBrightness() < 0.3; }
+
         internal static bool Pump(Func<bool> until, int ms = 5000)
         {
             Stopwatch watch = Stopwatch.StartNew();

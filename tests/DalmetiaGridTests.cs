@@ -347,6 +347,22 @@ namespace tests
         }
 
         [Fact]
+        public void EmptyForeground_WritesItsTextUnderTheColumnHeaders()
+        {
+            using (GridForm form = new GridForm())
+            {
+                form.Grid.DataSource = new List<Link>();
+                form.View.BindEvent_CustomDrawEmptyForeground();
+                DataGridView table = form.Grid.Table;
+                Bitmap shot = DalmetiaControlsTests.Paint(table);
+                Func<Color, bool> red = c => c.A > 0 && c.R > 200 && c.G < 80 && c.B < 80;
+                int headers = table.ColumnHeadersHeight;
+                Assert.Equal(0, DalmetiaControlsTests.Pixels(shot, new Rectangle(0, 0, shot.Width, headers), red));
+                Assert.True(DalmetiaControlsTests.Pixels(shot, new Rectangle(0, headers, shot.Width, shot.Height - headers), red) > 0);
+            }
+        }
+
+        [Fact]
         public void CellHelpers_HideZerosAndColourRedWords()
         {
             using (GridForm form = new GridForm())

@@ -1043,7 +1043,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 GridControl.Footer.Invalidate();
                 if (t.Rows.Count > 0 || CustomDrawEmptyForeground == null) return;
-                CustomDrawEmptyForeground(this, new CustomDrawEventArgs(e.Graphics, t.DisplayRectangle, Appearance.Empty));
+                // The empty area is the rows' area, under the column headers.
+                Rectangle rows = t.DisplayRectangle;
+                if (t.ColumnHeadersVisible) { rows.Y += t.ColumnHeadersHeight; rows.Height -= t.ColumnHeadersHeight; }
+                CustomDrawEmptyForeground(this, new CustomDrawEventArgs(e.Graphics, rows, Appearance.Empty));
             };
             GridControl.Footer.Paint += (s, e) => PaintFooter(e.Graphics);
         }
