@@ -266,7 +266,7 @@ namespace tests
         }
 
         [Fact]
-        public void StatusControls_HoverSwapsImagesAndFixedHeightSizesThePicture()
+        public void StatusControls_HoverSwapsImages_FixedHeightSizesThePicture_StatusColoursTheText()
         {
             Bitmap normal = new Bitmap(4, 4), hovered = new Bitmap(4, 4), pressed = new Bitmap(4, 4);
             using (StatusImageControl control = new StatusImageControl { DefaultImage = normal, HoveredImage = hovered, PressedImage = pressed })
@@ -286,6 +286,14 @@ namespace tests
             {
                 button.FixedHeight = 62;
                 Assert.Equal(62, Field<PictureEdit>(button, "pictureEdit1").Width);
+
+                LabelControl label = Field<LabelControl>(button, "hyperlinkLabelControl1");
+                Func<Color, bool> nearWhite = c => c.A > 0 && c.R > 240 && c.G > 240 && c.B > 240;
+                button.ButtonStatus = true;
+                Assert.True(Pixels(Paint(label), label.ClientRectangle, nearWhite) > 0);
+                button.ButtonStatus = false;
+                Assert.Equal(0, Pixels(Paint(label), label.ClientRectangle, nearWhite));
+                Assert.True(Pixels(Paint(label), label.ClientRectangle, Dark) > 0);
             }
         }
 

@@ -877,8 +877,10 @@ namespace DevExpress.XtraEditors
     public class LabelControl : Label, ISupportInitialize
     {
         string _toolTip;
-        public LabelControl() { AutoSize = true; }
+        public LabelControl() { AutoSize = true; Appearance.Changed += (s, e) => Invalidate(); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        /// <summary>The text colour set in Appearance, else the label's own.</summary>
+        public override Color ForeColor { get { return Appearance.ForeColor.IsEmpty ? base.ForeColor : Appearance.ForeColor; } set { base.ForeColor = value; } }
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public object StyleController { get; set; }

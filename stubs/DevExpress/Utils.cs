@@ -44,7 +44,10 @@ namespace DevExpress.Utils
         Font _font;
         public AppearanceObject() { Options = new AppearanceOptions(); TextOptions = new TextOptions(); }
         public Font Font { get { return _font ?? Control.DefaultFont; } set { _font = value; Options.UseFont = value != null; } }
-        public Color ForeColor { get; set; }
+        Color _foreColor;
+        /// <summary>Raised when ForeColor is set, so that a control drawing it draws again.</summary>
+        internal event EventHandler Changed;
+        public Color ForeColor { get { return _foreColor; } set { _foreColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public Color BackColor { get; set; }
         public Color BackColor2 { get; set; }
         public Color BorderColor { get; set; }
