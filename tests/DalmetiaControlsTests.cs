@@ -298,6 +298,34 @@ namespace tests
         }
 
         [Fact]
+        public void PopTip_ShowsItsTextUnderTheHoveredButtonUntilTheMouseLeaves()
+        {
+            using (Form form = new Form())
+            {
+                SimpleButton button = new SimpleButton { Size = new Size(80, 24) };
+                form.Controls.Add(button);
+                form.Show();
+                Assert.True(button.SetPopTipText("先选择店铺", DevExpress.Utils.BeakPanelBeakLocation.Default));
+                // The tip's panel is held by the handler that shows it.
+                Delegate enter = ((System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(button))[typeof(Control).GetField("MouseEnterEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)];
+                DevExpress.Utils.FlyoutPanel tip = (DevExpress.Utils.FlyoutPanel)enter.Target.GetType().GetField("m_FlyoutPanel").GetValue(enter.Target);
+                LabelControl text = AppTestBase.All(tip).OfType<LabelControl>().Single();
+
+                for (int hover = 0; hover < 2; hover++)
+                {
+                    Call(button, typeof(Control), "OnMouseEnter", EventArgs.Empty);
+                    Assert.True(tip.IsPopupOpen);
+                    Assert.True(text.Visible);
+                    Assert.Equal("先选择店铺", text.Text);
+                    Point under = button.PointToScreen(new Point(0, button.Height));
+                    Assert.InRange(text.PointToScreen(Point.Empty).Y - under.Y, 0, 4);
+                    Call(button, typeof(Control), "OnMouseLeave", EventArgs.Empty);
+                    Assert.False(tip.IsPopupOpen);
+                }
+            }
+        }
+
+        [Fact]
         public void SpinEditEx_DrawsItsLineAndRaisesItsEvents()
         {
             using (SpinEditEx spin = new SpinEditEx { Width = 120, LineColor = Color.Purple })

@@ -152,24 +152,44 @@ namespace DevExpress.Utils
         public BeakPanelBeakLocation BeakLocation { get; set; }
         public bool IsPopupOpen { get { return _drop != null && _drop.Visible; } }
 
-        /// <summary>Shows the panel next to OwnerControl, on the side BeakLocation names.</summary>
+        /// <summary>
+        /// Shows the panel next to OwnerControl, on the side BeakLocation names. A panel without
+        /// an owner shows next to the owner of the panel inside it, and shows that panel too.
+        /// </summary>
         public void ShowPopup()
         {
-            if (OwnerControl == null || !OwnerControl.IsHandleCreated) return;
-            if (Parent != null) Parent.Controls.Remove(this);
-            Visible = true;
-            _drop?.Dispose();
-            _drop = new ToolStripDropDown { AutoClose = true, Padding = System.Windows.Forms.Padding.Empty };
-            _drop.Items.Add(new ToolStripControlHost(this) { AutoSize = false, Size = Size, Margin = System.Windows.Forms.Padding.Empty, Padding = System.Windows.Forms.Padding.Empty });
+            FlyoutPanel inner = OwnerControl == null ? Inner(this) : null;
+            Control owner = OwnerControl ?? inner?.OwnerControl;
+            if (owner == null || !owner.IsHandleCreated) return;
+            if (inner != null) inner.Visible = true;
+            // The drop-down is made once: disposing it would dispose the panel it holds.
+            if (_drop == null)
+            {
+                if (Parent != null) Parent.Controls.Remove(this);
+                Visible = true;
+                _drop = new ToolStripDropDown { AutoClose = true, Padding = System.Windows.Forms.Padding.Empty };
+                _drop.Items.Add(new ToolStripControlHost(this) { AutoSize = false, Size = Size, Margin = System.Windows.Forms.Padding.Empty, Padding = System.Windows.Forms.Padding.Empty });
+            }
             Point at;
             switch (BeakLocation)
             {
-                case BeakPanelBeakLocation.Left: at = new Point(OwnerControl.Width, 0); break;
+                case BeakPanelBeakLocation.Left: at = new Point(owner.Width, 0); break;
                 case BeakPanelBeakLocation.Right: at = new Point(-Width, 0); break;
                 case BeakPanelBeakLocation.Bottom: at = new Point(0, -Height); break;
-                default: at = new Point(0, OwnerControl.Height); break;
+                default: at = new Point(0, owner.Height); break;
             }
-            _drop.Show(OwnerControl, at);
+            _drop.Show(owner, at);
+        }
+
+        /// <summary>The first panel with an owner among the controls inside c.</summary>
+        static FlyoutPanel Inner(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                FlyoutPanel found = child is FlyoutPanel f && f.OwnerControl != null ? f : Inner(child);
+                if (found != null) return found;
+            }
+            return null;
         }
         public void ShowBeakForm() { ShowPopup(); }
         public void ShowBeakForm(Point location) { ShowPopup(); }
