@@ -326,6 +326,39 @@ namespace tests
         }
 
         [Fact]
+        public void RichEditHelpers_AddTextAndColourRanges()
+        {
+            using (Form form = new Form())
+            {
+                DevExpress.XtraRichEdit.RichEditControl rich = new DevExpress.XtraRichEdit.RichEditControl { ForeColor = Color.Black, BackColor = Color.White };
+                form.Controls.Add(rich);
+                form.Show();
+                Func<string, RichTextBox> select = part => { rich.Select(rich.Text.IndexOf(part), part.Length); return rich; };
+                rich.AddLine("第一行");
+                rich.AddText("红字", Color.Red, 14);
+                rich.AddText("平常");
+
+                Assert.EndsWith("第一行\n红字平常", rich.Text.Replace("\r", ""));
+                Assert.Equal(Color.Red.ToArgb(), select("红字").SelectionColor.ToArgb());
+                Assert.Equal(14f, select("红字").SelectionFont.Size);
+                Assert.Equal(rich.Font.Size, select("平常").SelectionFont.Size);
+                Assert.Equal(Color.Black.ToArgb(), select("平常").SelectionColor.ToArgb());
+
+                rich.SetForeColorEx(rich.Text.IndexOf("一行"), 2, Color.Green);
+                Assert.Equal(Color.Green.ToArgb(), select("一行").SelectionColor.ToArgb());
+                Assert.Equal(Color.Black.ToArgb(), select("第").SelectionColor.ToArgb());
+                rich.SetBackColorEx(rich.Text.IndexOf("平常"), 2, Color.Yellow);
+                Assert.Equal(Color.Yellow.ToArgb(), select("平常").SelectionBackColor.ToArgb());
+
+                rich.ClearForeColor();
+                rich.ClearBackColor();
+                Assert.Equal(Color.Black.ToArgb(), select("一行").SelectionColor.ToArgb());
+                Assert.Equal(Color.Black.ToArgb(), select("红字").SelectionColor.ToArgb());
+                Assert.Equal(Color.White.ToArgb(), select("平常").SelectionBackColor.ToArgb());
+            }
+        }
+
+        [Fact]
         public void SpinEditEx_DrawsItsLineAndRaisesItsEvents()
         {
             using (SpinEditEx spin = new SpinEditEx { Width = 120, LineColor = Color.Purple })

@@ -201,10 +201,26 @@ namespace dalmetia {
         }
 
         /// <summary>
-        /// An omitted colour arrives as Color.Empty, and counter2 defaults to 0.
+        /// Appends token with no line break, in the colour temp and at the font size counter2, and
+        /// scrolls to the end when islast3 is set. An omitted colour arrives as Color.Empty and
+        /// counter2 defaults to 0: the text keeps the control's own colour and size.
         /// </summary>
         public static void AddText(this DevExpress.XtraRichEdit.RichEditControl instance, string token, Color temp = default(Color), float counter2 = 0, bool islast3 = true) {
-            return;
+            if (instance.InvokeRequired) {
+                instance.BeginInvoke(new System.Action(() => instance.AddText(token, temp, counter2, islast3)));
+                return;
+            }
+            DevExpress.XtraRichEdit.API.Native.CharacterProperties cp = instance.Document.BeginUpdateCharacters(instance.Document.AppendText(token));
+            if (!temp.IsEmpty) {
+                cp.ForeColor = temp;
+            }
+            if (counter2 > 0) {
+                cp.FontSize = counter2;
+            }
+            instance.Document.EndUpdateCharacters(cp);
+            if (islast3) {
+                instance.ScrollToLastEx();
+            }
         }
 
         /// <summary>
@@ -215,15 +231,36 @@ namespace dalmetia {
             last.AddLine(ixnotia.Util.DateTimeEx.GetOnlyTime() + " " + second, comp, true, containsvar12);
         }
         
-        public static void SetBackColorEx(this RichEditControl i, int resultPosition, int idxfield, Color item2) {}
-
-        public static void SetForeColorEx(this RichEditControl value, int reglength, int position_res, Color reg2) {}
-
-        public static void ClearBackColor(this DevExpress.XtraRichEdit.RichEditControl task) {
-            return;
+        /// <summary>
+        /// Gives the idxfield characters from resultPosition the background item2.
+        /// </summary>
+        public static void SetBackColorEx(this RichEditControl i, int resultPosition, int idxfield, Color item2) {
+            DevExpress.XtraRichEdit.API.Native.CharacterProperties cp = i.Document.BeginUpdateCharacters(i.Document.CreateRange(resultPosition, idxfield));
+            cp.BackColor = item2;
+            i.Document.EndUpdateCharacters(cp);
         }
 
+        /// <summary>
+        /// Gives the position_res characters from reglength the colour reg2.
+        /// </summary>
+        public static void SetForeColorEx(this RichEditControl value, int reglength, int position_res, Color reg2) {
+            DevExpress.XtraRichEdit.API.Native.CharacterProperties cp = value.Document.BeginUpdateCharacters(value.Document.CreateRange(reglength, position_res));
+            cp.ForeColor = reg2;
+            value.Document.EndUpdateCharacters(cp);
+        }
+
+        /// <summary>
+        /// The whole text takes the control's own background again.
+        /// </summary>
+        public static void ClearBackColor(this DevExpress.XtraRichEdit.RichEditControl task) {
+            task.SetBackColorEx(0, task.Document.Range.Length, task.BackColor);
+        }
+
+        /// <summary>
+        /// The whole text takes the control's own colour again.
+        /// </summary>
         public static void ClearForeColor(this RichEditControl value) {
+            value.SetForeColorEx(0, value.Document.Range.Length, value.ForeColor);
         }
 
         /// <summary>

@@ -215,7 +215,7 @@ namespace DevExpress.XtraRichEdit.API.Native
         public DocumentRange Range { get { return new DocumentRange(0, _box.TextLength); } }
         public DocumentPosition CaretPosition { get { return new DocumentPosition(_box.SelectionStart); } set { _box.Select(value.ToInt(), 0); } }
 
-        /// <summary>Appends the text in the box's own colour and returns where it went.</summary>
+        /// <summary>Appends the text in the box's own colour and font and returns where it went.</summary>
         public DocumentRange AppendText(string text)
         {
             // Mono's box drops the colours of text it held before its window was made.
@@ -223,18 +223,25 @@ namespace DevExpress.XtraRichEdit.API.Native
             int start = _box.TextLength;
             _box.Select(start, 0);
             _box.SelectionColor = _box.ForeColor;
+            _box.SelectionFont = _box.Font;
             _box.AppendText(text);
             return new DocumentRange(start, _box.TextLength - start);
         }
 
+        public DocumentRange CreateRange(int start, int length) { return new DocumentRange(start, length); }
         public CharacterProperties BeginUpdateCharacters(DocumentRange range) { return new CharacterProperties(range); }
 
-        /// <summary>Applies the colour set on the properties to their range.</summary>
+        /// <summary>
+        /// Applies the colours and size set on the properties to their range. Mono's box keeps the
+        /// background colour it is given but does not draw it.
+        /// </summary>
         public void EndUpdateCharacters(CharacterProperties properties)
         {
-            if (!properties.ForeColor.HasValue) return;
             _box.Select(properties.Range.Start.ToInt(), properties.Range.Length);
-            _box.SelectionColor = properties.ForeColor.Value;
+            if (properties.ForeColor.HasValue) _box.SelectionColor = properties.ForeColor.Value;
+            if (properties.BackColor.HasValue) _box.SelectionBackColor = properties.BackColor.Value;
+            Font font = _box.SelectionFont ?? _box.Font;
+            if (properties.FontSize.HasValue) _box.SelectionFont = new Font(font.FontFamily, properties.FontSize.Value, font.Style);
             _box.Select(_box.TextLength, 0);
         }
         public void InsertText(int position, string text) { _box.Text = _box.Text.Insert(Math.Min(position, _box.TextLength), text); }
@@ -264,6 +271,8 @@ namespace DevExpress.XtraRichEdit.API.Native
         internal CharacterProperties(DocumentRange range) { Range = range; }
         internal DocumentRange Range { get; private set; }
         public Color? ForeColor { get; set; }
+        public Color? BackColor { get; set; }
+        public float? FontSize { get; set; }
     }
 }
 
