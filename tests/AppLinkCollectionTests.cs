@@ -255,7 +255,7 @@ namespace tests
         }
 
         [Fact]
-        public void KeywordDialog_LoadsItsSettings_SavesACheckedOption()
+        public void KeywordDialog_LoadsItsSettings_ShowsItsOptions_SavesACheckedOption()
         {
             string file = Path.Combine(app.Folder, "conf_TaobaoLink.json");
             File.WriteAllText(file, "{\"sMinPrice\": 42, \"sSortIndex\": \"信用排序\", \"checked_options\": [\"skip_captcha\"]}");
@@ -268,6 +268,9 @@ namespace tests
                 Assert.Equal("42", app.Ui(() => Field<Control>(dlg, "memoEdit1").Text));
                 Assert.Equal("信用排序", app.Ui(() => Field<Control>(dlg, "comboBoxEdit1").Text));
                 Assert.True(app.Ui(() => options.GetItemChecked(3)));
+                // The five options share the list's one row, each at its own place.
+                Assert.Equal(new[] { 0, 1, 2, 3, 4 }, app.Ui(() => Enumerable.Range(0, 5)
+                    .Select(i => options.IndexFromPoint(options.ClientSize.Width * (2 * i + 1) / 10, options.ClientSize.Height / 2)).ToArray()));
 
                 app.Ui(() => options.SetItemChecked(1, true));
                 Assert.Equal(new[] { "stop_qq", "stop_sale", "skip_captcha" },

@@ -1141,6 +1141,20 @@ namespace DevExpress.XtraEditors
             base.Items.Clear();
             foreach (CheckedListBoxItem it in _items) base.Items.Add(it, it.CheckState);
             _filling = false;
+            FitColumns();
+        }
+
+        /// <summary>A multi-column list shares its width among the columns its items need, so all show.</summary>
+        void FitColumns()
+        {
+            int rows = Math.Max(1, ClientSize.Height / ItemHeight);
+            if (MultiColumn && _items.Count > 0) ColumnWidth = Math.Max(1, ClientSize.Width / ((_items.Count + rows - 1) / rows));
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            FitColumns();
         }
 
         protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice)
