@@ -153,6 +153,10 @@ namespace tests
         {
             Save("shopA|A1|甲", "shopB|B1|乙", "shopA|A2|甲");
             var item = Field<BarButtonItem>(app.Main, "m_MethodContainer");
+            // The 测试 button opens its menu on its rightmost 16 px, where its arrow is.
+            var button = Field<DevExpress.XtraEditors.DropDownButton>(app.Main, "_TemplateContainer");
+            System.Drawing.Bitmap shot = app.Ui(() => Paint(button));
+            Assert.True(Pixels(shot, new System.Drawing.Rectangle(shot.Width - 14, 4, 10, shot.Height - 8), Dark) > 0);
             Assert.Contains("2条记录已写入", Export(() => item.PerformClick()));
 
             string log = RunLog();

@@ -160,6 +160,7 @@ namespace tests
             var rows = new List<int>();
             var menus = new List<string>();
             string log = null;
+            int caption = 0;
             try
             {
                 RunProgram(main =>
@@ -177,6 +178,8 @@ namespace tests
                     listed();
                     choose("shopA");
                     shown();
+                    Bitmap filter = Paint(Find<DevExpress.XtraEditors.DropDownButton>(page, "btnSellerFilter"));
+                    caption = Pixels(filter, Rectangle.Inflate(new Rectangle(Point.Empty, filter.Size), -4, -4), Dark);
                     using (Answer("插入店铺", "shopB", seen)) ClickRibbon(main, "插入店铺");
                     listed();
                     ClickRibbon(main, "禁用店铺");
@@ -195,6 +198,7 @@ namespace tests
                 Assert.Equal(new[] { "全部,shopA", "全部,shopB,shopA", "全部,shopB" }, menus);
                 // shopA's two links; none while it is disabled; then only shopB's; shopA's again.
                 Assert.Equal(new[] { 2, 0, 1, 2 }, rows);
+                Assert.True(caption > 0, "the filter shows the chosen seller");
                 Assert.Contains("测试店铺 shopA: 2 条链接", log);
                 Assert.Contains("已删除店铺: shopA", log);
                 Assert.Equal("shopB", (string)Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(file))["sellers"][0]["Name"]);

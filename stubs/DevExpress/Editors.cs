@@ -959,6 +959,22 @@ namespace DevExpress.XtraEditors
         public string ToolTipTitle { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>
+        /// Mono's button leaves out a caption whose line is taller than the inside it draws it in
+        /// (4 px in from each edge, at least the font's height), as in a 20 px layout row: the
+        /// caption is drawn here then.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            base.OnPaint(pevent);
+            Rectangle inside = Rectangle.Inflate(ClientRectangle, -4, -4);
+            using (StringFormat format = new StringFormat(StringFormatFlags.LineLimit))
+            {
+                pevent.Graphics.MeasureString(Text, Font, new SizeF(inside.Width, Math.Max(inside.Height, Font.Height)), format, out _, out int lines);
+                if (lines == 0) TextRenderer.DrawText(pevent.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+            }
+        }
     }
 
     public interface IDXDropDownControl
@@ -1003,6 +1019,16 @@ namespace DevExpress.XtraEditors
                 ArrowButtonClick?.Invoke(this, EventArgs.Empty);
                 ShowDropDown();
             }
+        }
+
+        /// <summary>A separate arrow is drawn on the rightmost 16 px, where a click opens the menu.</summary>
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            base.OnPaint(pevent);
+            if (DropDownArrowStyle == DropDownArrowStyle.Hide || ActAsDropDown) return;
+            int x = Width - 8, y = Height / 2;
+            pevent.Graphics.DrawLine(SystemPens.ControlDark, Width - 16, 4, Width - 16, Height - 5);
+            pevent.Graphics.FillPolygon(Enabled ? SystemBrushes.ControlText : SystemBrushes.GrayText, new[] { new Point(x - 4, y - 2), new Point(x + 4, y - 2), new Point(x, y + 2) });
         }
     }
 
