@@ -42,6 +42,18 @@ namespace tests
             return bitmap;
         }
 
+        /// <summary>How many pixels of the bitmap within area match.</summary>
+        internal static int Pixels(Bitmap shot, Rectangle area, Func<Color, bool> match)
+        {
+            int count = 0;
+            for (int x = area.Left; x < area.Right; x++)
+                for (int y = area.Top; y < area.Bottom; y++)
+                    if (match(shot.GetPixel(x, y))) count++;
+            return count;
+        }
+
+        internal static bool Dark(Color c) { return c.A > 0 && c.GetBrightness() < 0.3; }
+
         internal static bool Pump(Func<bool> until, int ms = 5000)
         {
             Stopwatch watch = Stopwatch.StartNew();
@@ -254,7 +266,7 @@ namespace tests
         }
 
         [Fact]
-        public void StatusControls_HoverSwapsImagesAndFixedHeightSizesThePicture()
+        public void StatusControls_HoverSwapsImages_FixedHeightSizesThePicture_StatusColoursTheText()
         {
             Bitmap normal = new Bitmap(4, 4), hovered = new Bitmap(4, 4), pressed = new Bitmap(4, 4);
             using (StatusImageControl control = new StatusImageControl { DefaultImage = normal, HoveredImage = hovered, PressedImage = pressed })
@@ -274,6 +286,75 @@ namespace tests
             {
                 button.FixedHeight = 62;
                 Assert.Equal(62, Field<PictureEdit>(button, "pictureEdit1").Width);
+
+                LabelControl label = Field<LabelControl>(button, "hyperlinkLabelControl1");
+                Func<Color, bool> nearWhite = c => c.A > 0 && c.R > 240 && c.G > 240 && c.B > 240;
+                button.ButtonStatus = true;
+                Assert.True(Pixels(Paint(label), label.ClientRectangle, nearWhite) > 0);
+                button.ButtonStatus = false;
+                Assert.Equal(0, Pixels(Paint(label), label.ClientRectangle, nearWhite));
+                Assert.True(Pixels(Paint(label), label.ClientRectangle, Dark) > 0);
+            }
+        }
+
+        [Fact]
+        public void PopTip_ShowsItsTextUnderTheHoveredButtonUntilTheMouseLeaves()
+        {
+            using (Form form = new Form())
+            {
+                SimpleButton button = new SimpleButton { Size = new Size(80, 24) };
+                form.Controls.Add(button);
+                form.Show();
+                Assert.True(button.SetPopTipText("先选择店铺", DevExpress.Utils.BeakPanelBeakLocation.Default));
+                // The tip's panel is held by the handler that shows it.
+                Delegate enter = ((System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(button))[typeof(Control).GetField("MouseEnterEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)];
+                DevExpress.Utils.FlyoutPanel tip = (DevExpress.Utils.FlyoutPanel)enter.Target.GetType().GetField("m_FlyoutPanel").GetValue(enter.Target);
+                LabelControl text = AppTestBase.All(tip).OfType<LabelControl>().Single();
+
+                for (int hover = 0; hover < 2; hover++)
+                {
+                    Call(button, typeof(Control), "OnMouseEnter", EventArgs.Empty);
+                    Assert.True(tip.IsPopupOpen);
+                    Assert.True(text.Visible);
+                    Assert.Equal("先选择店铺", text.Text);
+                    Point under = button.PointToScreen(new Point(0, button.Height));
+                    Assert.InRange(text.PointToScreen(Point.Empty).Y - under.Y, 0, 4);
+                    Call(button, typeof(Control), "OnMouseLeave", EventArgs.Empty);
+                    Assert.False(tip.IsPopupOpen);
+                }
+            }
+        }
+
+        [Fact]
+        public void RichEditHelpers_AddTextAndColourRanges()
+        {
+            using (Form form = new Form())
+            {
+                DevExpress.XtraRichEdit.RichEditControl rich = new DevExpress.XtraRichEdit.RichEditControl { ForeColor = Color.Black, BackColor = Color.White };
+                form.Controls.Add(rich);
+                form.Show();
+                Func<string, RichTextBox> select = part => { rich.Select(rich.Text.IndexOf(part), part.Length); return rich; };
+                rich.AddLine("第一行");
+                rich.AddText("红字", Color.Red, 14);
+                rich.AddText("平常");
+
+                Assert.EndsWith("第一行\n红字平常", rich.Text.Replace("\r", ""));
+                Assert.Equal(Color.Red.ToArgb(), select("红字").SelectionColor.ToArgb());
+                Assert.Equal(14f, select("红字").SelectionFont.Size);
+                Assert.Equal(rich.Font.Size, select("平常").SelectionFont.Size);
+                Assert.Equal(Color.Black.ToArgb(), select("平常").SelectionColor.ToArgb());
+
+                rich.SetForeColorEx(rich.Text.IndexOf("一行"), 2, Color.Green);
+                Assert.Equal(Color.Green.ToArgb(), select("一行").SelectionColor.ToArgb());
+                Assert.Equal(Color.Black.ToArgb(), select("第").SelectionColor.ToArgb());
+                rich.SetBackColorEx(rich.Text.IndexOf("平常"), 2, Color.Yellow);
+                Assert.Equal(Color.Yellow.ToArgb(), select("平常").SelectionBackColor.ToArgb());
+
+                rich.ClearForeColor();
+                rich.ClearBackColor();
+                Assert.Equal(Color.Black.ToArgb(), select("一行").SelectionColor.ToArgb());
+                Assert.Equal(Color.Black.ToArgb(), select("红字").SelectionColor.ToArgb());
+                Assert.Equal(Color.White.ToArgb(), select("平常").SelectionBackColor.ToArgb());
             }
         }
 
