@@ -17,7 +17,6 @@ namespace DevExpress.XtraBars
 {
     public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
     public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
-    public enum BarItemPaintStyle { Standard, Caption, CaptionGlyph, CaptionInMenu }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -72,7 +71,6 @@ namespace DevExpress.XtraBars
         public string Description { get; set; }
         public object Tag { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public BarItemPaintStyle PaintStyle { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public Image Glyph { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
@@ -81,7 +79,6 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public UserPropertyCollection UserProperties { get; } = new UserPropertyCollection();
         public event ItemClickEventHandler ItemClick;
-        public event ItemClickEventHandler ItemDoubleClick;
         internal event EventHandler ChangedInternal;
 
         protected void Changed() { ChangedInternal?.Invoke(this, EventArgs.Empty); }
@@ -124,7 +121,6 @@ namespace DevExpress.XtraBars
         public bool Down { get; set; }
         public bool ActAsDropDown { get; set; }
         public object DropDownControl { get; set; }
-        public bool AllowAllUp { get; set; }
         protected override void OnClick(ItemClickEventArgs e)
         {
             if (ButtonStyle == BarButtonStyle.Check) Down = !Down;
@@ -145,7 +141,6 @@ namespace DevExpress.XtraBars
             };
             return l;
         }
-        public StringAlignment TextAlignment { get; set; }
     }
 
     public class BarCheckItem : BarItem
@@ -180,7 +175,6 @@ namespace DevExpress.XtraBars
         public BarEditItem(BarManager manager, RepositoryItem edit) { Manager = manager; Edit = edit; }
         public RepositoryItem Edit { get; set; }
         public int EditWidth { get; set; } = 100;
-        public int EditHeight { get; set; }
         public object EditValue
         {
             get { return _editValue; }
@@ -230,7 +224,6 @@ namespace DevExpress.XtraBars
     public class BarItems : Collection<BarItem>
     {
         public void AddRange(BarItem[] items) { foreach (BarItem i in items) Add(i); }
-        public BarItem FindById(int id) { return this.FirstOrDefault(i => i.Id == id); }
         public BarItem this[string name] { get { return this.FirstOrDefault(i => i.Name == name); } }
     }
 
@@ -241,7 +234,6 @@ namespace DevExpress.XtraBars
 
     public class Bar : Component
     {
-        public string BarName { get; set; }
         public string Text { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public void AddItem(BarItem item) { ItemLinks.Add(item); }
@@ -263,9 +255,6 @@ namespace DevExpress.XtraBars
         public Control Form { get; set; }
         public int MaxItemId { get; set; }
         public bool AllowCustomization { get; set; }
-        public bool AllowQuickCustomization { get; set; }
-        public bool AllowShowToolbarsPopup { get; set; }
-        public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
         public object Images { get; set; }
         public ToolTipController ToolTipController { get; set; }
@@ -275,7 +264,6 @@ namespace DevExpress.XtraBars
         public void EndInit() { }
         public void BeginUpdate() { }
         public void EndUpdate() { }
-        public int GetNewItemId() { return MaxItemId++; }
     }
 
     public class BarManagerItems : BarItems
@@ -392,8 +380,6 @@ namespace DevExpress.XtraBars.Ribbon
     public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
     public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, Office2019, MacOffice, TabletOffice, OfficeUniversal }
     public enum ShowPageHeadersMode { Default, Show, ShowOnMultiplePages, Hide }
-    public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
-    public enum RibbonPageGroupItemsLayout { Default, OneRow, TwoRows, ThreeRows }
 
     public class RibbonPageGroup : Component
     {
@@ -402,9 +388,6 @@ namespace DevExpress.XtraBars.Ribbon
         public string Text { get; set; }
         public string Name { get; set; }
         public bool Visible { get; set; } = true;
-        public bool ShowCaptionButton { get; set; } = true;
-        public bool AllowTextClipping { get; set; } = true;
-        public RibbonPageGroupItemsLayout ItemsLayout { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public RibbonPage Page { get; internal set; }
         public object Tag { get; set; }
@@ -458,25 +441,11 @@ namespace DevExpress.XtraBars.Ribbon
         public BarManager Manager { get; } = new BarManager();
         public BarItems Items { get; private set; }
         public RibbonPageCollection Pages { get; private set; }
-        public BarItem ExpandCollapseItem { get; } = new BarButtonItem();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public BarItem SearchEditItem { get; } = new BarEditItem();
         public int MaxItemId { get; set; }
-        public string ApplicationButtonText { get; set; }
-        public DefaultBoolean ShowApplicationButton { get; set; }
         public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
-        public bool ShowToolbarCustomizeItem { get; set; }
-        public DefaultBoolean ShowExpandCollapseButton { get; set; }
-        public DefaultBoolean ShowSearchItem { get; set; }
-        public DefaultBoolean ShowDisplayOptionsMenuButton { get; set; }
-        public bool ShowQatLocationSelector { get; set; }
-        public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
         public RibbonControlStyle RibbonStyle { get; set; }
-        public bool Minimized { get; set; }
-        public bool AllowMinimizeRibbon { get; set; } = true;
         public object Images { get; set; }
-        public object LargeImages { get; set; }
-        public BarItemLinkCollection QuickToolbarItemLinks { get; } = new BarItemLinkCollection();
         public ToolTipController ToolTipController { get; set; }
         public event ItemClickEventHandler ItemClick { add { Manager.ItemClick += value; } remove { Manager.ItemClick -= value; } }
         public event EventHandler SelectedPageChanged;
@@ -555,10 +524,8 @@ namespace DevExpress.XtraBars.Alerter
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHotCaption { get; } = new AppearanceObject();
         public AppearanceObject AppearanceText { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHotText { get; } = new AppearanceObject();
         public int AutoFormDelay { get; set; } = 7000;
         public AlertFormLocation FormLocation { get; set; } = AlertFormLocation.BottomRight;
-        public bool ShowPinButton { get; set; } = true;
         public bool ShowCloseButton { get; set; } = true;
         public bool AllowHtmlText { get; set; }
         public event AlertClickEventHandler AlertClick;
