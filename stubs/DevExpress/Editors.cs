@@ -156,8 +156,6 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        public bool IsModified { get; set; }
-        public virtual bool DoValidate() { return true; }
         public void Reset() { EditValue = null; }
         public virtual void SelectAll() { }
         public bool ReadOnly { get { return _properties.ReadOnly; } set { _properties.ReadOnly = value; } }
@@ -379,11 +377,6 @@ namespace DevExpress.XtraEditors
         {
             if (_drop != null && _drop.Visible) _drop.Close(ToolStripDropDownCloseReason.ItemClicked);
             else OnPopupClosed(PopupCloseMode.Normal);
-        }
-
-        public void CancelPopup()
-        {
-            if (_drop != null && _drop.Visible) _drop.Close(ToolStripDropDownCloseReason.CloseCalled);
         }
     }
 
@@ -633,18 +626,8 @@ namespace DevExpress.XtraEditors
             EditValue = string.Join(sep, Properties.Items.Cast<CheckedListBoxItem>().Where(i => i.CheckState == System.Windows.Forms.CheckState.Checked).Select(i => Convert.ToString(i.Value)));
         }
 
-        /// <summary>Checks the items whose values are listed in the given text.</summary>
-        public void SetEditValue(object value)
-        {
-            string[] parts = Convert.ToString(value).Split(Properties.SeparatorChar).Select(p => p.Trim()).ToArray();
-            foreach (CheckedListBoxItem it in Properties.Items)
-                it.CheckState = parts.Contains(Convert.ToString(it.Value)) ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked;
-            RefreshEditValue();
-        }
-
         public void CheckAll() { foreach (CheckedListBoxItem it in Properties.Items) it.CheckState = System.Windows.Forms.CheckState.Checked; RefreshEditValue(); }
         public void UnCheckAll() { foreach (CheckedListBoxItem it in Properties.Items) it.CheckState = System.Windows.Forms.CheckState.Unchecked; RefreshEditValue(); }
-        public void RefreshEditValueFromItems() { RefreshEditValue(); }
     }
 
     /// <summary>A number editor over a NumericUpDown; EditValue is a decimal.</summary>
@@ -699,7 +682,6 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSearchControl(); }
         public new RepositoryItemSearchControl Properties { get { return (RepositoryItemSearchControl)base.Properties; } }
-        public Control Client { get; set; }
     }
 
     /// <summary>A check box; EditValue is Properties.ValueChecked or ValueUnchecked.</summary>
@@ -855,7 +837,6 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler PositionChanged;
 
-        public void PerformStep() { Position += Properties.Step; }
         public void Increment(int value) { Position += value; }
 
         protected override void ShowValueCore()
@@ -883,8 +864,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public object StyleController { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool AllowHtmlString { get; set; }
-        public bool LineVisible { get; set; }
         public LabelAutoSizeMode AutoSizeMode
         {
             get { return AutoSize ? LabelAutoSizeMode.Horizontal : LabelAutoSizeMode.None; }
@@ -928,8 +907,6 @@ namespace DevExpress.XtraEditors
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public ImageLocation Location { get; set; }
-        public ContentAlignment ImageToTextAlignment { get; set; }
-        public int ImageToTextIndent { get; set; }
         public int ImageIndex { get; set; } = -1;
         public object ImageList { get; set; }
     }
@@ -950,7 +927,6 @@ namespace DevExpress.XtraEditors
         public object StyleController { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool AllowFocus { get; set; } = true;
-        public bool AllowHtmlDraw { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public string ToolTip { get { return _toolTip; } set { _toolTip = value; SharedToolTip.Tip.SetToolTip(this, value); } }
@@ -983,8 +959,6 @@ namespace DevExpress.XtraEditors
             else if (DropDownControl is ContextMenuStrip m) m.Show(this, new Point(0, Height));
         }
 
-        public void HideDropDown() { if (DropDownControl is IDXDropDownControl d) d.Hide(); }
-
         /// <summary>Without a separate arrow, a click opens the menu; else a click on the arrow does.</summary>
         protected override void OnClick(EventArgs e)
         {
@@ -1009,18 +983,7 @@ namespace DevExpress.XtraEditors
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool AllowFormGlass { get; set; }
         public DevExpress.XtraEditors.FormShowMode FormShowMode { get; set; }
-        public DefaultBoolean ShowMdiChildCaptionInParentTitle { get; set; }
-        public Image IconOptionsImage { get; set; }
-        public FormIconOptions IconOptions { get; } = new FormIconOptions();
-    }
-
-    public class FormIconOptions
-    {
-        public Image Image { get; set; }
-        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public bool ShowIcon { get; set; } = true;
     }
 
     public enum FormShowMode { AfterInitialization, Default }
@@ -1062,8 +1025,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool ShowCaption { get; set; } = true;
-        public Locations CaptionLocation { get; set; }
-        public BorderStyles GroupStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -1085,13 +1046,11 @@ namespace DevExpress.XtraEditors
             get { return SplitterDistance; }
             set { try { SplitterDistance = value; } catch (ArgumentException) { } }
         }
-        public SplitFixedPanel FixedPanel2 { get; set; }
         public new SplitFixedPanel FixedPanel
         {
             get { return base.FixedPanel == System.Windows.Forms.FixedPanel.Panel1 ? SplitFixedPanel.Panel1 : base.FixedPanel == System.Windows.Forms.FixedPanel.Panel2 ? SplitFixedPanel.Panel2 : SplitFixedPanel.None; }
             set { base.FixedPanel = value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1 : value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None; }
         }
-        public DevExpress.Utils.DefaultBoolean ShowSplitGlyph { get; set; }
         public SplitContainerControl() { SplitterMoved += (s, e) => SplitterPositionChanged?.Invoke(this, EventArgs.Empty); }
         public event EventHandler SplitterPositionChanged;
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -1161,8 +1120,6 @@ namespace DevExpress.XtraEditors
             ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(index, state));
         }
         public new bool GetItemChecked(int index) { return _items[index].CheckState == System.Windows.Forms.CheckState.Checked; }
-        public new System.Windows.Forms.CheckState GetItemCheckState(int index) { return _items[index].CheckState; }
-        public object GetItemValue(int index) { return _items[index].Value; }
         public void CheckAll() { for (int i = 0; i < _items.Count; i++) SetItemChecked(i, true); }
         public void UnCheckAll() { for (int i = 0; i < _items.Count; i++) SetItemChecked(i, false); }
         public void BeginInit() { }
