@@ -48,8 +48,6 @@ namespace DevExpress.XtraGrid
 
         /// <summary>The handle of no row.</summary>
         public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
-        public const int AutoFilterRowHandle = int.MinValue + 2;
 
         public GridControl()
         {
@@ -98,9 +96,7 @@ namespace DevExpress.XtraGrid
         public ViewCollection ViewCollection { get; } = new ViewCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public EmbeddedNavigator EmbeddedNavigator { get; } = new EmbeddedNavigator();
-        public bool UseEmbeddedNavigator { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public PersistentRepository ExternalRepository { get; set; }
         public string DataMember { get; set; }
 
         public object DataSource
@@ -143,14 +139,12 @@ namespace DevExpress.XtraGrid.Columns
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
-        public bool AllowShowHide { get; set; } = true;
         public bool TabStop { get; set; } = true;
     }
 
     public class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
     }
 
     /// <summary>A grid column: FieldName names the property or data column it shows.</summary>
@@ -164,7 +158,6 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; }
         public string FieldName { get; set; }
         public string Caption { get { return _caption ?? FieldName; } set { _caption = value; Changed(); } }
-        public string CustomizationCaption { get; set; }
         public string ToolTip { get; set; }
         public bool Visible
         {
@@ -191,11 +184,7 @@ namespace DevExpress.XtraGrid.Columns
         public object Tag { get; set; }
         public FixedStyle Fixed { get; set; }
         public RepositoryItem ColumnEdit { get; set; }
-        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
-        public int SortIndex { get; set; } = -1;
-        public int GroupIndex { get; set; } = -1;
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
@@ -259,9 +248,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void BeginUpdate() { }
         public virtual void EndUpdate() { }
         public virtual void RefreshData() { }
-        public void LayoutChanged() { RefreshData(); }
         public void Invalidate() { _grid?.Invalidate(true); }
-        public bool IsFocusedView { get { return _grid != null && _grid.MainView == this; } }
     }
 
     public class FocusedRowChangedEventArgs : EventArgs
@@ -286,14 +273,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Row { get; private set; }
     }
     public delegate void FocusedRowObjectChangedEventHandler(object sender, FocusedRowObjectChangedEventArgs e);
-
-    public class FocusedColumnChangedEventArgs : EventArgs
-    {
-        public FocusedColumnChangedEventArgs(GridColumn prev, GridColumn focused) { PrevFocusedColumn = prev; FocusedColumn = focused; }
-        public GridColumn PrevFocusedColumn { get; private set; }
-        public GridColumn FocusedColumn { get; private set; }
-    }
-    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
 
     public class CellValueChangedEventArgs : EventArgs
     {
@@ -326,7 +305,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject Appearance { get; private set; }
         public DevExpress.Utils.Drawing.GraphicsCache Cache { get; private set; }
         public bool Handled { get; set; }
-        public void DefaultDraw() { }
     }
     public delegate void CustomDrawEventHandler(object sender, CustomDrawEventArgs e);
 
@@ -380,14 +358,9 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public List<GridColumn> VisibleColumns { get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList(); } }
         public object DataSource { get { return GridControl?.DataSource; } }
-        public FormatConditionCollection FormatConditions { get; } = new FormatConditionCollection();
-        public string ActiveFilterString { get; set; }
-        public bool ActiveFilterEnabled { get; set; } = true;
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
-        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event EventHandler DataSourceChanged;
@@ -543,10 +516,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public override void BeginUpdate() { _update++; }
         public override void EndUpdate() { if (_update > 0) _update--; ColumnsChanged(); }
-        public void BeginDataUpdate() { BeginUpdate(); }
-        public void EndDataUpdate() { EndUpdate(); RefreshData(); }
-        public void BeginSort() { }
-        public void EndSort() { }
 
         public override void RefreshData()
         {
@@ -562,7 +531,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowCount { get { return Table != null ? Table.Rows.Count : 0; } }
         public int DataRowCount { get { return RowCount; } }
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
-        public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
         public bool IsEmpty { get { return RowCount == 0; } }
 
         public int FocusedRowHandle
@@ -594,16 +562,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void MoveFirst() { FocusedRowHandle = 0; }
         public void MoveLast() { FocusedRowHandle = RowCount - 1; }
-        public void MoveNext() { FocusedRowHandle = FocusedRowHandle + 1; }
-        public void MovePrev() { FocusedRowHandle = FocusedRowHandle - 1; }
 
         /// <summary>The data item of a row (a DataRowView for tables).</summary>
         public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? Table.Rows[rowHandle].DataBoundItem : null; }
-        public DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as DataRowView)?.Row; }
-        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
-        public DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
         public int GetDataSourceRowIndex(int rowHandle) { return rowHandle; }
-        public int GetRowHandle(int dataSourceIndex) { return dataSourceIndex; }
 
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
@@ -669,7 +631,6 @@ namespace DevExpress.XtraGrid.Views.Base
             else if (row != null) (Table.DataSource as IList ?? (Table.DataSource as IListSource)?.GetList())?.Remove(row);
             RefreshData();
         }
-        public void DeleteSelectedRows() { foreach (int h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
 
         public int[] GetSelectedRows()
         {
@@ -687,15 +648,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SelectAll() { Table?.SelectAll(); }
         public void SelectRange(int start, int end) { for (int i = Math.Min(start, end); i <= Math.Max(start, end); i++) SelectRow(i); }
 
-        public void ClearColumnsFilter() { ActiveFilterString = null; }
         public void CloseEditor() { Table?.EndEdit(); }
         public bool PostEditor() { return Table == null || Table.EndEdit(); }
-        public void UpdateCurrentRow() { Table?.EndEdit(); }
         public void ShowEditor() { Table?.BeginEdit(true); }
         public void HideEditor() { Table?.CancelEdit(); }
-        public void FocusInvalidRow() { }
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
 
         internal void BestFitColumn(GridColumn column)
         {
@@ -712,8 +668,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (c.DataGridView != null && c.DataGridView.IsHandleCreated) c.DataGridView.AutoResizeColumn(c.Index, DataGridViewAutoSizeColumnMode.AllCells);
         }
     }
-
-    public class FormatConditionCollection : Collection<object> { }
 }
 
 namespace DevExpress.Data
@@ -736,7 +690,6 @@ namespace DevExpress.Utils.Drawing
         public GraphicsCache(Graphics graphics) { Graphics = graphics; }
         public Graphics Graphics { get; private set; }
         public Brush GetSolidBrush(Color color) { return new SolidBrush(color); }
-        public Pen GetPen(Color color) { return new Pen(color); }
         public void DrawString(string text, Font font, Brush brush, Rectangle bounds, StringFormat format) { Graphics?.DrawString(text, font, brush, bounds, format); }
         public void FillRectangle(Brush brush, Rectangle bounds) { Graphics?.FillRectangle(brush, bounds); }
         public void FillRectangle(Color color, Rectangle bounds) { using (SolidBrush b = new SolidBrush(color)) Graphics?.FillRectangle(b, bounds); }
@@ -759,7 +712,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         bool _showIndicator = true, _showFooter, _showColumnHeaders = true, _columnAutoWidth = true;
         internal Action Changed;
-        public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get { return _showIndicator; } set { _showIndicator = value; Changed?.Invoke(); } }
         public bool ShowFooter { get { return _showFooter; } set { _showFooter = value; Changed?.Invoke(); } }
         public bool ShowColumnHeaders { get { return _showColumnHeaders; } set { _showColumnHeaders = value; Changed?.Invoke(); } }
@@ -768,13 +720,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool RowAutoHeight { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
-        public DefaultBoolean ShowHorizontalLines { get; set; }
-        public DefaultBoolean ShowVerticalLines { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
-        public bool ShowDetailButtons { get; set; } = true;
-        public bool AllowCellMerge { get; set; }
     }
 
     public class GridOptionsBehavior
@@ -783,11 +731,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal Action Changed;
         public bool Editable { get { return _editable; } set { _editable = value; Changed?.Invoke(); } }
         public bool ReadOnly { get { return _readOnly; } set { _readOnly = value; Changed?.Invoke(); } }
-        public DefaultBoolean AllowAddRows { get; set; }
-        public DefaultBoolean AllowDeleteRows { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool AutoExpandAllGroups { get; set; }
-        public bool AllowIncrementalSearch { get; set; }
         public DevExpress.XtraEditors.Controls.EditorShowMode EditorShowMode { get; set; }
     }
 
@@ -802,8 +746,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool EnableAppearanceHideSelection { get; set; } = true;
         public bool InvertSelection { get; set; }
-        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
-        public int CheckBoxSelectorColumnWidth { get; set; }
     }
 
     public class GridOptionsCustomization
@@ -816,32 +758,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowGroup { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
     }
 
     public class GridOptionsMenu
     {
         public bool EnableColumnMenu { get; set; } = true;
         public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
-    }
-
-    public class GridOptionsFind
-    {
-        public bool AlwaysVisible { get; set; }
-        public bool AllowFindPanel { get; set; } = true;
-    }
-
-    public class GridOptionsPrint
-    {
-        public bool AutoWidth { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
-    }
-
-    public class GridOptionsFilter
-    {
-        public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
     }
 
     public class GridViewAppearances
@@ -856,11 +778,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject FooterPanel { get; } = new AppearanceObject();
         public AppearanceObject GroupPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
-        public AppearanceObject HorzLine { get; } = new AppearanceObject();
-        public AppearanceObject VertLine { get; } = new AppearanceObject();
     }
 
     public class RowClickEventArgs : MouseEventArgs
@@ -893,7 +812,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public RowStyleEventArgs(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; private set; }
-        public bool HighPriority { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
@@ -993,12 +911,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
-        public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
-        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
-        public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
         public GridOptionsEditForm OptionsEditForm { get; } = new GridOptionsEditForm();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public int IndicatorWidth { get; set; } = -1;
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public ScrollVisibility HorzScrollVisibility { get; set; } = ScrollVisibility.Auto;
@@ -1006,8 +920,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHeight { get; set; } = -1;
         public int ColumnPanelRowHeight { get; set; } = -1;
         public int FooterPanelHeight { get; set; } = -1;
-        public int GroupCount { get { return 0; } }
-        public string GroupPanelText { get; set; }
         public string ViewCaption { get; set; }
         public int TopRowIndex
         {
@@ -1223,35 +1135,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void BestFit() { BestFitColumns(); }
         public void CollapseMasterRow(int rowHandle) { }
         public void BestFitColumns(bool onlyVisibleRows) { BestFitColumns(); }
-        public void AddNewRow()
-        {
-            object ds = GridControl?.DataSource;
-            if (ds is DataTable dt) dt.Rows.Add(dt.NewRow());
-            else if (ds is IBindingList bl && bl.AllowNew) bl.AddNew();
-            RefreshData();
-            FocusedRowHandle = RowCount - 1;
-        }
-        public void ShowCustomization() { }
-        public void HideCustomization() { }
-        public void ShowFindPanel() { }
-        public void HideFindPanel() { }
         public void ExpandMasterRow(int rowHandle) { }
         public void MakeRowVisible(int rowHandle) { if (IsValidRowHandle(rowHandle) && Table.IsHandleCreated) { try { Table.FirstDisplayedScrollingRowIndex = rowHandle; } catch (InvalidOperationException) { } } }
-        public void ShowPrintPreview() { }
         public void InvalidateRow(int rowHandle) { RefreshRow(rowHandle); }
-        public void InvalidateRowIndicator(int rowHandle) { RefreshRow(rowHandle); }
-        public void InvalidateRowCell(int rowHandle, GridColumn column) { RefreshRow(rowHandle); }
-
-        /// <summary>Writes the visible rows to a file as tab-separated text.</summary>
-        public void ExportToText(string path)
-        {
-            List<GridColumn> cols = VisibleColumns.Where(c => c.OptionsColumn.Printable != DefaultBoolean.False).ToList();
-            using (System.IO.StreamWriter w = new System.IO.StreamWriter(path, false, System.Text.Encoding.UTF8))
-            {
-                w.WriteLine(string.Join("\t", cols.Select(c => c.Caption)));
-                for (int r = 0; r < RowCount; r++) w.WriteLine(string.Join("\t", cols.Select(c => GetRowCellDisplayText(r, c))));
-            }
-        }
     }
 }
 
@@ -1268,12 +1154,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridHitTest HitTest { get; internal set; }
         public bool InRow { get { return RowHandle >= 0; } }
         public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
-        public bool InDataRow { get { return InRow; } }
         public bool InColumn { get { return HitTest == GridHitTest.Column; } }
-        public bool InColumnPanel { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel; } }
-        public bool InGroupPanel { get { return HitTest == GridHitTest.GroupPanel; } }
-        public bool InFooter { get { return HitTest == GridHitTest.Footer; } }
-        public bool IsValid { get { return HitTest != GridHitTest.None; } }
     }
 
     public class GridViewInfo { }
