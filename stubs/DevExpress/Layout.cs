@@ -18,14 +18,11 @@ namespace DevExpress.XtraLayout.Utils
     [Flags]
     public enum InsertType { Left = 1, Right = 2, Top = 4, Bottom = 8 }
     public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
-    public enum LayoutType { Horizontal, Vertical }
 }
 
 namespace DevExpress.XtraLayout
 {
     public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
-    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
-    public enum TextAlignModeGroup { AlignLocal, AlignWithChildren, UseParentOptions, AutoSize, CustomSize }
     public enum LayoutMode { Regular, Flow, Table }
 
     /// <summary>Spacing inside an item: left, right, top, bottom.</summary>
@@ -118,10 +115,8 @@ namespace DevExpress.XtraLayout
         public Locations TextLocation { get; set; }
         public Size TextSize { get; set; }
         public int TextToControlDistance { get; set; } = 5;
-        public TextAlignModeItem TextAlignMode { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public bool AllowHotTrack { get; set; }
-        public bool AllowHide { get; set; } = true;
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public OptionsToolTip OptionsToolTip { get; } = new OptionsToolTip();
         public OptionsTableLayoutItem OptionsTableLayoutItem { get; } = new OptionsTableLayoutItem();
@@ -130,8 +125,6 @@ namespace DevExpress.XtraLayout
         public virtual LayoutControl Owner { get { return Parent?.Owner; } }
         public LayoutVisibility Visibility { get { return _visibility; } set { _visibility = value; Changed(); } }
         public bool Visible { get { return _visibility == LayoutVisibility.Always || _visibility == LayoutVisibility.OnlyInRuntime; } }
-        public bool IsHidden { get { return !Visible; } }
-        public bool ContentVisible { get { return Visible; } set { Visibility = value ? LayoutVisibility.Always : LayoutVisibility.Never; } }
         public bool Selected { get; set; }
 
         protected void Changed() { Owner?.RelayoutItems(); }
@@ -156,7 +149,6 @@ namespace DevExpress.XtraLayout
         }
         public bool MoveBefore(BaseLayoutItem target) { return Move(target, InsertType.Left); }
         public bool MoveAfter(BaseLayoutItem target) { return Move(target, InsertType.Right); }
-        public void HideToCustomization() { Visibility = LayoutVisibility.OnlyInCustomization; }
         public void RestoreFromCustomization() { Visibility = LayoutVisibility.Always; }
         public void RestoreFromCustomization(BaseLayoutItem baseItem, InsertType type) { Visibility = LayoutVisibility.Always; Move(baseItem, type); }
 
@@ -215,10 +207,6 @@ namespace DevExpress.XtraLayout
             return p?.GetValue(c, null);
         }
 
-        public Size ControlMinSize { get; set; }
-        public Size ControlMaxSize { get; set; }
-        public ContentAlignment ControlAlignment { get; set; }
-        public bool FillControlToClientArea { get; set; } = true;
         public LayoutItemImageOptions ImageOptions { get; } = new LayoutItemImageOptions();
         public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
     }
@@ -261,7 +249,6 @@ namespace DevExpress.XtraLayout
         readonly LayoutControlGroup _group;
         internal LayoutItemCollection(LayoutControlGroup group) { _group = group; }
         public void AddRange(BaseLayoutItem[] items) { foreach (BaseLayoutItem i in items) Add(i); }
-        public BaseLayoutItem FindByName(string name) { return this.FirstOrDefault(i => i.Name == name); }
         protected override void InsertItem(int index, BaseLayoutItem item)
         {
             if (item.Parent != null && item.Parent != _group) item.Parent.Items.Remove(item);
@@ -297,10 +284,8 @@ namespace DevExpress.XtraLayout
         public bool ExpandButtonVisible { get; set; }
         public DevExpress.Utils.Controls.ExpandButtonMode ExpandButtonMode { get; set; }
         public bool Expanded { get; set; } = true;
-        public LayoutType DefaultLayoutType { get; set; }
         public LayoutMode LayoutMode { get; set; }
         public OptionsTableLayoutGroup OptionsTableLayout { get; } = new OptionsTableLayoutGroup();
-        public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
         public int ItemCount { get { return Items.Count; } }
         public Image BackgroundImage { get; set; }
         public ContentAlignment BackgroundImageAlignment { get; set; }
@@ -371,31 +356,9 @@ namespace DevExpress.XtraLayout
         public void EndUpdate() { Owner?.EndUpdate(); }
     }
 
-    public class LayoutControlOptionsView
-    {
-        public bool UseDefaultDragAndDropRendering { get; set; } = true;
-        public bool AllowItemSkinning { get; set; } = true;
-        public bool ShareLookAndFeelWithChildren { get; set; } = true;
-        public bool HighlightFocusedItem { get; set; }
-        public bool AlwaysScrollActiveControlIntoView { get; set; } = true;
-        public bool EnableIndentsInGroupsWithoutBorders { get; set; }
-        public bool UseParentAutoScaleFactor { get; set; }
-        public bool AutoSizeInLayoutControl { get; set; }
-        public bool IsReadOnly { get; set; }
-        public bool DrawItemBorders { get; set; }
-    }
-
-    public class OptionsCustomizationForm
-    {
-        public bool ShowPropertyGrid { get; set; }
-        public bool ShowLoadButton { get; set; } = true;
-        public bool ShowSaveButton { get; set; } = true;
-    }
-
     public class OptionsFocus
     {
         public bool EnableAutoTabOrder { get; set; } = true;
-        public bool ActivateSelectedControlOnGotFocus { get; set; } = true;
     }
 
     public class OptionsItemText
@@ -421,13 +384,9 @@ namespace DevExpress.XtraLayout
             set { _root?.SetOwner(null); _root = value; _root?.SetOwner(this); RelayoutItems(); }
         }
 
-        public LayoutControlOptionsView OptionsView { get; } = new LayoutControlOptionsView();
-        public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
         public bool AllowCustomization { get; set; }
         public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
-        public bool AllowCustomizationMenu { get; set; }
-        public List<BaseLayoutItem> HiddenItems { get; } = new List<BaseLayoutItem>();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
@@ -461,8 +420,6 @@ namespace DevExpress.XtraLayout
         public void BeginInit() { _update++; }
         public void EndInit() { if (_update > 0) _update--; RelayoutItems(); }
         public void BestFit() { RelayoutItems(); }
-        public void ShowCustomizationForm() { }
-        public void HideCustomizationForm() { }
         public void Clear() { _root?.Clear(); }
         public LayoutControlGroup AddGroup(string text) { return _root.AddGroup(text); }
         public LayoutControlItem AddItem(string text, Control control) { return _root.AddItem(text, control); }
