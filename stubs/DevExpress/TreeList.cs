@@ -110,14 +110,9 @@ namespace DevExpress.XtraTreeList.Nodes
         /// <summary>The place of the node among all nodes, parents before children.</summary>
         public int AbsoluteIndex { get { return TreeList.AllNodes().TakeWhile(n => n != this).Count(); } }
         public bool HasChildren { get { return Nodes.Count > 0; } }
-        public bool Focused { get { return TreeList.FocusedNode == this; } }
         public int ImageIndex { get; set; } = -1;
-        public int SelectImageIndex { get; set; } = -1;
-        public int StateImageIndex { get; set; } = -1;
         public TreeListNode FirstNode { get { return Nodes.FirstNode; } }
         public TreeListNode LastNode { get { return Nodes.LastNode; } }
-        public TreeListNode PrevNode { get { int i = Owner.IndexOf(this); return i > 0 ? Owner[i - 1] : null; } }
-        public TreeListNode NextNode { get { int i = Owner.IndexOf(this); return i >= 0 && i < Owner.Count - 1 ? Owner[i + 1] : null; } }
         public TreeListNode RootNode { get { return ParentNode == null ? this : ParentNode.RootNode; } }
 
         public bool Expanded
@@ -197,27 +192,18 @@ namespace DevExpress.XtraTreeList
         public bool ShowColumns { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
-        public bool ShowRoot { get; set; } = true;
-        public bool ShowButtons { get; set; } = true;
-        public bool ShowFocusedFrame { get; set; } = true;
         public bool AutoWidth { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public bool ShowSummaryFooter { get; set; }
-        public DefaultBoolean ShowTreeLines { get; set; }
     }
 
     public class TreeListOptionsBehavior
     {
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowRecursiveNodeChecking { get; set; }
-        public bool AllowIndeterminateCheckState { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
         public bool EnableFiltering { get; set; }
-        public bool PopulateServiceColumns { get; set; }
-        public bool AllowExpandOnDblClick { get; set; } = true;
-        public bool ImmediateEditor { get; set; } = true;
         public bool AutoNodeHeight { get; set; } = true;
     }
 
@@ -245,7 +231,6 @@ namespace DevExpress.XtraTreeList
     {
         public bool EnableColumnMenu { get; set; } = true;
         public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableNodeMenu { get; set; } = true;
     }
 
     public class TreeListAppearanceCollection
@@ -379,8 +364,6 @@ namespace DevExpress.XtraTreeList
         public string DataMember { get; set; }
         public int IndicatorWidth { get; set; }
         public int RowHeight { get; set; }
-        public object StateImageList { get; set; }
-        public object SelectImageList { get; set; }
         public TreeListColumn FocusedColumn { get; set; }
         public int AllNodesCount { get { return AllNodes().Count(); } }
         public int VisibleNodesCount { get { return AllNodes().Count(n => n.Visible); } }
@@ -456,22 +439,15 @@ namespace DevExpress.XtraTreeList
         public void RestoreLayoutFromRegistry(string path, OptionsLayoutBase options) { }
 
         public TreeListNode FindNodeByID(int id) { return AllNodes().FirstOrDefault(n => n.Id == id); }
-        public TreeListNode FindNodeByFieldValue(string fieldName, object value) { return AllNodes().FirstOrDefault(n => Equals(n.GetValue(fieldName), value) || Convert.ToString(n.GetValue(fieldName)) == Convert.ToString(value)); }
-        public TreeListNode FindNodeByKeyID(object keyId) { return FindNodeByFieldValue(KeyFieldName, keyId); }
         public object GetDataRecordByNode(TreeListNode node) { return node?.Tag; }
         public List<TreeListNode> GetAllCheckedNodes() { return AllNodes().Where(n => n.Checked).ToList(); }
         public void SetNodeCheckState(TreeListNode node, CheckState state) { node.CheckState = state; }
         public void SetNodeCheckState(TreeListNode node, CheckState state, bool recursive) { node.CheckState = state; if (recursive) foreach (TreeListNode c in node.Nodes) SetNodeCheckState(c, state, true); }
         public void CheckAll() { foreach (TreeListNode n in AllNodes()) n.Checked = true; }
-        public void UncheckAll() { foreach (TreeListNode n in AllNodes()) n.Checked = false; }
         public void ExpandAll() { foreach (TreeListNode n in AllNodes()) n.Expanded = true; }
         public void CollapseAll() { foreach (TreeListNode n in AllNodes()) n.Expanded = false; }
-        public void ExpandToLevel(int level) { foreach (TreeListNode n in AllNodes()) n.Expanded = n.Level < level; }
         public void ClearNodes() { Nodes.Clear(); _view.Nodes.Clear(); _focused = null; Selection.Clear(); ShowEmptyArea(); }
         public void DeleteNode(TreeListNode node) { node?.Remove(); }
-        public void DeleteSelectedNodes() { foreach (TreeListNode n in Selection.ToList()) n.Remove(); }
-        public void SelectNode(TreeListNode node) { if (node != null && !Selection.Contains(node)) Selection.Add(node); SelectionChanged?.Invoke(this, EventArgs.Empty); }
-        public void UnselectNode(TreeListNode node) { Selection.Remove(node); SelectionChanged?.Invoke(this, EventArgs.Empty); }
         public void SelectAll() { Selection.Clear(); Selection.AddRange(AllNodes()); SelectionChanged?.Invoke(this, EventArgs.Empty); }
         public void ClearSelection() { Selection.Clear(); SelectionChanged?.Invoke(this, EventArgs.Empty); }
         public void MoveFirst() { SetFocusedNode(Nodes.FirstNode); }
@@ -482,7 +458,6 @@ namespace DevExpress.XtraTreeList
         public void ShowEditor() { }
         public void HideEditor() { }
         public void RefreshDataSource() { DataSource = _dataSource; }
-        public void RefreshNode(TreeListNode node) { UpdateView(node); }
         public void ForceInitialize() { RefreshNodes(); }
         public void PopulateColumns() { }
 
@@ -500,7 +475,6 @@ namespace DevExpress.XtraTreeList
             info.HitInfoType = h.Node == null ? HitInfoType.Empty : h.Location == TreeViewHitTestLocations.StateImage ? HitInfoType.Check : h.Location == TreeViewHitTestLocations.PlusMinus ? HitInfoType.Button : HitInfoType.Cell;
             return info;
         }
-        public TreeListHitInfo GetHitInfo(Point point) { return CalcHitInfo(point); }
 
         /// <summary>Makes nodes from DataSource rows: KeyFieldName and ParentFieldName give the tree.</summary>
         public object DataSource
