@@ -26,8 +26,6 @@ namespace DevExpress.XtraTab
         public XtraTabPage(string text) : this() { Text = text; }
         public XtraTabPageAppearance Appearance { get; } = new XtraTabPageAppearance();
         public DefaultBoolean ShowCloseButton { get; set; }
-        public string Tooltip { get; set; }
-        public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
         public XtraTabControl TabControl { get { return Parent as XtraTabControl ?? _owner; } }
         internal XtraTabControl _owner;
         public Image Image { get; set; }
@@ -56,8 +54,6 @@ namespace DevExpress.XtraTab
     public class XtraTabPageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
     /// <summary>The pages of an XtraTabControl, hidden pages included.</summary>
@@ -123,7 +119,6 @@ namespace DevExpress.XtraTab
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
-        public event EventHandler CloseButtonClick;
 
         public XtraTabPage SelectedTabPage
         {
@@ -185,7 +180,6 @@ namespace DevExpress.XtraTab
 namespace DevExpress.XtraRichEdit
 {
     public enum RichEditViewType { Simple, Draft, PrintLayout }
-    public enum DocumentFormat { Undefined, PlainText, Rtf, Html }
 
     /// <summary>A text editor over a RichTextBox.</summary>
     public class RichEditControl : RichTextBox, ISupportInitialize
@@ -194,10 +188,7 @@ namespace DevExpress.XtraRichEdit
         public DevExpress.XtraRichEdit.API.Native.Document Document { get; private set; }
         public RichEditViewType ActiveViewType { get; set; }
         public string RtfText { get { return Rtf; } set { Rtf = value; } }
-        public string HtmlText { get { return Text; } set { Text = value; } }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public void LoadDocument(string fileName) { if (fileName.EndsWith(".rtf", StringComparison.OrdinalIgnoreCase)) LoadFile(fileName); else Text = System.IO.File.ReadAllText(fileName); }
-        public void SaveDocument(string fileName, DocumentFormat format) { if (format == DocumentFormat.Rtf) SaveFile(fileName); else System.IO.File.WriteAllText(fileName, Text); }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -237,7 +228,6 @@ namespace DevExpress.XtraRichEdit.API.Native
             _box.SelectionColor = properties.ForeColor.Value;
             _box.Select(_box.TextLength, 0);
         }
-        public void InsertText(int position, string text) { _box.Text = _box.Text.Insert(Math.Min(position, _box.TextLength), text); }
         public void Delete() { _box.Clear(); }
     }
 
@@ -287,10 +277,7 @@ namespace DevExpress.XtraWaitForm
         public bool AutoHeight { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDescription { get; } = new AppearanceObject();
         public bool ShowCaption { get; set; } = true;
-        public bool ShowDescription { get; set; } = true;
-        public int AnimationToTextDistance { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
@@ -315,7 +302,6 @@ namespace DevExpress.XtraWaitForm
 namespace DevExpress.XtraSplashScreen
 {
     public enum SplashFormStartPosition { Default, Manual, CenterScreen }
-    public enum ParentFormState { Locked, Unlocked }
 
     /// <summary>Shows a wait form while work runs, on the thread that asked for it.</summary>
     public class SplashScreenManager : Component
@@ -370,7 +356,6 @@ namespace DevExpress.XtraSplashScreen
         public void RegisterUserForm(Form form) { if (form != null) _userForms.Add(form); }
         public void UnregisterUserForm(Form form) { _userForms.Remove(form); }
         public static void CloseDefaultWaitForm() { Default?.CloseWaitForm(); }
-        public void SendCommand(Enum cmd, object arg) { (_form as DevExpress.XtraWaitForm.WaitForm)?.ProcessCommand(cmd, arg); }
 
         /// <summary>Shows a form of the given type as the splash form.</summary>
         public static void ShowForm(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened)
