@@ -16,7 +16,6 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, DropDown, Plus, Minus, Delete, OK, Undo, Redo, Search, Clear, Separator }
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
-    public enum CheckStyles { Standard, Radio, UserDefined }
     public enum ProgressViewStyle { Solid, Broken, SolidOverlay }
     public enum ShowDropDown { Never, SingleClick, DoubleClick }
     public enum EditValueChangedFiringMode { Default, Buffered }
@@ -48,7 +47,6 @@ namespace DevExpress.XtraEditors.Controls
         internal EditorButtonCollection Collection;
         public event EventHandler Click;
         internal void RaiseClick() { Click?.Invoke(this, EventArgs.Empty); }
-        public bool IsLeft { get; set; }
         public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -118,7 +116,6 @@ namespace DevExpress.XtraEditors.Controls
     public class RadioGroupItemCollection : NotifyList<RadioGroupItem>
     {
         public void AddRange(RadioGroupItem[] items) { base.AddRange(items); }
-        public int GetItemIndexByValue(object value) { for (int i = 0; i < Count; i++) if (Equals(this[i].Value, value)) return i; return -1; }
     }
 
     /// <summary>A check-box item: a value, its description shown to the user, and its check state.</summary>
@@ -241,10 +238,6 @@ namespace DevExpress.XtraEditors.Repository
         public string EditMask { get; set; }
         public DevExpress.XtraEditors.Mask.MaskType MaskType { get; set; }
         public bool UseMaskAsDisplayFormat { get; set; }
-        public bool IgnoreMaskBlank { get; set; }
-        public bool BeepOnError { get; set; }
-        public bool SaveLiteral { get; set; }
-        public bool ShowPlaceHolders { get; set; }
 
         bool IsNumeric { get { return MaskType == DevExpress.XtraEditors.Mask.MaskType.Numeric && !string.IsNullOrEmpty(EditMask); } }
 
@@ -296,8 +289,6 @@ namespace DevExpress.XtraEditors.Repository
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public Padding Padding { get; set; }
@@ -359,9 +350,6 @@ namespace DevExpress.XtraEditors.Repository
         public CharacterCasing CharacterCasing { get { return _casing; } set { _casing = value; OnChanged(); } }
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
-        public bool ShowNullValuePromptWhenFocused { get; set; }
-        public bool AllowNullInput { get; set; }
-        public HorzAlignment HorizontalAlignment { get; set; }
         public MaskProperties Mask { get; } = new MaskProperties();
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public override BaseEdit CreateEditor() { return new TextEdit(); }
@@ -373,7 +361,6 @@ namespace DevExpress.XtraEditors.Repository
         public ScrollBars ScrollBars { get; set; }
         public bool WordWrap { get; set; } = true;
         public bool AcceptsReturn { get; set; } = true;
-        public bool AcceptsTab { get; set; }
         public override BaseEdit CreateEditor() { return new MemoEdit(); }
     }
 
@@ -393,11 +380,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
-        public AppearanceObject AppearanceDropDownHeader { get; } = new AppearanceObject();
-        public bool PopupSizeable { get; set; }
-        public bool ShowPopupCloseButton { get; set; }
-        public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
         public event ClosedEventHandler Closed;
         public event CancelEventHandler QueryPopUp;
         public event EventHandler Popup;
@@ -418,11 +400,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemComboBox : RepositoryItemPopupBase
     {
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public int DropDownRows { get; set; } = 7;
-        public bool Sorted { get; set; }
         public bool AutoComplete { get; set; } = true;
-        public bool ImmediatePopup { get; set; }
-        public bool CycleOnDblClick { get; set; } = true;
         public ShowDropDown ShowDropDown { get; set; }
         public bool SelectAllItemOnClick { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
@@ -445,9 +423,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
         public VistaTimeProperties VistaTimeProperties { get; } = new VistaTimeProperties();
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
-        public DefaultBoolean CalendarTimeEditing { get; set; }
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
         public override BaseEdit CreateEditor() { return new DateEdit(); }
@@ -461,10 +436,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemColorEdit : RepositoryItemPopupBase
     {
         public bool ShowMoreColorsButton { get; set; } = true;
-        public bool ShowCustomColors { get; set; } = true;
-        public bool ShowSystemColors { get; set; } = true;
-        public bool ShowWebColors { get; set; } = true;
-        public bool StoreColorAsInteger { get; set; }
     }
 
     public class RepositoryItemColorPickEdit : RepositoryItemColorEdit
@@ -488,11 +459,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
-        public bool SelectAllItemVisible { get; set; } = true;
-        public string SelectAllItemCaption { get; set; }
         public object DataSource { get; set; }
         public string DisplayMember { get; set; }
-        public string ValueMember { get; set; }
         public override BaseEdit CreateEditor() { return new CheckedComboBoxEdit(); }
     }
 
@@ -505,16 +473,12 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MaxValue { get { return _max; } set { _max = value; OnChanged(); } }
         public decimal Increment { get { return _inc; } set { _inc = value; OnChanged(); } }
         public bool IsFloatValue { get { return _isFloat; } set { _isFloat = value; OnChanged(); } }
-        public bool AllowMouseWheel { get; set; } = true;
         public override BaseEdit CreateEditor() { return new SpinEdit(); }
     }
 
     public class RepositoryItemSearchControl : RepositoryItemButtonEdit
     {
         public RepositoryItemSearchControl() { Buttons.Clear(); }
-        public bool ShowClearButton { get; set; } = true;
-        public bool ShowSearchButton { get; set; } = true;
-        public int FindDelay { get; set; }
         public override BaseEdit CreateEditor() { return new SearchControl(); }
     }
 
@@ -525,11 +489,7 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
         public object ValueGrayed { get; set; }
-        public bool AllowGrayed { get; set; }
-        public CheckStyles CheckStyle { get; set; }
-        public HorzAlignment GlyphAlignment { get; set; }
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
-        public int RadioGroupIndex { get; set; } = -1;
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
         internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); CheckStateChanged?.Invoke(sender, EventArgs.Empty); }
@@ -546,7 +506,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
-        public bool EnableFocusRect { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); }
         public override BaseEdit CreateEditor() { return new RadioGroup(); }
@@ -557,7 +516,6 @@ namespace DevExpress.XtraEditors.Repository
         PictureSizeMode _mode;
         public PictureSizeMode SizeMode { get { return _mode; } set { _mode = value; OnChanged(); } }
         public bool ShowMenu { get; set; } = true;
-        public ContentAlignment PictureAlignment { get; set; }
         public override BaseEdit CreateEditor() { return new PictureEdit(); }
     }
 
@@ -568,10 +526,7 @@ namespace DevExpress.XtraEditors.Repository
         public int Maximum { get { return _max; } set { _max = value; OnChanged(); } }
         public int Step { get; set; } = 10;
         public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
         public ProgressViewStyle ProgressViewStyle { get; set; }
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
         public override BaseEdit CreateEditor() { return new ProgressBarControl(); }
     }
 
@@ -581,12 +536,5 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCollection : Collection<RepositoryItem>
     {
         public void AddRange(RepositoryItem[] items) { foreach (RepositoryItem i in items) Add(i); }
-    }
-
-    public class PersistentRepository : Component
-    {
-        public PersistentRepository() { }
-        public PersistentRepository(IContainer container) { if (container != null) container.Add(this); }
-        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
     }
 }
