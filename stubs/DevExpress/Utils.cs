@@ -25,9 +25,7 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
@@ -58,7 +56,6 @@ namespace DevExpress.Utils
             BackColor2 = source.BackColor2; BorderColor = source.BorderColor; Image = source.Image;
         }
         public Color GetForeColor() { return ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor; }
-        public Color GetBackColor() { return BackColor.IsEmpty ? SystemColors.Window : BackColor; }
         public void Reset() { _font = null; ForeColor = BackColor = BackColor2 = BorderColor = Color.Empty; Image = null; }
         public void BeginUpdate() { }
         public void EndUpdate() { }
@@ -114,19 +111,13 @@ namespace DevExpress.Utils
         public ToolTipType ToolTipType { get; set; }
         public ToolTipIconType IconType { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
-        public event EventHandler BeforeShow;
         public void SetToolTip(Control control, string text) { _tip.SetToolTip(control, text); }
-        public void SetTitle(Control control, string title) { _tip.ToolTipTitle = title; }
-        public void SetSuperTip(Control control, SuperToolTip tip) { _tip.SetToolTip(control, tip?.JoinedText()); }
-        public void SetToolTipIconType(Control control, ToolTipIconType type) { IconType = type; }
         public void ShowHint(string text, Control control) { if (control != null) _tip.Show(text, control); }
         public void ShowHint(string text, Point location) { Form f = Form.ActiveForm; if (f != null) _tip.Show(text, f, f.PointToClient(location)); }
         public void ShowHint(ToolTipControllerShowEventArgs args, Point location) { ShowHint(args.SuperTip != null ? args.SuperTip.JoinedText() : args.ToolTip, location); }
         /// <summary>Shows the hint beside the mouse pointer.</summary>
         public void ShowHint(ToolTipControllerShowEventArgs args) { ShowHint(args, Cursor.Position); }
         public ToolTipControllerShowEventArgs CreateShowArgs() { return new ToolTipControllerShowEventArgs(); }
-        public void HideHint() { Form f = Form.ActiveForm; if (f != null) _tip.Hide(f); }
         protected override void Dispose(bool disposing) { if (disposing) _tip.Dispose(); base.Dispose(disposing); }
     }
 
@@ -134,7 +125,6 @@ namespace DevExpress.Utils
 
     public class FlyoutPanelButtonOptions
     {
-        public bool ShowButtonPanel { get; set; }
         public bool ShowExpandButton { get; set; } = true;
     }
 
@@ -171,14 +161,11 @@ namespace DevExpress.Utils
         public void ShowBeakForm() { ShowPopup(); }
         public void ShowBeakForm(Point location) { ShowPopup(); }
         public void HidePopup() { _drop?.Close(); }
-        public void HideBeakForm() { HidePopup(); }
     }
 
     public class FlyoutPanelOptions
     {
         public BeakPanelBeakLocation BeakLocation { get; set; }
-        public bool CloseOnOuterClick { get; set; }
-        public Point AnchorType { get; set; }
     }
 
     public class FlyoutPanelControl : Panel
@@ -192,7 +179,6 @@ namespace DevExpress.Utils
         public ImageCollection() { }
         public ImageCollection(IContainer container) { if (container != null) container.Add(this); }
         public System.Collections.Generic.List<Image> Images { get; } = new System.Collections.Generic.List<Image>();
-        public Size ImageSize { get; set; }
     }
 
     public class SvgImageCollection : ImageCollection
@@ -205,10 +191,6 @@ namespace DevExpress.Utils
     {
         public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
         public bool Handled { get; set; }
-        public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e)
-        {
-            return e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
-        }
     }
 }
 
@@ -267,16 +249,10 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public string SkinName { get; set; } = "DevExpress Style";
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
-        public bool UseDefaultLookAndFeel { get; set; } = true;
         public bool UseWindowsXPTheme { get; set; }
-        public string ActiveSkinName { get { return SkinName; } }
         public event EventHandler StyleChanged;
         public void SetSkinStyle(string skinName) { SkinName = skinName; StyleChanged?.Invoke(this, EventArgs.Empty); }
         public void SetSkinStyle(string skinName, string paletteName) { SetSkinStyle(skinName); }
-        public void SetDefaultStyle() { }
-        public void SetFlatStyle() { Style = LookAndFeelStyle.Flat; }
-        public void SetUltraFlatStyle() { Style = LookAndFeelStyle.UltraFlat; }
-        public void SetStyle3D() { Style = LookAndFeelStyle.Style3D; }
     }
 
     public static class LookAndFeelHelper
@@ -295,13 +271,9 @@ namespace DevExpress.LookAndFeel
 
 namespace DevExpress.Skins
 {
-    /// <summary>Skin switches are accepted and ignored.</summary>
+    /// <summary>Marks the namespace; nothing uses it.</summary>
     public static class SkinManager
     {
-        public static void EnableFormSkins() { }
-        public static void EnableFormSkinsIfNotVista() { }
-        public static void EnableMdiFormSkins() { }
-        public static bool AllowFormSkins { get { return false; } }
     }
 }
 
@@ -315,7 +287,6 @@ namespace DevExpress.UserSkins
 
 namespace DevExpress.Data
 {
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
     public enum ColumnSortOrder { None, Ascending, Descending }
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
 }
