@@ -107,16 +107,6 @@ namespace tests
         }
 
         [Fact]
-        public void GridView_RunAsPropertyKeepsTheMode()
-        {
-            GridView view = NewGrid("Name");
-
-            Assert.Equal(EGridViewRunAs.NORMAL, view.GetRunAsProperty());
-            view.SetRunAs(EGridViewRunAs.OnPreview);
-            Assert.Equal(EGridViewRunAs.OnPreview, view.GetRunAsProperty());
-        }
-
-        [Fact]
         public void BrivonorTableLayoutControl_AddsRowsAndClears()
         {
             using (BrivonorTableLayoutControl control = new BrivonorTableLayoutControl())

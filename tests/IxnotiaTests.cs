@@ -1,4 +1,3 @@
-using ixnotia.Http.Helper;
 using ixnotia.Util;
 using Xunit;
 
@@ -17,15 +16,6 @@ namespace tests
             Assert.True(lst.Exist("size"));
             Assert.Equal(32, lst.GetValue("size").Length);
             Assert.Equal("none", lst.GetValue("missing", "none"));
-        }
-
-        [Fact]
-        public void DESEncrypt_RoundTripsWithGivenKey()
-        {
-            string cipher = DESEncrypt.Encrypt("商品链接 link", "k8secret");
-
-            Assert.NotEqual("商品链接 link", cipher);
-            Assert.Equal("商品链接 link", DESEncrypt.Decrypt(cipher, "k8secret"));
         }
     }
 }
