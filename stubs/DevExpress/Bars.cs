@@ -160,13 +160,6 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarSubItem : BarItem
-    {
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public void AddItem(BarItem item) { ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { foreach (BarItem i in items) ItemLinks.Add(i); }
-    }
-
     /// <summary>An editor in a bar or ribbon: Edit is its settings, EditValue its value.</summary>
     public class BarEditItem : BarItem
     {
@@ -200,8 +193,6 @@ namespace DevExpress.XtraBars
 
     public class RibbonGalleryBarItem : BarItem { }
     public class SkinRibbonGalleryBarItem : RibbonGalleryBarItem { }
-    public class SkinDropDownButtonItem : BarItem { }
-    public class SkinPaletteRibbonGalleryBarItem : RibbonGalleryBarItem { }
 
     /// <summary>One appearance of an item in a menu or group.</summary>
     public class BarItemLink
@@ -495,12 +486,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RibbonControl Ribbon { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-    }
-
-    public class RibbonForm : XtraForm
-    {
-        public RibbonControl Ribbon { get; set; }
-        public RibbonStatusBar StatusBar { get; set; }
     }
 }
 

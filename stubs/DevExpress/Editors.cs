@@ -1032,20 +1032,6 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
-    /// <summary>A panel with a border.</summary>
-    public class PanelControl : Panel, ISupportInitialize
-    {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public BorderStyles BorderStyle
-        {
-            get { return base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default; }
-            set { base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
-        }
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
-
     /// <summary>A panel with a caption at its top.</summary>
     public class GroupControl : GroupBox, ISupportInitialize
     {

@@ -17,7 +17,7 @@ namespace DevExpress.XtraLayout.Utils
 {
     [Flags]
     public enum InsertType { Left = 1, Right = 2, Top = 4, Bottom = 8 }
-    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+    public enum LayoutVisibility { Always, Never, OnlyInRuntime }
 }
 
 namespace DevExpress.XtraLayout
@@ -235,8 +235,6 @@ namespace DevExpress.XtraLayout
     {
         public SimpleSeparator() { TextVisible = false; }
     }
-
-    public class SimpleLabelItem : BaseLayoutItem { }
 
     public class SplitterItem : BaseLayoutItem
     {

@@ -205,12 +205,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Handled { get; set; }
     }
     public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
-
-    public class ConvertEditValueEventArgs : EventArgs
-    {
-        public object Value { get; set; }
-        public bool Handled { get; set; }
-    }
 }
 
 namespace DevExpress.XtraEditors.Mask

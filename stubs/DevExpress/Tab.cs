@@ -382,12 +382,6 @@ namespace DevExpress.XtraSplashScreen
 
 namespace DevExpress.XtraNavBar
 {
-    public class NavBarItem
-    {
-        public string Caption { get; set; }
-        public object Tag { get; set; }
-    }
-
     /// <summary>A navigation bar: a plain panel here.</summary>
     public class NavBarControl : Panel, ISupportInitialize
     {

@@ -64,16 +64,12 @@ namespace DevExpress.Utils
         public void EndUpdate() { }
     }
 
-    public class AppearanceObjectEx : AppearanceObject { }
-
     public class ToolTipItem
     {
         public int LeftIndent { get; set; }
         public string Text { get; set; }
         public Image Image { get; set; }
     }
-
-    public class ToolTipTitleItem : ToolTipItem { }
 
     public class SuperToolTip
     {
@@ -208,12 +204,6 @@ namespace DevExpress.Utils
     {
         public SvgImageCollection() { }
         public SvgImageCollection(IContainer container) : base(container) { }
-    }
-
-    public class DXMouseEventArgs : MouseEventArgs
-    {
-        public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
-        public bool Handled { get; set; }
     }
 }
 
