@@ -38,6 +38,8 @@ namespace tests
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             Directory.CreateDirectory(Path.Combine(Folder, "html5", "Order"));
             File.Copy(Path.Combine(bin, CSSParser.CONF_FILE), Path.Combine(Folder, CSSParser.CONF_FILE));
+            // The task settings, shipped beside the program: the business page's Load makes its link spider from them.
+            File.Copy(Path.Combine(bin, "conf_TaobaoLink.json"), Path.Combine(Folder, "conf_TaobaoLink.json"));
             File.Copy(Path.Combine(bin, "html5", "Order", "demoerrors_none.html"), Path.Combine(Folder, "html5", "Order", "demoerrors_none.html"));
             Environment.CurrentDirectory = Folder;
             var ready = new ManualResetEvent(false);
