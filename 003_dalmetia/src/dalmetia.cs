@@ -185,19 +185,7 @@ namespace dalmetia {
         /// another thread is handed to the control's thread.
         /// </summary>
         public static void AddLine(this RichEditControl reference, string cfg, Color state = default(Color), bool outputident2 = true, bool validateconnection3 = true) {
-            if (reference.InvokeRequired) {
-                reference.BeginInvoke(new System.Action(() => reference.AddLine(cfg, state, outputident2, validateconnection3)));
-                return;
-            }
-            DevExpress.XtraRichEdit.API.Native.DocumentRange range = reference.Document.AppendText(outputident2 ? cfg + System.Environment.NewLine : cfg);
-            if (!state.IsEmpty) {
-                DevExpress.XtraRichEdit.API.Native.CharacterProperties cp = reference.Document.BeginUpdateCharacters(range);
-                cp.ForeColor = state;
-                reference.Document.EndUpdateCharacters(cp);
-            }
-            if (validateconnection3) {
-                reference.ScrollToLastEx();
-            }
+            reference.AddText(outputident2 ? cfg + System.Environment.NewLine : cfg, state, 0, validateconnection3);
         }
 
         /// <summary>
