@@ -49,16 +49,7 @@ namespace app
         /// </summary>
         public int StopActive()
         {
-            List<T_EXECUTE_INFO> active = GetRequests(null, STATUS_ACTIVE);
-            foreach (T_EXECUTE_INFO info in active)
-            {
-                info.statusEvent = STATUS_STOPPED;
-            }
-            if (active.Count > 0)
-            {
-                UpdateList(active, "");
-            }
-            return active.Count;
+            return UpdateActive(o => o.statusEvent = STATUS_STOPPED);
         }
 
         /// <summary>
@@ -66,9 +57,21 @@ namespace app
         /// </summary>
         public void SetFetchedCount(int count)
         {
+            UpdateActive(o => o.fetchedCountEvent = count.ToString());
+        }
+
+        /// <summary>
+        /// Applies change to every active request and stores them; the number changed.
+        /// </summary>
+        private int UpdateActive(System.Action<T_EXECUTE_INFO> change)
+        {
             List<T_EXECUTE_INFO> active = GetRequests(null, STATUS_ACTIVE);
-            active.ForEach(o => o.fetchedCountEvent = count.ToString());
-            UpdateList(active, "");
+            active.ForEach(change);
+            if (active.Count > 0)
+            {
+                UpdateList(active, "");
+            }
+            return active.Count;
         }
     }
 }
