@@ -141,7 +141,7 @@ namespace tests
                 // The line is drawn inside its label, cut to it (the items are drawn on no background).
                 Bitmap shot = Paint(bar);
                 Rectangle log = Rectangle.Intersect(bar.Items["logMsg"].Bounds, new Rectangle(Point.Empty, shot.Size));
-                inked = Enumerable.Range(log.Left, log.Width).Count(x => shot.GetPixel(x, log.Top + log.Height / 2).A > 0);
+                inked = Pixels(shot, new Rectangle(log.Left, log.Top + log.Height / 2, log.Width, 1), c => c.A > 0);
             });
             Assert.Equal(new[] { "versionInfo", "logMsg", "diskInfo" }, shown);
             Assert.True(inked > 0, "the line is not drawn in its label");

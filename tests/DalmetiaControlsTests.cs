@@ -260,7 +260,7 @@ namespace tests
             using (DotLine dots = new DotLine { Size = new Size(100, 10), ForeColor = Color.Red })
             {
                 Bitmap shot = Paint(dots);
-                int red = Enumerable.Range(0, 100).Count(x => shot.GetPixel(x, 5).ToArgb() == Color.Red.ToArgb());
+                int red = Pixels(shot, new Rectangle(0, 5, 100, 1), c => c.ToArgb() == Color.Red.ToArgb());
                 Assert.InRange(red, 20, 80);
             }
         }
@@ -502,10 +502,7 @@ namespace tests
         {
             Bitmap home = FontImages.GetImage(FontIcons.fa_home, 32, Color.Red);
             Assert.Equal(new Size(32, 32), home.Size);
-            int red = 0;
-            for (int x = 0; x < 32; x++)
-                for (int y = 0; y < 32; y++)
-                    if (home.GetPixel(x, y).A > 200 && home.GetPixel(x, y).R > 200 && home.GetPixel(x, y).G < 60) red++;
+            int red = Pixels(home, new Rectangle(0, 0, 32, 32), c => c.A > 200 && c.R > 200 && c.G < 60);
             // The glyph covers much of the icon; a missing glyph draws only a thin box outline.
             Assert.True(red > 150, red + " red pixels");
             Assert.Equal("FontAwesome", FontImages.FontAwesome.Name);
