@@ -49,6 +49,19 @@ namespace tests
         }
 
         [Fact]
+        public void SQLiteHelper_TryConnectTestsTheGivenDatabase()
+        {
+            SQLiteHelper.ConnectStr = "Data Source=" + dbFile;
+            SQLiteHelper.ExecuteNonQuery("CREATE TABLE tblDataSource(Id INTEGER)", CommandType.Text);
+            string errMsg = null;
+
+            Assert.False(SQLiteHelper.TryConnect("Data Source=:memory:", ref errMsg));
+            Assert.Contains("tblDataSource", errMsg);
+            SQLiteHelper.ConnectStr = "Data Source=:memory:";
+            Assert.True(SQLiteHelper.TryConnect("Data Source=" + dbFile, ref errMsg));
+        }
+
+        [Fact]
         public void DbSqlite_ReturnsTaobaoLinkColumnsAsJsonWithSavedSettings()
         {
             DbSqlite.Open(dbFile);

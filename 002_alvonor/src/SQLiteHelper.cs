@@ -25,7 +25,12 @@ namespace alvonor
 		{
 			try
 			{
-				ExecuteScalar( "select 1 from tblDataSource", CommandType.Text );
+				using ( var connection = new SQLiteConnection( param ) )
+				using ( var command = new SQLiteCommand( "select 1 from tblDataSource", connection ) )
+				{
+					connection.Open();
+					command.ExecuteScalar();
+				}
 				return true;
 			}
 			catch ( Exception e )
@@ -75,8 +80,18 @@ namespace alvonor
 		public static SQLiteDataReader ExecuteReader(string param, CommandType col, params SQLiteParameter[] vparams)
 		{
 			// The caller must dispose the reader. CloseConnection then closes the connection
-			// opened for it.
-			return PrepareCommand( param, null, col, param, vparams ).ExecuteReader( CommandBehavior.CloseConnection );
+			// opened for it; when the statement fails, the command and its connection are disposed here.
+			var command = PrepareCommand( param, null, col, param, vparams );
+			try
+			{
+				return command.ExecuteReader( CommandBehavior.CloseConnection );
+			}
+			catch
+			{
+				command.Connection.Dispose();
+				command.Dispose();
+				throw;
+			}
 		}
 		/// <summary>
 		/// 执行查询语句，返回DataTable
