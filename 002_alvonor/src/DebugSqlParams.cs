@@ -25,7 +25,7 @@ namespace alvonor
 				var str = string.Concat (pred, "(该行为Infomation日志,非报错日志，可忽略)");
 				lock (str)
 				{
-					Common.Log.Infomation_(pred);
+					Common.Log.Infomation_(str);
 				}
 
 				foreach (SqlParameter p in value)

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace alvonor
 {
@@ -79,7 +80,7 @@ namespace alvonor
             }
 
 			// Works on a copy so removing non-input parameters leaves _sqlParameters intact.
-			var copyList = _sqlParameters.ToList();
+			var copyList = (_sqlParameters ?? new SqlParameter[0]).ToList();
             string sqlText = _sqlCmd;
             //拼接上述参数，变为sql语句
             for (int i = copyList.Count() - 1; i >= 0; i--)
@@ -93,8 +94,8 @@ namespace alvonor
                 }
 				
                 // Every parameter, output ones included, is replaced by its quoted value for
-                // display only; e.g. @id with 5 becomes '5'.
-                sqlText = sqlText.Replace(item.ParameterName, string.Format("'{0}'", item.Value));
+                // display only; e.g. @id with 5 becomes '5', while @id2 is left to its own value.
+                sqlText = Regex.Replace(sqlText, Regex.Escape(item.ParameterName) + @"(?!\w)", m => string.Format("'{0}'", item.Value));
             }
 
 			//显示这些SQL
