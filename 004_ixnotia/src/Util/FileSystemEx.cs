@@ -34,13 +34,18 @@ namespace ixnotia.Util
             using (var sr = new FileStream(fname, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 var bytes = new byte[sr.Length];
-                // A single ReadAsync may return fewer bytes than requested; its count is ignored,
-                // so any unfilled tail of the buffer stays zero bytes and decodes as NUL
-                // characters. Files over int.MaxValue bytes fail at the cast or the allocation.
-                await sr.ReadAsync(bytes, 0, (int)sr.Length);
+                // A single ReadAsync may return fewer bytes than requested, so reads go on until
+                // the buffer is full or the file ends; only the bytes read are decoded. Files over
+                // int.MaxValue bytes fail at the allocation.
+                var read = 0;
+                int n;
+                while (read < bytes.Length && (n = await sr.ReadAsync(bytes, read, bytes.Length - read)) > 0)
+                {
+                    read += n;
+                }
                 // A UTF-8 byte order mark at the start is decoded as U+FEFF and kept in the
                 // string.
-                content = Encoding.UTF8.GetString(bytes);
+                content = Encoding.UTF8.GetString(bytes, 0, read);
             }
             return content;
         }
