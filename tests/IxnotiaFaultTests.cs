@@ -43,5 +43,11 @@ namespace tests
             }
             DiskObject.RemoveDirs(dir);
         }
+
+        [Fact]
+        public void HexEscape_RoundTripsChineseText()
+        {
+            Assert.Equal("商品 link", HexEncrypt.Dec_HexEscapeSeq(HexEncrypt.Enc_HexEscapeSeq("商品 link")));
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -31,9 +32,9 @@ namespace ixnotia.Util
 
         public static string Dec_HexEscapeSeq(string var1)
         {
-            // Turns each hex pair into one char with that byte's code, so only ASCII survives a
-            // round trip with Enc_HexEscapeSeq. Non-hex characters pass through.
-            return Regex.Replace(var1, "([a-fA-F0-9]{2})+?", match => ((char)Convert.ToByte(match.Value, 16)).ToString());
+            // Turns each run of hex pairs into its bytes and decodes them as UTF-8, the inverse of
+            // Enc_HexEscapeSeq. Non-hex characters pass through.
+            return Regex.Replace(var1, "([a-fA-F0-9]{2})+", match => Encoding.UTF8.GetString(match.Groups[1].Captures.Cast<Capture>().Select(pair => Convert.ToByte(pair.Value, 16)).ToArray()));
         }
     }
 }
