@@ -20,9 +20,9 @@ namespace ixnotia.Util
         {
             var helper = new ScreenHelper();
             var values = helper.SelectImporter();
-            // Only the first entry is used; no results from the query make values[0] throw
-            // ArgumentOutOfRangeException.
-            var first = helper.ChangeImporter(values[0]);
+            // Only the first entry is used; with no results from the query the desktop's size is
+            // still taken, as ChangeImporter does not use the entry.
+            var first = helper.ChangeImporter(values.Count > 0 ? values[0] : null);
             // The width and height are the desktop's pixel size from ChangeImporter, for example
             // "1366*768".
             return $"{first.Width}*{first.Height}";
