@@ -3,8 +3,10 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Runtime.InteropServices;
 using ixnotia.Http;
 using ixnotia.Util;
+using ixnotia.Win32;
 using Microsoft.CSharp;
 using Xunit;
 
@@ -48,6 +50,13 @@ namespace tests
         public void HexEscape_RoundTripsChineseText()
         {
             Assert.Equal("商品 link", HexEncrypt.Dec_HexEscapeSeq(HexEncrypt.Enc_HexEscapeSeq("商品 link")));
+        }
+
+        [Fact]
+        public void CpuInfo_HasTheNativeSystemInfoLayout()
+        {
+            // Pointer-sized addresses and mask, 16-bit processor level and revision.
+            Assert.Equal(IntPtr.Size == 8 ? 48 : 36, Marshal.SizeOf(typeof(CPU_INFO)));
         }
     }
 }

@@ -48,14 +48,14 @@ namespace ixnotia.Win32
         /// </summary>
         public UInt32 dwOemId;
         public UInt32 dwPageSize;
-        public UInt32 lpMinimumApplicationAddress;
-        public UInt32 lpMaximumApplicationAddress;
-        public UInt32 dwActiveProcessorMask;
+        public IntPtr lpMinimumApplicationAddress;
+        public IntPtr lpMaximumApplicationAddress;
+        public UIntPtr dwActiveProcessorMask;
         public UInt32 dwNumberOfProcessors;
         public UInt32 dwProcessorType;
         public UInt32 dwAllocationGranularity;
-        public UInt32 dwProcessorLevel;
-        public UInt32 dwProcessorRevision;
+        public UInt16 dwProcessorLevel;
+        public UInt16 dwProcessorRevision;
     }
     #endregion
 
