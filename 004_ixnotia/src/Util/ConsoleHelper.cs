@@ -31,10 +31,10 @@ namespace ixnotia.Util
 
             GetConsoleMode(hStdIn, out uint mode);
 
-            // Extended flags are cleared along with quick-edit. Return values are ignored, so a
-            // failed call leaves the mode unchanged without any error.
+            // Extended flags must be set for the quick-edit change to take effect. Return values
+            // are ignored, so a failed call leaves the mode unchanged without any error.
             mode &= ~ENABLE_QUICK_EDIT;
-            mode &= ~ENABLE_EXTENDED_FLAGS;
+            mode |= ENABLE_EXTENDED_FLAGS;
 
             SetConsoleMode(hStdIn, mode);
         }
