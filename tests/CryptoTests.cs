@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Security.Cryptography;
 using ixnotia.Util;
 using Xunit;
 using HelperDES = ixnotia.Http.Helper.DESEncrypt;
@@ -35,6 +36,16 @@ namespace tests
 
             Assert.NotEqual("商品 link", cipher);
             Assert.Equal("商品 link", RsaEncrypt.Decrypt(cipher, pair.Value));
+        }
+
+        [Fact]
+        public void RsaEncrypt_GeneratesA2048BitPair()
+        {
+            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider())
+            {
+                rsa.FromXmlString(RsaEncrypt.GetKeyPair().Key);
+                Assert.Equal(2048, rsa.KeySize);
+            }
         }
 
         [Fact]

@@ -8,7 +8,7 @@ using ixnotia.Managers;
 namespace ixnotia.Util
 {
 	/// <summary>
-	/// An implementation of the RSA Cryptography algorithm with a 1024 bit cipher
+	/// An implementation of the RSA Cryptography algorithm with a 2048 bit cipher
 	/// </summary>
 	public class RsaEncrypt
 	{
@@ -23,9 +23,9 @@ namespace ixnotia.Util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static KeyValuePair<string, string> GetKeyPair()
 		{
-			// A new 1024-bit key pair is generated on every call; nothing is stored, so two calls
+			// A new 2048-bit key pair is generated on every call; nothing is stored, so two calls
 			// never return the same pair.
-			RSACryptoServiceProvider rSACryptoServiceProvider = new RSACryptoServiceProvider(1024);
+			RSACryptoServiceProvider rSACryptoServiceProvider = new RSACryptoServiceProvider(2048);
 			// ToXmlString(false) exports only modulus and exponent for the Key; ToXmlString(true)
 			// adds the private parameters for the Value, which must never be handed out where only
 			// the public key is meant.
