@@ -5,10 +5,12 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using dalmetia;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTab;
 using Xunit;
@@ -191,6 +193,26 @@ namespace tests
                 Assert.Matches(new Regex("^" + Regex.Escape(Path.Combine(dir, "链接")) + @"\d{14}"), path);
             }
             finally { Directory.Delete(dir, true); }
+        }
+
+        [Fact]
+        public async Task LockedTasks_ReenableTheControlWhenTheTaskFails()
+        {
+            SimpleButton button = new SimpleButton();
+            ButtonEdit edit = new ButtonEdit();
+            LayoutControl layout = new LayoutControl();
+            Action fail = () => throw new IOException("断网");
+            Func<Task> failAsync = () => Task.FromException(new IOException("断网"));
+
+            Assert.Throws<IOException>(() => button.DoLockedTask(fail));
+            Assert.Throws<IOException>(() => edit.DoLockedTask(fail));
+            Assert.Throws<IOException>(() => layout.DoLockedTask(fail));
+            Assert.True(button.Enabled && edit.Enabled && layout.Enabled);
+
+            await Assert.ThrowsAsync<IOException>(() => button.DoLockedTaskAsync(failAsync));
+            await Assert.ThrowsAsync<IOException>(() => edit.DoLockedTaskAsync(failAsync));
+            await Assert.ThrowsAsync<IOException>(() => layout.DoLockedTaskAsync(failAsync));
+            Assert.True(button.Enabled && edit.Enabled && layout.Enabled);
         }
 
         [Fact]

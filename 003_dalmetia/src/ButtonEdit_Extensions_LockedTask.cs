@@ -20,10 +20,14 @@ namespace dalmetia
                 return;                
             }
             param.Enabled = false;
-
-            b(); 
-
-            param.Enabled = true;
+            try
+            {
+                b();
+            }
+            finally
+            {
+                param.Enabled = true;
+            }
         }
 
         /// <summary>
@@ -39,10 +43,15 @@ namespace dalmetia
             }
             first.Enabled = false;
 
-            // The editor is re-enabled only after the awaited task finishes.
-            await vis();
-
-            first.Enabled = true;
+            // The editor is re-enabled only after the awaited task finishes, also when it fails.
+            try
+            {
+                await vis();
+            }
+            finally
+            {
+                first.Enabled = true;
+            }
         }
     }
 }

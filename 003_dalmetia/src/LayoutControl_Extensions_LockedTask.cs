@@ -20,10 +20,14 @@ namespace dalmetia
                 return;
             }
             instance.Enabled = false;
-
-            cont();
-
-            instance.Enabled = true;
+            try
+            {
+                cont();
+            }
+            finally
+            {
+                instance.Enabled = true;
+            }
         }
 
         public static async Task DoLockedTaskAsync(this LayoutControl param, Func<Task> b)
@@ -34,10 +38,15 @@ namespace dalmetia
             }
             param.Enabled = false;
 
-            // The layout is re-enabled only when the awaited task completes.
-            await b();
-
-            param.Enabled = true;
+            // The layout is re-enabled only when the awaited task completes, also when it fails.
+            try
+            {
+                await b();
+            }
+            finally
+            {
+                param.Enabled = true;
+            }
         }
     }
 }

@@ -20,10 +20,14 @@ namespace dalmetia
                 return;
             }
             item.Enabled = false;
-
-            connection();
-
-            item.Enabled = true;
+            try
+            {
+                connection();
+            }
+            finally
+            {
+                item.Enabled = true;
+            }
         }
 
         /// <summary>
@@ -40,10 +44,15 @@ namespace dalmetia
             task.Enabled = false;
 
             // The button stays disabled across the await and is re-enabled once the task
-            // completes.
-            await cust();
-
-            task.Enabled = true;
+            // completes, also when it fails.
+            try
+            {
+                await cust();
+            }
+            finally
+            {
+                task.Enabled = true;
+            }
         }
     }
 }
