@@ -196,6 +196,36 @@ namespace tests
         }
 
         [Fact]
+        public void DirSettingDialog_AnEditionFolderHoldsTheSolutionFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "h3d-dir-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            ixnotia.Registry.VER edition = ixnotia.Registry.T;
+            ixnotia.Registry.T = ixnotia.Registry.VER.ExLFa;
+            System.Windows.Forms.Timer ok = new System.Windows.Forms.Timer { Interval = 300 };
+            ok.Tick += (s, e) =>
+            {
+                DirSettingDialog dialog = Application.OpenForms.OfType<DirSettingDialog>().LastOrDefault();
+                if (dialog == null) return;
+                ok.Stop();
+                DalmetiaControlsTests.Field<SimpleButton>(dialog, "simpleButton1").PerformClick();
+            };
+            try
+            {
+                ok.Start();
+                string path = DirSettingDialog.GetPathName("demo", dir, "");
+                Assert.Equal(Path.Combine(dir, "Ex2", "demo", "demo.sln"), path);
+                Assert.True(Directory.Exists(Path.GetDirectoryName(path)));
+            }
+            finally
+            {
+                ok.Dispose();
+                ixnotia.Registry.T = edition;
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public async Task LockedTasks_ReenableTheControlWhenTheTaskFails()
         {
             SimpleButton button = new SimpleButton();

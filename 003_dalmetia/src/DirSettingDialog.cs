@@ -62,12 +62,11 @@ namespace dalmetia
                     );
                 this.Size = cust.Size;
             }
-            // Centres a box of the computed fraction, not the form's actual size, so a form that
-            // was not resized is placed off-centre.
+            // Centres the form's actual size, whether or not it was resized.
             cust.Location = new System.Drawing.Point
                 (
-                (int)((UIUtils.DesktopResolution.Width / 2f) - (UIUtils.DesktopResolution.Width * w_ / 2f)),
-                    (int)((UIUtils.DesktopResolution.Height / 2f) - (UIUtils.DesktopResolution.Height * h_ / 2f))
+                (int)((UIUtils.DesktopResolution.Width / 2f) - (cust.Size.Width / 2f)),
+                    (int)((UIUtils.DesktopResolution.Height / 2f) - (cust.Size.Height / 2f))
                 );
         }
         public bool OpenDirBtnVisible
@@ -99,7 +98,7 @@ namespace dalmetia
                 if (acc)
                 {
                     // The edition prefix ends in '/', so it becomes an extra folder level in both
-                    // the created directory and the returned path.
+                    // the created directory and the returned path; the file keeps the plain name.
                     if (ixnotia.Registry.VER.ExLFa == ixnotia.Registry.T)
                         id_0 = "Ex2/" + id_0;
                     else if (ixnotia.Registry.VER.ENLDNQF == ixnotia.Registry.T)
@@ -133,7 +132,7 @@ namespace dalmetia
                 }
                 while (true);
                 // Only the path is built here; the .sln file itself is not created.
-                return System.IO.Path.Combine(pTestData.PathName, id_0, id_0) + ".sln";
+                return System.IO.Path.Combine(pTestData.PathName, id_0, System.IO.Path.GetFileName(id_0)) + ".sln";
                 
             }
             finally { pTestData.Dispose(); }
