@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -222,6 +223,31 @@ namespace tests
                 ok.Dispose();
                 ixnotia.Registry.T = edition;
                 Directory.Delete(dir, true);
+            }
+        }
+
+        public class ShopOptions
+        {
+            [TypeConverter(typeof(OptionValuesTypeConvertor)), OptionCollection("淘宝", "天猫")]
+            public string Platform { get; set; }
+            [TypeConverter(typeof(OptionValuesTypeConvertor)), OptionCollection("Shops")]
+            public string Shop { get; set; }
+            [Browsable(false)]
+            public List<string> Shops { get; } = new List<string> { "一号店", "二号店" };
+        }
+
+        [Fact]
+        public void OptionValuesTypeConvertor_OffersTheListedOptionsOrTheNamedCollection()
+        {
+            using (PropertyGrid grid = new PropertyGrid { SelectedObject = new ShopOptions() })
+            {
+                Func<string, object[]> values = name =>
+                {
+                    GridItem item = grid.SelectedGridItem.Parent.GridItems[name];
+                    return item.PropertyDescriptor.Converter.GetStandardValues((ITypeDescriptorContext)item).Cast<object>().ToArray();
+                };
+                Assert.Equal(new object[] { "淘宝", "天猫" }, values("Platform"));
+                Assert.Equal(new object[] { "一号店", "二号店" }, values("Shop"));
             }
         }
 

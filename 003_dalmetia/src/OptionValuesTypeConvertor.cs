@@ -30,9 +30,8 @@ namespace dalmetia
         public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext setup)
         {
             var props = setup.PropertyDescriptor;
-            // Contains matches by type and then by Attribute.Equals, which compares field values,
-            // not only the attribute type.
-            if (!props.Attributes.Contains(new OptionCollectionAttribute()))
+            // Looked up by type alone: Contains would also compare the option lists, which differ.
+            if (props.Attributes[typeof(OptionCollectionAttribute)] == null)
             {
                 throw new NotImplementedException(message: "必须应用OptionCollectionAttribute 特性");
             }
@@ -41,9 +40,9 @@ namespace dalmetia
                 OptionCollectionAttribute attribute = props.Attributes[typeof(OptionCollectionAttribute)]
                     as OptionCollectionAttribute;
 
-                // A non-empty option list is used as it stands, with no lookup on the edited
-                // object.
-                if (attribute.OptionCollection.Count > 0)
+                // Two or more options are used as they stand, with no lookup on the edited object;
+                // a single one names the edited object's property that holds them.
+                if (attribute.OptionCollection.Count > 1)
                 {
                     return new StandardValuesCollection(attribute.OptionCollection);
                 }
@@ -52,7 +51,7 @@ namespace dalmetia
                     PropertyInfo collection;
                     // This looks up a public property by name on the edited object. Its value must
                     // implement ICollection, or the cast throws.
-                    if (setup.Instance != null
+                    if (setup.Instance != null && attribute.OptionCollection.Count == 1
                     && (collection = setup.Instance.GetType().GetProperty(attribute.OptionCollection[0] as string)) != null)
                     {
                         return new StandardValuesCollection((ICollection)collection.GetValue(setup.Instance, null));
