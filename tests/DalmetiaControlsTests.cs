@@ -14,6 +14,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraLayout;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraWaitForm;
 using Newtonsoft.Json.Linq;
@@ -462,6 +463,19 @@ namespace tests
                 panel.Dispose();
                 Assert.True(panel.IsDisposed);
             }
+        }
+
+        [Fact]
+        public void LayoutFactory_AddsToAnEmptyRootAndANewMaximumWidthKeepsTheHeight()
+        {
+            LayoutControl layout = new LayoutControl();
+            SimpleButton go = new SimpleButton { Name = "btnGo" };
+            new LayoutControlDynamicFactoryEx(layout).AddControlToRightSide(go, 200);
+            Assert.Equal(200, layout.GetItemByControl(go).MaxSize.Width);
+
+            LayoutControlItem item = new LayoutControlItem { MinSize = new Size(24, 20), MaxSize = new Size(0, 80) };
+            item.SetNewMaxWidth(120);
+            Assert.Equal(new Size(120, 80), item.MaxSize);
         }
 
         [Fact]

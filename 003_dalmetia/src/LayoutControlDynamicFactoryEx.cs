@@ -106,7 +106,7 @@ namespace dalmetia
                     }
                 }
             }
-            // The root must already hold at least one item, or index stays -1 here.
+            // An empty root leaves index at -1: the control is then added with no item beside it.
             if (index == -1)
             {
                 index = group.Items.Count - 1;
@@ -115,7 +115,7 @@ namespace dalmetia
 
             // The "as" cast gives null when the item at this index is a spacer or group rather
             // than a control item.
-            LayoutControlItem fromItem = group.Items[index] as LayoutControlItem;
+            LayoutControlItem fromItem = index < 0 ? null : group.Items[index] as LayoutControlItem;
             LayoutControlItem item = group.AddItem(buttonEditEx.Name, buttonEditEx, fromItem, InsertType.Right);
             // This must run after AddItem, because the extensions find the layout item by its
             // control. It re-applies the control's own state so the item visibility and button
@@ -128,7 +128,7 @@ namespace dalmetia
             {
                 LayoutControlItem layoutControl_Item = item;
                 // For example, callerstart 200 gives a maximum width of 200 and a minimum width of
-                // 24, both taking their height from MinSize. The last call passes the item's own
+                // 24, each keeping its own height. The last call passes the item's own
                 // X, so it never moves, and resizes the item to its 24 minimum width.
                 layoutControl_Item.SetNewMaxWidth(callerstart);
                 layoutControl_Item.SetNewMinWidth(24);

@@ -9,7 +9,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetNewMaxWidth(this LayoutControlItem first, int token_length)
         {
-            Size size = first.MinSize;
+            Size size = first.MaxSize;
             size.Width = token_length;
             first.MaxSize = size;
         }
