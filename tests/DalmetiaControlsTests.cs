@@ -169,7 +169,7 @@ namespace tests
                         Assert.Null(WaitCaption());
 
                         string during = null;
-                        Task<bool> done = SSM.OpenSSM_Async(owner, "导出", "请稍候", s => { during = WaitCaption(); return Task.CompletedTask; });
+                        Task<bool> done = SSM.OpenSSM_Async(owner, "导出", "请稍候", s => { during = WaitCaption(); s.UpdateLog("导出中"); return Task.CompletedTask; });
                         Assert.True(done.Result);
                         Assert.Equal("导出", during);
                         Assert.Null(WaitCaption());

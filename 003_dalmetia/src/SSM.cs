@@ -44,8 +44,8 @@ namespace dalmetia
         public static async Task<bool> OpenSSM_Async(Form frm,string strCaption = "请等待", string strDesc = "正在加载中...", Func<SSM,Task> act = null)
         {
             SSM ssm = null;
-            // Only the call that creates the manager gets a non-null SSM. Later calls pass null to
-            // act and return null from OpenSSM2, so callers must handle a null SSM.
+            // Only the call that creates the manager makes it; later calls get an SSM over the
+            // same shared manager, for act and from OpenSSM2.
             if (SplashScreenManager.Default == null)
             {
                 SplashScreenManager sps = new SplashScreenManager(frm, typeof(WaitForm1), true, false);
@@ -54,6 +54,7 @@ namespace dalmetia
                 ssm = new SSM();
                 ssm._SplashManager = SplashScreenManager.Default;
             }
+            if (ssm == null) ssm = new SSM { _SplashManager = SplashScreenManager.Default };
             SplashScreenManager.Default.ShowWaitForm();
             SplashScreenManager.Default.SetWaitFormCaption(strCaption);
             SplashScreenManager.Default.SetWaitFormDescription(strDesc);
@@ -108,6 +109,7 @@ namespace dalmetia
                 ssm = new SSM();
                 ssm._SplashManager = SplashScreenManager.Default;
             }
+            if (ssm == null) ssm = new SSM { _SplashManager = SplashScreenManager.Default };
             SplashScreenManager.Default.ShowWaitForm();
             SplashScreenManager.Default.SetWaitFormCaption(strCaption);
             SplashScreenManager.Default.SetWaitFormDescription(strDesc);
