@@ -110,6 +110,8 @@ namespace dalmetia
         {
             set
             {
+                // The image of the previous status is released before it is replaced.
+                pictureEdit1.Image?.Dispose();
                 if (value)
                 {
                     // The resource image is copied into its own PNG stream. Image.FromStream needs
