@@ -1,14 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using dalmetia;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTab;
 using Xunit;
@@ -191,6 +194,81 @@ namespace tests
                 Assert.Matches(new Regex("^" + Regex.Escape(Path.Combine(dir, "链接")) + @"\d{14}"), path);
             }
             finally { Directory.Delete(dir, true); }
+        }
+
+        [Fact]
+        public void DirSettingDialog_AnEditionFolderHoldsTheSolutionFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "h3d-dir-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            ixnotia.Registry.VER edition = ixnotia.Registry.T;
+            ixnotia.Registry.T = ixnotia.Registry.VER.ExLFa;
+            System.Windows.Forms.Timer ok = new System.Windows.Forms.Timer { Interval = 300 };
+            ok.Tick += (s, e) =>
+            {
+                DirSettingDialog dialog = Application.OpenForms.OfType<DirSettingDialog>().LastOrDefault();
+                if (dialog == null) return;
+                ok.Stop();
+                DalmetiaControlsTests.Field<SimpleButton>(dialog, "simpleButton1").PerformClick();
+            };
+            try
+            {
+                ok.Start();
+                string path = DirSettingDialog.GetPathName("demo", dir, "");
+                Assert.Equal(Path.Combine(dir, "Ex2", "demo", "demo.sln"), path);
+                Assert.True(Directory.Exists(Path.GetDirectoryName(path)));
+            }
+            finally
+            {
+                ok.Dispose();
+                ixnotia.Registry.T = edition;
+                Directory.Delete(dir, true);
+            }
+        }
+
+        public class ShopOptions
+        {
+            [TypeConverter(typeof(OptionValuesTypeConvertor)), OptionCollection("淘宝", "天猫")]
+            public string Platform { get; set; }
+            [TypeConverter(typeof(OptionValuesTypeConvertor)), OptionCollection("Shops")]
+            public string Shop { get; set; }
+            [Browsable(false)]
+            public List<string> Shops { get; } = new List<string> { "一号店", "二号店" };
+        }
+
+        [Fact]
+        public void OptionValuesTypeConvertor_OffersTheListedOptionsOrTheNamedCollection()
+        {
+            using (PropertyGrid grid = new PropertyGrid { SelectedObject = new ShopOptions() })
+            {
+                Func<string, object[]> values = name =>
+                {
+                    GridItem item = grid.SelectedGridItem.Parent.GridItems[name];
+                    return item.PropertyDescriptor.Converter.GetStandardValues((ITypeDescriptorContext)item).Cast<object>().ToArray();
+                };
+                Assert.Equal(new object[] { "淘宝", "天猫" }, values("Platform"));
+                Assert.Equal(new object[] { "一号店", "二号店" }, values("Shop"));
+            }
+        }
+
+        [Fact]
+        public async Task LockedTasks_ReenableTheControlWhenTheTaskFails()
+        {
+            SimpleButton button = new SimpleButton();
+            ButtonEdit edit = new ButtonEdit();
+            LayoutControl layout = new LayoutControl();
+            Action fail = () => throw new IOException("断网");
+            Func<Task> failAsync = () => Task.FromException(new IOException("断网"));
+
+            Assert.Throws<IOException>(() => button.DoLockedTask(fail));
+            Assert.Throws<IOException>(() => edit.DoLockedTask(fail));
+            Assert.Throws<IOException>(() => layout.DoLockedTask(fail));
+            Assert.True(button.Enabled && edit.Enabled && layout.Enabled);
+
+            await Assert.ThrowsAsync<IOException>(() => button.DoLockedTaskAsync(failAsync));
+            await Assert.ThrowsAsync<IOException>(() => edit.DoLockedTaskAsync(failAsync));
+            await Assert.ThrowsAsync<IOException>(() => layout.DoLockedTaskAsync(failAsync));
+            Assert.True(button.Enabled && edit.Enabled && layout.Enabled);
         }
 
         [Fact]
