@@ -149,7 +149,7 @@ namespace dalmetia
                     DoingAction = f => action = task(f)
                 };
                 frm.ShowDialog();
-                if (!action.IsCompleted)
+                if (action.IsCompleted)
                 {
                     if (action.IsFaulted)
                     {
@@ -157,6 +157,8 @@ namespace dalmetia
                         ssm.UnregisterUserForm(frm);
                         frm.Dispose();
                         frm = null;
+                        // The task's exception goes on to the caller.
+                        action.GetAwaiter().GetResult();
                     }
                 }
                 if (action.AsyncState != null)

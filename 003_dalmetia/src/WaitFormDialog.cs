@@ -57,13 +57,17 @@ namespace dalmetia
 
         /// <summary>
         /// The work starts only once the form is visible, and the form closes itself when the
-        /// returned task finishes. If DoingAction throws, Close is not reached.
+        /// returned task finishes, also when it fails; the caller holds the task and reads its fault.
         /// </summary>
         private async void WaitFormDialog_Shown(object sender, EventArgs e)
         {
             this.progressPanel.Caption = this.CrossPageData.Caption;
 
-            await this.CrossPageData.DoingAction(this);
+            try
+            {
+                await this.CrossPageData.DoingAction(this);
+            }
+            catch { }
             await Task.Delay(m_ClosingDelay);
 
             this.Close();
