@@ -272,6 +272,27 @@ namespace tests
             }
         }
 
+        private static TaobaoLink_Default_GridConf NewGridConf()
+        {
+            return (TaobaoLink_Default_GridConf)Activator.CreateInstance(typeof(TaobaoLink_Default_GridConf), true);
+        }
+
+        [Fact]
+        public void GridConf_ARowWithoutAFieldName_FailsToItsCaller()
+        {
+            TaobaoLink_Default_GridConf conf = NewGridConf();
+            conf.JArrGridConf = new JArray(new JObject());
+            Assert.Throws<NullReferenceException>(() => conf.LoadCustomConf());
+        }
+
+        [Fact]
+        public void GridConf_SaveWithNoUserSettings_ReportsNothingStored()
+        {
+            TaobaoLink_Default_GridConf conf = NewGridConf();
+            conf.PageId = "NoSuchPage";
+            Assert.False(conf.SaveCustomConfAsync().Result);
+        }
+
         [Fact]
         public void KeywordDialog_LoadsItsSettings_ShowsItsOptions_SavesACheckedOption()
         {

@@ -92,8 +92,8 @@ namespace app
             try
             {
                 this.globalEvent = alvonor.DbSqlite.dt2Json(alvonor.DbSqlite.QueryTableStructure(PageId));
-                // CancelDic contains no await, so LoadCustomConf finishes synchronously before the
-                // lines below run, even though it is not awaited.
+                // LoadCustomConf runs to its end before the lines below, and what it throws is
+                // caught here.
                 this.LoadCustomConf();
                 if (this.globalEvent != null)
                 {
@@ -128,7 +128,7 @@ namespace app
             return this.PopDic(this.visitorEvent);
         }
 
-        public async void LoadCustomConf()
+        public void LoadCustomConf()
         {
             // Every row receives an explicit HIDE flag, either Y or N. GetShownFieldList calls
             // ToString on that flag, so it must be set on every row before that method is used.
@@ -158,7 +158,7 @@ namespace app
             this.visitorEvent = alvonor.DbSqlite.dt2Json(alvonor.DbSqlite.QueryTableStructure(this.PageId));
             // Drops entries whose field name is not among the current columns, so no later step
             // works on a field that has disappeared.
-            await CancelDic();
+            CancelDic().Wait();
             foreach (var pItem in this.visitorEvent)
             {
                 if (pItem.Value<string>("BUSINESS_FIELD_NAME").Contains("extendObj") ||
@@ -212,27 +212,28 @@ namespace app
         {
             try
             {
+                bool saved;
                 if (this.visitorEvent != null)
                 {
                     if (this.visitorEvent.HasValues)
                     {
                         // All three branches do the same write. Record 60 is the only TEMP_SEQ
                         // this class ever saves under.
-                        this.UpdateColumnWidthByUser("BUSINESS_FIELD_NAME", 60);//存储用户自定义的信息
+                        saved = this.UpdateColumnWidthByUser("BUSINESS_FIELD_NAME", 60);//存储用户自定义的信息
                         bool isChanged = await this.CheckConfValid();
                     }
                     else
                     {
-                        this.UpdateColumnWidthByUser("BUSINESS_FIELD_NAME", 60);
+                        saved = this.UpdateColumnWidthByUser("BUSINESS_FIELD_NAME", 60);
                     }
                 }
                 else
                 {
-                    this.UpdateColumnWidthByUser("BUSINESS_FIELD_NAME", 60);
+                    saved = this.UpdateColumnWidthByUser("BUSINESS_FIELD_NAME", 60);
                 }
 
                 this.visitorEvent = alvonor.DbSqlite.dt2Json(alvonor.DbSqlite.QueryTableStructure(this.PageId));
-                return true;
+                return saved;
             }catch(Exception ex)
             {
                 StackTrace stack = new StackTrace(1, true);
