@@ -9,6 +9,7 @@ using DataCollect.Models;
 using DevExpress.XtraBars;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using static tests.DalmetiaControlsTests;
 
@@ -207,6 +208,46 @@ namespace tests
             int title = Array.IndexOf(rows[0], "拍卖标题");
             // The second block of 1000 is the next page, not the first again.
             Assert.Equal(Enumerable.Range(1, 1001).Select(i => "T" + i), rows.Skip(1).Select(r => r[title]));
+        }
+
+        /// <summary>
+        /// Runs with the links export's definition lacking this entry.
+        /// </summary>
+        private void WithoutLinksEntry(string entry, Action run)
+        {
+            string conf = Path.Combine(app.Folder, ExportConf);
+            string text = File.ReadAllText(conf);
+            JObject definitions = JObject.Parse(text);
+            ((JObject)definitions[global::app.Api.Installer.ExportUtil.ITEM_LINKS]).Remove(entry);
+            File.WriteAllText(conf, definitions.ToString());
+            try
+            {
+                run();
+            }
+            finally
+            {
+                File.WriteAllText(conf, text);
+            }
+        }
+
+        [Fact]
+        public void ExportThatFails_GivesTheExportKeyBack()
+        {
+            var sole = new bstlib.AppSole();
+            WithoutLinksEntry("title", () =>
+            {
+                var export = app.Ui(() => (System.Threading.Tasks.Task)Call(app.Page, typeof(SubFormTaobaoLink), "ExportItem", global::app.Api.Installer.ExportUtil.ITEM_LINKS));
+                Assert.ThrowsAny<Exception>(() => export.Wait());
+            });
+            Assert.False(sole.EnterEdit(Mach.Export));
+            sole.LeaveEdit(Mach.Export);
+        }
+
+        [Fact]
+        public void ExportWhoseWritingFails_SaysSo()
+        {
+            Save("shopA|A1");
+            WithoutLinksEntry("come", () => Assert.Contains("导出失败", Export(() => ClickRibbon("导出数据"))));
         }
 
         [Fact]

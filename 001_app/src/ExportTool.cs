@@ -64,27 +64,32 @@ namespace app
                 }
                 else
                 {
+                    try
+                    {
 
-                    #region   获取数据明细  写入文件
+                        #region   获取数据明细  写入文件
 
-                    Api.Installer.ExportUtil.ExecutionIdentity(false);
+                        Api.Installer.ExportUtil.ExecutionIdentity(false);
 
-                    // The item must be a key of jsnCaptions with a "title" entry, or this throws
-                    // inside the task.
-                    var waitTitle = CrossPageData.jsnCaptions[item]["title"].ToString();
-                    CrossPageData.actLog(waitTitle + "记录导出***", System.Drawing.Color.Blue);
-
-
-                    var _Selector= await Api.Installer.ExportUtil.GetCollectDataAsync<List<string>>(x => x.CreateCfgKey(item));
-                    List<string> second = _Selector.Item2;
+                        // The item must be a key of jsnCaptions with a "title" entry, or this throws
+                        // inside the task (the key is given back all the same).
+                        var waitTitle = CrossPageData.jsnCaptions[item]["title"].ToString();
+                        CrossPageData.actLog(waitTitle + "记录导出***", System.Drawing.Color.Blue);
 
 
-                    await GetDic(item, second, CrossPageData.jsnCaptions, strShowFieldList);
-                    #endregion
+                        var _Selector= await Api.Installer.ExportUtil.GetCollectDataAsync<List<string>>(x => x.CreateCfgKey(item));
+                        List<string> second = _Selector.Item2;
 
 
+                        await GetDic(item, second, CrossPageData.jsnCaptions, strShowFieldList);
+                        #endregion
 
-                    m_Export.LeaveEdit(m_Vbr);
+
+                    }
+                    finally
+                    {
+                        m_Export.LeaveEdit(m_Vbr);
+                    }
                 }
 
             });
@@ -211,7 +216,11 @@ namespace app
             worker.RunWorkerCompleted += (o, mye) =>
             {
                 workerDone.SetResult(true);
-
+                if (mye.Error != null)
+                {
+                    CrossPageData.actLog("导出结果：导出失败: " + mye.Error.getBrief(), System.Drawing.Color.Red);
+                    return;
+                }
 
                 System.Diagnostics.Debug.WriteLine("导出结束，记录数" + state["allCount"]);
                 if (AppUtil.IsReloadAfterExport == true)
