@@ -307,12 +307,14 @@ namespace tests
                 Assert.Equal("42", app.Ui(() => Field<Control>(dlg, "memoEdit1").Text));
                 Assert.Equal("信用排序", app.Ui(() => Field<Control>(dlg, "comboBoxEdit1").Text));
                 Assert.True(app.Ui(() => options.GetItemChecked(3)));
+                // stop_qq, checked by default, is not in the file.
+                Assert.False(app.Ui(() => options.GetItemChecked(0)));
                 // The five options share the list's one row, each at its own place.
                 Assert.Equal(new[] { 0, 1, 2, 3, 4 }, app.Ui(() => Enumerable.Range(0, 5)
                     .Select(i => options.IndexFromPoint(options.ClientSize.Width * (2 * i + 1) / 10, options.ClientSize.Height / 2)).ToArray()));
 
                 app.Ui(() => options.SetItemChecked(1, true));
-                Assert.Equal(new[] { "stop_qq", "stop_sale", "skip_captcha" },
+                Assert.Equal(new[] { "stop_sale", "skip_captcha" },
                     JObject.Parse(File.ReadAllText(file))["checked_options"].Select(o => (string)o).ToArray());
             }
             finally

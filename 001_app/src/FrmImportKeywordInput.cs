@@ -134,12 +134,11 @@ namespace app
             // The cast throws if checked_options holds a value that is not an array.
             JArray jarr = (JArray)obj["checked_options"];
 
-            // Loading only ticks items. Items absent from the file keep their state, so stop_qq,
-            // checked by default, stays checked.
+            // Each item is ticked when the file lists it and unticked otherwise, so an unticked
+            // stop_qq (checked by default) stays unticked.
             for (int i = 0; i < this.checkedListBoxControl1.ItemCount; i++)
             {
-                if (jarr.ContainsItem(this.checkedListBoxControl1.Items[i]))
-                    this.checkedListBoxControl1.SetItemChecked(i, true);
+                this.checkedListBoxControl1.SetItemChecked(i, jarr.ContainsItem(this.checkedListBoxControl1.Items[i]));
             }
 
 
