@@ -272,6 +272,27 @@ namespace tests
             }
         }
 
+        private static TaobaoLink_Default_GridConf NewGridConf()
+        {
+            return (TaobaoLink_Default_GridConf)Activator.CreateInstance(typeof(TaobaoLink_Default_GridConf), true);
+        }
+
+        [Fact]
+        public void GridConf_ARowWithoutAFieldName_FailsToItsCaller()
+        {
+            TaobaoLink_Default_GridConf conf = NewGridConf();
+            conf.JArrGridConf = new JArray(new JObject());
+            Assert.Throws<NullReferenceException>(() => conf.LoadCustomConf());
+        }
+
+        [Fact]
+        public void GridConf_SaveWithNoUserSettings_ReportsNothingStored()
+        {
+            TaobaoLink_Default_GridConf conf = NewGridConf();
+            conf.PageId = "NoSuchPage";
+            Assert.False(conf.SaveCustomConfAsync().Result);
+        }
+
         [Fact]
         public void KeywordDialog_LoadsItsSettings_ShowsItsOptions_SavesACheckedOption()
         {
@@ -286,12 +307,14 @@ namespace tests
                 Assert.Equal("42", app.Ui(() => Field<Control>(dlg, "memoEdit1").Text));
                 Assert.Equal("信用排序", app.Ui(() => Field<Control>(dlg, "comboBoxEdit1").Text));
                 Assert.True(app.Ui(() => options.GetItemChecked(3)));
+                // stop_qq, checked by default, is not in the file.
+                Assert.False(app.Ui(() => options.GetItemChecked(0)));
                 // The five options share the list's one row, each at its own place.
                 Assert.Equal(new[] { 0, 1, 2, 3, 4 }, app.Ui(() => Enumerable.Range(0, 5)
                     .Select(i => options.IndexFromPoint(options.ClientSize.Width * (2 * i + 1) / 10, options.ClientSize.Height / 2)).ToArray()));
 
                 app.Ui(() => options.SetItemChecked(1, true));
-                Assert.Equal(new[] { "stop_qq", "stop_sale", "skip_captcha" },
+                Assert.Equal(new[] { "stop_sale", "skip_captcha" },
                     JObject.Parse(File.ReadAllText(file))["checked_options"].Select(o => (string)o).ToArray());
             }
             finally
