@@ -128,8 +128,8 @@ namespace DevExpress.XtraGrid.Columns
     {
         bool _allowEdit = true, _readOnly;
         internal Action Changed;
-        public bool AllowEdit { get { return _allowEdit; } set { _allowEdit = value; Changed?.Invoke(); } }
-        public bool ReadOnly { get { return _readOnly; } set { _readOnly = value; Changed?.Invoke(); } }
+        public bool AllowEdit { get { return _allowEdit; } set { if (_allowEdit == value) return; _allowEdit = value; Changed?.Invoke(); } }
+        public bool ReadOnly { get { return _readOnly; } set { if (_readOnly == value) return; _readOnly = value; Changed?.Invoke(); } }
         public DefaultBoolean Printable { get; set; }
         public bool AllowFocus { get; set; } = true;
         public bool AllowSort { get; set; } = true;
