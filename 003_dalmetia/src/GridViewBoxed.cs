@@ -27,7 +27,8 @@ namespace dalmetia
 
         private void SelectRange(int idxvalue, int end_connection)
         {
-            if (idxvalue == -1 && end_connection == -1)
+            // Off the data rows (empty area, headers) the selection is left as it is.
+            if (idxvalue < 0)
                 return;
             // A drag only changes rows once something is already selected.
             if (_gridView.SelectedRowsCount <= 0)
@@ -41,7 +42,7 @@ namespace dalmetia
             }
 
             // Ctrl Click
-            else if (idxvalue >= 0 && end_connection >= 0)
+            else if (idxvalue >= 0 && end_connection >= 0 && (Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
                 if (_gridView.IsRowSelected(idxvalue))
                 {
