@@ -144,14 +144,18 @@ namespace dalmetia
                     if (row != null)
                     {
                         // Expects rows backed by a DataView. The value is read from the underlying
-                        // DataRow by the focused column's field name.
+                        // DataRow by the focused column's field name; a column whose field is not in
+                        // the table (an unbound column) has no value there, and nothing is copied.
                         var dt = (DataRowView)row;
                         var vn = v.FocusedColumn.FieldName;
                         var idx = dt.DataView.Table.Columns.IndexOf(vn);
 
-                        var sval = dt.Row[idx];
-                        // Copies "Field: value". DBNull becomes an empty value.
-                        sb.AppendLine(vn + ": " + (sval == DBNull.Value ? "" : sval));
+                        if (idx >= 0)
+                        {
+                            var sval = dt.Row[idx];
+                            // Copies "Field: value". DBNull becomes an empty value.
+                            sb.AppendLine(vn + ": " + (sval == DBNull.Value ? "" : sval));
+                        }
                     }
                 }
                 if (sb.Length > 0)
