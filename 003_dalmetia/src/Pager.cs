@@ -308,8 +308,8 @@ namespace dalmetia
             }
             set
             {
-                // Does not recalculate the page count or PagerInfo. That happens only in
-                // InitPageInfo and RefreshData.
+                // Does not recalculate the page count or PagerInfo. That happens in InitPageInfo,
+                // RefreshData and when a size is picked in the combo box.
                 m_pageSize = value;
             }
         }
@@ -512,13 +512,17 @@ namespace dalmetia
 
         public void RefreshData(int recordCount)
         {
-            // The current index is kept without being compared to the new page count, and
-            // PageChanged is not raised. Only the page text is rewritten.
+            // The current index is kept while it is within the new page count, and PageChanged is
+            // not raised then. Only the page text is rewritten.
             this.RecordCount = recordCount;
             this.PageSize = int.Parse(this.comboBox_pageSize.Text);
             m_pagerInfo.PageSize = int.Parse(this.comboBox_pageSize.Text);
             
             CalculatePageCount();
+            // Fewer records can leave the index past the last page: it moves back to the last
+            // page (the first when there is none), which raises PageChanged.
+            if (m_currentPageIndex > 0 && m_currentPageIndex >= m_pageCount)
+                this.CurrentPageIndex = m_pageCount - 1;
 
             this.textEdit3.Text =
                 "第:" + (int)(m_currentPageIndex + 1)
@@ -617,8 +621,10 @@ namespace dalmetia
         private void PageSize_Changed(object sender, EventArgs e)
         {
             // Text editing is disabled on the combo box, so only the listed sizes reach int.Parse.
-            // The page count is not recalculated here.
+            // The page count and PagerInfo follow the new size, and the first page is shown.
             this.PageSize = int.Parse(this.comboBox_pageSize.Text);
+            CalculatePageCount();
+            this.CurrentPageIndex = 0;
         }
         #endregion
         #endregion
