@@ -130,8 +130,8 @@ namespace dalmetia
                         caption2 += $"【{help.GetDisplay((int)config)}】";
 
                     // Header text and colour are written only when the caption differs from the
-                    // value stored under OldCaption1.
-                    string oldCaption1 = task.GetUserStateProperty("OldCaption1", caption1);
+                    // value stored under OldCaption1 (none before the first relabelling).
+                    string oldCaption1 = task.GetUserStateProperty<string>("OldCaption1");
                     if (oldCaption1 != caption1)
                     {
                         task.SetUserStateProperty("OldCaption1", caption1);
@@ -141,7 +141,7 @@ namespace dalmetia
                         task.Columns[0].AppearanceHeader.BackColor = color;
                     }
 
-                    string oldCaption2 = task.GetUserStateProperty("OldCaption2", caption2);
+                    string oldCaption2 = task.GetUserStateProperty<string>("OldCaption2");
                     if (oldCaption2 != caption2)
                     {
                         task.SetUserStateProperty("OldCaption2", caption2);
@@ -152,11 +152,14 @@ namespace dalmetia
             }
             #endregion
 
-            // Without a focused node no column or node is updated, yet the new mode is already
-            // stored, so a second call with the same mode returns early.
+            // Without a focused node no column or node is updated, and the stored mode is cleared,
+            // so a later call with the same mode applies it once a node is focused.
             TreeListNode node = task.FocusedNode;
             if (null == node)
+            {
+                task.SetUserStateProperty("RunAs", null);
                 return;
+            }
 
             List<string> list = task.GetReadColumnListProperty();
             bool boolflag = null != list;
