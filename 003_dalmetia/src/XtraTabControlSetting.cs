@@ -6,13 +6,11 @@ namespace dalmetia
 {
     public class XtraTabControlSetting
     {
-        /// <summary>
-        /// Static, so every control set up here shares one remembered index. -1 means no page is
-        /// remembered yet.
-        /// </summary>
-        private static int task = -1;
         public static void Setting(XtraTabControl init, bool outputcaller = true)
         {
+            // Each control set up here remembers its own page index. -1 means no page is
+            // remembered yet.
+            int task = -1;
             init.TabPageWidth = 50;
             init.Images = "aaa1.png".Icon16sImages(@"..\resources\18.2-16x16-colored");
             init.SelectedPageChanged += (sender, e) => {
