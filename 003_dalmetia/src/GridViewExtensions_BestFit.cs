@@ -3,6 +3,7 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using System;
 using System.Linq;
 using System.Windows.Forms; 
 
@@ -23,7 +24,8 @@ namespace dalmetia
 
             // Each BestShow call adds its handlers again, so calling it twice on one view fits
             // twice per event.
-            BestSmoothFit.ReflectEvent+=(i,j)=> { def.FastFit(); };
+            EventHandler reflect=(i,j)=> { def.FastFit(); };
+            BestSmoothFit.ReflectEvent+=reflect;
             def.CustomDrawColumnHeader += (o, e) =>
             {
                 e.Appearance.TextOptions.HAlignment = HorzAlignment.Center;
@@ -34,9 +36,16 @@ namespace dalmetia
             // The flag is captured by the closures. Filter changes rescale only after the first
             // RunEvent has run.
             int token=0;
-            BestSmoothFit.RunEvent+=(o,j) => {
+            EventHandler run=(o,j) => {
                 def.BestFitScale(JobInitHelper.GetParam());
                 token=1;
+            };
+            BestSmoothFit.RunEvent+=run;
+            // The static events would keep the view alive: its handlers leave them when its grid
+            // is disposed.
+            def.GridControl.Disposed+=(o,j) => {
+                BestSmoothFit.ReflectEvent-=reflect;
+                BestSmoothFit.RunEvent-=run;
             };
          
             def.ColumnFilterChanged += (o, j) =>{
@@ -92,17 +101,19 @@ namespace dalmetia
                 value.FastFitEx();
                 return;
             }
+            // With no columns there is nothing to fit.
+            if (value.Columns.Count == 0)
+                return;
             var allWidth = value.GridControl.Width;
             // Room for the vertical scroll bar is reserved only with fixed row height and more
             // than 14 rows. Six pixels of margin are always reserved.
             int widthf = value.OptionsView.RowAutoHeight == false&&value.RowCount>14?SystemInformation.VerticalScrollBarWidth+1:0;
             widthf += 6;
-            int width = value.Columns.Sum(i => i.Width);
 
-            // Example: grid 806, no scroll bar, columns 500. Percent is 800/500 = 1.6, so state
-            // 300 widens the first column to a total of 800.
-            double percent = (double)(allWidth-widthf) / width;
-            value.BestFitEx(allWidth, (int)((percent-1) * width));
+            // Example: grid 806, no scroll bar, columns 500: the first column takes up the
+            // difference, to a total of 800. State 0 makes the total the width given, so a
+            // difference of 100 is not read as BestFitEx's state 100.
+            value.BestFitEx(allWidth-widthf, 0);
         }
     }
 }
