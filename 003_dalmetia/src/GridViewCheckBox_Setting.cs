@@ -80,8 +80,9 @@ namespace dalmetia
                 res.RowCellStyle += (sender, e) => {
                     var view = sender as GridView;
                     // Column options are column-wide, so drawing any cell of data source row 1
-                    // unlocks that column for every row.
-                    if (1 == view.GetDataSourceRowIndex(e.RowHandle))
+                    // unlocks that column for every row; while row 1 is focused, the lock of the
+                    // focus handler below stays.
+                    if (1 == view.GetDataSourceRowIndex(e.RowHandle) && e.RowHandle != view.FocusedRowHandle)
                     {
                         e.Column.OptionsColumn.ReadOnly = false;
                         e.Column.OptionsColumn.AllowEdit = true;
