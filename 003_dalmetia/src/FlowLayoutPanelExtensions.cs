@@ -18,15 +18,15 @@ namespace dalmetia
         {
             FlowLayoutPanel fp = first as FlowLayoutPanel;
             MouseEventArgs e1 = token as MouseEventArgs;
-            // Setting Value outside Minimum to Maximum throws ArgumentOutOfRangeException; the
-            // result is not clamped here.
-            fp.VerticalScroll.Value -= e1.Delta;
+            // Setting Value outside Minimum to Maximum throws ArgumentOutOfRangeException, so the
+            // scroll stops at the top (and at the bottom below).
+            fp.VerticalScroll.Value = System.Math.Max(fp.VerticalScroll.Minimum, fp.VerticalScroll.Value - e1.Delta);
         }
         private static void ScrollDown(object reference, object token)
         {
             FlowLayoutPanel fp = reference as FlowLayoutPanel;
             MouseEventArgs e1 = token as MouseEventArgs;
-            fp.VerticalScroll.Value += e1.Delta;
+            fp.VerticalScroll.Value = System.Math.Min(fp.VerticalScroll.Maximum, fp.VerticalScroll.Value + e1.Delta);
         }
 
         /// <summary>
