@@ -70,15 +70,15 @@ namespace dalmetia
                 //鼠标 事件注册
                 ctrl.MouseLeave += new EventHandler(delegate (object sender, EventArgs e)
                 {
-                    //如果当前控件为按钮且为启用状态
-                    if ((sender is DevExpress.XtraEditors.SimpleButton) && (((DevExpress.XtraEditors.SimpleButton)sender).Enabled == true))
+                    //如果当前控件为按钮
+                    if (sender is DevExpress.XtraEditors.SimpleButton)
                     {
-                        // Uses the same test as MouseEnter, so a control disabled while its tip is
-                        // showing does not hide the tip on leave.
+                        // Unlike MouseEnter it does not ask for the enabled state, so a control
+                        // disabled while its tip is showing still hides the tip on leave.
                         m_FlyoutPanel.HidePopup();
                     }
-                    //如果当前控件为编辑框且为启用状态
-                    else if ((sender is DevExpress.XtraEditors.TextEdit) && (((DevExpress.XtraEditors.TextEdit)sender).Enabled == true))
+                    //如果当前控件为编辑框
+                    else if (sender is DevExpress.XtraEditors.TextEdit)
                     {
                         m_FlyoutPanel.HidePopup();
                     }
@@ -163,13 +163,13 @@ namespace dalmetia
                     //鼠标 事件注册
                     ctrl.MouseLeave += new EventHandler(delegate (object sender, EventArgs e)
                     {
-                        //如果当前控件为按钮且为启用状态
-                        if ((sender is DevExpress.XtraEditors.SimpleButton) && (((DevExpress.XtraEditors.SimpleButton)sender).Enabled == true))
+                        //如果当前控件为按钮
+                        if (sender is DevExpress.XtraEditors.SimpleButton)
                         {
                             m_FlyoutPanel.HidePopup();
                         }
-                        //如果当前控件为编辑框且为启用状态
-                        else if ((sender is DevExpress.XtraEditors.TextEdit) && (((DevExpress.XtraEditors.TextEdit)sender).Enabled == true))
+                        //如果当前控件为编辑框
+                        else if (sender is DevExpress.XtraEditors.TextEdit)
                         {
                             m_FlyoutPanel.HidePopup();
                         }

@@ -65,8 +65,11 @@ namespace dalmetia
                 // Each painted row gets the label "序号" at 5 px and its 1-based number at 30 px
                 // from the row's left edge, so RowIndex 0 shows as 1. Every call to Setting adds
                 // another handler, so calling it twice on the same grid draws the text twice.
-                e.Graphics.DrawString("序号", item.Font, new SolidBrush(item.RowHeadersDefaultCellStyle.ForeColor), new PointF(e.RowBounds.Location.X + 5, e.RowBounds.Location.Y + 5));
-                e.Graphics.DrawString((e.RowIndex + 1).ToString(), item.Font, new SolidBrush(item.RowHeadersDefaultCellStyle.ForeColor), new PointF(e.RowBounds.Location.X + 30, e.RowBounds.Location.Y + 5));
+                using (SolidBrush brush = new SolidBrush(item.RowHeadersDefaultCellStyle.ForeColor))
+                {
+                    e.Graphics.DrawString("序号", item.Font, brush, new PointF(e.RowBounds.Location.X + 5, e.RowBounds.Location.Y + 5));
+                    e.Graphics.DrawString((e.RowIndex + 1).ToString(), item.Font, brush, new PointF(e.RowBounds.Location.X + 30, e.RowBounds.Location.Y + 5));
+                }
             };
         }
 

@@ -43,6 +43,10 @@ namespace dalmetia
             reference.Properties.VistaTimeProperties.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
             reference.Properties.VistaTimeProperties.EditFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
             reference.Properties.VistaTimeProperties.EditMask = "yyyy-MM-dd HH:mm:ss";
+            // The editor's own text takes the same format.
+            reference.Properties.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
+            reference.Properties.EditFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
+            reference.Properties.Mask.EditMask = "yyyy-MM-dd HH:mm:ss";
         }
 
         public static void ReadOnly(this DateEdit key,bool ignorecol)

@@ -18,6 +18,7 @@ namespace dalmetia
             instance.Appearance.BackColor = Color.Transparent;
             // The skin only takes effect if the control follows its own LookAndFeel rather than
             // the default one.
+            instance.LookAndFeel.UseDefaultLookAndFeel = false;
             instance.LookAndFeel.SkinName = "Whiteprint";
             instance.Appearance.Font = new Font(new FontFamily("微软雅黑"), 10.8f);
         }

@@ -79,17 +79,20 @@ namespace dalmetia
             {
                 // The text is measured with the same font it is drawn with, so the centring
                 // matches the drawn size.
-                SizeF txtSize = e.Graphics.MeasureString(col, new Font("微软雅黑", 10, FontStyle.Bold));
+                using (Font font = new Font("微软雅黑", 10, FontStyle.Bold))
+                {
+                    SizeF txtSize = e.Graphics.MeasureString(col, font);
 
-                // Centred on the control's size and then moved 2 pixels down. Example: width 300
-                // and text width 100 give x = 100. Text wider than the list gives a negative x and
-                // is clipped.
-                e.Graphics.DrawString(
-                    col,
-                    new Font("微软雅黑", 10, FontStyle.Bold),
-                    SystemBrushes.GrayText,
-                    (i.Bounds.Width - (int)txtSize.Width) / 2,
-                    (i.Bounds.Height - (int)txtSize.Height) / 2 + 2);
+                    // Centred on the control's size and then moved 2 pixels down. Example: width 300
+                    // and text width 100 give x = 100. Text wider than the list gives a negative x and
+                    // is clipped.
+                    e.Graphics.DrawString(
+                        col,
+                        font,
+                        SystemBrushes.GrayText,
+                        (i.Bounds.Width - (int)txtSize.Width) / 2,
+                        (i.Bounds.Height - (int)txtSize.Height) / 2 + 2);
+                }
             };
         }
         #endregion

@@ -263,6 +263,7 @@ namespace DevExpress.LookAndFeel
         public string SkinName { get; set; } = "DevExpress Style";
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseWindowsXPTheme { get; set; }
+        public bool UseDefaultLookAndFeel { get; set; } = true;
         public event EventHandler StyleChanged;
         public void SetSkinStyle(string skinName) { SkinName = skinName; StyleChanged?.Invoke(this, EventArgs.Empty); }
         public void SetSkinStyle(string skinName, string paletteName) { SetSkinStyle(skinName); }
