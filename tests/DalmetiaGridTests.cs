@@ -199,6 +199,24 @@ namespace tests
         }
 
         [Fact]
+        public void BestShow_LeavesTheFitEventsWithItsGridAndScaleSkipsAViewWithoutColumns()
+        {
+            GridView view;
+            using (GridForm form = new GridForm())
+            {
+                view = form.View;
+                view.BestShow();
+            }
+            view.Columns[0].Width = 1;
+            BestSmoothFit.Reflect(null);
+            Assert.Equal(1, view.Columns[0].Width);
+
+            GridView empty = new GridControl { Width = 300 }.MainView as GridView;
+            empty.BestFitScale(new Conf());
+            Assert.Empty(empty.Columns);
+        }
+
+        [Fact]
         public void RunAs_ReaderThenEditorTakeTheFormsColumnLists()
         {
             using (GridForm form = new GridForm())
@@ -241,6 +259,66 @@ namespace tests
                 DalmetiaControlsTests.Call(form.Grid.Table, typeof(Control), "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, row2.X + 5, row2.Y + 5, 0));
 
                 Assert.Equal(new[] { 0, 1, 2 }, view.GetSelectedRows());
+            }
+        }
+
+        [Fact]
+        public void GridViewBoxed_DragSelectsTheRowsPassedAndNoneAboveOffTheRows()
+        {
+            using (GridForm form = new GridForm())
+            {
+                GridView view = form.View;
+                view.OptionsSelection.MultiSelect = true;
+                GridViewBoxed boxed = GridViewBoxed.Setting(view);
+                view.ClearSelection();
+                view.SelectRow(2);
+                boxed.IsMouseDown = true;
+                DataGridView table = form.Grid.Table;
+                Action<int, int> move = (x, y) => DalmetiaControlsTests.Call(table, typeof(Control), "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
+
+                move(table.Width / 2, table.Height - 20);
+                Assert.Equal(new[] { 2 }, view.GetSelectedRows());
+                Rectangle row0 = table.GetCellDisplayRectangle(1, 0, false);
+                move(row0.X + 5, row0.Y + 5);
+                move(row0.X + 6, row0.Y + 5);
+                Assert.Equal(new[] { 0, 1, 2 }, view.GetSelectedRows());
+            }
+        }
+
+        [Fact]
+        public void CopyCellContent_ColumnOutsideTheTableCopiesNothing()
+        {
+            using (GridForm form = new GridForm())
+            {
+                System.Data.DataTable links = new System.Data.DataTable();
+                links.Columns.Add("Id", typeof(int));
+                links.Columns.Add("Title");
+                links.Rows.Add(1, "杯子");
+                form.Grid.DataSource = links.DefaultView;
+                form.View.BindEvent_CopyCellContent();
+                Assert.True(form.View.FocusedToCellByXY(0, "Price"));
+
+                KeyEventArgs key = new KeyEventArgs(Keys.C | Keys.Control);
+                DalmetiaControlsTests.Call(form.Grid.Table, typeof(Control), "OnKeyDown", key);
+                Assert.True(key.SuppressKeyPress);
+            }
+        }
+
+        [Fact]
+        public void CheckBoxSetting_FocusedSecondRowKeepsItsLockWhenPainted()
+        {
+            using (GridForm form = new GridForm())
+            {
+                GridView view = form.View;
+                GridViewCheckBox_Setting.Setting(view);
+                view.FocusedRowHandle = 1;
+                form.Paint();
+                Assert.False(view.Columns["Price"].OptionsColumn.AllowEdit);
+                Assert.True(view.Columns[0].OptionsColumn.AllowEdit);
+
+                view.FocusedRowHandle = 2;
+                form.Paint();
+                Assert.True(view.Columns["Price"].OptionsColumn.AllowEdit);
             }
         }
 

@@ -8,6 +8,7 @@ using dalmetia;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
+using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
@@ -161,6 +162,24 @@ namespace tests
         }
 
         [Fact]
+        public void TreeRunAs_PsiModeRelabelsAtOnceAndAModeSetBeforeTheNodesAppliesOnTheNextCall()
+        {
+            TreeList tree = NewTree();
+            tree.Columns.AddVisible("Code");
+            using (Host(tree))
+            {
+                tree.Columns[0].ColumnEdit = new RepositoryItemTextEdit();
+                tree.RunAsPsiReader();
+                Assert.StartsWith("工程名【", tree.Columns[0].Caption);
+                Assert.Equal(Color.Green, tree.Columns[2].AppearanceHeader.BackColor);
+
+                tree.SetFocusedNode(Add(tree, "A"));
+                tree.RunAsPsiReader();
+                Assert.True(tree.Columns[0].ColumnEdit.ReadOnly);
+            }
+        }
+
+        [Fact]
         public void ApplyShow_HidesLeavesThenShowsAllAndLetsAutoFollowCheckRunItsSteps()
         {
             TreeList tree = NewTree();
@@ -240,6 +259,61 @@ namespace tests
                 Assert.Equal(0, previous.ImageIndex);
                 Assert.True(next.Enabled);
                 Assert.Equal(-1, next.ImageIndex);
+            }
+        }
+
+        [Fact]
+        public void Pager_PickedPageSizeCountsThePagesAgainAndShowsTheFirst()
+        {
+            using (Pager pager = new Pager())
+            {
+                pager.InitPageInfo(120);
+                pager.CurrentPageIndex = 2;
+                List<int> raised = new List<int>();
+                pager.PageChanged += (sender, e) => raised.Add(e.CurrentPageIndex);
+
+                ((ComboBoxEdit)pager.Controls.Find("comboBox_pageSize", true)[0]).EditValue = 20;
+                Assert.Equal(6, pager.PageCount);
+                Assert.Equal(20, pager.PagerInfo.PageSize);
+                Assert.Equal(6, pager.PagerInfo.PageCount);
+                Assert.Equal(new List<int> { 0 }, raised);
+            }
+        }
+
+        [Fact]
+        public void XtraTabControlSetting_EachControlRemembersItsOwnPage()
+        {
+            XtraTabControl many = new XtraTabControl(), few = new XtraTabControl();
+            for (int i = 0; i < 3; i++)
+                many.TabPages.Add("页" + i);
+            few.TabPages.Add("页0");
+            few.TabPages.Add("页1");
+            XtraTabControlSetting.Setting(many);
+            XtraTabControlSetting.Setting(few);
+            using (Host(many))
+            using (Host(few))
+            {
+                many.SelectedTabPageIndex = 2;
+                few.SelectedTabPageIndex = 1;
+                few.SelectedTabPageIndex = 0;
+                Assert.Equal(1, few.TabPages[1].ImageIndex);
+                Assert.Equal(-1, many.TabPages[2].ImageIndex);
+            }
+        }
+
+        [Fact]
+        public void FlowLayoutPanel_WheelStopsAtTheTopAndTheBottom()
+        {
+            FlowLayoutPanel flow = new FlowLayoutPanel { AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+            for (int i = 0; i < 20; i++)
+                flow.Controls.Add(new Label { Text = "行" + i, Height = 40 });
+            using (Host(flow))
+            {
+                flow.BetterSupportScroll();
+                DalmetiaControlsTests.Call(flow, typeof(Control), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+                Assert.Equal(0, flow.VerticalScroll.Value);
+                DalmetiaControlsTests.Call(flow, typeof(Control), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -4800));
+                Assert.Equal(flow.VerticalScroll.Maximum, flow.VerticalScroll.Value);
             }
         }
     }
