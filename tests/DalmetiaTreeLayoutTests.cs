@@ -100,12 +100,15 @@ namespace tests
                 try
                 {
                     BestSmoothFit.Run(form);
+                    Assert.Equal(550, tree.Columns.Sum(o => o.Width));
+                    tree.Width = 656;
+                    BestSmoothFit.Run(form);
                 }
                 finally
                 {
                     JobInitHelper.SetParam(null);
                 }
-                Assert.InRange(tree.Columns.Sum(o => o.Width), 549, 550);
+                Assert.Equal(650, tree.Columns.Sum(o => o.Width));
 
                 TreeListNode a = Add(tree, "A"), a1 = Add(tree, "A1", a), b = Add(tree, "B");
                 List<string> scanned = new List<string>();
@@ -130,6 +133,9 @@ namespace tests
                     Assert.Contains(Enumerable.Range(0, shot.Width), x => Enumerable.Range(center - 8, 16).Any(y => shot.GetPixel(x, y).ToArgb() != tree.BackColor.ToArgb()));
                 }
             }
+            tree.Columns[0].Width = 1;
+            BestSmoothFit.Reflect(null);
+            Assert.Equal(1, tree.Columns[0].Width);
         }
 
         [Fact]

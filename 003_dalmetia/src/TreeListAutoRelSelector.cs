@@ -116,8 +116,16 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BestShow(this DevExpress.XtraTreeList.TreeList spec)
         {
-            BestSmoothFit.ReflectEvent += (i, j) => { spec.FastFit(); };
-            BestSmoothFit.RunEvent += (o, j) => { spec.BestFitScale(JobInitHelper.GetParam()); };
+            EventHandler reflect = (i, j) => { spec.FastFit(); };
+            EventHandler run = (o, j) => { spec.BestFitScale(JobInitHelper.GetParam()); };
+            BestSmoothFit.ReflectEvent += reflect;
+            BestSmoothFit.RunEvent += run;
+            // As the grid's, the handlers leave the static events when the tree is disposed.
+            spec.Disposed += (o, j) =>
+            {
+                BestSmoothFit.ReflectEvent -= reflect;
+                BestSmoothFit.RunEvent -= run;
+            };
         }
         /// <summary>
         /// 自适应算法-中等效果, as the grid's: state 100 makes the columns total offset + 100, any
@@ -155,8 +163,7 @@ namespace dalmetia
             }
             int widthf = key.OptionsBehavior.AutoNodeHeight == false && key.VisibleNodesCount > 14 ? SystemInformation.VerticalScrollBarWidth + 1 : 0;
             widthf += 6;
-            int width = key.Columns.Sum(i => i.Width);
-            key.BestFitEx(key.Width, key.Width - widthf - width);
+            key.BestFitEx(key.Width - widthf, 0);
         }
 
         private static void FastFit(this DevExpress.XtraTreeList.TreeList tree)
