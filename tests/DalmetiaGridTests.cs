@@ -243,39 +243,28 @@ namespace tests
         }
 
         [Fact]
-        public void GridViewBoxed_DragExtendsTheSelectionMadeBefore()
+        public void GridViewBoxed_DragExtendsTheSelectionMadeBeforeAndSelectsNoneAboveOffTheRows()
         {
             using (GridForm form = new GridForm())
             {
                 GridView view = form.View;
                 view.OptionsSelection.MultiSelect = true;
                 GridViewBoxed boxed = GridViewBoxed.Setting(view);
+                DataGridView table = form.Grid.Table;
+                Action<int, int> move = (x, y) => DalmetiaControlsTests.Call(table, typeof(Control), "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
                 view.ClearSelection();
                 view.SelectRow(0);
                 view.SelectRow(1);
 
                 boxed.IsMouseDown = true;
-                Rectangle row2 = form.Grid.Table.GetCellDisplayRectangle(1, 2, false);
-                DalmetiaControlsTests.Call(form.Grid.Table, typeof(Control), "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, row2.X + 5, row2.Y + 5, 0));
-
+                Rectangle row2 = table.GetCellDisplayRectangle(1, 2, false);
+                move(row2.X + 5, row2.Y + 5);
                 Assert.Equal(new[] { 0, 1, 2 }, view.GetSelectedRows());
-            }
-        }
 
-        [Fact]
-        public void GridViewBoxed_DragSelectsTheRowsPassedAndNoneAboveOffTheRows()
-        {
-            using (GridForm form = new GridForm())
-            {
-                GridView view = form.View;
-                view.OptionsSelection.MultiSelect = true;
-                GridViewBoxed boxed = GridViewBoxed.Setting(view);
+                boxed.IsMouseDown = false;
                 view.ClearSelection();
                 view.SelectRow(2);
                 boxed.IsMouseDown = true;
-                DataGridView table = form.Grid.Table;
-                Action<int, int> move = (x, y) => DalmetiaControlsTests.Call(table, typeof(Control), "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
-
                 move(table.Width / 2, table.Height - 20);
                 Assert.Equal(new[] { 2 }, view.GetSelectedRows());
                 Rectangle row0 = table.GetCellDisplayRectangle(1, 0, false);
