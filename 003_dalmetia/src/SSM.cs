@@ -51,10 +51,9 @@ namespace dalmetia
                 SplashScreenManager sps = new SplashScreenManager(frm, typeof(WaitForm1), true, false);
                 sps.ClosingDelay = 300;//默认延迟
                 SplashScreenManager.Default = sps;
-                ssm = new SSM();
-                ssm._SplashManager = SplashScreenManager.Default;
             }
-            if (ssm == null) ssm = new SSM { _SplashManager = SplashScreenManager.Default };
+            ssm = new SSM();
+            ssm._SplashManager = SplashScreenManager.Default;
             SplashScreenManager.Default.ShowWaitForm();
             SplashScreenManager.Default.SetWaitFormCaption(strCaption);
             SplashScreenManager.Default.SetWaitFormDescription(strDesc);
@@ -106,10 +105,9 @@ namespace dalmetia
                 SplashScreenManager sps = new SplashScreenManager(frm, typeof(WaitForm1), true, false);
                 sps.ClosingDelay = 300;//默认延迟
                 SplashScreenManager.Default = sps;
-                ssm = new SSM();
-                ssm._SplashManager = SplashScreenManager.Default;
             }
-            if (ssm == null) ssm = new SSM { _SplashManager = SplashScreenManager.Default };
+            ssm = new SSM();
+            ssm._SplashManager = SplashScreenManager.Default;
             SplashScreenManager.Default.ShowWaitForm();
             SplashScreenManager.Default.SetWaitFormCaption(strCaption);
             SplashScreenManager.Default.SetWaitFormDescription(strDesc);
