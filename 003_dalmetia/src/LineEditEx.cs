@@ -280,20 +280,8 @@ namespace dalmetia
             // mode.
             if (!allowed)
             {
-                //向上箭头
-                if ((int)e.KeyChar == 38)
-                {
-                    this.SelectNextControl((Control)sender, false, true, true, true);
-                    e.Handled = true;   //表示已经完全处理该事件
-                }
-                //向下箭头
-                else if ((int)e.KeyChar == 40)
-                {
-                    this.SelectNextControl((Control)sender, true, true, true, true);
-                    e.Handled = true;   //表示已经完全处理该事件
-                }
                 //回车
-                else if ((int)e.KeyChar == 13)
+                if ((int)e.KeyChar == 13)
                 {
                     // Enter moves forward in tab order and wraps from the last control to the
                     // first.
@@ -309,6 +297,27 @@ namespace dalmetia
         }
 
 
+
+        //方向键不产生KeyPress：小数模式下上下箭头在按下时切换焦点
+        private void TextEdit_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (!m_allowDecimal)
+            {
+                return;
+            }
+            //向上箭头
+            if (e.KeyCode == Keys.Up)
+            {
+                this.SelectNextControl((Control)sender, false, true, true, true);
+                e.Handled = true;   //表示已经完全处理该事件
+            }
+            //向下箭头
+            else if (e.KeyCode == Keys.Down)
+            {
+                this.SelectNextControl((Control)sender, true, true, true, true);
+                e.Handled = true;   //表示已经完全处理该事件
+            }
+        }
 
         //获得焦点时重绘轮廓线
         private void TextEdit_Enter(object sender, EventArgs e)
@@ -409,6 +418,7 @@ namespace dalmetia
             this.textEdit.Click += new EventHandler(this.TextEdit_Click);
             this.textEdit.DoubleClick += new EventHandler(this.TextEdit_DoubleClick);
             this.textEdit.Enter += new EventHandler(this.TextEdit_Enter);
+            this.textEdit.KeyDown += new KeyEventHandler(this.TextEdit_KeyDown);
             this.textEdit.KeyPress += new KeyPressEventHandler(this.TextEdit_KeyPress);
             this.textEdit.Leave += new EventHandler(this.TextEdit_Leave);
             this.textEdit.Validating += new CancelEventHandler(this.TextEdit_Validating);
