@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 using DevExpress.LookAndFeel;
@@ -12,6 +13,9 @@ namespace dalmetia
     /// </summary>
     public static class ControlExtension_PopTipEx
     {
+        //每个控件当前提示的移除方法，再次设置时先移除旧的面板和事件
+        private static readonly ConditionalWeakTable<Control, Action> m_RemoveTip = new ConditionalWeakTable<Control, Action>();
+
         /// <summary>
         /// 设置控件等提示信息
         /// </summary>
@@ -26,8 +30,15 @@ namespace dalmetia
             //尝试
             try
             {
-                // Each call builds a separate panel and adds its own MouseEnter and MouseLeave
-                // handlers to ctrl. The panel stays reachable only through those handlers.
+                //移除旧提示
+                Action removeTip;
+                if (m_RemoveTip.TryGetValue(ctrl, out removeTip))
+                {
+                    m_RemoveTip.Remove(ctrl);
+                    removeTip();
+                }
+                // Each call builds a separate panel and its own MouseEnter and MouseLeave handlers
+                // for ctrl, after the previous call's panel and handlers are removed above.
                 m_FlyoutPanel = new FlyoutPanel();
                 //设置弹出显示位置
                 m_FlyoutPanel.BeakLocation = beakLocation;
@@ -51,7 +62,7 @@ namespace dalmetia
                 tmpbtn.OwnerControl = ctrl;
 
                 //鼠标 事件注册
-                ctrl.MouseEnter += new EventHandler(delegate (object sender, EventArgs e)
+                EventHandler enter = new EventHandler(delegate (object sender, EventArgs e)
                 {
                     //如果当前控件为按钮且为启用状态
                     if ((sender is DevExpress.XtraEditors.SimpleButton) && (((DevExpress.XtraEditors.SimpleButton)sender).Enabled == true))
@@ -68,7 +79,7 @@ namespace dalmetia
                 });
 
                 //鼠标 事件注册
-                ctrl.MouseLeave += new EventHandler(delegate (object sender, EventArgs e)
+                EventHandler leave = new EventHandler(delegate (object sender, EventArgs e)
                 {
                     //如果当前控件为按钮
                     if (sender is DevExpress.XtraEditors.SimpleButton)
@@ -83,6 +94,9 @@ namespace dalmetia
                         m_FlyoutPanel.HidePopup();
                     }
                 });
+                ctrl.MouseEnter += enter;
+                ctrl.MouseLeave += leave;
+                m_RemoveTip.Add(ctrl, delegate { ctrl.MouseEnter -= enter; ctrl.MouseLeave -= leave; m_FlyoutPanel.HidePopup(); m_FlyoutPanel.Dispose(); });
 
                 // True means the panel is built and both handlers are attached.
                 return true;
@@ -120,6 +134,13 @@ namespace dalmetia
             //尝试
             try
             {
+                //移除旧提示
+                Action removeTip;
+                if (m_RemoveTip.TryGetValue(ctrl, out removeTip))
+                {
+                    m_RemoveTip.Remove(ctrl);
+                    removeTip();
+                }
                 if (m_FlyoutPanel == null)
                 {
                     // Same steps as the overload above, except BeakLocation keeps the FlyoutPanel
@@ -144,7 +165,7 @@ namespace dalmetia
 
                     #region 注册事件
                     //鼠标 事件注册
-                    ctrl.MouseEnter += new EventHandler(delegate (object sender, EventArgs e)
+                    EventHandler enter = new EventHandler(delegate (object sender, EventArgs e)
                     {
                         //如果当前控件为按钮且为启用状态
                         if ((sender is DevExpress.XtraEditors.SimpleButton) && (((DevExpress.XtraEditors.SimpleButton)sender).Enabled == true))
@@ -161,7 +182,7 @@ namespace dalmetia
                     });
 
                     //鼠标 事件注册
-                    ctrl.MouseLeave += new EventHandler(delegate (object sender, EventArgs e)
+                    EventHandler leave = new EventHandler(delegate (object sender, EventArgs e)
                     {
                         //如果当前控件为按钮
                         if (sender is DevExpress.XtraEditors.SimpleButton)
@@ -174,6 +195,9 @@ namespace dalmetia
                             m_FlyoutPanel.HidePopup();
                         }
                     });
+                    ctrl.MouseEnter += enter;
+                    ctrl.MouseLeave += leave;
+                    m_RemoveTip.Add(ctrl, delegate { ctrl.MouseEnter -= enter; ctrl.MouseLeave -= leave; m_FlyoutPanel.HidePopup(); m_FlyoutPanel.Dispose(); });
                     #endregion
                 }
 
