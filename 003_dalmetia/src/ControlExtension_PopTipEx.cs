@@ -13,8 +13,24 @@ namespace dalmetia
     /// </summary>
     public static class ControlExtension_PopTipEx
     {
-        //每个控件当前提示的移除方法，再次设置时先移除旧的面板和事件
+        //每个控件当前提示的移除方法（AttachTip记下）
         private static readonly ConditionalWeakTable<Control, Action> m_RemoveTip = new ConditionalWeakTable<Control, Action>();
+
+        /// <summary>
+        /// 挂上提示的鼠标事件：同一控件先前的提示面板和事件先移除
+        /// </summary>
+        private static void AttachTip(Control ctrl, FlyoutPanel panel, EventHandler enter, EventHandler leave)
+        {
+            Action removeTip;
+            if (m_RemoveTip.TryGetValue(ctrl, out removeTip))
+            {
+                m_RemoveTip.Remove(ctrl);
+                removeTip();
+            }
+            ctrl.MouseEnter += enter;
+            ctrl.MouseLeave += leave;
+            m_RemoveTip.Add(ctrl, delegate { ctrl.MouseEnter -= enter; ctrl.MouseLeave -= leave; panel.HidePopup(); panel.Dispose(); });
+        }
 
         /// <summary>
         /// 设置控件等提示信息
@@ -30,15 +46,8 @@ namespace dalmetia
             //尝试
             try
             {
-                //移除旧提示
-                Action removeTip;
-                if (m_RemoveTip.TryGetValue(ctrl, out removeTip))
-                {
-                    m_RemoveTip.Remove(ctrl);
-                    removeTip();
-                }
                 // Each call builds a separate panel and its own MouseEnter and MouseLeave handlers
-                // for ctrl, after the previous call's panel and handlers are removed above.
+                // for ctrl; AttachTip removes the previous call's panel and handlers.
                 m_FlyoutPanel = new FlyoutPanel();
                 //设置弹出显示位置
                 m_FlyoutPanel.BeakLocation = beakLocation;
@@ -94,9 +103,7 @@ namespace dalmetia
                         m_FlyoutPanel.HidePopup();
                     }
                 });
-                ctrl.MouseEnter += enter;
-                ctrl.MouseLeave += leave;
-                m_RemoveTip.Add(ctrl, delegate { ctrl.MouseEnter -= enter; ctrl.MouseLeave -= leave; m_FlyoutPanel.HidePopup(); m_FlyoutPanel.Dispose(); });
+                AttachTip(ctrl, m_FlyoutPanel, enter, leave);
 
                 // True means the panel is built and both handlers are attached.
                 return true;
@@ -134,13 +141,6 @@ namespace dalmetia
             //尝试
             try
             {
-                //移除旧提示
-                Action removeTip;
-                if (m_RemoveTip.TryGetValue(ctrl, out removeTip))
-                {
-                    m_RemoveTip.Remove(ctrl);
-                    removeTip();
-                }
                 if (m_FlyoutPanel == null)
                 {
                     // Same steps as the overload above, except BeakLocation keeps the FlyoutPanel
@@ -195,9 +195,7 @@ namespace dalmetia
                             m_FlyoutPanel.HidePopup();
                         }
                     });
-                    ctrl.MouseEnter += enter;
-                    ctrl.MouseLeave += leave;
-                    m_RemoveTip.Add(ctrl, delegate { ctrl.MouseEnter -= enter; ctrl.MouseLeave -= leave; m_FlyoutPanel.HidePopup(); m_FlyoutPanel.Dispose(); });
+                    AttachTip(ctrl, m_FlyoutPanel, enter, leave);
                     #endregion
                 }
 
