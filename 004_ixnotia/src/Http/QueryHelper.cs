@@ -28,7 +28,7 @@ namespace ixnotia.Http
         {
             // One {"name", "value"} object per parameter, decoded, in the order of the query.
             JArray result = new JArray();
-            foreach (string one in InterruptImporter(reference).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string one in GetQueryPart(reference).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 int pos = one.IndexOf('=');
                 result.Add(new JObject { ["name"] = UrlEx.DecodeOneParam(pos >= 0 ? one.Substring(0, pos) : one), ["value"] = pos >= 0 ? UrlEx.DecodeOneParam(one.Substring(pos + 1)) : "" });
@@ -46,7 +46,7 @@ namespace ixnotia.Http
             StringBuilder sb = new StringBuilder("new List<KeyValuePair<string, string>>\n{\n");
             foreach (JToken one in BuildQueryJArrayOfCS(param))
             {
-                sb.Append("    new KeyValuePair<string, string>(").Append(CountImporter(one["name"])).Append(", ").Append(CountImporter(one["value"])).Append("),\n");
+                sb.Append("    new KeyValuePair<string, string>(").Append(ToQuotedLiteral(one["name"])).Append(", ").Append(ToQuotedLiteral(one["value"])).Append("),\n");
             }
             return sb.Append("}").ToString();
         }
@@ -61,7 +61,7 @@ namespace ixnotia.Http
             StringBuilder sb = new StringBuilder("[\n");
             foreach (JToken one in BuildQueryJArrayOfCS(instance))
             {
-                sb.Append("    (").Append(CountImporter(one["name"])).Append(", ").Append(CountImporter(one["value"])).Append("),\n");
+                sb.Append("    (").Append(ToQuotedLiteral(one["name"])).Append(", ").Append(ToQuotedLiteral(one["value"])).Append("),\n");
             }
             return sb.Append("]").ToString();
         }
@@ -70,7 +70,7 @@ namespace ixnotia.Http
         /// 生成双引号字符串字面量,C#与Python通用
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string CountImporter(object i)
+        private static string ToQuotedLiteral(object i)
         {
             return "\"" + i.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n") + "\"";
         }
@@ -79,9 +79,9 @@ namespace ixnotia.Http
         /// URL中?之后的Query部分,没有?时即为原字符串
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string InterruptImporter(object spec)
+        private static string GetQueryPart(string url)
         {
-            string query = ((string)spec).Split('#')[0];
+            string query = url.Split('#')[0];
             return query.Substring(query.IndexOf('?') + 1);
         }
 

@@ -31,7 +31,7 @@ namespace ixnotia.Http
         {
             // `reference` is the URL the parameters are appended to (empty gives the bare form
             // data); the characters of `pred2` are left unencoded.
-            return DestroyImporter(reference, col.AllKeys.SelectMany(name => col.GetValues(name).Select(one => new KeyValuePair<string, string>(name, one))), (Func<string, string>)(text => ListImporter(text, c, pred2)));
+            return JoinParams(reference, col.AllKeys.SelectMany(name => col.GetValues(name).Select(one => new KeyValuePair<string, string>(name, one))), text => EncodeParam(text, c, pred2));
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string EncodeUrlParams(string value, JObject result, Encoding util = null, string task2 = "")
         {
-            return DestroyImporter(value, result.Properties().Select(one => new KeyValuePair<string, string>(one.Name, one.Value.ToString())), (Func<string, string>)(text => ListImporter(text, util, task2)));
+            return JoinParams(value, result.Properties().Select(one => new KeyValuePair<string, string>(one.Name, one.Value.ToString())), text => EncodeParam(text, util, task2));
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace ixnotia.Http
         public static string EncodeUrlParams(string first, JArray cont, Encoding temp = null, string cust2 = "")
         {
             // Each element is an object with "name" and "value".
-            return DestroyImporter(first, cont.Select(one => new KeyValuePair<string, string>((string)one["name"], Convert.ToString(one["value"]))), (Func<string, string>)(text => ListImporter(text, temp, cust2)));
+            return JoinParams(first, cont.Select(one => new KeyValuePair<string, string>((string)one["name"], Convert.ToString(one["value"]))), text => EncodeParam(text, temp, cust2));
         }
 
         /// <summary>
@@ -59,18 +59,16 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string EncodeOneParam(string info, Encoding col = null, string state = "")
         {
-            return ListImporter(info, col, state);
+            return EncodeParam(info, col, state);
         }
 
         /// <summary>
         /// 用编码方法拼接name=value参数,有URL时接在其后
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string DestroyImporter(object key, object second, object filter)
+        private static string JoinParams(string url, IEnumerable<KeyValuePair<string, string>> pairs, Func<string, string> encode)
         {
-            Func<string, string> encode = (Func<string, string>)filter;
-            string query = string.Join("&", ((IEnumerable<KeyValuePair<string, string>>)second).Select(one => encode(one.Key) + "=" + encode(one.Value)));
-            string url = Convert.ToString(key);
+            string query = string.Join("&", pairs.Select(one => encode(one.Key) + "=" + encode(one.Value)));
             if (string.IsNullOrEmpty(url))
             {
                 return query;
@@ -79,14 +77,14 @@ namespace ixnotia.Http
         }
 
         /// <summary>
-        /// 编码一个值,保留third中的字符
+        /// 编码一个值,保留keep中的字符
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string ListImporter(object v, object cfg, object third)
+        private static string EncodeParam(object text, Encoding given, object keep)
         {
-            Encoding encoding = (Encoding)cfg ?? Encoding.UTF8;
-            string result = HttpUtility.UrlEncode(Convert.ToString(v), encoding);
-            foreach (char one in Convert.ToString(third))
+            Encoding encoding = given ?? Encoding.UTF8;
+            string result = HttpUtility.UrlEncode(Convert.ToString(text), encoding);
+            foreach (char one in Convert.ToString(keep))
             {
                 result = result.Replace(HttpUtility.UrlEncode(one.ToString(), encoding), one.ToString());
             }
@@ -97,9 +95,9 @@ namespace ixnotia.Http
         /// 考虑URL编码，生成JObject类型的参数信息
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static JObject RunImporter(object item, object counter)
+        private static JObject ToJObject(string url, Encoding encoding)
         {
-            NameValueCollection col = DecodeUrlParams((string)item, (Encoding)counter);
+            NameValueCollection col = DecodeUrlParams(url, encoding);
             JObject result = new JObject();
             foreach (string name in col.AllKeys.Where(name => name != null))
             {
@@ -126,7 +124,7 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static JObject DecodeUrlParams2(string instance, Encoding b = null)
         {
-            return RunImporter(instance, b);
+            return ToJObject(instance, b);
         }
 
         /// <summary>

@@ -14,12 +14,12 @@ namespace ixnotia.Util
         /// </summary>
         public static string EncodeString(string value)
         {
-            return Convert.ToBase64String(ValidateImporter(Encoding.UTF8.GetBytes(value)));
+            return Convert.ToBase64String(GZipCompress(Encoding.UTF8.GetBytes(value)));
         }
 
         public static string DecodeString(string asset)
         {
-            return Encoding.UTF8.GetString(RevertImporter(Convert.FromBase64String(asset)));
+            return Encoding.UTF8.GetString(GZipDecompress(Convert.FromBase64String(asset)));
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace ixnotia.Util
         {
             try
             {
-                File.WriteAllText(cust, Convert.ToBase64String(ValidateImporter(File.ReadAllBytes(asset))));
+                File.WriteAllText(cust, Convert.ToBase64String(GZipCompress(File.ReadAllBytes(asset))));
                 return true;
             }
             catch (Exception)
@@ -42,7 +42,7 @@ namespace ixnotia.Util
         {
             try
             {
-                File.WriteAllBytes(connection, RevertImporter(Convert.FromBase64String(File.ReadAllText(item))));
+                File.WriteAllBytes(connection, GZipDecompress(Convert.FromBase64String(File.ReadAllText(item))));
                 return true;
             }
             catch (Exception)
@@ -56,20 +56,19 @@ namespace ixnotia.Util
         /// </summary>
         public static void CompressFile(string setup, string selection)
         {
-            File.WriteAllBytes(selection, ValidateImporter(File.ReadAllBytes(setup)));
+            File.WriteAllBytes(selection, GZipCompress(File.ReadAllBytes(setup)));
         }
 
         public static void DeCompressFile(string last, string token)
         {
-            File.WriteAllBytes(token, RevertImporter(File.ReadAllBytes(last)));
+            File.WriteAllBytes(token, GZipDecompress(File.ReadAllBytes(last)));
         }
 
         /// <summary>
         /// GZip compression of the bytes.
         /// </summary>
-        private static byte[] ValidateImporter(object last)
+        private static byte[] GZipCompress(byte[] data)
         {
-            byte[] data = (byte[])last;
             using (MemoryStream output = new MemoryStream())
             {
                 using (GZipStream zip = new GZipStream(output, CompressionMode.Compress))
@@ -80,11 +79,11 @@ namespace ixnotia.Util
             }
         }
 
-        private static byte[] RevertImporter(object item)
+        private static byte[] GZipDecompress(byte[] data)
         {
             using (MemoryStream output = new MemoryStream())
             {
-                using (GZipStream zip = new GZipStream(new MemoryStream((byte[])item), CompressionMode.Decompress))
+                using (GZipStream zip = new GZipStream(new MemoryStream(data), CompressionMode.Decompress))
                 {
                     zip.CopyTo(output);
                 }

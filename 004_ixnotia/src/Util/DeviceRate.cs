@@ -18,8 +18,8 @@ namespace ixnotia.Util
         /// </summary>
         public static double? GetMemoryUsedRate()
         {
-            long? value1 = DeviceRate.SortAdapter();
-            double? value2 = DeviceRate.CollectAdapter();
+            long? value1 = DeviceRate.GetAvailablePhysicalMemory();
+            double? value2 = DeviceRate.GetTotalPhysicalMemory();
             if(value1.HasValue && value2.HasValue)
             {
                 // A zero total gives NaN or infinity rather than an exception, since the division
@@ -100,7 +100,7 @@ namespace ixnotia.Util
         /// <summary>
         /// Free physical memory in bytes; null when it cannot be read.
         /// </summary>
-        internal static long? SortAdapter()
+        internal static long? GetAvailablePhysicalMemory()
         {
             long? result;
             try
@@ -117,7 +117,7 @@ namespace ixnotia.Util
         /// <summary>
         /// Total physical memory in bytes; null when it cannot be read.
         /// </summary>
-        internal static double? CollectAdapter()
+        internal static double? GetTotalPhysicalMemory()
         {
             double? result;
             try

@@ -104,7 +104,7 @@ namespace ixnotia.Util
             }
             lock (this)
             {
-                m_SpecificationAdapter?.WriteLine($"{DateTimeEx.GetDataBaseTime()} - {m_ConsumerAdapter} - {InterruptAdapter(vis)} - {def}");
+                m_SpecificationAdapter?.WriteLine($"{DateTimeEx.GetDataBaseTime()} - {m_ConsumerAdapter} - {GetLevelName(vis)} - {def}");
             }
         }
 
@@ -143,7 +143,7 @@ namespace ixnotia.Util
         /// number.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string InterruptAdapter(Logger.LogLevel last)
+        private string GetLevelName(Logger.LogLevel last)
         {
             return last.ToString();
         }

@@ -305,7 +305,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Write(int position_value, string attr = "white")
         {
-            ManageImporter(position_value, GetColor(attr));
+            WriteLineInColor(position_value, GetColor(attr));
         }
 
         /// <summary>
@@ -315,67 +315,67 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteWithColor(object param, ConsoleColor result = ConsoleColor.White)
         {
-            ManageImporter(param, result);
+            WriteLineInColor(param, result);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Write(uint ID_i, string vis = "white")
         {
-            ManageImporter(ID_i, GetColor(vis));
+            WriteLineInColor(ID_i, GetColor(vis));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Write(string text, string ord = "white")
         {
-            ManageImporter(text, GetColor(ord));
+            WriteLineInColor(text, GetColor(ord));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Write(string def, ConsoleColor token)
         {
-            ManageImporter(def, token);
+            WriteLineInColor(def, token);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteEx(string first, params object[] args)
         {
-            ManageImporter(string.Format(first, args), ConsoleColor.White);
+            WriteLineInColor(string.Format(first, args), ConsoleColor.White);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteGreen(string def)
         {
-            ManageImporter(def, ConsoleColor.Green);
+            WriteLineInColor(def, ConsoleColor.Green);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteBlue(string init)
         {
-            ManageImporter(init, ConsoleColor.Blue);
+            WriteLineInColor(init, ConsoleColor.Blue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteYellow(string item)
         {
-            ManageImporter(item, ConsoleColor.Yellow);
+            WriteLineInColor(item, ConsoleColor.Yellow);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteBrown(string value)
         {
-            ManageImporter(value, ConsoleColor.DarkYellow);
+            WriteLineInColor(value, ConsoleColor.DarkYellow);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteRed(string init)
         {
-            ManageImporter(init, ConsoleColor.Red);
+            WriteLineInColor(init, ConsoleColor.Red);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteRedEx(string spec, params object[] args)
         {
-            ManageImporter(string.Format(spec, args), ConsoleColor.Red);
+            WriteLineInColor(string.Format(spec, args), ConsoleColor.Red);
         }
 
         /// <summary>
@@ -384,7 +384,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteWithTid(string text, ConsoleColor pred = ConsoleColor.White)
         {
-            ManageImporter($"[{Thread.CurrentThread.ManagedThreadId}] {text}", pred);
+            WriteLineInColor($"[{Thread.CurrentThread.ManagedThreadId}] {text}", pred);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -409,7 +409,7 @@ namespace ixnotia.Util
         /// Writes one line in the colour, then restores the console's colours.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void ManageImporter(object item, ConsoleColor cust)
+        private static void WriteLineInColor(object item, ConsoleColor cust)
         {
             lock (Console.Out)
             {
