@@ -25,13 +25,13 @@ namespace ixnotia {
 /// One named item; SingleNameHelper.GetModelList turns a list of strings into a list of these.
 /// </summary>
 public class SingleNameModel {
-		private string _Instance;
+		private string m_sName;
 
 	public string sName {
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get => _Instance;
+		get => m_sName;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		set => _Instance = value; }
+		set => m_sName = value; }
 		internal static SingleNameModel InsertAuthentication;
 
 [MethodImpl(MethodImplOptions.NoInlining)]

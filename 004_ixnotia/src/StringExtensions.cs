@@ -641,33 +641,33 @@ namespace ixnotia
     /// </summary>
     public class TBetweenInt32
     {
-        private int m_Registry;
+        private int m_nNumber1;
 
-        private int m_Model;
+        private int m_nNumber2;
 
         private static TBetweenInt32 StopDic;
         public int nNumber1
         {
             get
             {
-                return m_Registry;
+                return m_nNumber1;
 
             }
             set
             {
-                m_Registry = value;
+                m_nNumber1 = value;
             }
         }
         public int nNumber2
         {
             get
             {
-                return m_Model;
+                return m_nNumber2;
 
             }
             set
             {
-                m_Model = value;
+                m_nNumber2 = value;
             }
         }
         public TBetweenInt32(int last_length, int custamount)

@@ -7,25 +7,25 @@ namespace ixnotia.Util
 {
     public class AesEncrypt
     {
-        private static string _AuthenticationAdapter;
+        private static string m_AesKey;
 
-        private static string m_ParamsAdapter;
+        private static string m_AesIV;
 
-        private static CipherMode mockAdapter;
+        private static CipherMode m_AesMode;
         public static string AES_KEY
         {
-            get { return _AuthenticationAdapter; }
-            set { _AuthenticationAdapter = value; }
+            get { return m_AesKey; }
+            set { m_AesKey = value; }
         }
         public static string AES_IV
         {
-            get { return m_ParamsAdapter; }
-            set { m_ParamsAdapter = value; }
+            get { return m_AesIV; }
+            set { m_AesIV = value; }
         }
         public static CipherMode AES_MODE
         {
-            get { return mockAdapter; }
-            set { mockAdapter = value; }
+            get { return m_AesMode; }
+            set { m_AesMode = value; }
         }
         private static byte[] ToBytes(object v)
         {
@@ -90,10 +90,10 @@ namespace ixnotia.Util
             MapComposer();
             CountComposer();
 
-            _AuthenticationAdapter = (string)LogoutComposer(97702);
-            m_ParamsAdapter = ValManager.AwakeRegistry(97770);
+            m_AesKey = (string)LogoutComposer(97702);
+            m_AesIV = ValManager.AwakeRegistry(97770);
 
-            mockAdapter = CipherMode.CBC;
+            m_AesMode = CipherMode.CBC;
         }
 
         internal static object NewComposer()

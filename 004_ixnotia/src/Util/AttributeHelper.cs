@@ -174,16 +174,16 @@ namespace ixnotia.Util
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return refAdapter;
+                return m_MaxCharsCount;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                refAdapter = value;
+                m_MaxCharsCount = value;
             }
         }
-        private int refAdapter;
+        private int m_MaxCharsCount;
         internal static CharsCountLimitAttribute FlushInfo;
 
         /// <summary>
@@ -247,16 +247,16 @@ namespace ixnotia.Util
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return errorAdapter;
+                return m_ColName;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected set
             {
-                errorAdapter = value;
+                m_ColName = value;
             }
         }
-        private string errorAdapter;
+        private string m_ColName;
         internal static ColumnAttribute SortInfo;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -311,16 +311,16 @@ namespace ixnotia.Util
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _InstanceAdapter;
+                return m_ComeFrom;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected set
             {
-                _InstanceAdapter = value;
+                m_ComeFrom = value;
             }
         }
-        private string _InstanceAdapter;
+        private string m_ComeFrom;
         internal static ComeFromAttribute WriteInfo;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -380,16 +380,16 @@ namespace ixnotia.Util
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return interceptorAdapter;
+                return m_Name;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected set
             {
-                interceptorAdapter = value;
+                m_Name = value;
             }
         }
-        private string interceptorAdapter;
+        private string m_Name;
         internal static PrimaryKeyAttribute CallInfo;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -438,16 +438,16 @@ namespace ixnotia.Util
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return m_IdentifierAdapter;
+                return m_Name;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             protected set
             {
-                m_IdentifierAdapter = value;
+                m_Name = value;
             }
         }
-        private string m_IdentifierAdapter;
+        private string m_Name;
         internal static TableAttribute RunInfo;
 
         [MethodImpl(MethodImplOptions.NoInlining)]

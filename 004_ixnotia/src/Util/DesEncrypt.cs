@@ -13,8 +13,8 @@ namespace ixnotia.Util
 	/// </summary>
 	public class DesEncrypt
 	{
-		private static string mappingAdapter;
-		private static string _RequestAdapter;
+		private static string m_DesKey;
+		private static string m_DesIV;
 		private static DesEncrypt PushObserver;
 
 		/// <summary>
@@ -25,12 +25,12 @@ namespace ixnotia.Util
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				mappingAdapter = value;
+				m_DesKey = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return mappingAdapter;
+				return m_DesKey;
 			}
 		}
 
@@ -39,12 +39,12 @@ namespace ixnotia.Util
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				_RequestAdapter = value;
+				m_DesIV = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return _RequestAdapter;
+				return m_DesIV;
 			}
 		}
 
@@ -138,8 +138,8 @@ namespace ixnotia.Util
 			BridgeRegistry.ListRecord();
 			AdvisorRegistryTemplate.MoveTask();
 			// Both fields are loaded with the same id, so they start out holding the same value.
-			mappingAdapter = ValManager.AwakeRegistry(100910);
-			_RequestAdapter = ValManager.AwakeRegistry(100910);
+			m_DesKey = ValManager.AwakeRegistry(100910);
+			m_DesIV = ValManager.AwakeRegistry(100910);
 		}
 	}
 }

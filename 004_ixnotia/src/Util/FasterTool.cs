@@ -11,10 +11,10 @@ namespace ixnotia.Util
 
         #region 全局变量
 
-        private static RunTimer m_ExpressionAdapter;
-        private static RunTimer m_QueueAdapter;
-        private static List<int> m_ItemAdapter;
-        private static List<string> m_InitializerAdapter;
+        private static RunTimer m_TaskTimer;
+        private static RunTimer m_ClockTimer;
+        private static List<int> m_TaskStarts;
+        private static List<string> m_TaskNames;
 
         #endregion
 
@@ -37,10 +37,10 @@ namespace ixnotia.Util
             // The two RunTimer instances and the two lists are created only here, after the
             // printer calls and AdvisorRegistryTemplate.MoveTask have run. Code that reads these
             // fields during those calls would see null.
-            m_ExpressionAdapter = new RunTimer();
-            m_QueueAdapter = new RunTimer();
-            m_ItemAdapter = new List<int>();
-            m_InitializerAdapter = new List<string>();
+            m_TaskTimer = new RunTimer();
+            m_ClockTimer = new RunTimer();
+            m_TaskStarts = new List<int>();
+            m_TaskNames = new List<string>();
         }
 
         /// <summary>
@@ -50,26 +50,26 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void StartTask(string config)
         {
-            if (m_InitializerAdapter.Count == 0)
+            if (m_TaskNames.Count == 0)
             {
-                m_ExpressionAdapter.Start();
+                m_TaskTimer.Start();
             }
-            m_InitializerAdapter.Add(config);
-            m_ItemAdapter.Add((int)m_ExpressionAdapter.ElapsedMilliseconds);
+            m_TaskNames.Add(config);
+            m_TaskStarts.Add((int)m_TaskTimer.ElapsedMilliseconds);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void EndTask()
         {
-            var last = m_InitializerAdapter.Count - 1;
+            var last = m_TaskNames.Count - 1;
             if (last < 0)
             {
                 return;
             }
-            var cost = m_ExpressionAdapter.ElapsedMilliseconds - m_ItemAdapter[last];
-            DebugInfo.WriteGreen($"{m_InitializerAdapter[last]} 耗时：{cost}ms");
-            m_InitializerAdapter.RemoveAt(last);
-            m_ItemAdapter.RemoveAt(last);
+            var cost = m_TaskTimer.ElapsedMilliseconds - m_TaskStarts[last];
+            DebugInfo.WriteGreen($"{m_TaskNames[last]} 耗时：{cost}ms");
+            m_TaskNames.RemoveAt(last);
+            m_TaskStarts.RemoveAt(last);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -79,7 +79,7 @@ namespace ixnotia.Util
             {
                 DebugInfo.Print(setup);
             }
-            m_QueueAdapter.Start();
+            m_ClockTimer.Start();
         }
 
         /// <summary>
@@ -88,8 +88,8 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string EndClockStr(string task)
         {
-            m_QueueAdapter.Stop();
-            return $"{task}{m_QueueAdapter.ElapsedMilliseconds}ms";
+            m_ClockTimer.Stop();
+            return $"{task}{m_ClockTimer.ElapsedMilliseconds}ms";
         }
 
         #region 变量区

@@ -25,15 +25,15 @@ namespace ixnotia.Util
         /// <summary>
         /// This field holds the level set through SetLevel; it starts at 0 until that is called.
         /// </summary>
-        private Logger.LogLevel _ParameterAdapter;
+        private Logger.LogLevel m_Level;
 
-        private string m_ConsumerAdapter;
+        private string m_Name;
 
         /// <summary>
         /// The writer is an instance field, so each Logger holds its own stream. Destroy is the
         /// shown place to release it.
         /// </summary>
-        private StreamWriter m_SpecificationAdapter;
+        private StreamWriter m_Writer;
 
         /// <summary>
         /// The logger named v appends to "log/v.log" under the application folder (an absolute v
@@ -42,12 +42,12 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Logger(string v)
         {
-            m_ConsumerAdapter = v;
+            m_Name = v;
             var fname = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", v + ".log");
             Directory.CreateDirectory(Path.GetDirectoryName(fname));
             // FileShare.ReadWrite lets several loggers of one name, and readers, share the file.
-            m_SpecificationAdapter = new StreamWriter(new FileStream(fname, FileMode.Append, FileAccess.Write, FileShare.ReadWrite), Encoding.UTF8);
-            m_SpecificationAdapter.AutoFlush = true;
+            m_Writer = new StreamWriter(new FileStream(fname, FileMode.Append, FileAccess.Write, FileShare.ReadWrite), Encoding.UTF8);
+            m_Writer.AutoFlush = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -55,8 +55,8 @@ namespace ixnotia.Util
         {
             lock (this)
             {
-                m_SpecificationAdapter?.Close();
-                m_SpecificationAdapter = null;
+                m_Writer?.Close();
+                m_Writer = null;
             }
         }
 
@@ -88,7 +88,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetLevel(Logger.LogLevel last)
         {
-            _ParameterAdapter = last;
+            m_Level = last;
         }
 
         /// <summary>
@@ -98,13 +98,13 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Log(string def, Logger.LogLevel vis = Logger.LogLevel.WARNING)
         {
-            if (vis < _ParameterAdapter)
+            if (vis < m_Level)
             {
                 return;
             }
             lock (this)
             {
-                m_SpecificationAdapter?.WriteLine($"{DateTimeEx.GetDataBaseTime()} - {m_ConsumerAdapter} - {GetLevelName(vis)} - {def}");
+                m_Writer?.WriteLine($"{DateTimeEx.GetDataBaseTime()} - {m_Name} - {GetLevelName(vis)} - {def}");
             }
         }
 

@@ -11,8 +11,8 @@ namespace ixnotia.Util
 	/// </summary>
 	public class MyRetryExcept : Exception
 	{
-		private uint indexerAdapter;
-		private string _TokenAdapter;
+		private uint m_RetryCount;
+		private string m_ErrorMsg;
 		internal static MyRetryExcept RemoveObserver;
 
 		public uint RetryCount
@@ -20,12 +20,12 @@ namespace ixnotia.Util
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				indexerAdapter = value;
+				m_RetryCount = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return indexerAdapter;
+				return m_RetryCount;
 			}
 		}
 
@@ -34,12 +34,12 @@ namespace ixnotia.Util
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				_TokenAdapter = value;
+				m_ErrorMsg = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return _TokenAdapter;
+				return m_ErrorMsg;
 			}
 		}
 
@@ -95,7 +95,7 @@ namespace ixnotia.Util
 	/// </summary>
 	public class MyAbortExcept : Exception
 	{
-		private string m_RuleAdapter;
+		private string m_ErrorMsg;
 		private static MyAbortExcept VisitObserver;
 
 		public string ErrorMsg
@@ -103,12 +103,12 @@ namespace ixnotia.Util
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				m_RuleAdapter = value;
+				m_ErrorMsg = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return m_RuleAdapter;
+				return m_ErrorMsg;
 			}
 		}
 
@@ -161,8 +161,8 @@ namespace ixnotia.Util
 	/// </summary>
 	public class ThrowFieldObject : Exception
 	{
-		private int writerAdapter;
-		private string methodAdapter;
+		private int m_ErrorId;
+		private string m_ErrorMsg;
 		internal static ThrowFieldObject VerifyObserver;
 
 		public int ErrorId
@@ -170,12 +170,12 @@ namespace ixnotia.Util
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				writerAdapter = value;
+				m_ErrorId = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return writerAdapter;
+				return m_ErrorId;
 			}
 		}
 
@@ -184,12 +184,12 @@ namespace ixnotia.Util
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				methodAdapter = value;
+				m_ErrorMsg = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return methodAdapter;
+				return m_ErrorMsg;
 			}
 		}
 
@@ -251,7 +251,7 @@ namespace ixnotia.Util
 	/// </summary>
 	public class ThrowGatewayExcept : Exception
 	{
-		private string m_ListAdapter;
+		private string m_ErrorMsg;
 		internal static ThrowGatewayExcept SetupObserver;
 
 		public string ErrorMsg
@@ -259,12 +259,12 @@ namespace ixnotia.Util
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				m_ListAdapter = value;
+				m_ErrorMsg = value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return m_ListAdapter;
+				return m_ErrorMsg;
 			}
 		}
 

@@ -7,15 +7,15 @@ namespace ixnotia.Util
 {
     public class NameValueLst
     {
-        private List<NameValue> _StructAdapter;
+        private List<NameValue> m_Lst;
 
         public List<NameValue> Lst
         {
-            get {  return _StructAdapter; }
+            get {  return m_Lst; }
         }
         public NameValueLst()
         {
-            this._StructAdapter = new List<NameValue>();
+            this.m_Lst = new List<NameValue>();
         }
         public void Add(string spec, string reg)
         {
@@ -29,13 +29,13 @@ namespace ixnotia.Util
         {
             get
             {
-                ItemFilter filter = new ItemFilter { _PredicateAdapter = def };
+                ItemFilter filter = new ItemFilter { name = def };
                 NameValue nt = this.Lst.Find(filter.ListRegistry);
                 return nt == null ? "" : nt.Value;
             }
             set
             {
-                ItemFilter filter = new ItemFilter { _PredicateAdapter = def };
+                ItemFilter filter = new ItemFilter { name = def };
                 NameValue nt = this.Lst.Find(filter.ListRegistry);
                 if (nt == null) { this.Add(def, value); }
                 else { nt.Value = value; }
@@ -44,12 +44,12 @@ namespace ixnotia.Util
 
         public bool Exist(string res)
         {
-            ExistFilter filter = new ExistFilter { m_SetterAdapter = res };
+            ExistFilter filter = new ExistFilter { name = res };
             return this.Lst.Exists(filter.RunRegistry);
         }
         public String GetValue(string config, string ord="")
         {
-            ValueFilter filter = new ValueFilter { _ResolverAdapter = config };
+            ValueFilter filter = new ValueFilter { name = config };
             NameValue nt = this.Lst.Find(filter.LoginRegistry);
 
             return nt == null ? ord : nt.Value;
@@ -57,7 +57,7 @@ namespace ixnotia.Util
 
         public bool Remove(String value)
         {
-            RemoveFilter filter = new RemoveFilter { m_SystemAdapter = value };
+            RemoveFilter filter = new RemoveFilter { name = value };
             NameValue nt = this.Lst.Find(filter.InterruptRegistry);
             while (nt != null)
             {
@@ -144,7 +144,7 @@ namespace ixnotia.Util
         {
             private static NameValueLst.RemoveFilter CancelCandidate;
             
-            public string m_SystemAdapter;
+            public string name;
             
             public RemoveFilter()
             {
@@ -152,12 +152,12 @@ namespace ixnotia.Util
             
             internal bool InterruptRegistry(NameValue o)
             {
-                return o.Name == m_SystemAdapter;
+                return o.Name == name;
             }
             
             internal bool DestroyRegistry(NameValue o)
             {
-                return o.Name == m_SystemAdapter;
+                return o.Name == name;
             }
             
             static RemoveFilter()
@@ -201,7 +201,7 @@ namespace ixnotia.Util
         {
             private static NameValueLst.ItemFilter FindCandidate;
             
-            public string _PredicateAdapter;
+            public string name;
             
             public ItemFilter()
             {
@@ -209,7 +209,7 @@ namespace ixnotia.Util
             
             internal bool ListRegistry(NameValue o)
             {
-                return o.Name == _PredicateAdapter;
+                return o.Name == name;
             }
             
             static ItemFilter()
@@ -243,7 +243,7 @@ namespace ixnotia.Util
         {
             private static NameValueLst.ExistFilter SetCandidate;
             
-            public string m_SetterAdapter;
+            public string name;
             
             public ExistFilter()
             {
@@ -251,7 +251,7 @@ namespace ixnotia.Util
             
             internal bool RunRegistry(NameValue o)
             {
-                return o.Name == m_SetterAdapter;
+                return o.Name == name;
             }
             
             static ExistFilter()
@@ -299,7 +299,7 @@ namespace ixnotia.Util
         {
             private static NameValueLst.ValueFilter PostCandidate;
             
-            public string _ResolverAdapter;
+            public string name;
             
             public ValueFilter()
             {
@@ -307,7 +307,7 @@ namespace ixnotia.Util
             
             internal bool LoginRegistry(NameValue o)
             {
-                return o.Name == _ResolverAdapter;
+                return o.Name == name;
             }
             
             static ValueFilter()
@@ -337,7 +337,7 @@ namespace ixnotia.Util
         {
             private static NameValueLst.KeyFilter CompareCandidate;
             
-            public string m_ConfigAdapter;
+            public string name;
             
             public KeyFilter()
             {
@@ -345,7 +345,7 @@ namespace ixnotia.Util
             
             internal bool VerifyRegistry(NameValue o)
             {
-                return o.Name == m_ConfigAdapter;
+                return o.Name == name;
             }
             
             static KeyFilter()

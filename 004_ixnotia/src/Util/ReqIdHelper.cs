@@ -21,7 +21,7 @@ namespace ixnotia.Util
         {
             lock (proc)
             {
-                return m_ImporterAdapter++;
+                return m_NextReqId++;
             }
         }
 
@@ -44,14 +44,14 @@ namespace ixnotia.Util
             RunTests();
             CloneTests();
             proc = new object();
-            m_ImporterAdapter = 1;
+            m_NextReqId = 1;
 
         }
 
         /// <summary>
         /// Set to 1 by the static constructor; GetReqId hands it out and advances it.
         /// </summary>
-        private static int m_ImporterAdapter;
+        private static int m_NextReqId;
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool MapTests()
         {

@@ -12,8 +12,8 @@ namespace ixnotia.Util
 	/// </summary>
 	public class RsaEncrypt
 	{
-		private static string _DefinitionAdapter;
-		private static string m_GlobalAdapter;
+		private static string m_PublicKey;
+		private static string m_PrivateKey;
 		internal static RsaEncrypt CheckObserver;
 
 		/// <summary>
@@ -41,7 +41,7 @@ namespace ixnotia.Util
 		{
 			using (RSACryptoServiceProvider rSACryptoServiceProvider = new RSACryptoServiceProvider(1024))
 			{
-				rSACryptoServiceProvider.FromXmlString(string.IsNullOrEmpty(cont) ? _DefinitionAdapter : cont);
+				rSACryptoServiceProvider.FromXmlString(string.IsNullOrEmpty(cont) ? m_PublicKey : cont);
 				return Convert.ToBase64String(rSACryptoServiceProvider.Encrypt(Encoding.UTF8.GetBytes(last), false));
 			}
 		}
@@ -55,7 +55,7 @@ namespace ixnotia.Util
 		{
 			using (RSACryptoServiceProvider rSACryptoServiceProvider = new RSACryptoServiceProvider(1024))
 			{
-				rSACryptoServiceProvider.FromXmlString(string.IsNullOrEmpty(reg) ? m_GlobalAdapter : reg);
+				rSACryptoServiceProvider.FromXmlString(string.IsNullOrEmpty(reg) ? m_PrivateKey : reg);
 				return Encoding.UTF8.GetString(rSACryptoServiceProvider.Decrypt(Convert.FromBase64String(setup), false));
 			}
 		}
@@ -118,10 +118,10 @@ namespace ixnotia.Util
 			CalcObserver();
 			// The field is read from ValManager by a numeric id; the id is an opaque lookup key,
 			// not a length or size.
-			_DefinitionAdapter = ValManager.AwakeRegistry(100930);
+			m_PublicKey = ValManager.AwakeRegistry(100930);
 			// The cast to string throws InvalidCastException if ChangeObserver ever yields a
 			// non-string; null passes the cast.
-			m_GlobalAdapter = (string)ChangeObserver(101334);
+			m_PrivateKey = (string)ChangeObserver(101334);
 		}
 	}
 }

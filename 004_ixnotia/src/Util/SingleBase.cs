@@ -9,8 +9,8 @@ namespace ixnotia.Util
     /// <typeparam name="T"></typeparam>
     public abstract class SingleBase<T> where T : class
     {
-        private static readonly object adapterAdapter;
-        private static T _RegistryAdapter;
+        private static readonly object m_Lock;
+        private static T m_Instance;
         private static object RevertTests;
         /// <summary>
         /// Runs once for each closed type T, so every derived singleton triggers these registry
@@ -24,9 +24,9 @@ namespace ixnotia.Util
             ValManager.SearchRegistry();
             BridgeRegistry.ListRecord();
             ixnotia.Templates.AdvisorRegistryTemplate.MoveTask();
-            adapterAdapter = new object();
+            m_Lock = new object();
             // Explicitly resets the cached instance to null, which is T's default for a class.
-            _RegistryAdapter = default(T);
+            m_Instance = default(T);
 
         }
 
@@ -44,17 +44,17 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static T GetRef()
         {
-            if (_RegistryAdapter == null)
+            if (m_Instance == null)
             {
-                lock (adapterAdapter)
+                lock (m_Lock)
                 {
-                    if (_RegistryAdapter == null)
+                    if (m_Instance == null)
                     {
-                        _RegistryAdapter = (T)System.Activator.CreateInstance(typeof(T), true);
+                        m_Instance = (T)System.Activator.CreateInstance(typeof(T), true);
                     }
                 }
             }
-            return _RegistryAdapter;
+            return m_Instance;
 
         }
 
