@@ -105,7 +105,7 @@ namespace tests
             Assert.Equal("example.com", UrlEx.GetDomain(url));
             Assert.Equal("https://item.shop.example.com:8443", UrlEx.GetBaseUrl(url));
             Assert.Equal("pic one.jpg", UrlEx.GetUrlFileName(url));
-            Assert.Equal("https://img.example.com/x.jpg", UrlEx.Formated("//img.example.com/x.jpg"));
+            Assert.Equal("https://img.example.com/x.jpg", UrlEx.Formatted("//img.example.com/x.jpg"));
             Assert.Equal("http://img.example.com/x.jpg", UrlEx.AutoScheme("img.example.com/x.jpg", true));
         }
     }

@@ -76,7 +76,7 @@ namespace tests
             XElement item = root.GetElementByXPathEx("item[@name='a']");
 
             Assert.Equal("a", item.GetStringAttr("name"));
-            Assert.Equal("d", item.GetAtttEx("missing", "d"));
+            Assert.Equal("d", item.GetAttrEx("missing", "d"));
             Assert.False(item.ExistAttrEx("missing"));
             Assert.Equal(7, item.GetInt32Attr("n"));
             Assert.Equal(5, item.GetInt32Attr("bad", 5));

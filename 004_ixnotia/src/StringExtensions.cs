@@ -170,7 +170,7 @@ namespace ixnotia
         /// <param name="spec"></param>
         /// <param name="col"></param>
         /// <returns></returns>
-        public static string[] CurByRegex(this string spec, string col)
+        public static string[] CutByRegex(this string spec, string col)
         {
 
             // col is a regex pattern built on every call; an invalid pattern throws

@@ -14,7 +14,7 @@ public static class XmlExtensions {
 /// NoInlining keeps each member here as its own call, never merged into its caller by the JIT.
 /// </summary>
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static string GetAtttEx(this XElement i, string second, string temp = "") => i.Attribute(second)?.Value ?? temp;
+	public static string GetAttrEx(this XElement i, string second, string temp = "") => i.Attribute(second)?.Value ?? temp;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
 	public static bool ExistAttrEx(this XElement setup, string pol) => setup.Attribute(pol) != null;
@@ -29,16 +29,16 @@ public static class XmlExtensions {
 	}
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static string GetStringAttr(this XElement instance, string selection, string serv = "") => instance.GetAtttEx(selection, serv);
+	public static string GetStringAttr(this XElement instance, string selection, string serv = "") => instance.GetAttrEx(selection, serv);
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static int GetInt32Attr(this XElement i, string ivk, int dic_X = 0) => int.TryParse(i.GetAtttEx(ivk), out int v) ? v : dic_X;
+	public static int GetInt32Attr(this XElement i, string ivk, int dic_X = 0) => int.TryParse(i.GetAttrEx(ivk), out int v) ? v : dic_X;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static short GetInt16Attr(this XElement init, string selection, short thirdID = 0) => short.TryParse(init.GetAtttEx(selection), out short v) ? v : thirdID;
+	public static short GetInt16Attr(this XElement init, string selection, short thirdID = 0) => short.TryParse(init.GetAttrEx(selection), out short v) ? v : thirdID;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static bool GetBoolAttr(this XElement spec, string result, bool iscontrol = false) => bool.TryParse(spec.GetAtttEx(result), out bool v) ? v : iscontrol;
+	public static bool GetBoolAttr(this XElement spec, string result, bool iscontrol = false) => bool.TryParse(spec.GetAttrEx(result), out bool v) ? v : iscontrol;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
 	public static XElement GetElementByXPathEx(this XElement instance, string second) => instance.XPathSelectElement(second);

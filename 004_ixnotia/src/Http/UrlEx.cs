@@ -187,7 +187,7 @@ namespace ixnotia.Http
         /// 格式化Url格式
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string Formated(string param, string col = "https:")
+        public static string Formatted(string param, string col = "https:")
         {
             // A scheme-relative URL ("//host/path") gets the scheme `col`.
             string url = param.Trim();

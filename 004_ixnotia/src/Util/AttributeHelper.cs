@@ -662,7 +662,7 @@ namespace ixnotia.Util
         /// <param name="def">The text.</param>
         /// <returns><c>true</c> if [is has cap chasrs] [the specified text]; otherwise, <c>false</c>.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsHasCapChasrs(string def)
+        public static bool IsHasCapChars(string def)
         {
             return System.Text.RegularExpressions.Regex.IsMatch(def + "", "[A-Z]");
         }
@@ -673,7 +673,7 @@ namespace ixnotia.Util
         /// <param name="last">The text.</param>
         /// <returns><c>true</c> if [is has num chasrs] [the specified text]; otherwise, <c>false</c>.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsHasNumChasrs(string last)
+        public static bool IsHasNumChars(string last)
         {
             return System.Text.RegularExpressions.Regex.IsMatch(last + "", "[0-9]");
         }
@@ -703,8 +703,8 @@ namespace ixnotia.Util
             int len = (info + "").Length;
             if (len < 8 || len > 20) selection = "密码长度须为8到20位";
             else if (IsHasChineseChars(info)) selection = "密码不能包含中文";
-            else if (!IsHasCapChasrs(info)) selection = "密码须包含大写字母";
-            else if (!IsHasNumChasrs(info)) selection = "密码须包含数字";
+            else if (!IsHasCapChars(info)) selection = "密码须包含大写字母";
+            else if (!IsHasNumChars(info)) selection = "密码须包含数字";
             else selection = "";
             return selection == "";
         }

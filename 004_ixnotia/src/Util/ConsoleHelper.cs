@@ -25,7 +25,7 @@ namespace ixnotia.Util
         /// Clears quick-edit so that a mouse click in the console cannot select text and pause the
         /// process.
         /// </summary>
-        public static void DisbleQuickEditMode()
+        public static void DisableQuickEditMode()
         {
             IntPtr hStdIn = GetStdHandle(STD_INPUT_HANDL);
 

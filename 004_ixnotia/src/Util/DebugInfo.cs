@@ -131,9 +131,9 @@ namespace ixnotia.Util
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void PrintWaring(string setup)
+        public static void PrintWarning(string setup)
         {
-            ReleaseInfo.PrintWaring(setup);
+            ReleaseInfo.PrintWarning(setup);
         }
 
         /// <summary>

@@ -294,7 +294,7 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void PrintWaring(string init)
+        public static void PrintWarning(string init)
         {
             WriteYellow(init);
         }

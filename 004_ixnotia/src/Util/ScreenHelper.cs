@@ -16,7 +16,7 @@ namespace ixnotia.Util
         /// get sreen size string
         /// </summary>
         /// <returns></returns>
-        public static string GetSxreenSizeStr()
+        public static string GetScreenSizeStr()
         {
             var helper = new ScreenHelper();
             var values = helper.SelectImporter();
@@ -37,7 +37,7 @@ namespace ixnotia.Util
         {
             const string DEF_SIZE = "1366*768";
 
-            var first = GetSxreenSizeStr();
+            var first = GetScreenSizeStr();
             // Returns 768 only for an exact "1366*768" string and 960 for everything else.
             return string.Equals(first, DEF_SIZE) ? 768 : 960;
         }
