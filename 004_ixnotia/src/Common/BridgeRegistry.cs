@@ -24,7 +24,7 @@ namespace ixnotia.Common
         /// <summary>
         /// Pads the text with the filler until its length is a multiple of n (a DES key to 8).
         /// </summary>
-        public static string SkipRecord(string text, int n, string filler)
+        public static string PadToMultiple(string text, int n, string filler)
         {
             StringBuilder sb = new StringBuilder(text ?? "");
             while (sb.Length == 0 || sb.Length % n != 0)

@@ -9,7 +9,7 @@ namespace ixnotia.Http
         /// </summary>
 public static string GetRandomUA()
         {
-            return userAgents[ixnotia.Templates.ModelViewTemplate.EncryptMemory.Next(userAgents.Length)];
+            return userAgents[ixnotia.Templates.ModelViewTemplate.SharedRandom.Next(userAgents.Length)];
         }
 
 public MobileUserAgentConf()

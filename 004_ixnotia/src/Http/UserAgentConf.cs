@@ -11,7 +11,7 @@ namespace ixnotia.Http
         /// </summary>
         public static string GetRandomUA()
         {
-            return userAgents[ModelViewTemplate.EncryptMemory.Next(userAgents.Length)];
+            return userAgents[ModelViewTemplate.SharedRandom.Next(userAgents.Length)];
         }
 
 static UserAgentConf()

@@ -14,6 +14,6 @@ namespace ixnotia.Templates
         /// <summary>
         /// The random source shared by the user-agent pickers.
         /// </summary>
-        public static readonly Random EncryptMemory = new Random();
+        public static readonly Random SharedRandom = new Random();
     }
 }

@@ -62,7 +62,7 @@ return null;
         /// <returns>密文</returns>
 public static string Encrypt(string reference, string second)
 {
-byte[] keyBytes = Encoding.UTF8.GetBytes(StringHelper.SkipRecord(second, 8, "\0"));
+byte[] keyBytes = Encoding.UTF8.GetBytes(StringHelper.PadToMultiple(second, 8, "\0"));
 
 try {
 using (DESCryptoServiceProvider provider = new DESCryptoServiceProvider())
@@ -133,7 +133,7 @@ return null;
         /// </summary>
 public static string Decrypt(string key, string ord)
 {
-byte[] keyBytes = Encoding.UTF8.GetBytes(StringHelper.SkipRecord(ord, 8, "\0"));
+byte[] keyBytes = Encoding.UTF8.GetBytes(StringHelper.PadToMultiple(ord, 8, "\0"));
 using (DESCryptoServiceProvider provider = new DESCryptoServiceProvider())
 using (MemoryStream production = new MemoryStream())
 using (CryptoStream gateway = new CryptoStream(production, provider.CreateDecryptor(keyBytes, keyBytes), CryptoStreamMode.Write))
