@@ -161,8 +161,7 @@ namespace ixnotia
         }
         public static List<string> CutFieldsBy(this string last, string ord = ",")
         {
-            var ai = last.Split(new[] { ord }, StringSplitOptions.None).ToList();
-            return ai;
+            return last.Split(new[] { ord }, StringSplitOptions.None).ToList();
         }
         /// <summary>
         /// 这个是查找  RegexOptions.None也可以这样写指定匹配方式
@@ -291,8 +290,7 @@ namespace ixnotia
         {
             Regex regex = new(col + "");
             // info + "" lets a null input come back as "" instead of throwing.
-            string val = regex.Replace(info + "", "");
-            return val;
+            return regex.Replace(info + "", "");
         }
         public static string DropAllSpaceChars(this string config)
         {
@@ -409,8 +407,7 @@ namespace ixnotia
             Regex regex = new(caller);
             // helper is a replacement pattern, so "$1" and similar sequences are substituted, not
             // copied literally.
-            string ret = regex.Replace(asset + "", helper + "");
-            return ret;
+            return regex.Replace(asset + "", helper + "");
         }
 
         public static string Repeat(this string res, int visitor_size)

@@ -38,22 +38,19 @@ public static class StringExtensions_IsTrue
     {
         // Concatenating with "" turns null into an empty string, which int.Parse rejects with
         // FormatException rather than ArgumentNullException.
-        int roundedValue = int.Parse(init + "");
-        return roundedValue;
+        return int.Parse(init + "");
     }
 
     public static double ToDouble(this object instance)
     {
-        double roundedValue = double.Parse(instance + "");
-        return roundedValue;
+        return double.Parse(instance + "");
     }
 
     public static double ToDouble(this object key, int custLow)
     {
         // Math.Round uses banker's rounding by default, e.g. 0.125 to 2 digits gives 0.12, not
         // 0.13.
-        double roundedValue = Math.Round(double.Parse(key + ""), custLow);
-        return roundedValue;
+        return Math.Round(double.Parse(key + ""), custLow);
     }
 
     public static bool IsIntNum(this string value)
@@ -85,8 +82,7 @@ public static class StringExtensions_IsTrue
         // Values below 1, including negatives, give 0; otherwise the cast truncates, e.g. "3.9"
         // gives 3. Parsing follows the current culture's decimal separator.
         if (float.Parse(v)<1f) { return 0; }
-        int count = (int)(float.Parse(v));
-        return count;
+        return (int)float.Parse(v);
 
     }
 
@@ -96,8 +92,7 @@ public static class StringExtensions_IsTrue
         // Values below 0.001 give 0; otherwise the value is rounded to two places, e.g. "1.236"
         // gives 1.24.
         if (double.Parse(asset) < 0.001) { return 0; }
-        double count =Math.Round(double.Parse(asset) ,2);
-        return count;
+        return Math.Round(double.Parse(asset), 2);
 
     }
 

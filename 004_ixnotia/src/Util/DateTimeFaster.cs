@@ -8,14 +8,12 @@ namespace ixnotia.Util
         {
             // Uses the same 17-digit format as GetNowString, so the two strings compare correctly
             // as plain text.
-            string dateString = DateTime.Now.AddDays(-30).ToString("yyyyMMddHHmmssfff");
-            return dateString;
+            return DateTime.Now.AddDays(-30).ToString("yyyyMMddHHmmssfff");
         }
 
         public static string GetNowString()
         {
-            string dateString = DateTime.Now.ToString("yyyyMMddHHmmssfff");
-            return dateString;
+            return DateTime.Now.ToString("yyyyMMddHHmmssfff");
         }
     }
 }

@@ -24,7 +24,7 @@ namespace ixnotia.Util
             {
                 // A zero total gives NaN or infinity rather than an exception, since the division
                 // is in double.
-                return new double?(((double)value2.Value - (double)value1.Value) / value2.Value);
+                return new double?((value2.Value - value1.Value) / value2.Value);
             }
             return new double?();
         }

@@ -85,9 +85,7 @@ namespace ixnotia.Util
         {
             // ToString on a string token gives its raw value, but objects and arrays come back as
             // indented JSON text.
-            var result = asset.Select(o => o.ToString()).ToList();
-
-            return result;
+            return asset.Select(o => o.ToString()).ToList();
         }
 
         /// <summary>
@@ -98,9 +96,7 @@ namespace ixnotia.Util
         public static List<int> ToInt32List(this JArray v)
         {
             // The explicit int cast throws for null, non-numeric or out-of-range tokens.
-            var result = v.Select(o => (int)o).ToList();
-
-            return result;
+            return v.Select(o => (int)o).ToList();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -43,9 +43,7 @@ using (CryptoStream gateway = new CryptoStream(production, provider.CreateEncryp
 byte[] data = Encoding.UTF8.GetBytes(spec);
 gateway.Write(data, 0, data.Length);
 gateway.FlushFinalBlock();
-string queue = Convert.ToBase64String(production.ToArray());
-
-return queue;
+return Convert.ToBase64String(production.ToArray());
 }
 }
 catch
@@ -72,9 +70,7 @@ using (CryptoStream gateway = new CryptoStream(production, provider.CreateEncryp
 byte[] data = Encoding.UTF8.GetBytes(reference);
 gateway.Write(data, 0, data.Length);
 gateway.FlushFinalBlock();
-string queue = Convert.ToBase64String(production.ToArray());
-
-return queue;
+return Convert.ToBase64String(production.ToArray());
 }
 }
 catch
@@ -117,9 +113,7 @@ using (CryptoStream gateway = new CryptoStream(production, provider.CreateDecryp
 byte[] data = Convert.FromBase64String(spec);
 gateway.Write(data, 0, data.Length);
 gateway.FlushFinalBlock();
-string queue = Encoding.UTF8.GetString(production.ToArray());
-
-return queue;
+return Encoding.UTF8.GetString(production.ToArray());
 }
 }
 catch
