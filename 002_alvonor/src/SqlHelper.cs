@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using Newtonsoft.Json;
 
 
 
@@ -170,7 +171,7 @@ namespace alvonor
             {
                 // Every failure, whether in the connection, the SQL or the conversion, is caught
                 // and logged, and callers get "" back instead of an exception.
-                last = IXNOTIA.BasicAction.FoldWrapperAction.Init<SqlHelper>().GetScalaString(param, cont, control, connection2);
+                last = new SqlHelper().GetScalaString(param, cont, control, connection2);
             }
             catch (Exception ex)
             {
@@ -193,10 +194,10 @@ namespace alvonor
         /// <returns></returns>
         public static int GetInt32Value(string first, string result, CommandType c, SqlParameter[] second2)
         {
-            // An empty string from a missing row or a failed query still goes through MapBoost, so
+            // An empty string from a missing row or a failed query still goes through ToInt32OrZero, so
             // the returned number does not tell "no value" apart from a real result.
             var first_ = GetStringValue(first, result, c, second2);
-            return IXNOTIA.BasicAction.ObjectAction.MapBoost(first_);
+            return IXNOTIA.BasicAction.ObjectAction.ToInt32OrZero(first_);
         }
         /// <summary>
         /// 查询一个字符串列表
@@ -211,7 +212,7 @@ namespace alvonor
             var last = "";
             try
             {
-                last = IXNOTIA.BasicAction.FoldWrapperAction.Init<SqlHelper>().GetScalaString(i, cust, c, item2);
+                last = new SqlHelper().GetScalaString(i, cust, c, item2);
             }
             catch (Exception ex)
             {
@@ -227,7 +228,7 @@ namespace alvonor
             {
                 // The scalar is read as serialized text and deserialized into the list. If that
                 // fails, null comes back without logging.
-                var resind = IXNOTIA.BasicAction.FlagGetterAction.ReadMap<List<string>>(last);
+                var resind = JsonConvert.DeserializeObject<List<string>>(last);
                 return resind;
             }
             catch (Exception ex)
@@ -248,7 +249,7 @@ namespace alvonor
             var last = "";
             try
             {
-                last = IXNOTIA.BasicAction.FoldWrapperAction.Init<SqlHelper>().GetScalaString(def, map, serv, attr2);
+                last = new SqlHelper().GetScalaString(def, map, serv, attr2);
             }
             catch (Exception ex)
             {
@@ -262,7 +263,7 @@ namespace alvonor
                 return null;
             try
             {
-                var resind = IXNOTIA.BasicAction.FlagGetterAction.ReadMap<List<int>>(last);
+                var resind = JsonConvert.DeserializeObject<List<int>>(last);
                 return resind;
             }
             catch (Exception ex)
@@ -285,13 +286,13 @@ namespace alvonor
         {
             try
             {
-                var result = IXNOTIA.BasicAction.FoldWrapperAction.Init<SqlHelper>().GetSql<T>(param, reg, serv, key2, cust3);
+                var result = new SqlHelper().GetSql<T>(param, reg, serv, key2, cust3);
                 // result.Count is read before any null check, so a null result turns into an empty
                 // list through the catch below.
                 Logger.Log("SqlToolHelper",param+"-> result: " + result.Count);
                 // The whole result set is serialized into the log on every call, so the cost grows
                 // with the number of rows.
-                Logger.Log("SqlToolHelper", param + "-> datatable: " + IXNOTIA.BasicAction.FlagSetterAction.WriteJson(result));
+                Logger.Log("SqlToolHelper", param + "-> datatable: " + JsonConvert.SerializeObject(result));
                 return result;
             }
             catch (Exception ex)
@@ -316,11 +317,11 @@ namespace alvonor
         {
             try
             {
-                var result = IXNOTIA.BasicAction.FoldWrapperAction.Init<SqlHelper>().GetSqlByProcedure<T>(instance, selection, serv, last2, vis3);
+                var result = new SqlHelper().GetSqlByProcedure<T>(instance, selection, serv, last2, vis3);
                 // The log lines use a fixed prefix, not the command text, so the entries cannot be
                 // told apart by query.
                 Logger.Log("SqlToolHelper", "last -> result: " + result.Count);
-                Logger.Log("SqlToolHelper", "last -> datatable: " + IXNOTIA.BasicAction.FlagSetterAction.WriteJson(result));
+                Logger.Log("SqlToolHelper", "last -> datatable: " + JsonConvert.SerializeObject(result));
                 return result;
             }
             catch (Exception ex)
@@ -344,7 +345,7 @@ namespace alvonor
         {
             try
             {
-                var third = IXNOTIA.BasicAction.FoldWrapperAction.Init<SqlHelper>().GetSql<T>(ident, result, c, ord2, key3);
+                var third = new SqlHelper().GetSql<T>(ident, result, c, ord2, key3);
                 // Only the first row is returned. Extra rows are dropped, and no rows gives
                 // default(T), which is null for reference types.
                 if (third == null || third.Count <= 0)
@@ -353,7 +354,7 @@ namespace alvonor
                     return default(T);
                 }
                 var res = third[0];
-                var serv = IXNOTIA.BasicAction.FlagFormatAction.QuitJson(res);
+                var serv = JsonConvert.SerializeObject(res, Formatting.Indented);
                 Logger.Log("SqlToolHelper", ident + "（ident） -> last: " + third.Count);
                 Logger.Log("SqlToolHelper", ident + "（ident） -> last: " + serv);
                 return res;
@@ -394,10 +395,10 @@ namespace alvonor
         {
             try
             {
-                var result = IXNOTIA.BasicAction.FoldWrapperAction.Init<SqlHelper>().GetSqlWithKey<T>(value, b, comp, init2, second3, out reference4);
+                var result = new SqlHelper().GetSqlWithKey<T>(value, b, comp, init2, second3, out reference4);
 
                 Logger.Log("SqlToolHelper", b + " -> last: " + result.Count);
-                Logger.Log("SqlToolHelper", b + " -> last: " + IXNOTIA.BasicAction.FlagSetterAction.WriteJson(result));
+                Logger.Log("SqlToolHelper", b + " -> last: " + JsonConvert.SerializeObject(result));
                 return result;
             }
             catch (Exception ex)
@@ -423,10 +424,10 @@ namespace alvonor
         {
             try
             {
-                var result = IXNOTIA.BasicAction.FoldWrapperAction.Init<SqlHelper>().GetSqlByProcedureWithKey<T>(setup, cont, field, caller2, map3, out col4);
+                var result = new SqlHelper().GetSqlByProcedureWithKey<T>(setup, cont, field, caller2, map3, out col4);
 
                 Logger.Log("SqlToolHelper", "List -> result: " + result.Count);
-                Logger.Log("SqlToolHelper", "List -> datatable: " + IXNOTIA.BasicAction.FlagSetterAction.WriteJson(result));
+                Logger.Log("SqlToolHelper", "List -> datatable: " + JsonConvert.SerializeObject(result));
                 return result;
             }
             catch (Exception ex)
@@ -451,7 +452,7 @@ namespace alvonor
         {
             try
             {
-                var third = IXNOTIA.BasicAction.FoldWrapperAction.Init<SqlHelper>().GetSqlWithKey<T>(first, reg, pool, caller2, cfg3, out first4);
+                var third = new SqlHelper().GetSqlWithKey<T>(first, reg, pool, caller2, cfg3, out first4);
                 // The out column list is already filled by the inner call even when there are no
                 // rows.
                 if (third == null || third.Count <= 0)
@@ -460,7 +461,7 @@ namespace alvonor
                     return default(T);
                 }
                 var res = third[0];
-                var serv = IXNOTIA.BasicAction.FlagFormatAction.QuitJson(res);
+                var serv = JsonConvert.SerializeObject(res, Formatting.Indented);
                 Logger.Log("SqlToolHelper", reg + "（ident） -> last: " + third.Count);
                 Logger.Log("SqlToolHelper", reg + "（ident） -> last: " + serv);
                 return res;
