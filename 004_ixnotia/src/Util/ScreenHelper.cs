@@ -19,7 +19,7 @@ namespace ixnotia.Util
         public static string GetScreenSizeStr()
         {
             var helper = new ScreenHelper();
-            var values = helper.SelectImporter();
+            var values = helper.GetMonitorDescriptors();
             // Only the first entry is used; with no results from the query the desktop's size is
             // still taken, as ChangeImporter does not use the entry.
             var first = helper.ChangeImporter(values.Count > 0 ? values[0] : null);
@@ -43,10 +43,10 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// select importer
+        /// the EDID descriptors of the monitors, as text
         /// </summary>
         /// <returns></returns>
-        private List<string> SelectImporter()
+        private List<string> GetMonitorDescriptors()
         {
             var result = new List<string>();
 
@@ -58,7 +58,7 @@ namespace ixnotia.Util
                 // A null property value makes the following ToString call throw
                 // NullReferenceException.
                 var bytes = (byte[])item.GetPropertyValue("EdidOverrideDescriptors");
-                var first = DefineImporter(bytes.TO_COMBINE());
+                var first = ToUtf8Bytes(bytes.TO_COMBINE());
                 result.Add(first.TO_COMBINE());
             }
 
@@ -66,11 +66,11 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// define importer
+        /// the UTF-8 bytes of the text
         /// </summary>
         /// <param name="res"></param>
         /// <returns></returns>
-        private byte[] DefineImporter(string res)
+        private byte[] ToUtf8Bytes(string res)
         {
             return res.TO_CONVERT_BYTES();
         }
@@ -92,11 +92,11 @@ namespace ixnotia.Util
 
         /// <summary>
         /// 01232021
-        /// query importer
+        /// the display scale in percent
         /// </summary>
         /// <param name="first"></param>
         /// <returns></returns>
-        private float QueryImporter(SizeF first)
+        private float GetScalePercent(SizeF first)
         {
             // Scale percent from horizontal DPI against the 96 DPI baseline: 144 DPI gives 150,
             // 120 gives 125.
