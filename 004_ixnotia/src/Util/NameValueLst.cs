@@ -30,13 +30,13 @@ namespace ixnotia.Util
             get
             {
                 ItemFilter filter = new ItemFilter { name = def };
-                NameValue nt = this.Lst.Find(filter.ListRegistry);
+                NameValue nt = this.Lst.Find(filter.HasName);
                 return nt == null ? "" : nt.Value;
             }
             set
             {
                 ItemFilter filter = new ItemFilter { name = def };
-                NameValue nt = this.Lst.Find(filter.ListRegistry);
+                NameValue nt = this.Lst.Find(filter.HasName);
                 if (nt == null) { this.Add(def, value); }
                 else { nt.Value = value; }
             }
@@ -45,12 +45,12 @@ namespace ixnotia.Util
         public bool Exist(string res)
         {
             ExistFilter filter = new ExistFilter { name = res };
-            return this.Lst.Exists(filter.RunRegistry);
+            return this.Lst.Exists(filter.HasName);
         }
         public String GetValue(string config, string ord="")
         {
             ValueFilter filter = new ValueFilter { name = config };
-            NameValue nt = this.Lst.Find(filter.LoginRegistry);
+            NameValue nt = this.Lst.Find(filter.HasName);
 
             return nt == null ? ord : nt.Value;
         }
@@ -58,11 +58,11 @@ namespace ixnotia.Util
         public bool Remove(String value)
         {
             RemoveFilter filter = new RemoveFilter { name = value };
-            NameValue nt = this.Lst.Find(filter.InterruptRegistry);
+            NameValue nt = this.Lst.Find(filter.HasName);
             while (nt != null)
             {
                 this.Lst.Remove(nt);
-                nt = this.Lst.Find(filter.DestroyRegistry);
+                nt = this.Lst.Find(filter.HasNameAgain);
             }
             return true;
         }
@@ -150,12 +150,12 @@ namespace ixnotia.Util
             {
             }
             
-            internal bool InterruptRegistry(NameValue o)
+            internal bool HasName(NameValue o)
             {
                 return o.Name == name;
             }
             
-            internal bool DestroyRegistry(NameValue o)
+            internal bool HasNameAgain(NameValue o)
             {
                 return o.Name == name;
             }
@@ -207,7 +207,7 @@ namespace ixnotia.Util
             {
             }
             
-            internal bool ListRegistry(NameValue o)
+            internal bool HasName(NameValue o)
             {
                 return o.Name == name;
             }
@@ -249,7 +249,7 @@ namespace ixnotia.Util
             {
             }
             
-            internal bool RunRegistry(NameValue o)
+            internal bool HasName(NameValue o)
             {
                 return o.Name == name;
             }
@@ -305,7 +305,7 @@ namespace ixnotia.Util
             {
             }
             
-            internal bool LoginRegistry(NameValue o)
+            internal bool HasName(NameValue o)
             {
                 return o.Name == name;
             }
@@ -343,7 +343,7 @@ namespace ixnotia.Util
             {
             }
             
-            internal bool VerifyRegistry(NameValue o)
+            internal bool HasName(NameValue o)
             {
                 return o.Name == name;
             }
