@@ -240,7 +240,7 @@ namespace ixnotia.Util
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
-        private static void PostAdapter(object last, ConsoleColor col)
+        private static void WriteLineInColor(object last, ConsoleColor col)
         {
             ReleaseInfo.WriteWithColor(last, col);
         }
