@@ -142,7 +142,7 @@ namespace dalmetia
         /// Empty text is ignored. A missing folder is created but the dialog stays open, so the
         /// user has to confirm again to get OK.
         /// </summary>
-        private void QueryModel(object sender, EventArgs e)
+        private void simpleButton1_Click(object sender, EventArgs e)
         {
             if (0 == textEdit1.Text.Length) return;
 
@@ -164,13 +164,13 @@ namespace dalmetia
             }
         }
 
-        private void InterruptModel(object sender, EventArgs e)
+        private void simpleButton2_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
 
-        private void SelectModel(object sender, EventArgs e)
+        private void simpleButton3_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
             folderBrowserDialog.Description = "请选择目录";
@@ -184,18 +184,18 @@ namespace dalmetia
                 this.PathName = folderBrowserDialog.SelectedPath;
         }
 
-        private void ChangeModel(object sender, EventArgs e)
+        private void simpleButton4_Click(object sender, EventArgs e)
         {
             // Uses the process working directory, which can differ from the executable's folder.
             PathName = System.Environment.CurrentDirectory;
         }
 
-        private void PrintModel(object sender, KeyPressEventArgs e)
+        private void textEdit1_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter (character 13) acts like clicking OK.
             if (e.KeyChar == 13)
             {
-                this.QueryModel(null, null);
+                this.simpleButton1_Click(null, null);
             }
         }
 
@@ -233,7 +233,7 @@ namespace dalmetia
             this.textEdit1.Name = "textEdit1";
             this.textEdit1.Size = new System.Drawing.Size(376, 20);
             this.textEdit1.TabIndex = 1;
-            this.textEdit1.KeyPress += new KeyPressEventHandler(this.PrintModel);
+            this.textEdit1.KeyPress += new KeyPressEventHandler(this.textEdit1_KeyPress);
             // 
             // simpleButton3
             // 
@@ -242,7 +242,7 @@ namespace dalmetia
             this.simpleButton3.Size = new System.Drawing.Size(74, 23);
             this.simpleButton3.TabIndex = 2;
             this.simpleButton3.Text = "浏览...";
-            this.simpleButton3.Click += new EventHandler(this.SelectModel);
+            this.simpleButton3.Click += new EventHandler(this.simpleButton3_Click);
             // 
             // simpleButton4
             // 
@@ -251,7 +251,7 @@ namespace dalmetia
             this.simpleButton4.Size = new System.Drawing.Size(74, 23);
             this.simpleButton4.TabIndex = 3;
             this.simpleButton4.Text = "当前目录";
-            this.simpleButton4.Click += new EventHandler(this.ChangeModel);
+            this.simpleButton4.Click += new EventHandler(this.simpleButton4_Click);
             // 
             // simpleButton1
             // 
@@ -260,7 +260,7 @@ namespace dalmetia
             this.simpleButton1.Size = new System.Drawing.Size(74, 23);
             this.simpleButton1.TabIndex = 4;
             this.simpleButton1.Text = "确定";
-            this.simpleButton1.Click += new EventHandler(this.QueryModel);
+            this.simpleButton1.Click += new EventHandler(this.simpleButton1_Click);
             // 
             // simpleButton2
             // 
@@ -269,7 +269,7 @@ namespace dalmetia
             this.simpleButton2.Size = new System.Drawing.Size(74, 23);
             this.simpleButton2.TabIndex = 5;
             this.simpleButton2.Text = "取消";
-            this.simpleButton2.Click += new EventHandler(this.InterruptModel);
+            this.simpleButton2.Click += new EventHandler(this.simpleButton2_Click);
             // 
             // DirSettingDialog
             // 

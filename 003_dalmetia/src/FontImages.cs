@@ -105,11 +105,11 @@ namespace dalmetia
         private static Size BuildIconSize(FontIcons icon, object foreColor, object backColor)
         {
             Size iconSize;
-            var tempident = (int)Avatar(icon);
+            var tempident = (int)ToFontIcon(icon);
             // Glyph codes at or above 0xf000 take the SetModel path, and lower codes take the
             // ReferenceModel path. BuildIcon branches on the same test, so the two must stay in
             // step.
-            if (PortModel(tempident) >= 0xf000)
+            if (GlyphCode(tempident) >= 0xf000)
             { iconSize = SetModel(icon, foreColor, backColor); }
             else
             { iconSize = ReferenceModel(icon, foreColor, backColor); }
@@ -126,16 +126,16 @@ namespace dalmetia
         {
             Icon createIcon;
             var iconSize = SetModel(icon, size, size);
-            var tempIdent = (int)Avatar(icon);
-            if (PortModel(tempIdent) >= 0xf000)
+            var tempIdent = (int)ToFontIcon(icon);
+            if (GlyphCode(tempIdent) >= 0xf000)
             {
                 // The indexer throws KeyNotFoundException unless an entry for this size has been
                 // added to m_IconFontSizes beforehand.
-                StateModel(icon, iconSize, m_IconFontSizes[size], out createIcon);
+                DrawOtfGlyph(icon, iconSize, m_IconFontSizes[size], out createIcon);
             }
             else
             {
-                ClientModel(icon, iconSize, out createIcon);
+                DrawElegantGlyph(icon, iconSize, out createIcon);
             }
             return createIcon;
         }
@@ -149,7 +149,7 @@ namespace dalmetia
         /// <returns></returns>
         public static DevExpress.XtraEditors.Repository.RepositoryItemTextEdit GetMoneyPlug(int decimalPlaces = 2)
         {
-            return MapPlug(decimalPlaces);
+            return NewMoneyPlug(decimalPlaces);
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace dalmetia
         /// <returns></returns>
         public static DevExpress.XtraEditors.Repository.RepositoryItemTextEdit GetIntPlug()
         {
-            return CloneModel();
+            return NewIntPlug();
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace dalmetia
         /// <returns></returns>
         public static DevExpress.XtraEditors.Repository.RepositoryItemTextEdit GetDecimalPlug(int decimalPlaces = 3)
         {
-            return MenuPlug(decimalPlaces);
+            return NewDecimalPlug(decimalPlaces);
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace dalmetia
         /// <returns></returns>
         public static DevExpress.XtraEditors.Repository.RepositoryItemTextEdit GetStringPlug(int mask = 0)
         {
-            return TextPlug(mask);
+            return NewStringPlug(mask);
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace dalmetia
         /// <returns>下拉选项</returns>
         public static DevExpress.XtraEditors.Repository.RepositoryItemComboBox GetComboBoxPlug(DevExpress.XtraEditors.Controls.ButtonPredefines i = DevExpress.XtraEditors.Controls.ButtonPredefines.Combo, int mask = 0)
         {
-            return StartPlug(i, mask);
+            return NewComboBoxPlug(i, mask);
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace dalmetia
         /// <param name="specHigh">指定弹出框的高度</param>
         public static DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit GetMemoEditPlug(int specHigh)
         {
-            return DisablePlug(specHigh);
+            return NewMemoEditPlug(specHigh);
         }
     }
 }

@@ -24,14 +24,14 @@ namespace dalmetia
             // view.
             for (int i = 0; i < counter.Count; i++)
             {
-                if (!param.VisitCallback(counter[i], consumer, columnCallback))
+                if (!param.VisitColumnInfo(counter[i], consumer, columnCallback))
                     return false;
             }
             return true;
         }
 
         // For VisitColumnInfo
-        private static bool VisitCallback(this object key, object selection, Action dir = null, Action<GridColumn, int> t2 = null)
+        private static bool VisitColumnInfo(this object key, object selection, Action dir = null, Action<GridColumn, int> t2 = null)
         {
             // The entry is passed on with an "as JObject" cast, so an entry that is not a JSON
             // object reaches SetColumnType as null.

@@ -14,7 +14,7 @@ namespace dalmetia
         /// <summary>
         /// 千分位数字输入，保留decimalPlaces位小数
         /// </summary>
-        private static RepositoryItemTextEdit MapPlug(int decimalPlaces)
+        private static RepositoryItemTextEdit NewMoneyPlug(int decimalPlaces)
         {
             return NumericPlug("n" + decimalPlaces);
         }
@@ -22,7 +22,7 @@ namespace dalmetia
         /// <summary>
         /// 整数输入
         /// </summary>
-        private static RepositoryItemTextEdit CloneModel()
+        private static RepositoryItemTextEdit NewIntPlug()
         {
             return NumericPlug("d");
         }
@@ -30,7 +30,7 @@ namespace dalmetia
         /// <summary>
         /// 小数输入，不带千分位
         /// </summary>
-        private static RepositoryItemTextEdit MenuPlug(int decimalPlaces)
+        private static RepositoryItemTextEdit NewDecimalPlug(int decimalPlaces)
         {
             return NumericPlug("f" + decimalPlaces);
         }
@@ -38,7 +38,7 @@ namespace dalmetia
         /// <summary>
         /// 下拉框，mask为0时可输入，否则只能选择
         /// </summary>
-        private static RepositoryItemComboBox StartPlug(ButtonPredefines kind, int mask)
+        private static RepositoryItemComboBox NewComboBoxPlug(ButtonPredefines kind, int mask)
         {
             RepositoryItemComboBox plug = new RepositoryItemComboBox();
             plug.Buttons.Clear();
@@ -50,7 +50,7 @@ namespace dalmetia
         /// <summary>
         /// 普通文本输入，mask大于0时为最大长度
         /// </summary>
-        private static RepositoryItemTextEdit TextPlug(int mask)
+        private static RepositoryItemTextEdit NewStringPlug(int mask)
         {
             return new RepositoryItemTextEdit { MaxLength = mask };
         }
@@ -58,7 +58,7 @@ namespace dalmetia
         /// <summary>
         /// 弹出specHigh高的备注框：弹出时带入编辑框的文本，关闭时写回
         /// </summary>
-        private static RepositoryItemPopupContainerEdit DisablePlug(int specHigh)
+        private static RepositoryItemPopupContainerEdit NewMemoEditPlug(int specHigh)
         {
             PopupContainerControl popup = new PopupContainerControl { Height = specHigh };
             MemoEdit memo = new MemoEdit { Dock = DockStyle.Fill };

@@ -6,13 +6,13 @@ namespace dalmetia {
         /// The wheel scrolls the panel under the pointer, as FlowLayoutPanelExtensions does it.
         /// </summary>
         public static void BetterSupportScroll(this System.Windows.Forms.TableLayoutPanel tableLayoutPanel) {
-            UnaCallbackHandler.TranslateEnterProcess(tableLayoutPanel, InsertModel, WriteModel);
+            UnaCallbackHandler.TranslateEnterProcess(tableLayoutPanel, ScrollUp, ScrollDown);
         }
 
         /// <summary>
         /// Scrolls up by the wheel's delta, stopping at the top.
         /// </summary>
-        private static void InsertModel(object asset, object cfg) {
+        private static void ScrollUp(object asset, object cfg) {
             TableLayoutPanel panel = asset as TableLayoutPanel;
             MouseEventArgs e = cfg as MouseEventArgs;
             panel.VerticalScroll.Value = System.Math.Max(panel.VerticalScroll.Minimum, panel.VerticalScroll.Value - e.Delta);
@@ -21,7 +21,7 @@ namespace dalmetia {
         /// <summary>
         /// Scrolls down by the wheel's delta, stopping at the bottom.
         /// </summary>
-        private static void WriteModel(object asset, object visitor) {
+        private static void ScrollDown(object asset, object visitor) {
             TableLayoutPanel panel = asset as TableLayoutPanel;
             MouseEventArgs e = visitor as MouseEventArgs;
             panel.VerticalScroll.Value = System.Math.Min(panel.VerticalScroll.Maximum, panel.VerticalScroll.Value + e.Delta);

@@ -21,7 +21,7 @@ namespace dalmetia
     /// </summary>
     public class TreeListAutoRelSelector
     {
-        DevExpress.XtraTreeList.TreeList _ConsumerCallback;
+        DevExpress.XtraTreeList.TreeList _TreeList;
 
         Action<TreeListNode, bool> setterCallback;//节点选中状态设置
         Action<List<int>, bool> m_ValueCallback = null;
@@ -40,7 +40,7 @@ namespace dalmetia
             setterCallback = vis;
             m_ValueCallback = template;
             
-            _ConsumerCallback = reference;
+            _TreeList = reference;
         }
         /// <summary>
         /// Checking a node checks or unchecks its related nodes with it: its descendants take its
@@ -51,49 +51,49 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void BindEvent_AutoSelectRelNodes()
         {
-            _ConsumerCallback.BindEvent_AutoSelectRelNodes(GetCallback, m_ValueCallback);
-            _ConsumerCallback.AfterCheckNode += StopCallback;
+            _TreeList.BindEvent_AutoSelectRelNodes(CheckRelatedNodes, m_ValueCallback);
+            _TreeList.AfterCheckNode += CollectCheckedIds;
         }
         /// <summary>
         /// The related nodes of a node that is being checked (rejectcaller true) or unchecked (false).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void GetCallback(TreeListNode value, bool rejectcaller)
+        private void CheckRelatedNodes(TreeListNode value, bool rejectcaller)
         {
-            ManageCallback(value, rejectcaller);
-            VerifyCallback(value.ParentNode, rejectcaller);
+            SetSubtreeState(value, rejectcaller);
+            UpdateAncestorsState(value.ParentNode, rejectcaller);
         }
         /// <summary>
         /// The node and all its descendants take the state.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ManageCallback(DevExpress.XtraTreeList.Nodes.TreeListNode value, bool useattr)
+        private void SetSubtreeState(DevExpress.XtraTreeList.Nodes.TreeListNode value, bool useattr)
         {
             SetState(value, useattr ? CheckState.Checked : CheckState.Unchecked);
             foreach (TreeListNode child in value.Nodes)
-                ManageCallback(child, useattr);
+                SetSubtreeState(child, useattr);
         }
         /// <summary>
         /// The node and its ancestors follow their children.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void VerifyCallback(DevExpress.XtraTreeList.Nodes.TreeListNode node, bool checkord)
+        private void UpdateAncestorsState(DevExpress.XtraTreeList.Nodes.TreeListNode node, bool checkord)
         {
             if (node == null)
                 return;
             bool all = node.Nodes.All(o => o.CheckState == CheckState.Checked);
             bool none = node.Nodes.All(o => o.CheckState == CheckState.Unchecked);
             SetState(node, all ? CheckState.Checked : none ? CheckState.Unchecked : CheckState.Indeterminate);
-            VerifyCallback(node.ParentNode, checkord);
+            UpdateAncestorsState(node.ParentNode, checkord);
         }
         /// <summary>
         /// After a check the id set holds the ids of the tree's checked nodes.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void StopCallback(object ident, NodeEventArgs connection)
+        private void CollectCheckedIds(object ident, NodeEventArgs connection)
         {
             _IdSet.Clear();
-            foreach (TreeListNode node in _ConsumerCallback.GetAllCheckedNodes())
+            foreach (TreeListNode node in _TreeList.GetAllCheckedNodes())
                 _IdSet.Add(node.Id);
         }
 

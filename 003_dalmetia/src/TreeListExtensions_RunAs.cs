@@ -207,7 +207,7 @@ namespace dalmetia
             }
             // With isdir every node is visited: editor and preview modes pass true to
             // SetReadOnlyFlag for nodes without children and false for parents, while reader modes
-            // call SetE3dParamsBrowser instead.
+            // call SetBrowseFlag instead.
             if (isdir)
                 task.NodesIterator.DoOperation(n =>
                 {
@@ -217,7 +217,7 @@ namespace dalmetia
                         n.SetReadOnlyFlag(!n.HasChildren);
 
                     if (EGridViewRunAs.OnReader == attr || EGridViewRunAs.OnPsiReader == attr)
-                        n.SetE3dParamsBrowser();
+                        n.SetBrowseFlag();
                     else if (EGridViewRunAs.OnEditor == attr || EGridViewRunAs.OnPsiEditor == attr || EGridViewRunAs.OnPreview == attr)
                         n.SetBrivonorStateChecked(true, false);
                 });

@@ -312,7 +312,7 @@ namespace dalmetia
 
         /// <summary>
         /// Does nothing for a null tree or one with no nodes. BeginUpdate/EndUpdate make the tree
-        /// repaint once after FarPathSlot.
+        /// repaint once after ShowDirectoriesOnly.
         /// </summary>
         public static void ApplyCatShow(TreeList first, bool resultreguired = true)
         {
@@ -322,18 +322,18 @@ namespace dalmetia
             TreeList view = (TreeList)first;
             view.BeginUpdate();
             TreeListRow instance = new TreeListRow(view, 0);
-            instance.FarPathSlot();
+            instance.ShowDirectoriesOnly();
             view.EndUpdate();
             // A failed layout restore is swallowed and the current layout is kept. ApplyFullShow
             // reads the same key, so both share one stored layout.
-            try { view.RestoreLayoutFromRegistry(HKCU.View.MKURye("DIR_LAYOUT_LIST10A"), DevExpress.Utils.OptionsLayoutBase.FullLayout); }
+            try { view.RestoreLayoutFromRegistry(HKCU.View.KeyPath("DIR_LAYOUT_LIST10A"), DevExpress.Utils.OptionsLayoutBase.FullLayout); }
             catch (Exception) { }
             // The tree is shown: AutoFollowCheck may run its steps.
             m_LoadReference = 1;
         }
 
         /// <summary>
-        /// Same flow as ApplyCatShow, except it calls FarShiftRecord.
+        /// Same flow as ApplyCatShow, except it calls ShowAllRecords.
         /// </summary>
         public static void ApplyFullShow(TreeList v)
         {
@@ -343,9 +343,9 @@ namespace dalmetia
             TreeList view = (TreeList)v;
             view.BeginUpdate();
             TreeListRow sep = new TreeListRow(view, 0);
-            sep.FarShiftRecord();
+            sep.ShowAllRecords();
             view.EndUpdate();
-            try { view.RestoreLayoutFromRegistry(HKCU.View.MKURye("DIR_LAYOUT_LIST10A"), DevExpress.Utils.OptionsLayoutBase.FullLayout); }
+            try { view.RestoreLayoutFromRegistry(HKCU.View.KeyPath("DIR_LAYOUT_LIST10A"), DevExpress.Utils.OptionsLayoutBase.FullLayout); }
             catch (Exception) { }
             m_LoadReference = 1;
         }

@@ -40,7 +40,7 @@ namespace dalmetia
         /// <summary>
         /// 只显示目录：below the level, a node shows only when it has children.
         /// </summary>
-        public void FarPathSlot()
+        public void ShowDirectoriesOnly()
         {
             m_Tree.NodesIterator.DoOperation(n => n.Visible = n.Level <= m_Level || n.HasChildren);
         }
@@ -48,7 +48,7 @@ namespace dalmetia
         /// <summary>
         /// 显示全部记录：every node shows.
         /// </summary>
-        public void FarShiftRecord()
+        public void ShowAllRecords()
         {
             m_Tree.NodesIterator.DoOperation(n => n.Visible = true);
         }
@@ -64,7 +64,7 @@ namespace dalmetia
             /// <summary>
             /// No registry path of this program is known, so the name comes back as given.
             /// </summary>
-            public static string MKURye(string name)
+            public static string KeyPath(string name)
             {
                 return name;
             }
@@ -131,7 +131,7 @@ namespace dalmetia
         /// <summary>
         /// 浏览模式：the node is read-only and its state unchecked.
         /// </summary>
-        public static void SetE3dParamsBrowser(this TreeListNode node)
+        public static void SetBrowseFlag(this TreeListNode node)
         {
             NodeFlags flags = m_Flags.GetOrCreateValue(node);
             flags.ReadOnly = true;
