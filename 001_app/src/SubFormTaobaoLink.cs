@@ -1741,7 +1741,7 @@ namespace app
         private void InitControls()
         {
             // Columns keep the widths they are given (003's wide table), so the saved ones show.
-            GridViewActualize.ControlforTableScalebyWide(gridView1);
+            GridViewTableScale.ScaleByWide(gridView1);
             gridView1.RefreshData();
             InitGridColumns();
 

@@ -33,9 +33,9 @@ namespace dalmetia
             // 设置表头样式
             item.ColumnHeadersDefaultCellStyle = new DataGridViewCellStyle()
             {
-                BackColor = GlobalVars.BAR_GRADIENT_STDCOLORTOP_LEFT,
+                BackColor = GlobalVars.HEADER_BACK_COLOR,
                 ForeColor = Color.Wheat,
-                SelectionBackColor = GlobalVars.BAR_GRADIENT_KEYCOLOR_RIGHT,
+                SelectionBackColor = GlobalVars.HEADER_SELECTION_BACK_COLOR,
                 SelectionForeColor = Color.Yellow,
                 Font = new Font("微软雅黑", 10F, FontStyle.Bold)
             };
@@ -44,7 +44,7 @@ namespace dalmetia
             item.DefaultCellStyle = new DataGridViewCellStyle() {
                 BackColor = Color.White,     // 设置表格背景色
                 ForeColor = Color.Black,     // 设置表格前景色
-                SelectionBackColor = GlobalVars.BAR_GRADIENT_SUBITEMCOLOR_RETORT_BOTTOM,       // 选中时背景色
+                SelectionBackColor = GlobalVars.SELECTION_BACK_COLOR,       // 选中时背景色
                 SelectionForeColor = Color.Black,       // 选中时文字颜色
                 Font = new Font("微软雅黑", 10F, FontStyle.Regular)        // 设定字体
             };

@@ -12,7 +12,7 @@ namespace dalmetia
         public static void BetterSupportScroll(this FlowLayoutPanel v)
         {
             // The handlers get the panel and MouseEventArgs as objects and cast them back.
-            UnaCallbackHandler.TranslateEnterProcess(v, ScrollUp, ScrollDown);
+            WheelScrollHandler.BindWheelScroll(v, ScrollUp, ScrollDown);
         }
         private static void ScrollUp(object first, object token)
         {

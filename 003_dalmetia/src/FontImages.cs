@@ -24,8 +24,8 @@ namespace dalmetia
         {
             m_FontCollection = new PrivateFontCollection(); m_Fonts = new Dictionary<string, Font>(); m_OtfFonts = new Dictionary<string, Font>(); m_IconFontSizes = new Dictionary<int, float>();
             // CodeBase is a URI string, so the folder that holds the font depends on
-            // MenuDao.AnalogIdentifier being stripped before Path.GetDirectoryName runs.
-            string basePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase.Replace(MenuDao.AnalogIdentifier, ""));
+            // CodeBaseUri.FileScheme being stripped before Path.GetDirectoryName runs.
+            string basePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase.Replace(CodeBaseUri.FileScheme, ""));
             string fontDirectory = Path.Combine(basePath, "Font");
             if (!Directory.Exists(fontDirectory))
             {

@@ -65,7 +65,7 @@ namespace dalmetia
             {
                 // A null key throws inside the dictionary and ends up here, so the call returns
                 // false.
-                Log.LogField(ex);
+                Log.LogException(ex);
             }
             return false;
         }
@@ -97,7 +97,7 @@ namespace dalmetia
             }
             catch(Exception ex)
             {
-                Log.LogField(ex);
+                Log.LogException(ex);
                 return dic;
             }
         }
@@ -122,7 +122,7 @@ namespace dalmetia
             }
             catch(Exception ex)
             {
-                Log.LogField(ex);
+                Log.LogException(ex);
                 return false;
             }
         }
@@ -150,7 +150,7 @@ namespace dalmetia
             }
             catch (Exception ex)
             {
-                Log.LogField(ex);
+                Log.LogException(ex);
                 return false;
             }
         }

@@ -24,14 +24,14 @@ namespace dalmetia
     /// <summary>
     /// 宽表与窄表：宽表列按自身宽度横向滚动，窄表列挤满表格宽度
     /// </summary>
-    public static class GridViewActualize
+    public static class GridViewTableScale
     {
-        public static void ControlforTableScalebyWide(GridView view)
+        public static void ScaleByWide(GridView view)
         {
             view.OptionsView.ColumnAutoWidth = false;
         }
 
-        public static void ControlforTableScalebynarrow(GridView view)
+        public static void ScaleByNarrow(GridView view)
         {
             view.OptionsView.ColumnAutoWidth = true;
         }

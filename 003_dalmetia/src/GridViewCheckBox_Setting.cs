@@ -112,7 +112,7 @@ namespace dalmetia
             {
                 // Any failure is logged and reported as false, leaving whatever handlers were
                 // already attached.
-                Log.LogField(ex);
+                Log.LogException(ex);
                 return false;
             }
         }

@@ -10,7 +10,7 @@ namespace dalmetia
     public static class GridViewSetting_ReadColumnGray
     {
         /// <summary>
-        /// Paints the listed columns with ExamInfo.EaseBGColor on data rows. A null or empty list
+        /// Paints the listed columns with GridColors.ReadOnlyBackColor on data rows. A null or empty list
         /// shades nothing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -49,7 +49,7 @@ namespace dalmetia
                     {
                         e.Appearance.Assign(new AppearanceObject
                         {
-                            BackColor = ExamInfo.EaseBGColor
+                            BackColor = GridColors.ReadOnlyBackColor
                         });
                         return;
                     }

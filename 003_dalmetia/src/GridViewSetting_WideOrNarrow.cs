@@ -8,13 +8,13 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetWideTable(this GridView init)
         {
-            GridViewActualize.ControlforTableScalebyWide(init);
+            GridViewTableScale.ScaleByWide(init);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetNarrowTable(this GridView reference)
         {
-            GridViewActualize.ControlforTableScalebynarrow(reference);
+            GridViewTableScale.ScaleByNarrow(reference);
         }
     }
 }

@@ -19,15 +19,15 @@ namespace dalmetia
 
     public static class GlobalVars
     {
-        public static readonly Color BAR_GRADIENT_STDCOLORTOP_LEFT = Color.FromArgb(45, 85, 135);
-        public static readonly Color BAR_GRADIENT_KEYCOLOR_RIGHT = Color.FromArgb(30, 60, 100);
-        public static readonly Color BAR_GRADIENT_SUBITEMCOLOR_RETORT_BOTTOM = Color.FromArgb(200, 220, 245);
+        public static readonly Color HEADER_BACK_COLOR = Color.FromArgb(45, 85, 135);
+        public static readonly Color HEADER_SELECTION_BACK_COLOR = Color.FromArgb(30, 60, 100);
+        public static readonly Color SELECTION_BACK_COLOR = Color.FromArgb(200, 220, 245);
     }
 
-    public static class ExamInfo
+    public static class GridColors
     {
         /// <summary>只读列的背景色</summary>
-        public static readonly Color EaseBGColor = Color.FromArgb(235, 235, 235);
+        public static readonly Color ReadOnlyBackColor = Color.FromArgb(235, 235, 235);
     }
 
     public static class EditExtensions
@@ -62,20 +62,20 @@ namespace dalmetia
         }
     }
 
-    public static class MenuDao
+    public static class CodeBaseUri
     {
         /// <summary>
         /// The scheme part of an assembly CodeBase, leaving an absolute local path.
         /// </summary>
-        public static readonly string AnalogIdentifier = Path.DirectorySeparatorChar == '/' ? "file://" : "file:///";
+        public static readonly string FileScheme = Path.DirectorySeparatorChar == '/' ? "file://" : "file:///";
     }
 
     /// <summary>
     /// 把面板的鼠标滚轮转为上滚/下滚回调，增量取绝对值
     /// </summary>
-    public static class UnaCallbackHandler
+    public static class WheelScrollHandler
     {
-        public static void TranslateEnterProcess(Control control, Action<object, object> up, Action<object, object> down)
+        public static void BindWheelScroll(Control control, Action<object, object> up, Action<object, object> down)
         {
             // The panel takes focus on entry so that it receives the wheel.
             control.MouseEnter += (sender, e) => control.Focus();
@@ -92,7 +92,7 @@ namespace dalmetia
 
     public static class Log
     {
-        public static void LogField(Exception ex)
+        public static void LogException(Exception ex)
         {
             Trace.WriteLine(ex == null ? "" : ex.ToString());
         }

@@ -6,7 +6,7 @@ namespace dalmetia {
         /// The wheel scrolls the panel under the pointer, as FlowLayoutPanelExtensions does it.
         /// </summary>
         public static void BetterSupportScroll(this System.Windows.Forms.TableLayoutPanel tableLayoutPanel) {
-            UnaCallbackHandler.TranslateEnterProcess(tableLayoutPanel, ScrollUp, ScrollDown);
+            WheelScrollHandler.BindWheelScroll(tableLayoutPanel, ScrollUp, ScrollDown);
         }
 
         /// <summary>
