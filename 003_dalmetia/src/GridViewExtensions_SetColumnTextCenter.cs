@@ -46,11 +46,10 @@ namespace dalmetia
                                       where fieldName == text
                                       select o).First<GridColumn>();
                     }
-                    GridColumn gridColumn2 = gridColumn;
-                    if (gridColumn2 != null)
+                    if (gridColumn != null)
                     {
-                        gridColumn2.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Center;
-                        gridColumn2.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
+                        gridColumn.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Center;
+                        gridColumn.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
                     }
                 }
             })(setup, selection);

@@ -15,25 +15,22 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BindEvent_XIntValueNoDisplay(this GridView asset, int no__caller, List<string> c)
         {
-            GridView view = asset;
-            view.CustomDrawCell += delegate (object sender, RowCellCustomDrawEventArgs e)
+            asset.CustomDrawCell += delegate (object sender, RowCellCustomDrawEventArgs e)
             {
                 if (e.Column != null)
                 {
-                    List<string> list = c;
                     int num;
-                    if (list == null)
+                    if (c == null)
                     {
                         num = 0;
                     }
                     else
                     {
-                        num = ((from o in list
+                        num = ((from o in c
                                 where o == e.Column.FieldName
                                 select o).Count<string>() > 0 ? 1 : 0);
                     }
-                    bool flag = num != 0;
-                    if (flag)
+                    if (num != 0)
                     {
                         // This compares text, not numbers, so any display format on the column
                         // stops the match; with 5, the text "5" is hidden but "5.00" or "005" is

@@ -15,26 +15,23 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BindEvent_ZeroDecimalValueNoDisplay(this GridView instance, List<string> counter)
         {
-            GridView view = instance;
-            view.CustomDrawCell += delegate (object sender, RowCellCustomDrawEventArgs e)
+            instance.CustomDrawCell += delegate (object sender, RowCellCustomDrawEventArgs e)
             {
                 if (e.Column != null)
                 {
-                    List<string> tipUIElements = counter;
                     int num;
                     // A null field list hides nothing in any column.
-                    if (tipUIElements == null)
+                    if (counter == null)
                     {
                         num = 0;
                     }
                     else
                     {
-                        num = ((from o in tipUIElements
+                        num = ((from o in counter
                                 where o == e.Column.FieldName
                                 select o).Count<string>() > 0 ? 1 : 0);
                     }
-                    bool flag = num != 0;
-                    if (flag)
+                    if (num != 0)
                     {
                         // The parsed value is compared rather than the text, so "0", "0.00" and
                         // "0.0000" are all hidden.

@@ -11,25 +11,22 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BindEvent_ZeroIntValueNoDisplay(this GridView res, List<string> cont)
         {
-            GridView view = res;
-            view.CustomDrawCell += delegate (object sender, RowCellCustomDrawEventArgs e)
+            res.CustomDrawCell += delegate (object sender, RowCellCustomDrawEventArgs e)
             {
                 if (e.Column != null)
                 {
-                    List<string> LogisticsFieldList = cont;
                     int num;
-                    if (LogisticsFieldList == null)
+                    if (cont == null)
                     {
                         num = 0;
                     }
                     else
                     {
-                        num = ((from o in LogisticsFieldList
+                        num = ((from o in cont
                                 where o == e.Column.FieldName
                                 select o).Count<string>() > 0 ? 1 : 0);
                     }
-                    bool flag = num != 0;
-                    if (flag)
+                    if (num != 0)
                     {
                         // Only text that parses as an int and equals zero is hidden; all other
                         // text shows as is.

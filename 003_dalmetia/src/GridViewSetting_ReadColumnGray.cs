@@ -16,8 +16,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BindEvent_ReadColumnGray(this GridView reference, List<string> cust, bool ignorerule = false)
         {
-            GridView view = reference;
-            view.RowCellStyle += delegate (object sender, RowCellStyleEventArgs e)
+            reference.RowCellStyle += delegate (object sender, RowCellStyleEventArgs e)
             {
                 // Negative handles belong to group rows and other non-data rows, which keep their
                 // own look.
@@ -31,17 +30,16 @@ namespace dalmetia
                 {
                     return;
                 }
-                List<string> list = cust;
-                bool m_ClientModel;
-                if (list == null)
+                bool hasFields;
+                if (cust == null)
                 {
-                    m_ClientModel = false;
+                    hasFields = false;
                 }
                 else
                 {
-                    m_ClientModel = list.Count > 0;
+                    hasFields = cust.Count > 0;
                 }
-                if (m_ClientModel)
+                if (hasFields)
                 {
                     if ((from o in cust
                          where o == e.Column.FieldName

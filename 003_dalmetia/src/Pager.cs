@@ -467,7 +467,7 @@ namespace dalmetia
 
                 //设置页面索引和总页数
                 this.textEdit3.Text =
-                    "第:" + (int)(m_currentPageIndex + 1)
+                    "第:" + (m_currentPageIndex + 1)
                     + "页/共:" + PageCount + "页";
                 //触发事件
                 OnPageChanged(new EventArgs());
@@ -525,7 +525,7 @@ namespace dalmetia
                 this.CurrentPageIndex = m_pageCount - 1;
 
             this.textEdit3.Text =
-                "第:" + (int)(m_currentPageIndex + 1)
+                "第:" + (m_currentPageIndex + 1)
                 + "页/共:" + PageCount + "页";
         }
         #endregion
