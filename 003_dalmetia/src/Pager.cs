@@ -369,7 +369,7 @@ namespace dalmetia
                 {
                     // Only the lower bound is enforced here. The navigation handlers keep the
                     // index below PageCount.
-                    m_currentPageIndex = 0;//最小页号为0（表示第一页）
+                    m_currentPageIndex = NameSpaceEx.FirstPageId;//最小页号为0（表示第一页）
                 }
                 //属性赋值，即使指定的当前页索引和原来一样，仍然使用新指定的值
                 m_pagerInfo.CurrentPageIndex = m_currentPageIndex;
@@ -382,7 +382,7 @@ namespace dalmetia
                 //到最后一页
                 bool lastFlag = false;
                 // First and previous are enabled for any index above 0.
-                if (m_currentPageIndex == 0)
+                if (m_currentPageIndex == NameSpaceEx.FirstPageId)
                 {
                     //到第一页
                     firstFlag = false;
@@ -535,7 +535,7 @@ namespace dalmetia
         //到首页
         private void GoFirst_Click(object sender, EventArgs e)
         {
-            this.CurrentPageIndex = 0;
+            this.CurrentPageIndex = NameSpaceEx.FirstPageId;
         }
 
         //到上一页
@@ -596,7 +596,7 @@ namespace dalmetia
                     }
                     else
                     {
-                        this.CurrentPageIndex = 0;
+                        this.CurrentPageIndex = NameSpaceEx.FirstPageId;
                     }
 
                 }
@@ -624,7 +624,7 @@ namespace dalmetia
             // The page count and PagerInfo follow the new size, and the first page is shown.
             this.PageSize = int.Parse(this.comboBox_pageSize.Text);
             CalculatePageCount();
-            this.CurrentPageIndex = 0;
+            this.CurrentPageIndex = NameSpaceEx.FirstPageId;
         }
         #endregion
         #endregion
