@@ -185,7 +185,7 @@ namespace tests
         [Fact]
         public void DoubleClickedBox_EditsItsValue_RefusedValueKeepsTheDialog()
         {
-            File.Delete(Path.Combine(app.Folder, TaobaoLInk_Defalt_Conf.FILE_NAME));
+            File.Delete(Path.Combine(app.Folder, TaobaoLink_Default_Conf.FILE_NAME));
             Control page = app.Page.Controls.Find("txtPage", true)[0];
             app.Page.BeginInvoke((Action)(() => DoubleClick(page)));
             ToolForm tool = WaitForm<ToolForm>();
@@ -231,8 +231,8 @@ namespace tests
                 {
                     page.Text = "555";
                     sum.Text = "777";
-                    TaobaoLInk_Defalt_Conf.Instance._SettleEvent();
-                    TaobaoLInk_Defalt_Conf.StaticSave();
+                    TaobaoLink_Default_Conf.Instance._SettleEvent();
+                    TaobaoLink_Default_Conf.StaticSave();
                     page.Text = "1";
                     sum.Text = "1";
                 });
@@ -246,8 +246,8 @@ namespace tests
             }
             finally
             {
-                TaobaoLInk_Defalt_Conf.Instance._FieldEvent = new JObject();
-                File.Delete(Path.Combine(app.Folder, TaobaoLInk_Defalt_Conf.FILE_NAME));
+                TaobaoLink_Default_Conf.Instance._FieldEvent = new JObject();
+                File.Delete(Path.Combine(app.Folder, TaobaoLink_Default_Conf.FILE_NAME));
             }
         }
 

@@ -230,33 +230,33 @@ namespace app
     }
 
     /// <summary>
-    /// 已保存的编辑框值 (TaobaoLInk_Defalt_Conf's settings file); null where none is saved.
+    /// 已保存的编辑框值 (TaobaoLink_Default_Conf's settings file); null where none is saved.
     /// </summary>
     public class _QueueModel
     {
         public string _MatchContent()
         {
-            return TaobaoLInk_Defalt_Conf.GetSaved("m_NewPageIndexString");
+            return TaobaoLink_Default_Conf.GetSaved("m_NewPageIndexString");
         }
 
         public string _MatchContainer()
         {
-            return TaobaoLInk_Defalt_Conf.GetSaved("m_StartHeadIpString");
+            return TaobaoLink_Default_Conf.GetSaved("m_StartHeadIpString");
         }
 
         public string _MergeContent()
         {
-            return TaobaoLInk_Defalt_Conf.GetSaved("m_PageCountString");
+            return TaobaoLink_Default_Conf.GetSaved("m_PageCountString");
         }
 
         public string _RemoveContent()
         {
-            return TaobaoLInk_Defalt_Conf.GetSaved("m_SubSumString");
+            return TaobaoLink_Default_Conf.GetSaved("m_SubSumString");
         }
 
         public string _RemoveText()
         {
-            return TaobaoLInk_Defalt_Conf.GetSaved("m_RestRangString");
+            return TaobaoLink_Default_Conf.GetSaved("m_RestRangString");
         }
     }
 

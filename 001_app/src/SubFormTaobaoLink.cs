@@ -1261,9 +1261,9 @@ namespace app
             _CompilerEvent engine = new _CompilerEvent();
             engine.Show();
             engine.ActivationMsg(
-                TaobaoLInk_Defalt_Conf.Instance._ImporterEvent._BootstrapEvent,
-                TaobaoLInk_Defalt_Conf.Instance._ImporterEvent._ManagerEvent,
-                TaobaoLInk_Defalt_Conf.Instance._ImporterEvent._CreateEvent);
+                TaobaoLink_Default_Conf.Instance._ImporterEvent._BootstrapEvent,
+                TaobaoLink_Default_Conf.Instance._ImporterEvent._ManagerEvent,
+                TaobaoLink_Default_Conf.Instance._ImporterEvent._CreateEvent);
         }
         private async void StartRegister(object sender, EventArgs e)
         {
@@ -1283,7 +1283,7 @@ namespace app
                 return;
             }
             //启动登记拍卖链接后，需要记录下本地编辑框的值，因为此时再去读工作表中的数据是不合时宜的
-            TaobaoLInk_Defalt_Conf.Instance._SettleEvent();
+            TaobaoLink_Default_Conf.Instance._SettleEvent();
 
             // idEvent holds the identifier's numeric value as text. The filter criteria come from
             // a fresh configuration after _ApplyEvent, serialised to JSON.
@@ -1296,7 +1296,7 @@ namespace app
                 startTime = DateTimeHelper.GetDateTime(),
                 waitTime = "",
             };
-            var conf = new TaobaoLInk_Defalt_Conf();
+            var conf = new TaobaoLink_Default_Conf();
             conf._ApplyEvent();
             executeInfo.criteriaEvent = (conf as object).
                 ToJsonString();
@@ -1684,7 +1684,7 @@ namespace app
             // true. base.Dispose always runs.
             if(converter_refresh.m_ExportEvent())
             {
-                TaobaoLInk_Defalt_Conf.StaticSave();
+                TaobaoLink_Default_Conf.StaticSave();
                 if(disposing)
                 {
                     (components).Dispose();
@@ -1877,8 +1877,8 @@ namespace app
             this.txtRest.EditValue =
                 BayConf.Instance()._defaultPageEvent;
 
-            // The values TaobaoLInk_Defalt_Conf saved go over the defaults.
-            JObject saved = TaobaoLInk_Defalt_Conf.Instance._FieldEvent;
+            // The values TaobaoLink_Default_Conf saved go over the defaults.
+            JObject saved = TaobaoLink_Default_Conf.Instance._FieldEvent;
             foreach (JProperty field in saved.Properties())
             {
                 ApplyField(saved, field.Name);

@@ -9,16 +9,16 @@ namespace app
     /// 拍卖链接登记的本地设置: the edit boxes' values and the filter criteria, kept in a settings
     /// file beside conf_TaobaoLink.json.
     /// </summary>
-    public class TaobaoLInk_Defalt_Conf
+    public class TaobaoLink_Default_Conf
     {
         /// <summary>
         /// 设置文件, relative to the working directory like conf_TaobaoLink.json.
         /// </summary>
         public const string FILE_NAME = "conf_TaobaoLink_default.json";
 
-        private static readonly TaobaoLInk_Defalt_Conf m_Instance = Load();
+        private static readonly TaobaoLink_Default_Conf m_Instance = Load();
 
-        public static TaobaoLInk_Defalt_Conf Instance
+        public static TaobaoLink_Default_Conf Instance
         {
             get { return m_Instance; }
         }
@@ -78,9 +78,9 @@ namespace app
             return (string)Load()._FieldEvent[key];
         }
 
-        private static TaobaoLInk_Defalt_Conf Load()
+        private static TaobaoLink_Default_Conf Load()
         {
-            TaobaoLInk_Defalt_Conf conf = new TaobaoLInk_Defalt_Conf();
+            TaobaoLink_Default_Conf conf = new TaobaoLink_Default_Conf();
             if (File.Exists(FILE_NAME))
             {
                 JsonConvert.PopulateObject(File.ReadAllText(FILE_NAME), conf);
