@@ -243,13 +243,13 @@ namespace tests
                 // A collection is running when the window closes.
                 app.ExecuteLinkSpider.Instance()._StartEvent();
                 // Pushed by the spider just before the window closes; the pump has not run since.
-                app.RedirectIOThd_链接采集.PushDataList(ids.Select(id => Link(id, "shopA")).ToList());
+                app.LinkCollectQueue.PushDataList(ids.Select(id => Link(id, "shopA")).ToList());
             });
             int saved = app.TaobaoLinkBLL.Instance.GetCount("sProductId IN (@a, @b)",
                 new[] { new SQLiteParameter("@a", ids[0]), new SQLiteParameter("@b", ids[1]) });
             Assert.True(app.ExecuteLinkSpider.Instance().IsStopped);
             Assert.Equal(2, saved);
-            Assert.False(app.RedirectIOThd_链接采集.PopData(out TaobaoLinkModel left));
+            Assert.False(app.LinkCollectQueue.PopData(out TaobaoLinkModel left));
             var links = Field<List<TaobaoLinkModel>>(page, "linkModels");
             Assert.Empty(links);
         }

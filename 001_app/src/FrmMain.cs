@@ -108,7 +108,7 @@ namespace app
             // 链接爬虫放入队列的链接, 交给链接表保存
             List<TaobaoLinkModel> links = new List<TaobaoLinkModel>();
             TaobaoLinkModel link;
-            while (RedirectIOThd_链接采集.PopData(out link))
+            while (LinkCollectQueue.PopData(out link))
             {
                 links.Add(link);
             }

@@ -278,13 +278,13 @@ namespace app
         }
 
         /// <summary>
-        /// A kept link: registered in RecordExistor, pushed to RedirectIOThd_链接采集, appended to
+        /// A kept link: registered in RecordExistor, pushed to LinkCollectQueue, appended to
         /// the result file, and handed to _CheckEvent.
         /// </summary>
         private void Keep(TaobaoLinkModel link)
         {
             RecordExistor.GetRef().RecordIdSet.Add(link.URL);
-            RedirectIOThd_链接采集.PushData(link);
+            LinkCollectQueue.PushData(link);
             m_LinkFile.Append(link);
             Raise(() => _CheckEvent?.Invoke(link));
         }

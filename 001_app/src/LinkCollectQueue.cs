@@ -11,7 +11,7 @@ namespace app
     /// <summary>
     /// One queue shared by every caller; the static constructor creates it before first use.
     /// </summary>
-    public class RedirectIOThd_链接采集
+    public class LinkCollectQueue
     {
         static ConcurrentQueue<TaobaoLinkModel> _queue;
         static bool _isRunning = false;
@@ -20,7 +20,7 @@ namespace app
             get { return _isRunning; }
             set { _isRunning = value; }
         }
-        static RedirectIOThd_链接采集()
+        static LinkCollectQueue()
         {
             _queue = new ConcurrentQueue<TaobaoLinkModel>();
         }
