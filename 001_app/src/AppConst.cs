@@ -28,7 +28,7 @@ namespace app
         public const string img_name = "img_name";
         public const string referer = "referer";
         public const string main_name = "main_name";
-        public const string vedio = "video";
+        public const string video = "video";
         public const string sku_name = "sku_name";
 
         public const string LAST_COLLECTED_FNAME = "last.prods";

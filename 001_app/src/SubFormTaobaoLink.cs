@@ -1069,7 +1069,7 @@ namespace app
                 AddInfo(ex.Message,Color.Red);
             }
         }
-        public void SetRespCaptuer(
+        public void SetRespCapturer(
             ECollectModeType reference, bool ivkstop = false)
         {
             // Without an engine control this returns silently and the existing handler keeps its
@@ -1140,7 +1140,7 @@ namespace app
             var instanceid = true;
             try
             {
-                SetRespCaptuer(
+                SetRespCapturer(
                    GetCollectMode());
             }
             catch (Exception ex)
@@ -1150,7 +1150,7 @@ namespace app
             }
             //重置结果保存文件
             linkSpider._LinkEvent().
-               TrancateSpec();
+               Truncate();
             // Handlers are detached before being attached again, so starting a run several times
             // never leaves UpdateProgress, OnLinkFetched or OnLinksFetched subscribed twice.
             linkSpider.

@@ -313,7 +313,7 @@ namespace app
         /// <summary>
         /// 重置结果保存文件.
         /// </summary>
-        public void TrancateSpec()
+        public void Truncate()
         {
             File.WriteAllText(AppConst.LAST_COLLECTED_FNAME, "");
         }
