@@ -208,7 +208,7 @@ namespace tests
             app.Ui(() => Field<Button>(dlg, "simpleButton1").PerformClick());
             if (wait)
             {
-                WaitFor(() => !Field<TaobaoLinkSpider>(app.Page, "linkSpider")._AddEvent, "the run did not end");
+                WaitFor(() => !Field<TaobaoLinkSpider>(app.Page, "linkSpider").IsRunning, "the run did not end");
             }
         }
 

@@ -168,7 +168,7 @@ namespace tests
                 var stop = Field<DevExpress.XtraBars.BarButtonItem>(app.Page, "barBtnStopRegister");
                 app.Ui(() => stop.PerformClick());
                 release.Set();
-                WaitFor(() => !Field<TaobaoLinkSpider>(app.Page, "linkSpider")._AddEvent, "the run did not stop");
+                WaitFor(() => !Field<TaobaoLinkSpider>(app.Page, "linkSpider").IsRunning, "the run did not stop");
 
                 Assert.Equal(2, pages);
                 Assert.Equal(ExecuteLinkSpider.STATUS_STOPPED, XmlManager.XmlData.m_ExecuteStatusName);

@@ -90,7 +90,7 @@ namespace tests
         }
 
         /// <summary>
-        /// Hands links to the business page as the link spider's _CloneEvent does.
+        /// Hands links to the business page as the link spider's LinksFetched does.
         /// </summary>
         private static app.SubFormTaobaoLink Fetched(app.FrmMain main, params TaobaoLinkModel[] links)
         {
@@ -241,7 +241,7 @@ namespace tests
             {
                 page = Fetched(main, Link(ids[0], "shopA"));
                 // A collection is running when the window closes.
-                app.ExecuteLinkSpider.Instance()._StartEvent();
+                app.ExecuteLinkSpider.Instance().Reset();
                 // Pushed by the spider just before the window closes; the pump has not run since.
                 app.LinkCollectQueue.PushDataList(ids.Select(id => Link(id, "shopA")).ToList());
             });

@@ -1049,7 +1049,7 @@ namespace app
                 linkBll =
                     TaobaoLinkBLL.Instance;
                 //配置
-                linkSpider._RecordEvent = observer_conf;
+                linkSpider.Conf = observer_conf;
                 linkSpider.AddInfoFunc = AddInfo;
             }
             catch(Exception ex)
@@ -1115,7 +1115,7 @@ namespace app
             // A value of 0 means no registration time has been configured. The run is refused with
             // a message and nothing is reset or subscribed.
             if (0 == linkSpider.
-                _RecordEvent.listen._GetEvent)
+                Conf.listen._GetEvent)
             {
                 XtraMessageBox.Show(string.Format(
                     "请在【淘宝拍卖链接和阿里拍卖链接定时登记配置->定时登记时间设置】" +
@@ -1124,7 +1124,7 @@ namespace app
             }
 
             //如果正在执行则返回
-            if (linkSpider._AddEvent)
+            if (linkSpider.IsRunning)
             {
                 return;
             }
@@ -1149,28 +1149,28 @@ namespace app
                 AddInfo(ex.Message, Color.Red);
             }
             //重置结果保存文件
-            linkSpider._LinkEvent().
+            linkSpider.ResultFile().
                Truncate();
             // Handlers are detached before being attached again, so starting a run several times
             // never leaves UpdateProgress, OnLinkFetched or OnLinksFetched subscribed twice.
             linkSpider.
-                _ConnectEvent -= UpdateProgress;
+                ProgressChanged -= UpdateProgress;
             linkSpider.
-                _CheckEvent -= OnLinkFetched;
+                LinkFetched -= OnLinkFetched;
             linkSpider.
-                _CloneEvent -= OnLinksFetched;
+                LinksFetched -= OnLinksFetched;
 
             linkSpider.
-                _ConnectEvent += UpdateProgress;
+                ProgressChanged += UpdateProgress;
             linkSpider.
-                _CheckEvent += OnLinkFetched;
+                LinkFetched += OnLinkFetched;
             linkSpider.
-                _CloneEvent += OnLinksFetched;
+                LinksFetched += OnLinksFetched;
 
             // Only 1 to 4 start anything: 1 and 3 register immediately, 2 and 4 hand the listen
             // settings to a timer. Any other value returns without work.
             switch(linkSpider.
-                _RecordEvent.listen._GetEvent)
+                Conf.listen._GetEvent)
             {
                 //登记拍卖链接和阿里拍卖链接登记
                 case 1:
@@ -1188,7 +1188,7 @@ namespace app
                     {
                         _CandidateModel timer_process = new _CandidateModel();
                         timer_process.timer_process(linkSpider.
-                            _RecordEvent.listen);
+                            Conf.listen);
                     }
                     else
                     {
@@ -1212,7 +1212,7 @@ namespace app
             converter_match.StopService(ExecuteSpiderEnum.Spider);
             converter_match.StopService(ExecuteSpiderEnum.Timer);
 
-            ExecuteLinkSpider.Instance()._ExtendEvent();
+            ExecuteLinkSpider.Instance().Stop();
 
             ExecuteLinkSpiderTimer.instance().Stop();
         }
@@ -1231,11 +1231,11 @@ namespace app
             // Handlers are detached before StopAll, so callbacks raised while services shut down
             // no longer reach the form.
             linkSpider.
-                _ConnectEvent -= UpdateProgress;
+                ProgressChanged -= UpdateProgress;
             linkSpider.
-                _CheckEvent -= OnLinkFetched;
+                LinkFetched -= OnLinkFetched;
             linkSpider.
-                _CloneEvent -= OnLinksFetched;
+                LinksFetched -= OnLinksFetched;
 
             StopAll();
         }
@@ -1271,7 +1271,7 @@ namespace app
             (btnStartRegister).Enabled = false;
             _DestroyModel something = new _DestroyModel();
             object identifier = IdentifierDefine.TaobaoLink_Taobao;
-            var store = _ListModel.Instance._PrepareMessage(linkSpider._AddEvent, identifier, linkSpider._ActivateProcess);
+            var store = _ListModel.Instance._PrepareMessage(linkSpider.IsRunning, identifier, linkSpider.ProcessId);
             var domElement = store.isEnable;
             // isEnable false means a registration is already active for this identifier.
             if(!domElement)

@@ -49,19 +49,19 @@ namespace app
         public TaobaoLinkSpider(bstcef.EngineControl engine, TaobaoLinkConf conf)
         {
             m_Engine = engine;
-            _RecordEvent = conf;
+            Conf = conf;
             ExecuteLinkSpider.Instance().Spider = this;
         }
 
         /// <summary>
         /// 登记配置。
         /// </summary>
-        public TaobaoLinkConf _RecordEvent;
+        public TaobaoLinkConf Conf;
 
         /// <summary>
         /// 是否正在执行。
         /// </summary>
-        public bool _AddEvent;
+        public bool IsRunning;
 
         /// <summary>
         /// The grid configuration's capture setting, taken on every run.
@@ -71,7 +71,7 @@ namespace app
         /// <summary>
         /// 当前执行进程标识。
         /// </summary>
-        public int _ActivateProcess;
+        public int ProcessId;
 
         /// <summary>
         /// Messages of the run (a failed page, a page's count), on the UI thread.
@@ -81,14 +81,14 @@ namespace app
         /// <summary>
         /// 进度: (done, total). The events are raised on the engine's (UI) thread.
         /// </summary>
-        public event Action<int, int> _ConnectEvent;
-        public event Action<TaobaoLinkModel> _CheckEvent;
-        public event Action<List<TaobaoLinkModel>> _CloneEvent;
+        public event Action<int, int> ProgressChanged;
+        public event Action<TaobaoLinkModel> LinkFetched;
+        public event Action<List<TaobaoLinkModel>> LinksFetched;
 
         /// <summary>
         /// 结果保存文件。
         /// </summary>
-        public LinkResultFile _LinkEvent()
+        public LinkResultFile ResultFile()
         {
             return m_LinkFile;
         }
@@ -98,12 +98,12 @@ namespace app
         /// </summary>
         public void RecordAllAndPub()
         {
-            if (_AddEvent)
+            if (IsRunning)
             {
                 return;
             }
-            _AddEvent = true;
-            ExecuteLinkSpider.Instance()._StartEvent();
+            IsRunning = true;
+            ExecuteLinkSpider.Instance().Reset();
             XmlManager.XmlData.m_ExecuteStatusName = ExecuteLinkSpider.STATUS_RUNNING;
             Task.Run(() => RecordAll());
         }
@@ -131,21 +131,21 @@ namespace app
                 }
                 existor.RecordIdSet = ids;
 
-                List<string> lines = File.ReadAllLines(_RecordEvent.linkFile)
+                List<string> lines = File.ReadAllLines(Conf.linkFile)
                     .Select(o => o.Trim()).Where(o => o.Length > 0).ToList();
-                int total = lines.Count * _RecordEvent.pageCount, done = 0;
+                int total = lines.Count * Conf.pageCount, done = 0;
                 HashSet<string> shops = new HashSet<string>();
                 foreach (string line in lines)
                 {
-                    for (int page = 1; page <= _RecordEvent.pageCount && !stopped; page++)
+                    for (int page = 1; page <= Conf.pageCount && !stopped; page++)
                     {
-                        // 暂停登记 (ExecuteLinkSpider._ExtendEvent) is honoured between pages.
+                        // 暂停登记 (ExecuteLinkSpider.Stop) is honoured between pages.
                         stopped = ExecuteLinkSpider.Instance().IsStopped;
                         if (stopped)
                         {
                             break;
                         }
-                        JObject conf = (JObject)_RecordEvent.keyword.DeepClone();
+                        JObject conf = (JObject)Conf.keyword.DeepClone();
                         conf["nPage"] = page;
                         string url = FrmImportKeywordInput.GetTargetUrl(line, conf);
                         try
@@ -169,7 +169,7 @@ namespace app
                                 Uri.UnescapeDataString(url), ex.GetBaseException().Message), Color.Red);
                         }
                         done++;
-                        Raise(() => _ConnectEvent?.Invoke(done, total));
+                        Raise(() => ProgressChanged?.Invoke(done, total));
                     }
                 }
                 ExecuteInfoBLL.Instance.SetFetchedCount(all.Count);
@@ -183,8 +183,8 @@ namespace app
                 XmlManager.XmlData.m_ExecuteStatusName = stopped ?
                     ExecuteLinkSpider.STATUS_STOPPED : ExecuteLinkSpider.STATUS_FINISHED;
                 m_LinkFile.WritePage(all);
-                Raise(() => _CloneEvent?.Invoke(all));
-                _AddEvent = false;
+                Raise(() => LinksFetched?.Invoke(all));
+                IsRunning = false;
             }
         }
 
@@ -255,7 +255,7 @@ namespace app
         /// </summary>
         private bool Accept(TaobaoLinkModel link, HashSet<string> shops)
         {
-            JObject conf = _RecordEvent.keyword;
+            JObject conf = Conf.keyword;
             decimal limit = Number((string)conf[TaobaoLinkSpider_ConfNameSpace.sMinPrice]);
             decimal minSale = Number((string)conf[TaobaoLinkSpider_ConfNameSpace.sMinSale]);
             decimal maxSale = Number((string)conf[TaobaoLinkSpider_ConfNameSpace.sMaxSale]);
@@ -279,14 +279,14 @@ namespace app
 
         /// <summary>
         /// A kept link: registered in RecordExistor, pushed to LinkCollectQueue, appended to
-        /// the result file, and handed to _CheckEvent.
+        /// the result file, and handed to LinkFetched.
         /// </summary>
         private void Keep(TaobaoLinkModel link)
         {
             RecordExistor.GetRef().RecordIdSet.Add(link.URL);
             LinkCollectQueue.PushData(link);
             m_LinkFile.Append(link);
-            Raise(() => _CheckEvent?.Invoke(link));
+            Raise(() => LinkFetched?.Invoke(link));
         }
 
         private void Info(string text, Color color)
@@ -364,7 +364,7 @@ namespace app
         /// <summary>
         /// 停止链接爬虫: the run stops before its next page.
         /// </summary>
-        public void _ExtendEvent()
+        public void Stop()
         {
             m_Stopped = true;
         }
@@ -372,7 +372,7 @@ namespace app
         /// <summary>
         /// A new run clears an earlier stop.
         /// </summary>
-        public void _StartEvent()
+        public void Reset()
         {
             m_Stopped = false;
         }
@@ -433,13 +433,13 @@ namespace app
                 return;
             }
             RunLog.Add("定时登记: 开始登记", Color.Blue);
-            m_Running._CloneEvent += OnRunOver;
+            m_Running.LinksFetched += OnRunOver;
             m_Running.RecordAllAndPub();
         }
 
         private void OnRunOver(List<TaobaoLinkModel> links)
         {
-            m_Running._CloneEvent -= OnRunOver;
+            m_Running.LinksFetched -= OnRunOver;
             m_Running = null;
             RunLog.Add(string.Format("定时登记: 登记结束, {0}条", links.Count), Color.Blue);
             ExporterRefItem.Instance.timer_over_stop?.Invoke(this, null);
@@ -462,7 +462,7 @@ namespace app
             bool armed = Disarm();
             if (null != m_Running)
             {
-                m_Running._CloneEvent -= OnRunOver;
+                m_Running.LinksFetched -= OnRunOver;
                 m_Running = null;
                 armed = true;
             }
