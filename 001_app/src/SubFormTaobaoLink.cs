@@ -1115,7 +1115,7 @@ namespace app
             // A value of 0 means no registration time has been configured. The run is refused with
             // a message and nothing is reset or subscribed.
             if (0 == linkSpider.
-                Conf.listen._GetEvent)
+                Conf.listen.nRegisterMode)
             {
                 XtraMessageBox.Show(string.Format(
                     "请在【淘宝拍卖链接和阿里拍卖链接定时登记配置->定时登记时间设置】" +
@@ -1170,7 +1170,7 @@ namespace app
             // Only 1 to 4 start anything: 1 and 3 register immediately, 2 and 4 hand the listen
             // settings to a timer. Any other value returns without work.
             switch(linkSpider.
-                Conf.listen._GetEvent)
+                Conf.listen.nRegisterMode)
             {
                 //登记拍卖链接和阿里拍卖链接登记
                 case 1:

@@ -44,7 +44,7 @@ namespace DataCollect.Conf
         /// <summary>
         /// 登记方式: 0 未设置; 1、3 立即登记; 2、4 定时登记。
         /// </summary>
-        public int _GetEvent;
+        public int nRegisterMode;
 
         /// <summary>
         /// 定时登记时间设置: the time of day (HH:mm or HH:mm:ss) a timed registration runs at.

@@ -24,7 +24,7 @@ namespace ShopLinkApp.Items
             conf.keyword = obj;
             conf.linkFile = $"{obj[TaobaoLinkConf.LINK_FILE]}";
             conf.pageCount = (int?)obj[app.TaobaoLinkSpider_ConfNameSpace.sTotalCount] ?? 1;
-            conf.listen._GetEvent = (int?)obj[TaobaoLinkConf.LISTEN] ?? 0;
+            conf.listen.nRegisterMode = (int?)obj[TaobaoLinkConf.LISTEN] ?? 0;
             conf.listen.sRegisterTime = $"{obj[TaobaoLinkConf.REGISTER_TIME]}";
             return conf;
         }
