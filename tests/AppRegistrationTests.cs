@@ -107,7 +107,7 @@ namespace tests
         {
             new _ListModel()._InitiateMessage(new T_EXECUTE_INFO { configEvent = "TaobaoLink", idEvent = "1", statusEvent = "3", startTime = "2026-01-02 03:04:05" });
             ClickRibbon("登记队列");
-            Form form = WaitForm<_QueueEvent>();
+            Form form = WaitForm<RegisterQueueForm>();
             var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
             Assert.Equal(new object[] { "1", "TaobaoLink", ExecuteLinkSpider.STATUS_STOPPED, "2026-01-02 03:04:05" },
                 app.Ui(() => new[] { "idEvent", "configEvent", "statusEvent", "startTime" }.Select(f => view.GetRowCellValue(0, f)).ToArray()));

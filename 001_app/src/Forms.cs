@@ -265,12 +265,12 @@ namespace app
     /// <summary>
     /// 登记队列: the registration requests (T_EXECUTE_INFO), the newest first.
     /// </summary>
-    public class _QueueEvent : XtraForm
+    public class RegisterQueueForm : XtraForm
     {
         private DevExpress.XtraGrid.GridControl gridControl1;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
 
-        public _QueueEvent()
+        public RegisterQueueForm()
         {
             InitializeComponent();
         }
@@ -278,7 +278,7 @@ namespace app
         /// <summary>
         /// Loads the requests into the list, each state by its name.
         /// </summary>
-        public void _LoaderEvent()
+        public void LoadRequests()
         {
             List<T_EXECUTE_INFO> rows = ExecuteInfoBLL.Instance.GetRequests();
             rows.ForEach(o => o.statusEvent = ExecuteInfoBLL.StatusName(o.statusEvent));
@@ -311,11 +311,11 @@ namespace app
                     VisibleIndex = i + 1, OptionsColumn = { AllowEdit = false } });
             }
             // 
-            // _QueueEvent
+            // RegisterQueueForm
             // 
             this.ClientSize = new System.Drawing.Size(620, 300);
             this.Controls.Add(this.gridControl1);
-            this.Name = "_QueueEvent";
+            this.Name = "RegisterQueueForm";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "登记队列";
             this.ResumeLayout(false);

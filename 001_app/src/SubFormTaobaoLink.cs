@@ -1250,11 +1250,11 @@ namespace app
         }
         internal void ShowQueueForm(object sender, ItemClickEventArgs e)
         {
-            _QueueEvent form = new _QueueEvent();
+            RegisterQueueForm form = new RegisterQueueForm();
             form.Show();
-            // _LoaderEvent runs after Show, so the form is already visible while it loads.
+            // LoadRequests runs after Show, so the form is already visible while it loads.
             form.
-                _LoaderEvent();
+                LoadRequests();
         }
         internal void ShowActivationForm(object sender, ItemClickEventArgs e)
         {
