@@ -236,7 +236,7 @@ namespace tests
                     page.Text = "1";
                     sum.Text = "1";
                 });
-                Assert.Equal("777", new _QueueModel()._RemoveContent());
+                Assert.Equal("777", new SavedEditValues().SubSumString());
 
                 // A saved value is used as it is: no dialog opens.
                 app.Ui(() => DoubleClick(sum));

@@ -25,7 +25,7 @@ namespace tests
         {
             // The queue outlives a run in gridconf.db: start from none.
             alvonor.SQLiteHelper.ExecuteNonQuery("DELETE FROM T_EXECUTE_INFO", CommandType.Text);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _ManagerModel.FILE_NAME), Path.Combine(app.Folder, _ManagerModel.FILE_NAME), true);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, SavedAnalysisTask.FILE_NAME), Path.Combine(app.Folder, SavedAnalysisTask.FILE_NAME), true);
         }
 
         private List<string> Messages()
@@ -105,7 +105,7 @@ namespace tests
         [Fact]
         public void QueueButton_ListsTheRequests()
         {
-            new _ListModel()._InitiateMessage(new T_EXECUTE_INFO { configEvent = "TaobaoLink", idEvent = "1", statusEvent = "3", startTime = "2026-01-02 03:04:05" });
+            new RegisterRequests().AddRequest(new T_EXECUTE_INFO { configEvent = "TaobaoLink", idEvent = "1", statusEvent = "3", startTime = "2026-01-02 03:04:05" });
             ClickRibbon("登记队列");
             Form form = WaitForm<RegisterQueueForm>();
             var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");

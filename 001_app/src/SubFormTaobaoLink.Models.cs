@@ -21,20 +21,20 @@ namespace app
     /// <summary>
     /// 登记请求队列: the requests are rows of T_EXECUTE_INFO in the program's SQLite store.
     /// </summary>
-    public class _ListModel
+    public class RegisterRequests
     {
-        private static readonly _ListModel m_Instance = new _ListModel();
+        private static readonly RegisterRequests m_Instance = new RegisterRequests();
 
-        public static _ListModel Instance
+        public static RegisterRequests Instance
         {
             get { return m_Instance; }
         }
 
         /// <summary>
         /// Enabled when the spider is not running and no request of identifier is active. A store
-        /// that cannot be read is reported and leaves the decision to _InitiateMessage.
+        /// that cannot be read is reported and leaves the decision to AddRequest.
         /// </summary>
-        public StoreResult _PrepareMessage(bool running, object identifier, int process)
+        public StoreResult CanRequest(bool running, object identifier, int process)
         {
             try
             {
@@ -51,7 +51,7 @@ namespace app
         /// <summary>
         /// Records the request; enabled when it was recorded.
         /// </summary>
-        public StoreResult _InitiateMessage(T_EXECUTE_INFO info)
+        public StoreResult AddRequest(T_EXECUTE_INFO info)
         {
             try
             {
@@ -70,11 +70,11 @@ namespace app
         }
     }
 
-    public class _ViewModel
+    public class RegisterRequestState
     {
-        private static readonly _ViewModel m_Instance = new _ViewModel();
+        private static readonly RegisterRequestState m_Instance = new RegisterRequestState();
 
-        public static _ViewModel Instance
+        public static RegisterRequestState Instance
         {
             get { return m_Instance; }
         }
@@ -98,7 +98,7 @@ namespace app
     /// <summary>
     /// 定时登记。
     /// </summary>
-    public class _CandidateModel
+    public class TimedRegister
     {
         /// <summary>
         /// Arms the registration timer with the registration time of listen.
@@ -112,7 +112,7 @@ namespace app
         }
     }
 
-    public class _EnableModel
+    public class RegisterService
     {
         /// <summary>
         /// Marks the active request stopped; StopAll then stops the link spider and the
@@ -139,33 +139,33 @@ namespace app
     {
     }
 
-    public class _ReflectModel
+    public class FetchAnswer
     {
-        private static readonly _ReflectModel m_Instance = new _ReflectModel();
+        private static readonly FetchAnswer m_Instance = new FetchAnswer();
 
-        public static _ReflectModel instance()
+        public static FetchAnswer instance()
         {
             return m_Instance;
         }
 
         /// <summary>
-        /// The answer of the server to the fetch's last request (_ProcessModel.ActivationMsg):
+        /// The answer of the server to the fetch's last request (FetchRequest.ActivationMsg):
         /// its text, or null when none came.
         /// </summary>
-        public Task<string> _AnswerEvent;
+        public Task<string> Answer;
 
         /// <summary>
         /// 开始加载: no answer is held yet.
         /// </summary>
-        public void _IterateEvent()
+        public void BeginFetch()
         {
-            _AnswerEvent = null;
+            Answer = null;
             RunLog.Add("加载拍卖链接: " + AppAction.ServerUrl, Color.Blue);
         }
 
         public void StopEvent()
         {
-            _AnswerEvent = null;
+            Answer = null;
         }
     }
 
@@ -177,15 +177,15 @@ namespace app
         }
     }
 
-    public class _ProcessModel
+    public class FetchRequest
     {
         /// <summary>
         /// Requests the server path off the UI thread; its answer is the fetch's
-        /// (_ReflectModel._AnswerEvent). A failure is reported with error and its reason.
+        /// (FetchAnswer.Answer). A failure is reported with error and its reason.
         /// </summary>
         public void ActivationMsg(string action, string error)
         {
-            _ReflectModel.instance()._AnswerEvent = Task.Run(() =>
+            FetchAnswer.instance().Answer = Task.Run(() =>
             {
                 HttpResult result = AppAction.Request(action);
                 if (HttpStatusCode.OK == result.StatusCode)
@@ -198,14 +198,14 @@ namespace app
         }
     }
 
-    public class _ManagerModel
+    public class SavedAnalysisTask
     {
         /// <summary>
         /// 已保存的分析任务 (FILE_NAME, shipped with the program), or null when none is saved.
         /// </summary>
         public const string FILE_NAME = "conf_TaobaoLink_task.json";
 
-        public ANALYSIS_TASK ListFieldEvent()
+        public ANALYSIS_TASK LoadTask()
         {
             return JsonConfer.ReadConf(FILE_NAME)?.ToObject<ANALYSIS_TASK>();
         }
@@ -232,29 +232,29 @@ namespace app
     /// <summary>
     /// 已保存的编辑框值 (TaobaoLink_Default_Conf's settings file); null where none is saved.
     /// </summary>
-    public class _QueueModel
+    public class SavedEditValues
     {
-        public string _MatchContent()
+        public string NewPageIndexString()
         {
             return TaobaoLink_Default_Conf.GetSaved("m_NewPageIndexString");
         }
 
-        public string _MatchContainer()
+        public string StartHeadIpString()
         {
             return TaobaoLink_Default_Conf.GetSaved("m_StartHeadIpString");
         }
 
-        public string _MergeContent()
+        public string PageCountString()
         {
             return TaobaoLink_Default_Conf.GetSaved("m_PageCountString");
         }
 
-        public string _RemoveContent()
+        public string SubSumString()
         {
             return TaobaoLink_Default_Conf.GetSaved("m_SubSumString");
         }
 
-        public string _RemoveText()
+        public string RestRangString()
         {
             return TaobaoLink_Default_Conf.GetSaved("m_RestRangString");
         }
@@ -281,7 +281,7 @@ namespace app
         /// </summary>
         public async Task ListReduce(int delay)
         {
-            Task<string> answer = _ReflectModel.instance()._AnswerEvent;
+            Task<string> answer = FetchAnswer.instance().Answer;
             m_Answer = null;
             if (null != answer && answer == await Task.WhenAny(answer, Task.Delay(delay)))
             {

@@ -1186,7 +1186,7 @@ namespace app
                 case 4:
                     if(instanceid)
                     {
-                        _CandidateModel timer_process = new _CandidateModel();
+                        TimedRegister timer_process = new TimedRegister();
                         timer_process.timer_process(linkSpider.
                             Conf.listen);
                     }
@@ -1208,7 +1208,7 @@ namespace app
             // singletons, so neither the immediate nor the scheduled path keeps running.
             tomcatManager.stopTomcat();
 
-            _EnableModel converter_match = new _EnableModel();
+            RegisterService converter_match = new RegisterService();
             converter_match.StopService(ExecuteSpiderEnum.Spider);
             converter_match.StopService(ExecuteSpiderEnum.Timer);
 
@@ -1271,7 +1271,7 @@ namespace app
             (btnStartRegister).Enabled = false;
             _DestroyModel something = new _DestroyModel();
             object identifier = IdentifierDefine.TaobaoLink_Taobao;
-            var store = _ListModel.Instance._PrepareMessage(linkSpider.IsRunning, identifier, linkSpider.ProcessId);
+            var store = RegisterRequests.Instance.CanRequest(linkSpider.IsRunning, identifier, linkSpider.ProcessId);
             var domElement = store.isEnable;
             // isEnable false means a registration is already active for this identifier.
             if(!domElement)
@@ -1300,15 +1300,15 @@ namespace app
             conf._ApplyEvent();
             executeInfo.criteriaEvent = (conf as object).
                 ToJsonString();
-            store = _ListModel.Instance.
-                _InitiateMessage(executeInfo);
+            store = RegisterRequests.Instance.
+                AddRequest(executeInfo);
             var res = store.isEnable;
             // chkLoopRegister is disabled on both outcomes, so the collect mode cannot change
             // after a request is sent.
             if (res)
             {
                 XtraMessageBox.Show("接收登记请求成功");
-                _ViewModel.Instance.GetMessage((int)identifier);
+                RegisterRequestState.Instance.GetMessage((int)identifier);
                 (btnStartRegister).Enabled = false;
                 (chkLoopRegister).Enabled = false;
                 (btnSellerFilter).Enabled = true;
@@ -1345,8 +1345,8 @@ namespace app
         }
         private async void FetchImageLinks(object sender, EventArgs e)
         {
-            _ReflectModel converter = _ReflectModel.instance();
-            converter._IterateEvent();
+            FetchAnswer converter = FetchAnswer.instance();
+            converter.BeginFetch();
             
             _CloneModel publisher_gather = new _CloneModel();
             var meta = publisher_gather.
@@ -1363,7 +1363,7 @@ namespace app
             // KeyNotFoundException.
             meta = result_tmp;
 
-            var process = new _ProcessModel();
+            var process = new FetchRequest();
             process.
                 ActivationMsg(
                 "v2/taobaolink/fetch",
@@ -1377,10 +1377,10 @@ namespace app
                 xml_source_configEvent |=
                 4;
 
-            _ManagerModel taskConf = new _ManagerModel();
+            SavedAnalysisTask taskConf = new SavedAnalysisTask();
             ANALYSIS_TASK savedTask =
                 taskConf.
-                ListFieldEvent();
+                LoadTask();
             // A saved task, when present, replaces the task whose source flags were just set to
             // exactly 4.
             if(null != savedTask)
@@ -1407,8 +1407,8 @@ namespace app
             parser._SortEvent();
             converter.StopEvent();
 
-            _ProcessModel titleProcess =
-                new _ProcessModel();
+            FetchRequest titleProcess =
+                new FetchRequest();
             titleProcess.
                 ActivationMsg(
                 "v2/taobaolink/fetchtitle/",
@@ -1886,10 +1886,10 @@ namespace app
         }
         private void EditPage()
         {
-            _QueueModel indexer_gather = new _QueueModel();
+            SavedEditValues indexer_gather = new SavedEditValues();
             var result =
                 indexer_gather.
-                _MatchContent();
+                NewPageIndexString();
 
             // A non-null stored value is used as is and no dialog opens.
             if (null != result)
@@ -1921,10 +1921,10 @@ namespace app
         }
         private void EditProgress()
         {
-            _QueueModel indexer_gather = new _QueueModel();
+            SavedEditValues indexer_gather = new SavedEditValues();
             var result =
                 indexer_gather.
-                _MatchContainer();
+                StartHeadIpString();
 
             if (null != result)
             {
@@ -2047,10 +2047,10 @@ namespace app
 
         private void EditMessage()
         {
-            _QueueModel indexer_gather = new _QueueModel();
+            SavedEditValues indexer_gather = new SavedEditValues();
             var result =
                 indexer_gather.
-                _MergeContent();
+                PageCountString();
 
             if (null != result)
             {
@@ -2077,10 +2077,10 @@ namespace app
         }
         private void EditSum()
         {
-            _QueueModel indexer_gather = new _QueueModel();
+            SavedEditValues indexer_gather = new SavedEditValues();
             var result =
                 indexer_gather.
-                _RemoveContent();
+                SubSumString();
 
             if (null != result)
             {
@@ -2107,10 +2107,10 @@ namespace app
         }
         private void EditRest()
         {
-            _QueueModel indexer_gather = new _QueueModel();
+            SavedEditValues indexer_gather = new SavedEditValues();
             var result =
                 indexer_gather.
-                _RemoveText();
+                RestRangString();
 
             if(null != result)
             {

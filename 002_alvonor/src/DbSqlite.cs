@@ -53,7 +53,7 @@ namespace alvonor
 
         /// <summary>
         /// app的表，表名为模型名（与SQLite_BaseBLL一致）：采集到的拍卖链接（TaobaoLinkBLL）和登记请求
-        /// （_ListModel，T_EXECUTE_INFO）；每次Open时建立缺少的表，早先建立的库也会补上后来加的表
+        /// （RegisterRequests，T_EXECUTE_INFO）；每次Open时建立缺少的表，早先建立的库也会补上后来加的表
         /// </summary>
         private static readonly string[] m_AppTablesSql = new string[]
         {

@@ -66,7 +66,7 @@ namespace ShopLinkApp.Items
 
         /// <summary>
         /// 定时登记设置 the timer was last armed with: a timed registration's
-        /// (_CandidateModel.timer_process), or conf_TaobaoLink.json's, read again on 重置定时.
+        /// (TimedRegister.timer_process), or conf_TaobaoLink.json's, read again on 重置定时.
         /// </summary>
         public ListenConf Listen;
 
