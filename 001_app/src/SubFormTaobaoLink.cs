@@ -1291,14 +1291,14 @@ namespace app
             {
                 configEvent = ADefine.TaobaoLink,
                 idEvent = ((int)identifier).ToString(),
-                statusEvent = "2",
+                statusEvent = ExecuteInfoBLL.STATUS_ACTIVE,
                 fetchedCountEvent = "",
                 startTime = DateTimeHelper.GetDateTime(),
                 waitTime = "",
             };
             var conf = new TaobaoLink_Default_Conf();
             conf._ApplyEvent();
-            executeInfo.criteriaEvent = (conf as object).
+            executeInfo.criteriaEvent = conf.
                 ToJsonString();
             store = RegisterRequests.Instance.
                 AddRequest(executeInfo);
