@@ -137,16 +137,16 @@ namespace app
         private void ReleaseResources(object sender, EventArgs e)
         {
             // A part that was never created (no browser engine on this machine) is skipped.
-            (chromiumBrowser)?.Dispose();
-            (engineControl)?.Dispose();
-            (gridConf)?.Dispose();
+            chromiumBrowser?.Dispose();
+            engineControl?.Dispose();
+            gridConf?.Dispose();
 
-            (linkSpider)?.Dispose();
-            (requestHandler)?.Dispose();
+            linkSpider?.Dispose();
+            requestHandler?.Dispose();
 
-            (linkBll)?.Dispose();
+            linkBll?.Dispose();
 
-            (linkModels).Clear();
+            linkModels.Clear();
             productJson = new JObject();
             infoMessages.Clear();
             helperText = "";
@@ -1268,7 +1268,7 @@ namespace app
         private async void StartRegister(object sender, EventArgs e)
         {
             MockRefItem spec = new MockRefItem();
-            (btnStartRegister).Enabled = false;
+            btnStartRegister.Enabled = false;
             _DestroyModel something = new _DestroyModel();
             object identifier = IdentifierDefine.TaobaoLink_Taobao;
             var store = RegisterRequests.Instance.CanRequest(linkSpider.IsRunning, identifier, linkSpider.ProcessId);
@@ -1276,7 +1276,7 @@ namespace app
             // isEnable false means a registration is already active for this identifier.
             if(!domElement)
             {
-                (btnStartRegister).Enabled = true;
+                btnStartRegister.Enabled = true;
                 XtraMessageBox.Show(string.Format(
                     "目前已经在登记,需要点击暂停登记停止此次登记，" +
                     "再点击结束本次登记后重新登记"));
@@ -1309,16 +1309,16 @@ namespace app
             {
                 XtraMessageBox.Show("接收登记请求成功");
                 RegisterRequestState.Instance.GetMessage((int)identifier);
-                (btnStartRegister).Enabled = false;
-                (chkLoopRegister).Enabled = false;
-                (btnSellerFilter).Enabled = true;
+                btnStartRegister.Enabled = false;
+                chkLoopRegister.Enabled = false;
+                btnSellerFilter.Enabled = true;
             }
             else
             {
                 XtraMessageBox.Show("接收登记请求失败");
-                (btnStartRegister).Enabled = true;
-                (chkLoopRegister).Enabled = false;
-                (btnSellerFilter).Enabled = true;
+                btnStartRegister.Enabled = true;
+                chkLoopRegister.Enabled = false;
+                btnSellerFilter.Enabled = true;
             }
         }
         private void UploadRegister(object sender, EventArgs e)
@@ -1339,7 +1339,7 @@ namespace app
             service.OrderExport(ord, ord._PatchEvent);
             // The alert is shown right after OrderExport is called, so it reports only that the
             // upload request was attempted.
-            alertControl1.Show((this), (this).Text, string.Format(
+            alertControl1.Show(this, this.Text, string.Format(
             "尝试提交发送登记上传请求:登记内容{0}",
             ord._IssueEvent.ToJsonString()));
         }
@@ -1687,7 +1687,7 @@ namespace app
                 TaobaoLink_Default_Conf.StaticSave();
                 if(disposing)
                 {
-                    (components).Dispose();
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);
@@ -1800,7 +1800,7 @@ namespace app
                 RunRegister();
                 // 开始登记 (disabled once its request was received) opens its menu again: 暂停登记 and
                 // 上传登记 are there, and a second request is refused while this one is active.
-                (btnStartRegister).Enabled = true;
+                btnStartRegister.Enabled = true;
             };
             dlg.ShowDialog(this);
         }
