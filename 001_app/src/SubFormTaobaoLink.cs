@@ -137,16 +137,16 @@ namespace app
         private void ReleaseResources(object sender, EventArgs e)
         {
             // A part that was never created (no browser engine on this machine) is skipped.
-            (chromiumBrowser)?.Dispose();
-            (engineControl)?.Dispose();
-            (gridConf)?.Dispose();
+            chromiumBrowser?.Dispose();
+            engineControl?.Dispose();
+            gridConf?.Dispose();
 
-            (linkSpider)?.Dispose();
-            (requestHandler)?.Dispose();
+            linkSpider?.Dispose();
+            requestHandler?.Dispose();
 
-            (linkBll)?.Dispose();
+            linkBll?.Dispose();
 
-            (linkModels).Clear();
+            linkModels.Clear();
             productJson = new JObject();
             infoMessages.Clear();
             helperText = "";
@@ -1049,7 +1049,7 @@ namespace app
                 linkBll =
                     TaobaoLinkBLL.Instance;
                 //配置
-                linkSpider._RecordEvent = observer_conf;
+                linkSpider.Conf = observer_conf;
                 linkSpider.AddInfoFunc = AddInfo;
             }
             catch(Exception ex)
@@ -1069,7 +1069,7 @@ namespace app
                 AddInfo(ex.Message,Color.Red);
             }
         }
-        public void SetRespCaptuer(
+        public void SetRespCapturer(
             ECollectModeType reference, bool ivkstop = false)
         {
             // Without an engine control this returns silently and the existing handler keeps its
@@ -1115,7 +1115,7 @@ namespace app
             // A value of 0 means no registration time has been configured. The run is refused with
             // a message and nothing is reset or subscribed.
             if (0 == linkSpider.
-                _RecordEvent.listen._GetEvent)
+                Conf.listen.nRegisterMode)
             {
                 XtraMessageBox.Show(string.Format(
                     "请在【淘宝拍卖链接和阿里拍卖链接定时登记配置->定时登记时间设置】" +
@@ -1124,7 +1124,7 @@ namespace app
             }
 
             //如果正在执行则返回
-            if (linkSpider._AddEvent)
+            if (linkSpider.IsRunning)
             {
                 return;
             }
@@ -1140,7 +1140,7 @@ namespace app
             var instanceid = true;
             try
             {
-                SetRespCaptuer(
+                SetRespCapturer(
                    GetCollectMode());
             }
             catch (Exception ex)
@@ -1149,28 +1149,28 @@ namespace app
                 AddInfo(ex.Message, Color.Red);
             }
             //重置结果保存文件
-            linkSpider._LinkEvent().
-               TrancateSpec();
+            linkSpider.ResultFile().
+               Truncate();
             // Handlers are detached before being attached again, so starting a run several times
             // never leaves UpdateProgress, OnLinkFetched or OnLinksFetched subscribed twice.
             linkSpider.
-                _ConnectEvent -= UpdateProgress;
+                ProgressChanged -= UpdateProgress;
             linkSpider.
-                _CheckEvent -= OnLinkFetched;
+                LinkFetched -= OnLinkFetched;
             linkSpider.
-                _CloneEvent -= OnLinksFetched;
+                LinksFetched -= OnLinksFetched;
 
             linkSpider.
-                _ConnectEvent += UpdateProgress;
+                ProgressChanged += UpdateProgress;
             linkSpider.
-                _CheckEvent += OnLinkFetched;
+                LinkFetched += OnLinkFetched;
             linkSpider.
-                _CloneEvent += OnLinksFetched;
+                LinksFetched += OnLinksFetched;
 
             // Only 1 to 4 start anything: 1 and 3 register immediately, 2 and 4 hand the listen
             // settings to a timer. Any other value returns without work.
             switch(linkSpider.
-                _RecordEvent.listen._GetEvent)
+                Conf.listen.nRegisterMode)
             {
                 //登记拍卖链接和阿里拍卖链接登记
                 case 1:
@@ -1186,9 +1186,9 @@ namespace app
                 case 4:
                     if(instanceid)
                     {
-                        _CandidateModel timer_process = new _CandidateModel();
+                        TimedRegister timer_process = new TimedRegister();
                         timer_process.timer_process(linkSpider.
-                            _RecordEvent.listen);
+                            Conf.listen);
                     }
                     else
                     {
@@ -1208,11 +1208,11 @@ namespace app
             // singletons, so neither the immediate nor the scheduled path keeps running.
             tomcatManager.stopTomcat();
 
-            _EnableModel converter_match = new _EnableModel();
+            RegisterService converter_match = new RegisterService();
             converter_match.StopService(ExecuteSpiderEnum.Spider);
             converter_match.StopService(ExecuteSpiderEnum.Timer);
 
-            ExecuteLinkSpider.Instance()._ExtendEvent();
+            ExecuteLinkSpider.Instance().Stop();
 
             ExecuteLinkSpiderTimer.instance().Stop();
         }
@@ -1231,11 +1231,11 @@ namespace app
             // Handlers are detached before StopAll, so callbacks raised while services shut down
             // no longer reach the form.
             linkSpider.
-                _ConnectEvent -= UpdateProgress;
+                ProgressChanged -= UpdateProgress;
             linkSpider.
-                _CheckEvent -= OnLinkFetched;
+                LinkFetched -= OnLinkFetched;
             linkSpider.
-                _CloneEvent -= OnLinksFetched;
+                LinksFetched -= OnLinksFetched;
 
             StopAll();
         }
@@ -1250,40 +1250,40 @@ namespace app
         }
         internal void ShowQueueForm(object sender, ItemClickEventArgs e)
         {
-            _QueueEvent form = new _QueueEvent();
+            RegisterQueueForm form = new RegisterQueueForm();
             form.Show();
-            // _LoaderEvent runs after Show, so the form is already visible while it loads.
+            // LoadRequests runs after Show, so the form is already visible while it loads.
             form.
-                _LoaderEvent();
+                LoadRequests();
         }
         internal void ShowActivationForm(object sender, ItemClickEventArgs e)
         {
             _CompilerEvent engine = new _CompilerEvent();
             engine.Show();
             engine.ActivationMsg(
-                TaobaoLInk_Defalt_Conf.Instance._ImporterEvent._BootstrapEvent,
-                TaobaoLInk_Defalt_Conf.Instance._ImporterEvent._ManagerEvent,
-                TaobaoLInk_Defalt_Conf.Instance._ImporterEvent._CreateEvent);
+                TaobaoLink_Default_Conf.Instance._ImporterEvent._BootstrapEvent,
+                TaobaoLink_Default_Conf.Instance._ImporterEvent._ManagerEvent,
+                TaobaoLink_Default_Conf.Instance._ImporterEvent._CreateEvent);
         }
         private async void StartRegister(object sender, EventArgs e)
         {
             MockRefItem spec = new MockRefItem();
-            (btnStartRegister).Enabled = false;
+            btnStartRegister.Enabled = false;
             _DestroyModel something = new _DestroyModel();
             object identifier = IdentifierDefine.TaobaoLink_Taobao;
-            var store = _ListModel.Instance._PrepareMessage(linkSpider._AddEvent, identifier, linkSpider._ActivateProcess);
+            var store = RegisterRequests.Instance.CanRequest(linkSpider.IsRunning, identifier, linkSpider.ProcessId);
             var domElement = store.isEnable;
             // isEnable false means a registration is already active for this identifier.
             if(!domElement)
             {
-                (btnStartRegister).Enabled = true;
+                btnStartRegister.Enabled = true;
                 XtraMessageBox.Show(string.Format(
                     "目前已经在登记,需要点击暂停登记停止此次登记，" +
                     "再点击结束本次登记后重新登记"));
                 return;
             }
             //启动登记拍卖链接后，需要记录下本地编辑框的值，因为此时再去读工作表中的数据是不合时宜的
-            TaobaoLInk_Defalt_Conf.Instance._SettleEvent();
+            TaobaoLink_Default_Conf.Instance._SettleEvent();
 
             // idEvent holds the identifier's numeric value as text. The filter criteria come from
             // a fresh configuration after _ApplyEvent, serialised to JSON.
@@ -1291,34 +1291,34 @@ namespace app
             {
                 configEvent = ADefine.TaobaoLink,
                 idEvent = ((int)identifier).ToString(),
-                statusEvent = "2",
+                statusEvent = ExecuteInfoBLL.STATUS_ACTIVE,
                 fetchedCountEvent = "",
                 startTime = DateTimeHelper.GetDateTime(),
                 waitTime = "",
             };
-            var conf = new TaobaoLInk_Defalt_Conf();
+            var conf = new TaobaoLink_Default_Conf();
             conf._ApplyEvent();
-            executeInfo.criteriaEvent = (conf as object).
+            executeInfo.criteriaEvent = conf.
                 ToJsonString();
-            store = _ListModel.Instance.
-                _InitiateMessage(executeInfo);
+            store = RegisterRequests.Instance.
+                AddRequest(executeInfo);
             var res = store.isEnable;
             // chkLoopRegister is disabled on both outcomes, so the collect mode cannot change
             // after a request is sent.
             if (res)
             {
                 XtraMessageBox.Show("接收登记请求成功");
-                _ViewModel.Instance.GetMessage((int)identifier);
-                (btnStartRegister).Enabled = false;
-                (chkLoopRegister).Enabled = false;
-                (btnSellerFilter).Enabled = true;
+                RegisterRequestState.Instance.GetMessage((int)identifier);
+                btnStartRegister.Enabled = false;
+                chkLoopRegister.Enabled = false;
+                btnSellerFilter.Enabled = true;
             }
             else
             {
                 XtraMessageBox.Show("接收登记请求失败");
-                (btnStartRegister).Enabled = true;
-                (chkLoopRegister).Enabled = false;
-                (btnSellerFilter).Enabled = true;
+                btnStartRegister.Enabled = true;
+                chkLoopRegister.Enabled = false;
+                btnSellerFilter.Enabled = true;
             }
         }
         private void UploadRegister(object sender, EventArgs e)
@@ -1339,14 +1339,14 @@ namespace app
             service.OrderExport(ord, ord._PatchEvent);
             // The alert is shown right after OrderExport is called, so it reports only that the
             // upload request was attempted.
-            alertControl1.Show((this), (this).Text, string.Format(
+            alertControl1.Show(this, this.Text, string.Format(
             "尝试提交发送登记上传请求:登记内容{0}",
             ord._IssueEvent.ToJsonString()));
         }
         private async void FetchImageLinks(object sender, EventArgs e)
         {
-            _ReflectModel converter = _ReflectModel.instance();
-            converter._IterateEvent();
+            FetchAnswer converter = FetchAnswer.instance();
+            converter.BeginFetch();
             
             _CloneModel publisher_gather = new _CloneModel();
             var meta = publisher_gather.
@@ -1363,7 +1363,7 @@ namespace app
             // KeyNotFoundException.
             meta = result_tmp;
 
-            var process = new _ProcessModel();
+            var process = new FetchRequest();
             process.
                 ActivationMsg(
                 "v2/taobaolink/fetch",
@@ -1377,10 +1377,10 @@ namespace app
                 xml_source_configEvent |=
                 4;
 
-            _ManagerModel taskConf = new _ManagerModel();
+            SavedAnalysisTask taskConf = new SavedAnalysisTask();
             ANALYSIS_TASK savedTask =
                 taskConf.
-                ListFieldEvent();
+                LoadTask();
             // A saved task, when present, replaces the task whose source flags were just set to
             // exactly 4.
             if(null != savedTask)
@@ -1407,8 +1407,8 @@ namespace app
             parser._SortEvent();
             converter.StopEvent();
 
-            _ProcessModel titleProcess =
-                new _ProcessModel();
+            FetchRequest titleProcess =
+                new FetchRequest();
             titleProcess.
                 ActivationMsg(
                 "v2/taobaolink/fetchtitle/",
@@ -1684,10 +1684,10 @@ namespace app
             // true. base.Dispose always runs.
             if(converter_refresh.m_ExportEvent())
             {
-                TaobaoLInk_Defalt_Conf.StaticSave();
+                TaobaoLink_Default_Conf.StaticSave();
                 if(disposing)
                 {
-                    (components).Dispose();
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);
@@ -1800,7 +1800,7 @@ namespace app
                 RunRegister();
                 // 开始登记 (disabled once its request was received) opens its menu again: 暂停登记 and
                 // 上传登记 are there, and a second request is refused while this one is active.
-                (btnStartRegister).Enabled = true;
+                btnStartRegister.Enabled = true;
             };
             dlg.ShowDialog(this);
         }
@@ -1877,8 +1877,8 @@ namespace app
             this.txtRest.EditValue =
                 BayConf.Instance()._defaultPageEvent;
 
-            // The values TaobaoLInk_Defalt_Conf saved go over the defaults.
-            JObject saved = TaobaoLInk_Defalt_Conf.Instance._FieldEvent;
+            // The values TaobaoLink_Default_Conf saved go over the defaults.
+            JObject saved = TaobaoLink_Default_Conf.Instance._FieldEvent;
             foreach (JProperty field in saved.Properties())
             {
                 ApplyField(saved, field.Name);
@@ -1886,10 +1886,10 @@ namespace app
         }
         private void EditPage()
         {
-            _QueueModel indexer_gather = new _QueueModel();
+            SavedEditValues indexer_gather = new SavedEditValues();
             var result =
                 indexer_gather.
-                _MatchContent();
+                NewPageIndexString();
 
             // A non-null stored value is used as is and no dialog opens.
             if (null != result)
@@ -1921,10 +1921,10 @@ namespace app
         }
         private void EditProgress()
         {
-            _QueueModel indexer_gather = new _QueueModel();
+            SavedEditValues indexer_gather = new SavedEditValues();
             var result =
                 indexer_gather.
-                _MatchContainer();
+                StartHeadIpString();
 
             if (null != result)
             {
@@ -2047,10 +2047,10 @@ namespace app
 
         private void EditMessage()
         {
-            _QueueModel indexer_gather = new _QueueModel();
+            SavedEditValues indexer_gather = new SavedEditValues();
             var result =
                 indexer_gather.
-                _MergeContent();
+                PageCountString();
 
             if (null != result)
             {
@@ -2077,10 +2077,10 @@ namespace app
         }
         private void EditSum()
         {
-            _QueueModel indexer_gather = new _QueueModel();
+            SavedEditValues indexer_gather = new SavedEditValues();
             var result =
                 indexer_gather.
-                _RemoveContent();
+                SubSumString();
 
             if (null != result)
             {
@@ -2107,10 +2107,10 @@ namespace app
         }
         private void EditRest()
         {
-            _QueueModel indexer_gather = new _QueueModel();
+            SavedEditValues indexer_gather = new SavedEditValues();
             var result =
                 indexer_gather.
-                _RemoveText();
+                RestRangString();
 
             if(null != result)
             {

@@ -24,7 +24,7 @@ namespace ShopLinkApp.Items
             conf.keyword = obj;
             conf.linkFile = $"{obj[TaobaoLinkConf.LINK_FILE]}";
             conf.pageCount = (int?)obj[app.TaobaoLinkSpider_ConfNameSpace.sTotalCount] ?? 1;
-            conf.listen._GetEvent = (int?)obj[TaobaoLinkConf.LISTEN] ?? 0;
+            conf.listen.nRegisterMode = (int?)obj[TaobaoLinkConf.LISTEN] ?? 0;
             conf.listen.sRegisterTime = $"{obj[TaobaoLinkConf.REGISTER_TIME]}";
             return conf;
         }
@@ -66,7 +66,7 @@ namespace ShopLinkApp.Items
 
         /// <summary>
         /// 定时登记设置 the timer was last armed with: a timed registration's
-        /// (_CandidateModel.timer_process), or conf_TaobaoLink.json's, read again on 重置定时.
+        /// (TimedRegister.timer_process), or conf_TaobaoLink.json's, read again on 重置定时.
         /// </summary>
         public ListenConf Listen;
 
