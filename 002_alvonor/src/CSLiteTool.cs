@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using ixnotia.Base;
-using ixnotia.Files;
 using LiteDB;
 using alvonor.Items;
 using System.Runtime.CompilerServices;

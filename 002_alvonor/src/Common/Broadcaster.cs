@@ -83,7 +83,3 @@ namespace alvonor.L3
     {
     }
 }
-
-namespace ixnotia.Files
-{
-}
