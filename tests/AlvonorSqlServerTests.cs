@@ -24,7 +24,7 @@ namespace tests
     /// </summary>
     public class SqlLinkDAL : BaseDAL<SqlLink>
     {
-        public static SqlModel Insert(SqlLink m, ERetunType t) => GetInsertSqlModel(m, t);
+        public static SqlModel Insert(SqlLink m, EReturnType t) => GetInsertSqlModel(m, t);
         public static SqlModel Update(SqlLink m, string where, params SqlParameter[] paras) => GetUpdateSqlModel(m, where, paras);
         public static SqlModel Delete(int id, EDeleteType t) => GetDeleteSqlModel(id, t);
     }
@@ -43,12 +43,12 @@ namespace tests
         {
             var link = new SqlLink { nId = 7, sTitle = "a'b", sNote = "not mapped" };
 
-            var insert = SqlLinkDAL.Insert(link, ERetunType.ReturnNormal);
+            var insert = SqlLinkDAL.Insert(link, EReturnType.ReturnNormal);
             Assert.Equal("INSERT INTO [SqlLink] ([sTitle],[IsDeleted]) VALUES(@sTitle,@IsDeleted)", insert.CommandText);
             Assert.Equal("@sTitle=a'b,@IsDeleted=0", Names(insert));
-            Assert.EndsWith(";SELECT CAST(SCOPE_IDENTITY() AS int)", SqlLinkDAL.Insert(link, ERetunType.ReturnId).CommandText);
+            Assert.EndsWith(";SELECT CAST(SCOPE_IDENTITY() AS int)", SqlLinkDAL.Insert(link, EReturnType.ReturnId).CommandText);
             // A null goes as DBNull, which SqlClient sends as NULL.
-            Assert.Equal(DBNull.Value, SqlLinkDAL.Insert(new SqlLink(), ERetunType.ReturnNormal).ParameterArray[0].Value);
+            Assert.Equal(DBNull.Value, SqlLinkDAL.Insert(new SqlLink(), EReturnType.ReturnNormal).ParameterArray[0].Value);
 
             var byKey = SqlLinkDAL.Update(link, null);
             Assert.Equal("UPDATE [SqlLink] SET [sTitle]=@sTitle,[IsDeleted]=@IsDeleted WHERE [nId]=@nId", byKey.CommandText);

@@ -34,7 +34,7 @@ namespace alvonor
          return @event.Add(param, b) > 0;
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
-      public int Add<M>(M value,string selection,ERetunType tag = ERetunType.ReturnNormal)
+      public int Add<M>(M value,string selection,EReturnType tag = EReturnType.ReturnNormal)
       {
          // The new ID for ReturnId, else the affected-row count.
          return @event.Add<M>(value, selection, tag);
@@ -42,7 +42,7 @@ namespace alvonor
       [MethodImpl(MethodImplOptions.NoInlining)]
       public int AddReturnId(T def,string token)
       {
-         return @event.Add(def, token, ERetunType.ReturnId);
+         return @event.Add(def, token, EReturnType.ReturnId);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool AddList(List<T> res,string col)

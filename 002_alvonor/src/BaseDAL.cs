@@ -17,18 +17,18 @@ namespace alvonor
         /// <summary>
         /// 新增
         /// </summary>
-        public int Add(T def, string vis, ERetunType util = ERetunType.ReturnNormal)
+        public int Add(T def, string vis, EReturnType util = EReturnType.ReturnNormal)
         {
             return Add<T>(def, vis, util);
         }
         /// <summary>
         /// ReturnId gives the new row's identity, ReturnNormal the number of rows inserted.
         /// </summary>
-        public int Add<M>(M setup, string visitor, ERetunType consumer = ERetunType.ReturnNormal)
+        public int Add<M>(M setup, string visitor, EReturnType consumer = EReturnType.ReturnNormal)
         {
             SqlModel sm = GetInsertSqlModel(setup, consumer);
             sm.Print();
-            if (consumer != ERetunType.ReturnId)
+            if (consumer != EReturnType.ReturnId)
                 return new SqlHelper().ExecuteNonQuery(sm);
             return Convert.ToInt32(new SqlHelper().ExecuteScalar(sm));
         }
@@ -130,14 +130,14 @@ namespace alvonor
         /// parameters named "@" plus the column, NULL for null. ReturnId appends the read of the
         /// new identity.
         /// </summary>
-        protected static SqlModel GetInsertSqlModel<M>(M pModel, ERetunType pReturnType = ERetunType.ReturnNormal)
+        protected static SqlModel GetInsertSqlModel<M>(M pModel, EReturnType pReturnType = EReturnType.ReturnNormal)
         {
             SqlParameter[] paras = GetFieldParameters(pModel);
             string cols = string.Join(",", paras.Select(o => "[" + o.ParameterName.Substring(1) + "]"));
             string vals = string.Join(",", paras.Select(o => o.ParameterName));
             SqlModel sm = new SqlModel();
             sm.Setting($"INSERT INTO [{typeof(M).Name}] ({cols}) VALUES({vals})"
-                + (pReturnType == ERetunType.ReturnId ? ";SELECT CAST(SCOPE_IDENTITY() AS int)" : ""), CommandType.Text, paras);
+                + (pReturnType == EReturnType.ReturnId ? ";SELECT CAST(SCOPE_IDENTITY() AS int)" : ""), CommandType.Text, paras);
             return sm;
         }
 

@@ -17,23 +17,23 @@ namespace alvonor
         /// argument expressions at call sites are not evaluated in other builds.
         /// </summary>
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void DoIdFieldReceved(DataTable def, List<String> cust)
+        public static void DoIdFieldReceived(DataTable def, List<String> cust)
         {
-            DoIdFieldReceved(def.Columns.Cast<DataColumn>().Select(o => o.ColumnName).ToList(), cust);
+            DoIdFieldReceived(def.Columns.Cast<DataColumn>().Select(o => o.ColumnName).ToList(), cust);
         }
         /// <summary>
         /// Accepts an open reader; the body reads only its column names and does not advance it.
         /// </summary>
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void DoIdFieldReceved(SqlDataReader init, List<string> caller)
+        public static void DoIdFieldReceived(SqlDataReader init, List<string> caller)
         {
-            DoIdFieldReceved(Enumerable.Range(0, init.FieldCount).Select(o => init.GetName(o)).ToList(), caller);
+            DoIdFieldReceived(Enumerable.Range(0, init.FieldCount).Select(o => init.GetName(o)).ToList(), caller);
         }
         /// <summary>
         /// Logs each id field of selection that the received columns param lack, ignoring case.
         /// </summary>
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void DoIdFieldReceved(List<string> param, List<string> selection)
+        public static void DoIdFieldReceived(List<string> param, List<string> selection)
         {
             foreach (var item in selection.Where(o => !string.IsNullOrEmpty(o) && !param.Contains(o, StringComparer.OrdinalIgnoreCase)))
             {
@@ -60,7 +60,7 @@ namespace alvonor
         /// Logs the row errors of a table that holds any.
         /// </summary>
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void DoDartyCheck(DataTable def)
+        public static void DoDirtyCheck(DataTable def)
         {
             if (!def.HasErrors) { return; }
             foreach (DataRow row in def.GetErrors())
@@ -71,7 +71,7 @@ namespace alvonor
         [Conditional("DEBUG"), Conditional("TRACE")]
         private static void TestEvent(object init)
         {
-            Common.Log.Infomation_(Convert.ToString(init));
+            Common.Log.Information(Convert.ToString(init));
         }
         #region  友元函数
         /// <summary>

@@ -24,9 +24,9 @@ namespace alvonor
         public static List<T> DataTableToList<T>(DataTable reference, string token, string rule = "")
         {
             List<string> cols = reference.Columns.Cast<DataColumn>().Select(o => o.ColumnName).ToList();
-            DataCheckFactory.DoIdFieldReceved(cols, new List<string> { token });
+            DataCheckFactory.DoIdFieldReceived(cols, new List<string> { token });
             DataCheckFactory.DoSameFieldListCheck(typeof(T).Name, cols, typeof(T).GetProperties().Select(o => o.Name).ToList());
-            DataCheckFactory.DoDartyCheck(reference);
+            DataCheckFactory.DoDirtyCheck(reference);
             return reference.Rows.Cast<DataRow>().Select(o => AddEvent<T>(o, cols, rule)).ToList();
         }
         /// <summary>
@@ -35,7 +35,7 @@ namespace alvonor
         public static T DataRowToModel<T>(DataRow row, string reg, string filter = "")
         {
             List<string> cols = row.Table.Columns.Cast<DataColumn>().Select(o => o.ColumnName).ToList();
-            DataCheckFactory.DoIdFieldReceved(cols, new List<string> { reg });
+            DataCheckFactory.DoIdFieldReceived(cols, new List<string> { reg });
             return AddEvent<T>(row, cols, filter);
         }
         private static T AddEvent<T>(object setup, List<string> reg, object res)

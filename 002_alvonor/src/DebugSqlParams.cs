@@ -25,7 +25,7 @@ namespace alvonor
 				var str = string.Concat (pred, "(该行为Infomation日志,非报错日志，可忽略)");
 				lock (str)
 				{
-					Common.Log.Infomation_(str);
+					Common.Log.Information(str);
 				}
 
 				foreach (SqlParameter p in value)
@@ -41,7 +41,7 @@ namespace alvonor
 							str=string.Concat("[DebugSql]: ","@", p.ParameterName, " [", p.DbType, ":", p.Size, "] [", p.Direction, "] = ", p.Value);
 							lock (str)
 							{
-								Common.Log.Infomation_(str);
+								Common.Log.Information(str);
 							}
 						}
 						else //输出类型的参数
@@ -49,7 +49,7 @@ namespace alvonor
 							str = string.Concat("[DebugSql]: ", "@", p.ParameterName, " [", p.DbType, ":", p.Size, "] [", p.Direction, "] = [OUTPUT]");
 							lock (str)
 							{
-								Common.Log.Infomation_(str);
+								Common.Log.Information(str);
 							}
 						}
 					}

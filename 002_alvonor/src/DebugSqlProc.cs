@@ -27,7 +27,7 @@ namespace alvonor
 				lock (str = string.Format("存储过程:{0}\r\nParams: ", visitor))
 				{
 					{
-						Common.Log.Infomation_(str);
+						Common.Log.Information(str);
 					}
 
 					// The header goes to Common.Log at once. The parameter lines are collected
@@ -80,7 +80,7 @@ namespace alvonor
 					string str;
 					lock (str = string.Format("存储过程:{0}\r\nParams: ", caller))
 					{
-						Common.Log.Infomation_( str );
+						Common.Log.Information( str );
 					}
 				}
 			}

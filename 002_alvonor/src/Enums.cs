@@ -3,7 +3,7 @@ namespace alvonor
     /// <summary>
     /// 新增的返回类型：ReturnNormal 返回受影响的行数，ReturnId 返回新记录的ID
     /// </summary>
-    public enum ERetunType
+    public enum EReturnType
     {
         ReturnNormal = 0,
         ReturnId = 1,

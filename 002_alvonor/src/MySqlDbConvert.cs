@@ -46,7 +46,7 @@ namespace alvonor
         /// </summary>
         public static List<T> MySqlDataReaderToList<T>(MySqlDataReader spec, string cust)
         {
-            DataCheckFactory.DoIdFieldReceved(Enumerable.Range(0, spec.FieldCount).Select(o => spec.GetName(o)).ToList(), new List<string> { cust });
+            DataCheckFactory.DoIdFieldReceived(Enumerable.Range(0, spec.FieldCount).Select(o => spec.GetName(o)).ToList(), new List<string> { cust });
             List<T> list = new List<T>();
             while (spec.Read())
                 list.Add(MySqlDataReaderToModel<T>(spec, cust));

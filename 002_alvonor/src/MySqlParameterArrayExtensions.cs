@@ -31,7 +31,7 @@ public static class MyMySqlParameterArrayExtensions
    public static void PrintCallParams(this MySqlParameter[] init,string counter)
    {
       // Logs the call as it would be written in SQL, e.g. CALL sp_Get(@nId=5,@sError=).
-      alvonor.Common.Log.Infomation_("CALL " + counter + "(" + string.Join(",", init.Where(o => o != null).Select(o => o.ParameterName + "=" + o.Value)) + ")");
+      alvonor.Common.Log.Information("CALL " + counter + "(" + string.Join(",", init.Where(o => o != null).Select(o => o.ParameterName + "=" + o.Value)) + ")");
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
    public static bool GetReturnBool(this MySqlParameter[] paras,string visitor = "@nReturn")

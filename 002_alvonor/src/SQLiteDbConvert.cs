@@ -45,7 +45,7 @@ namespace alvonor
         /// </summary>
         public static List<T> SQLiteDataReaderToList<T>(SQLiteDataReader i, string ord)
         {
-            DataCheckFactory.DoIdFieldReceved(Enumerable.Range(0, i.FieldCount).Select(o => i.GetName(o)).ToList(), new List<string> { ord });
+            DataCheckFactory.DoIdFieldReceived(Enumerable.Range(0, i.FieldCount).Select(o => i.GetName(o)).ToList(), new List<string> { ord });
             List<T> list = new List<T>();
             while (i.Read())
             {

@@ -42,7 +42,7 @@ namespace alvonor
         /// <param name="pOperator">操作参数</param>
         /// <param name="pReturnType">返回类型</param>
         /// <returns>结果值</returns>
-        public Int32 Add<M>(M pModel, String pOperator, ERetunType pReturnType = ERetunType.ReturnNormal)
+        public Int32 Add<M>(M pModel, String pOperator, EReturnType pReturnType = EReturnType.ReturnNormal)
         {
             // The new ID for ReturnId, else the affected-row count.
             return _Container.Add<M>(pModel, pOperator, pReturnType);
@@ -56,7 +56,7 @@ namespace alvonor
         /// <returns>ID号</returns>
         public Int32 AddReturnId(T pModel, String pOperator)
         {
-            return _Container.Add(pModel, pOperator, ERetunType.ReturnId);
+            return _Container.Add(pModel, pOperator, EReturnType.ReturnId);
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace alvonor
         /// <param name="pOperator">操作参数</param>
         /// <param name="pReturnType">返回类型</param>
         /// <returns>结果值</returns>
-        public Int32 Add(T pModel, String pOperator, ERetunType pReturnType = ERetunType.ReturnNormal)
+        public Int32 Add(T pModel, String pOperator, EReturnType pReturnType = EReturnType.ReturnNormal)
         {
             return Add<T>(pModel, pOperator, pReturnType);
         }
@@ -38,11 +38,11 @@ namespace alvonor
         /// <param name="pOperator">操作参数</param>
         /// <param name="pReturnType">返回类型</param>
         /// <returns>结果值</returns>
-        public Int32 Add<M>(M pModel, String pOperator, ERetunType pReturnType = ERetunType.ReturnNormal)
+        public Int32 Add<M>(M pModel, String pOperator, EReturnType pReturnType = EReturnType.ReturnNormal)
         {
             SQLite_SqlModel ssm = SQLite_CreateSql.GetInsertSqlModel(pModel, pOperator, pReturnType);
             ssm.Print();
-            if (pReturnType != ERetunType.ReturnId)
+            if (pReturnType != EReturnType.ReturnId)
             {
                 // ReturnNormal gives the number of rows inserted.
                 return SQLiteHelper.ExecuteNonQuery(ssm.CommandText, ssm.CommandType, ssm.ParameterArray);

@@ -29,7 +29,7 @@ namespace alvonor
         /// and values come from the same parameter array, so their order always matches.
         /// </summary>
         public static SQLite_SqlModel GetInsertSqlModel<T>(T v, string ivk,
-            ERetunType pool = ERetunType.ReturnNormal)
+            EReturnType pool = EReturnType.ReturnNormal)
         {
             SQLiteParameter[] paras = null; string typname = string.Empty;
             var olistT = typeof(T).GetProperties(); typname = typeof(T).Name;

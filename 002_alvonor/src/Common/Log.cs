@@ -38,7 +38,7 @@ namespace alvonor.Common
     {
         private static readonly ILog m_Log = LogManager.GetLogger("alvonor");
 
-        public static void Infomation_(string msg)
+        public static void Information(string msg)
         {
             m_Log.Info(msg);
         }
