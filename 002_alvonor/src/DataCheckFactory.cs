@@ -37,7 +37,7 @@ namespace alvonor
         {
             foreach (var item in selection.Where(o => !string.IsNullOrEmpty(o) && !param.Contains(o, StringComparer.OrdinalIgnoreCase)))
             {
-                TestEvent($"[DataCheck] 未收到主键字段:{item}");
+                WriteLog($"[DataCheck] 未收到主键字段:{item}");
             }
         }
         /// <summary>
@@ -52,9 +52,9 @@ namespace alvonor
             var lack = pool.Where(o => !second.Contains(o, StringComparer.OrdinalIgnoreCase)).ToList();
             var extra = second.Where(o => !pool.Contains(o, StringComparer.OrdinalIgnoreCase)).ToList();
             if (lack.Count > 0)
-                TestEvent($"[DataCheck] {last} 未收到的字段:{string.Join(",", lack)}");
+                WriteLog($"[DataCheck] {last} 未收到的字段:{string.Join(",", lack)}");
             if (extra.Count > 0)
-                TestEvent($"[DataCheck] {last} 没有对应属性的列:{string.Join(",", extra)}");
+                WriteLog($"[DataCheck] {last} 没有对应属性的列:{string.Join(",", extra)}");
         }
         /// <summary>
         /// Logs the row errors of a table that holds any.
@@ -65,11 +65,11 @@ namespace alvonor
             if (!def.HasErrors) { return; }
             foreach (DataRow row in def.GetErrors())
             {
-                TestEvent($"[DataCheck] {def.TableName} 脏数据:{row.RowError}");
+                WriteLog($"[DataCheck] {def.TableName} 脏数据:{row.RowError}");
             }
         }
         [Conditional("DEBUG"), Conditional("TRACE")]
-        private static void TestEvent(object init)
+        private static void WriteLog(object init)
         {
             Common.Log.Information(Convert.ToString(init));
         }

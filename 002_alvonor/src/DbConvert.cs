@@ -27,7 +27,7 @@ namespace alvonor
             DataCheckFactory.DoIdFieldReceived(cols, new List<string> { token });
             DataCheckFactory.DoSameFieldListCheck(typeof(T).Name, cols, typeof(T).GetProperties().Select(o => o.Name).ToList());
             DataCheckFactory.DoDirtyCheck(reference);
-            return reference.Rows.Cast<DataRow>().Select(o => AddEvent<T>(o, cols, rule)).ToList();
+            return reference.Rows.Cast<DataRow>().Select(o => RowToModel<T>(o, cols, rule)).ToList();
         }
         /// <summary>
         /// Columns without a property and DBNull values leave the property at its default.
@@ -36,15 +36,15 @@ namespace alvonor
         {
             List<string> cols = row.Table.Columns.Cast<DataColumn>().Select(o => o.ColumnName).ToList();
             DataCheckFactory.DoIdFieldReceived(cols, new List<string> { reg });
-            return AddEvent<T>(row, cols, filter);
+            return RowToModel<T>(row, cols, filter);
         }
-        private static T AddEvent<T>(object setup, List<string> reg, object res)
+        private static T RowToModel<T>(object setup, List<string> reg, object res)
         {
             DataRow row = (DataRow)setup;
             T model = Activator.CreateInstance<T>();
             foreach (string col in reg)
             {
-                InstantiateEvent(model, typeof(T).GetProperty(col, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase), row[col]);
+                SetPropertyValue(model, typeof(T).GetProperty(col, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase), row[col]);
             }
             return model;
         }
@@ -52,7 +52,7 @@ namespace alvonor
         /// Sets property reg of first to helper, converted to the property's type: a nullable takes
         /// its inner type, an enum its number, so SQLite's Int64 fills an Int32 or an enum.
         /// </summary>
-        internal static void InstantiateEvent<T>(T first, object reg, object helper)
+        internal static void SetPropertyValue<T>(T first, object reg, object helper)
         {
             PropertyInfo property = reg as PropertyInfo;
             if (property == null || !property.CanWrite || helper == null || helper == DBNull.Value) { return; }

@@ -38,7 +38,7 @@ namespace alvonor
             // property at its default, and columns without a property are skipped.
             T model = Activator.CreateInstance<T>();
             for (int i = 0; i < task.FieldCount; i++)
-                EnableEvent(model, typeof(T).GetProperty(task.GetName(i), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase), task.GetValue(i));
+                SetPropertyValue(model, typeof(T).GetProperty(task.GetName(i), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase), task.GetValue(i));
             return model;
         }
         /// <summary>
@@ -52,9 +52,9 @@ namespace alvonor
                 list.Add(MySqlDataReaderToModel<T>(spec, cust));
             return list;
         }
-        private static void EnableEvent<T>(T param, object ivk, object template)
+        private static void SetPropertyValue<T>(T param, object ivk, object template)
         {
-            DbConvert.InstantiateEvent(param, ivk, template);
+            DbConvert.SetPropertyValue(param, ivk, template);
         }
         #region  友元函数
         internal static void UpdateGlobal() { }

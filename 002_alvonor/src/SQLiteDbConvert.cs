@@ -36,7 +36,7 @@ namespace alvonor
             T model = System.Activator.CreateInstance<T>();
             for (int i = 0; i < task.FieldCount; i++)
             {
-                SetupEvent(model, typeof(T).GetProperty(task.GetName(i), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase), task.GetValue(i));
+                SetPropertyValue(model, typeof(T).GetProperty(task.GetName(i), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase), task.GetValue(i));
             }
             return model;
         }
@@ -53,9 +53,9 @@ namespace alvonor
             }
             return list;
         }
-        private static void SetupEvent<T>(T asset, object token, object res)
+        private static void SetPropertyValue<T>(T asset, object token, object res)
         {
-            DbConvert.InstantiateEvent(asset, token, res);
+            DbConvert.SetPropertyValue(asset, token, res);
         }
 
         /// <summary>

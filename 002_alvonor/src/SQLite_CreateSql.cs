@@ -34,7 +34,7 @@ namespace alvonor
             SQLiteParameter[] paras = null; string typname = string.Empty;
             var olistT = typeof(T).GetProperties(); typname = typeof(T).Name;
 
-            paras = ExcludeEvent(olistT, v);
+            paras = GetFieldParameters(olistT, v);
 
             // Parameter names are "@" plus the property name, so dropping the first character
             // gives the bracketed column name.
@@ -56,7 +56,7 @@ namespace alvonor
             var olistT = typeof(T).GetProperties();
             var priName = olistT.First(o => o.CustomAttributes.Any(p => p.AttributeType == typeof(Attr_PrimaryKeyAttribute))).Name;
 
-            var paras = ExcludeEvent(olistT, init);
+            var paras = GetFieldParameters(olistT, init);
 
             var ss = string.Join(",", paras.Select(o => "[" + o.ParameterName.Substring(1) + "]=" + o.ParameterName).ToList());
             // The key parameter is appended only after the SET list is built, so the key column is
@@ -137,7 +137,7 @@ namespace alvonor
         /// The first argument must be a PropertyInfo[], or the cast throws. Properties marked
         /// Cfg_NotMapAttribute and the primary key are both skipped.
         /// </summary>
-        private static SQLiteParameter[] ExcludeEvent<T>(object setup, T ord)
+        private static SQLiteParameter[] GetFieldParameters<T>(object setup, T ord)
         {
             PropertyInfo[] olistT = (PropertyInfo[])setup;
             List<PropertyInfo> oleans = olistT.Where(o => !o.CustomAttributes.Any(p => p.AttributeType == typeof(Cfg_NotMapAttribute))).ToList();
