@@ -13,7 +13,7 @@ namespace alvonor
       /// <summary>
       /// The DAL that every call below runs through; the constructor creates it.
       /// </summary>
-      private BaseDAL<T> @event;
+      private BaseDAL<T> dal;
       internal static object RegisterCustomer;
       [MethodImpl(MethodImplOptions.NoInlining)]
       static BaseBLL()
@@ -26,59 +26,59 @@ namespace alvonor
       [MethodImpl(MethodImplOptions.NoInlining)]
       public BaseBLL()
       {
-         @event = new BaseDAL<T>();
+         dal = new BaseDAL<T>();
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool Add(T param,string b)
       {
-         return @event.Add(param, b) > 0;
+         return dal.Add(param, b) > 0;
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public int Add<M>(M value,string selection,EReturnType tag = EReturnType.ReturnNormal)
       {
          // The new ID for ReturnId, else the affected-row count.
-         return @event.Add<M>(value, selection, tag);
+         return dal.Add<M>(value, selection, tag);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public int AddReturnId(T def,string token)
       {
-         return @event.Add(def, token, EReturnType.ReturnId);
+         return dal.Add(def, token, EReturnType.ReturnId);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool AddList(List<T> res,string col)
       {
-         return @event.AddList(res, col);
+         return dal.AddList(res, col);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool Update(T res,string ivk)
       {
-         return @event.Update(res, ivk);
+         return dal.Update(res, ivk);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool Update<M>(M setup, string selection)
       {
-         return @event.Update<M>(setup, selection);
+         return dal.Update<M>(setup, selection);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool Update(T info,string caller,string pool,params SqlParameter[] paras)
       {
-         return @event.Update(info, caller, pool, paras);
+         return dal.Update(info, caller, pool, paras);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool Update<M>(M param, string selection, string role, params SqlParameter[] paras)
       {
-         return @event.Update<M>(param, selection, role, paras);
+         return dal.Update<M>(param, selection, role, paras);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool UpdateList(List<T> param,string token)
       {
-         return @event.UpdateList(param, token);
+         return dal.UpdateList(param, token);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool Delete(int referencePosition)
       {
          // A logical delete: the record stays, flagged IsDeleted.
-         return @event.Delete(referencePosition);
+         return dal.Delete(referencePosition);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static bool EnableCustomer()

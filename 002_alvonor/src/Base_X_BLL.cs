@@ -15,20 +15,20 @@ namespace alvonor
         /// </summary>
         public SHeaderCookies HeaderCookies
         {
-            get => m_Issuer;
-            set => m_Issuer = value;
+            get => m_HeaderCookies;
+            set => m_HeaderCookies = value;
         }
         /// <summary>
         /// Stores the argument as the held cookies and reports success.
         /// </summary>
         public virtual bool SetHeadCookies(SHeaderCookies asset)
         {
-            m_Issuer = asset;
+            m_HeaderCookies = asset;
             return true;
         }
         public void ClearHeaderCookies()
         {
-            m_Issuer = null;
+            m_HeaderCookies = null;
         }
 
         internal static bool FlushGlobal() { return true; }
@@ -38,6 +38,6 @@ namespace alvonor
         internal static void DisableGlobal() { }
         internal static void QueryGlobal() { }
 
-        private SHeaderCookies m_Issuer;
+        private SHeaderCookies m_HeaderCookies;
     }
 }

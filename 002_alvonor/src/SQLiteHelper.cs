@@ -11,12 +11,12 @@ namespace alvonor
         /// <summary>
         /// 数据库连接字符串(web.config来配置)，可以动态更改connectionString支持多数据库.		
         /// </summary>
-        private static string m_Val = "";
+        private static string m_ConnectStr = "";
 		/// <summary>
 		/// Read on every call, so a change affects only connections opened afterwards. The value is
 		/// shared by all callers.
 		/// </summary>
-		public static string ConnectStr { get => m_Val; set => m_Val = value;  }
+		public static string ConnectStr { get => m_ConnectStr; set => m_ConnectStr = value;  }
 		/// <summary>
 		/// Succeeds only if tblDataSource can be queried, so a reachable database without that
 		/// table reports false. errMsg is set only on failure.

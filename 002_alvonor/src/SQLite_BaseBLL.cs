@@ -19,7 +19,7 @@ namespace alvonor
         /// <summary>
         /// The DAL that every call below runs through; the constructor creates it.
         /// </summary>
-        private SQLite_BaseDAL<T> _Container = null;
+        private SQLite_BaseDAL<T> _Dal = null;
 
         #region =====新增=====
 
@@ -31,7 +31,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Add(T pModel, String pOperator)
         {
-            return _Container.Add(pModel, pOperator) > 0;
+            return _Dal.Add(pModel, pOperator) > 0;
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace alvonor
         public Int32 Add<M>(M pModel, String pOperator, EReturnType pReturnType = EReturnType.ReturnNormal)
         {
             // The new ID for ReturnId, else the affected-row count.
-            return _Container.Add<M>(pModel, pOperator, pReturnType);
+            return _Dal.Add<M>(pModel, pOperator, pReturnType);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace alvonor
         /// <returns>ID号</returns>
         public Int32 AddReturnId(T pModel, String pOperator)
         {
-            return _Container.Add(pModel, pOperator, EReturnType.ReturnId);
+            return _Dal.Add(pModel, pOperator, EReturnType.ReturnId);
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean AddList(List<T> pListModel, String pOperator)
         {
-            return _Container.AddList(pListModel, pOperator);
+            return _Dal.AddList(pListModel, pOperator);
         }
 
         #endregion
@@ -82,7 +82,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Update(T pModel, String pOperator)
         {
-            return _Container.Update(pModel, pOperator);
+            return _Dal.Update(pModel, pOperator);
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Update<M>(M pModel, String pOperator)
         {
-            return _Container.Update<M>(pModel, pOperator);
+            return _Dal.Update<M>(pModel, pOperator);
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Update(T pModel, String pOperator, String pWhere, params SQLiteParameter[] paras)
         {
-            return _Container.Update(pModel, pOperator, pWhere, paras);
+            return _Dal.Update(pModel, pOperator, pWhere, paras);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean Update<M>(M pModel, String pOperator, String pWhere, params SQLiteParameter[] paras)
         {
-            return _Container.Update<M>(pModel, pOperator, pWhere, paras);
+            return _Dal.Update<M>(pModel, pOperator, pWhere, paras);
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace alvonor
         /// <returns>是否成功</returns>
         public Boolean UpdateList(List<T> pListModel, String pOperator, String pFieldName = "")
         {
-            return _Container.UpdateList(pListModel, pOperator, pFieldName);
+            return _Dal.UpdateList(pListModel, pOperator, pFieldName);
         }
 
         #endregion
@@ -148,7 +148,7 @@ namespace alvonor
         public Boolean Delete(Int32 id)
         {
             // A logical delete: the record stays, flagged IsDeleted.
-            return _Container.Delete(id);
+            return _Dal.Delete(id);
         }
 
         #endregion
@@ -158,7 +158,7 @@ namespace alvonor
         /// </summary>
         public SQLite_BaseBLL()
         {
-            _Container = new SQLite_BaseDAL<T>();
+            _Dal = new SQLite_BaseDAL<T>();
         }
     }
 }
