@@ -38,9 +38,8 @@ namespace alvonor
             DataCheckFactory.DoIdFieldReceived(cols, new List<string> { reg });
             return RowToModel<T>(row, cols, filter);
         }
-        private static T RowToModel<T>(object setup, List<string> reg, object res)
+        private static T RowToModel<T>(DataRow row, List<string> reg, object res)
         {
-            DataRow row = (DataRow)setup;
             T model = Activator.CreateInstance<T>();
             foreach (string col in reg)
             {
@@ -49,12 +48,11 @@ namespace alvonor
             return model;
         }
         /// <summary>
-        /// Sets property reg of first to helper, converted to the property's type: a nullable takes
+        /// Sets property of first to helper, converted to the property's type: a nullable takes
         /// its inner type, an enum its number, so SQLite's Int64 fills an Int32 or an enum.
         /// </summary>
-        internal static void SetPropertyValue<T>(T first, object reg, object helper)
+        internal static void SetPropertyValue<T>(T first, PropertyInfo property, object helper)
         {
-            PropertyInfo property = reg as PropertyInfo;
             if (property == null || !property.CanWrite || helper == null || helper == DBNull.Value) { return; }
             Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
             object value = type.IsInstanceOfType(helper) ? helper

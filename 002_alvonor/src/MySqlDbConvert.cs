@@ -52,7 +52,7 @@ namespace alvonor
                 list.Add(MySqlDataReaderToModel<T>(spec, cust));
             return list;
         }
-        private static void SetPropertyValue<T>(T param, object ivk, object template)
+        private static void SetPropertyValue<T>(T param, PropertyInfo ivk, object template)
         {
             DbConvert.SetPropertyValue(param, ivk, template);
         }

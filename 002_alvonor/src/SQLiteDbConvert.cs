@@ -53,7 +53,7 @@ namespace alvonor
             }
             return list;
         }
-        private static void SetPropertyValue<T>(T asset, object token, object res)
+        private static void SetPropertyValue<T>(T asset, PropertyInfo token, object res)
         {
             DbConvert.SetPropertyValue(asset, token, res);
         }

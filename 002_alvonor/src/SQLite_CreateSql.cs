@@ -134,12 +134,10 @@ namespace alvonor
         }
 
         /// <summary>
-        /// The first argument must be a PropertyInfo[], or the cast throws. Properties marked
-        /// Cfg_NotMapAttribute and the primary key are both skipped.
+        /// Properties marked Cfg_NotMapAttribute and the primary key are both skipped.
         /// </summary>
-        private static SQLiteParameter[] GetFieldParameters<T>(object setup, T ord)
+        private static SQLiteParameter[] GetFieldParameters<T>(PropertyInfo[] olistT, T ord)
         {
-            PropertyInfo[] olistT = (PropertyInfo[])setup;
             List<PropertyInfo> oleans = olistT.Where(o => !o.CustomAttributes.Any(p => p.AttributeType == typeof(Cfg_NotMapAttribute))).ToList();
             List<SQLiteParameter> oparams = oleans
                 .Where(p => !p.CustomAttributes.Any(o => o.AttributeType == typeof(Attr_PrimaryKeyAttribute)))
