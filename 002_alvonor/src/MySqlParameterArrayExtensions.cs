@@ -34,12 +34,12 @@ public static class MyMySqlParameterArrayExtensions
       alvonor.Common.Log.Information("CALL " + counter + "(" + string.Join(",", init.Where(o => o != null).Select(o => o.ParameterName + "=" + o.Value)) + ")");
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static bool GetReturnBool(this MySqlParameter[] paras,string visitor = "@nReturn")
+   public static bool GetReturnBool(this MySqlParameter[] paras,string visitor = MySqlParameterFactory.ReturnValueParam)
    {
       return paras.GetReturnInt(visitor) > 0;
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static string GetErrorInfo(this MySqlParameter[] asset, string vis = "@sError")
+   public static string GetErrorInfo(this MySqlParameter[] asset, string vis = MySqlParameterFactory.ErrorInfo)
    {
       return asset.GetStringParam(vis);
    }

@@ -9,22 +9,22 @@ using System.Runtime.CompilerServices;
 public static class SqlParameterArrayExtensions
 {
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static bool GetReturnBool(this SqlParameter[] def, string selection="@returnValue")
+   public static bool GetReturnBool(this SqlParameter[] def, string selection=SqlParameterFactory.ReturnValueParam)
    {
       return def.GetReturnInt(selection) > 0;
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static int GetReturnInt(this SqlParameter[] item, string token="@returnValue")
+   public static int GetReturnInt(this SqlParameter[] item, string token=SqlParameterFactory.ReturnValueParam)
    {
       return item.GetInt32Param(token);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static string GetReturnString(this SqlParameter[] v, string cust="@returnValue")
+   public static string GetReturnString(this SqlParameter[] v, string cust=SqlParameterFactory.ReturnValueParam)
    {
       return v.GetStringParam(cust);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static string GetErrorInfo(this SqlParameter[] last, string counter="@ErrorInfo")
+   public static string GetErrorInfo(this SqlParameter[] last, string counter=SqlParameterFactory.ErrorInfo)
    {
       return last.GetStringParam(counter);
    }
