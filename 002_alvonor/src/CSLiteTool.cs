@@ -24,7 +24,7 @@ namespace alvonor
         /// Double-checked lock so that only one LiteDatabase is ever opened. The file name takes
         /// effect only on the first call, and later arguments are ignored.
         /// </summary>
-        public static CSLiteTool GetRef(string var1 = "default.ldb")
+        public static CSLiteTool GetRef(string fileName = "default.ldb")
         {
             if (instance == null)
             {
@@ -33,7 +33,7 @@ namespace alvonor
                     if (instance == null)
                     {
                         var tool = new CSLiteTool();
-                        tool.db = new LiteDatabase(var1);
+                        tool.db = new LiteDatabase(fileName);
                         instance = tool;
                     }
                 }
@@ -58,35 +58,35 @@ namespace alvonor
             return Db.GetCollection<T>(typeof(T).FullName.Replace('.', '_'));
         }
 
-        public void InsertRecord<T>(T res, string reg = "")
+        public void InsertRecord<T>(T record, string name = "")
         {
             var colt = Collection<T>();
-            colt.Insert(res);
+            colt.Insert(record);
         }
-        public List<T> GetAllRecordList<T>(string reference = "")
+        public List<T> GetAllRecordList<T>(string name = "")
         {
             var colt = Collection<T>();
 
             // When a name is given, it serves both as the property to read and as the value to
             // match. A record counts only if that property's text equals its own name. A missing
             // property or a null value throws.
-            if (string.IsNullOrEmpty(reference))
+            if (string.IsNullOrEmpty(name))
             {
                 return colt.FindAll().ToList();
             }
             else
             {
                 return colt.FindAll().Where(o =>
-                    typeof(T).GetProperty(reference)
-                    .GetValue(o).ToString() == reference)
+                    typeof(T).GetProperty(name)
+                    .GetValue(o).ToString() == name)
                     .ToList();
             }
         }
-        public int GetRecordCount<T>(string config = "")
+        public int GetRecordCount<T>(string name = "")
         {
             var colt = Collection<T>();
             // Uses the same name-equals-value filter as GetAllRecordList.
-            if (string.IsNullOrEmpty(config))
+            if (string.IsNullOrEmpty(name))
             {
                 return colt.FindAll().Count();
 
@@ -95,7 +95,7 @@ namespace alvonor
             {
                 return colt.FindAll()
                     .Where(
-                    o => typeof(T).GetProperty(config).GetValue(o).ToString() == config
+                    o => typeof(T).GetProperty(name).GetValue(o).ToString() == name
                     )
                     .Count();
             }
@@ -104,11 +104,11 @@ namespace alvonor
         /// The type must have a property named the type name plus "ID". Unboxing to ulong throws
         /// unless that property is exactly ulong.
         /// </summary>
-        public int RemoveAll<T>(string var1 = "")
+        public int RemoveAll<T>(string name = "")
         {
             int total = 0;
 
-            if (string.IsNullOrEmpty(var1))
+            if (string.IsNullOrEmpty(name))
             {
                 var coltx = Collection<T>();
                 IEnumerable<T> queryr = coltx.FindAll();
@@ -132,9 +132,9 @@ namespace alvonor
             {
                 var coltx = Collection<T>();
                 IEnumerable<T> queryr = coltx.FindAll().Where(o =>
-                   typeof(T).GetProperty(var1)
+                   typeof(T).GetProperty(name)
                         .GetValue(o)
-                        .ToString() == var1);
+                        .ToString() == name);
 
                 IEnumerable<ulong> enumt = queryr.Select(o =>
                   (ulong)typeof(T).GetProperty(typeof(T).Name + "ID")
@@ -153,28 +153,28 @@ namespace alvonor
         }
 
         /// <summary>
-        /// Returns the distinct text values of property spec. When pol is non-empty, only records
-        /// whose pol property text equals pol are included.
+        /// Returns the distinct text values of the property idName. When name is non-empty, only
+        /// records whose name property text equals name are included.
         /// </summary>
-        public HashSet<string> GetAllIdSet<T>(string spec, string pol = "")
+        public HashSet<string> GetAllIdSet<T>(string idName, string name = "")
         {
             var dz = new HashSet<string>();
             var list1 = Collection<T>();
 
-            // This runs before the empty check, so an empty pol gives a null property that is
+            // This runs before the empty check, so an empty name gives a null property that is
             // never used.
-            var fe = typeof(T).GetProperty(pol);
+            var fe = typeof(T).GetProperty(name);
 
-            if (string.IsNullOrEmpty(pol))
+            if (string.IsNullOrEmpty(name))
             {
                 dz.UnionWith(list1.FindAll().Select(o =>
-                            typeof(T).GetProperty(spec).GetValue(o).ToString()));
+                            typeof(T).GetProperty(idName).GetValue(o).ToString()));
             }
             else
             {
                 dz.UnionWith(list1.FindAll().Where(o =>
-                                fe.GetValue(o).ToString() == pol)
-                    .Select(o => typeof(T).GetProperty(spec).GetValue(o).ToString()));
+                                fe.GetValue(o).ToString() == name)
+                    .Select(o => typeof(T).GetProperty(idName).GetValue(o).ToString()));
             }
             return dz;
         }

@@ -171,10 +171,10 @@ namespace alvonor
         /// <param name="pFieldName">字段名称</param>
         /// <param name="pTableName">表名</param>
         /// <returns>对象结果封装的集合</returns>
-        public List<T> GetModelListByDirectSql(String pFieldName, String pTableName, SQLiteParameter[] def)
+        public List<T> GetModelListByDirectSql(String pFieldName, String pTableName, SQLiteParameter[] paras)
         {
             // Every row of the table, deleted ones included.
-            return GetModelListByProc($"SELECT {GetFieldSql(pFieldName)} FROM [{pTableName}]", CommandType.Text, def, null);
+            return GetModelListByProc($"SELECT {GetFieldSql(pFieldName)} FROM [{pTableName}]", CommandType.Text, paras, null);
         }
 
         /// <summary>
@@ -272,13 +272,13 @@ namespace alvonor
         /// <summary>
         /// 获取对象信息
         /// </summary>
-        /// <param name="valueoffset">ID号</param>
-        /// <param name="counter">主键名称</param>
-        public T GetModelById(Int32 valueoffset, String counter)
+        /// <param name="id">ID号</param>
+        /// <param name="primaryKeyName">主键名称</param>
+        public T GetModelById(Int32 id, String primaryKeyName)
         {
-            // Builds the condition by interpolation, e.g. counter "Id" and valueoffset 5 give "Id
+            // Builds the condition by interpolation, e.g. primaryKeyName "Id" and id 5 give "Id
             // = 5 "; null parameters and fields are passed on. No valid row gives null.
-            return GetModel(null, $"{ counter } = {valueoffset} ", null);
+            return GetModel(null, $"{ primaryKeyName } = {id} ", null);
         }
 
         /// <summary>
