@@ -17,25 +17,25 @@ namespace alvonor
         /// argument expressions at call sites are not evaluated in other builds.
         /// </summary>
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void DoIdFieldReceived(DataTable def, List<String> cust)
+        public static void DoIdFieldReceived(DataTable table, List<String> idFields)
         {
-            DoIdFieldReceived(def.Columns.Cast<DataColumn>().Select(o => o.ColumnName).ToList(), cust);
+            DoIdFieldReceived(table.Columns.Cast<DataColumn>().Select(o => o.ColumnName).ToList(), idFields);
         }
         /// <summary>
         /// Accepts an open reader; the body reads only its column names and does not advance it.
         /// </summary>
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void DoIdFieldReceived(SqlDataReader init, List<string> caller)
+        public static void DoIdFieldReceived(SqlDataReader reader, List<string> idFields)
         {
-            DoIdFieldReceived(Enumerable.Range(0, init.FieldCount).Select(o => init.GetName(o)).ToList(), caller);
+            DoIdFieldReceived(Enumerable.Range(0, reader.FieldCount).Select(o => reader.GetName(o)).ToList(), idFields);
         }
         /// <summary>
-        /// Logs each id field of selection that the received columns param lack, ignoring case.
+        /// Logs each of idFields that the received columns lack, ignoring case.
         /// </summary>
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void DoIdFieldReceived(List<string> param, List<string> selection)
+        public static void DoIdFieldReceived(List<string> columns, List<string> idFields)
         {
-            foreach (var item in selection.Where(o => !string.IsNullOrEmpty(o) && !param.Contains(o, StringComparer.OrdinalIgnoreCase)))
+            foreach (var item in idFields.Where(o => !string.IsNullOrEmpty(o) && !columns.Contains(o, StringComparer.OrdinalIgnoreCase)))
             {
                 WriteLog($"[DataCheck] 未收到主键字段:{item}");
             }
@@ -45,33 +45,33 @@ namespace alvonor
         /// caller.
         /// </summary>
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void DoSameFieldListCheck(string last, List<string> second,
-            List<string> pool)
+        public static void DoSameFieldListCheck(string modelName, List<string> columns,
+            List<string> fields)
         {
-            // second holds the received columns and pool the model's fields; last names the model.
-            var lack = pool.Where(o => !second.Contains(o, StringComparer.OrdinalIgnoreCase)).ToList();
-            var extra = second.Where(o => !pool.Contains(o, StringComparer.OrdinalIgnoreCase)).ToList();
+            // columns are the ones received, fields the model's properties.
+            var lack = fields.Where(o => !columns.Contains(o, StringComparer.OrdinalIgnoreCase)).ToList();
+            var extra = columns.Where(o => !fields.Contains(o, StringComparer.OrdinalIgnoreCase)).ToList();
             if (lack.Count > 0)
-                WriteLog($"[DataCheck] {last} 未收到的字段:{string.Join(",", lack)}");
+                WriteLog($"[DataCheck] {modelName} 未收到的字段:{string.Join(",", lack)}");
             if (extra.Count > 0)
-                WriteLog($"[DataCheck] {last} 没有对应属性的列:{string.Join(",", extra)}");
+                WriteLog($"[DataCheck] {modelName} 没有对应属性的列:{string.Join(",", extra)}");
         }
         /// <summary>
         /// Logs the row errors of a table that holds any.
         /// </summary>
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void DoDirtyCheck(DataTable def)
+        public static void DoDirtyCheck(DataTable table)
         {
-            if (!def.HasErrors) { return; }
-            foreach (DataRow row in def.GetErrors())
+            if (!table.HasErrors) { return; }
+            foreach (DataRow row in table.GetErrors())
             {
-                WriteLog($"[DataCheck] {def.TableName} 脏数据:{row.RowError}");
+                WriteLog($"[DataCheck] {table.TableName} 脏数据:{row.RowError}");
             }
         }
         [Conditional("DEBUG"), Conditional("TRACE")]
-        private static void WriteLog(object init)
+        private static void WriteLog(object msg)
         {
-            Common.Log.Information(Convert.ToString(init));
+            Common.Log.Information(Convert.ToString(msg));
         }
         #region  友元函数
         /// <summary>

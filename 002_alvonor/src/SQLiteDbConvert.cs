@@ -17,45 +17,45 @@ namespace alvonor
         /// <summary>
         /// 将DataRow转换成实体
         /// </summary>
-        public static T DataRowToModel<T>(DataRow first, string pol)
+        public static T DataRowToModel<T>(DataRow row, string keyName)
         {
-            return DbConvert.DataRowToModel<T>(first, pol);
+            return DbConvert.DataRowToModel<T>(row, keyName);
         }
         /// <summary>
         /// Returns an empty list for a table without rows.
         /// </summary>
-        public static List<T> DataTableToList<T>(DataTable res, string second)
+        public static List<T> DataTableToList<T>(DataTable table, string keyName)
         {
-            return DbConvert.DataTableToList<T>(res, second);
+            return DbConvert.DataTableToList<T>(table, keyName);
         }
         /// <summary>
         /// Does not call Read; the caller positions, closes and disposes the reader.
         /// </summary>
-        public static T SQLiteDataReaderToModel<T>(SQLiteDataReader task, string pred)
+        public static T SQLiteDataReaderToModel<T>(SQLiteDataReader reader, string keyName)
         {
             T model = System.Activator.CreateInstance<T>();
-            for (int i = 0; i < task.FieldCount; i++)
+            for (int i = 0; i < reader.FieldCount; i++)
             {
-                SetPropertyValue(model, typeof(T).GetProperty(task.GetName(i), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase), task.GetValue(i));
+                SetPropertyValue(model, typeof(T).GetProperty(reader.GetName(i), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase), reader.GetValue(i));
             }
             return model;
         }
         /// <summary>
         /// Reads the reader to its end; closing and disposing it stays the caller's job.
         /// </summary>
-        public static List<T> SQLiteDataReaderToList<T>(SQLiteDataReader i, string ord)
+        public static List<T> SQLiteDataReaderToList<T>(SQLiteDataReader reader, string keyName)
         {
-            DataCheckFactory.DoIdFieldReceived(Enumerable.Range(0, i.FieldCount).Select(o => i.GetName(o)).ToList(), new List<string> { ord });
+            DataCheckFactory.DoIdFieldReceived(Enumerable.Range(0, reader.FieldCount).Select(o => reader.GetName(o)).ToList(), new List<string> { keyName });
             List<T> list = new List<T>();
-            while (i.Read())
+            while (reader.Read())
             {
-                list.Add(SQLiteDataReaderToModel<T>(i, ord));
+                list.Add(SQLiteDataReaderToModel<T>(reader, keyName));
             }
             return list;
         }
-        private static void SetPropertyValue<T>(T asset, PropertyInfo token, object res)
+        private static void SetPropertyValue<T>(T model, PropertyInfo property, object value)
         {
-            DbConvert.SetPropertyValue(asset, token, res);
+            DbConvert.SetPropertyValue(model, property, value);
         }
 
         /// <summary>
