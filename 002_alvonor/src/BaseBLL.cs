@@ -29,56 +29,56 @@ namespace alvonor
          dal = new BaseDAL<T>();
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
-      public bool Add(T param,string b)
+      public bool Add(T pModel,string pOperator)
       {
-         return dal.Add(param, b) > 0;
+         return dal.Add(pModel, pOperator) > 0;
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
-      public int Add<M>(M value,string selection,EReturnType tag = EReturnType.ReturnNormal)
+      public int Add<M>(M pModel,string pOperator,EReturnType pReturnType = EReturnType.ReturnNormal)
       {
          // The new ID for ReturnId, else the affected-row count.
-         return dal.Add<M>(value, selection, tag);
+         return dal.Add<M>(pModel, pOperator, pReturnType);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
-      public int AddReturnId(T def,string token)
+      public int AddReturnId(T pModel,string pOperator)
       {
-         return dal.Add(def, token, EReturnType.ReturnId);
+         return dal.Add(pModel, pOperator, EReturnType.ReturnId);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
-      public bool AddList(List<T> res,string col)
+      public bool AddList(List<T> pListModel,string pOperator)
       {
-         return dal.AddList(res, col);
+         return dal.AddList(pListModel, pOperator);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
-      public bool Update(T res,string ivk)
+      public bool Update(T pModel,string pOperator)
       {
-         return dal.Update(res, ivk);
+         return dal.Update(pModel, pOperator);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
-      public bool Update<M>(M setup, string selection)
+      public bool Update<M>(M pModel, string pOperator)
       {
-         return dal.Update<M>(setup, selection);
+         return dal.Update<M>(pModel, pOperator);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
-      public bool Update(T info,string caller,string pool,params SqlParameter[] paras)
+      public bool Update(T pModel,string pOperator,string pWhere,params SqlParameter[] paras)
       {
-         return dal.Update(info, caller, pool, paras);
+         return dal.Update(pModel, pOperator, pWhere, paras);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
-      public bool Update<M>(M param, string selection, string role, params SqlParameter[] paras)
+      public bool Update<M>(M pModel, string pOperator, string pWhere, params SqlParameter[] paras)
       {
-         return dal.Update<M>(param, selection, role, paras);
+         return dal.Update<M>(pModel, pOperator, pWhere, paras);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
-      public bool UpdateList(List<T> param,string token)
+      public bool UpdateList(List<T> pListModel,string pOperator)
       {
-         return dal.UpdateList(param, token);
+         return dal.UpdateList(pListModel, pOperator);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
-      public bool Delete(int referencePosition)
+      public bool Delete(int id)
       {
          // A logical delete: the record stays, flagged IsDeleted.
-         return dal.Delete(referencePosition);
+         return dal.Delete(id);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static bool EnableCustomer()

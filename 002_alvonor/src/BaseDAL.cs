@@ -17,18 +17,18 @@ namespace alvonor
         /// <summary>
         /// 新增
         /// </summary>
-        public int Add(T def, string vis, EReturnType util = EReturnType.ReturnNormal)
+        public int Add(T pModel, string pOperator, EReturnType pReturnType = EReturnType.ReturnNormal)
         {
-            return Add<T>(def, vis, util);
+            return Add<T>(pModel, pOperator, pReturnType);
         }
         /// <summary>
         /// ReturnId gives the new row's identity, ReturnNormal the number of rows inserted.
         /// </summary>
-        public int Add<M>(M setup, string visitor, EReturnType consumer = EReturnType.ReturnNormal)
+        public int Add<M>(M pModel, string pOperator, EReturnType pReturnType = EReturnType.ReturnNormal)
         {
-            SqlModel sm = GetInsertSqlModel(setup, consumer);
+            SqlModel sm = GetInsertSqlModel(pModel, pReturnType);
             sm.Print();
-            if (consumer != EReturnType.ReturnId)
+            if (pReturnType != EReturnType.ReturnId)
                 return new SqlHelper().ExecuteNonQuery(sm);
             return Convert.ToInt32(new SqlHelper().ExecuteScalar(sm));
         }
@@ -36,39 +36,39 @@ namespace alvonor
         /// <summary>
         /// 批量新增
         /// </summary>
-        public bool AddList(List<T> def, string vis)
+        public bool AddList(List<T> pListModel, string pOperator)
         {
             // All rows go in one transaction: one failure adds none and throws.
-            return new SqlHelper().ExecuteTrans(def.Select(o => ToCommandInfo(GetInsertSqlModel(o))).ToList());
+            return new SqlHelper().ExecuteTrans(pListModel.Select(o => ToCommandInfo(GetInsertSqlModel(o))).ToList());
         }
         /// <summary>
         /// 更改
         /// </summary>
-        public bool Update(T reference, string counter)
+        public bool Update(T pModel, string pOperator)
         {
-            return Update<T>(reference, counter);
+            return Update<T>(pModel, pOperator);
         }
         /// <summary>
         /// 更改
         /// </summary>
-        public bool Update<M>(M last, string caller)
+        public bool Update<M>(M pModel, string pOperator)
         {
             // The row is matched on the primary key; true when one was changed.
-            return Update<M>(last, caller, null);
+            return Update<M>(pModel, pOperator, null);
         }
         /// <summary>
         /// 方法重载，比对列
         /// </summary>
-        public bool Update(T last, string col, string dir, params SqlParameter[] paras)
+        public bool Update(T pModel, string pOperator, string pWhere, params SqlParameter[] paras)
         {
-            return Update<T>(last, col, dir, paras);
+            return Update<T>(pModel, pOperator, pWhere, paras);
         }
         /// <summary>
         /// 方法重载，比对列
         /// </summary>
-        public bool Update<M>(M info, string attr, string control, params SqlParameter[] paras)
+        public bool Update<M>(M pModel, string pOperator, string pWhere, params SqlParameter[] paras)
         {
-            SqlModel sm = GetUpdateSqlModel(info, control, paras);
+            SqlModel sm = GetUpdateSqlModel(pModel, pWhere, paras);
             sm.Print();
             return new SqlHelper().ExecuteNonQuery(sm) > 0;
         }
@@ -76,52 +76,52 @@ namespace alvonor
         /// <summary>
         /// 批量更改
         /// </summary>
-        public bool UpdateList(List<T> item, string caller)
+        public bool UpdateList(List<T> pListModel, string pOperator)
         {
             // All rows in one transaction, each matched on the primary key.
-            return new SqlHelper().ExecuteTrans(item.Select(o => ToCommandInfo(GetUpdateSqlModel(o, null, null))).ToList());
+            return new SqlHelper().ExecuteTrans(pListModel.Select(o => ToCommandInfo(GetUpdateSqlModel(o, null, null))).ToList());
         }
         /// <summary>
         /// 删除：1-逻辑删除；2-物理删除,默认是逻辑删除。
         /// </summary>
-        public bool Delete(int id, EDeleteType col = EDeleteType.LogicalDelete)
+        public bool Delete(int id, EDeleteType pDeleteType = EDeleteType.LogicalDelete)
         {
             // Logical deletion sets IsDeleted to 1; physical deletion removes the row.
-            return new SqlHelper().ExecuteNonQuery(GetDeleteSqlModel(id, col)) > 0;
+            return new SqlHelper().ExecuteNonQuery(GetDeleteSqlModel(id, pDeleteType)) > 0;
         }
         /// <summary>
         /// 根据条件删除：1-逻辑删除；2-物理删除,默认是逻辑删除。
         /// </summary>
-        public bool Delete(string config, SqlParameter[] reg, EDeleteType temp = EDeleteType.LogicalDelete)
+        public bool Delete(string pWhere, SqlParameter[] paras, EDeleteType pDeleteType = EDeleteType.LogicalDelete)
         {
             // true when any row matched the condition.
             SqlModel sm = new SqlModel();
-            sm.Setting(temp == EDeleteType.PhysicalDelete
-                ? $"DELETE FROM [{GetTableName()}] WHERE {config}"
-                : $"UPDATE [{GetTableName()}] SET [IsDeleted]=1 WHERE {config}", CommandType.Text, reg);
+            sm.Setting(pDeleteType == EDeleteType.PhysicalDelete
+                ? $"DELETE FROM [{GetTableName()}] WHERE {pWhere}"
+                : $"UPDATE [{GetTableName()}] SET [IsDeleted]=1 WHERE {pWhere}", CommandType.Text, paras);
             return new SqlHelper().ExecuteNonQuery(sm) > 0;
         }
 
         /// <summary>
         /// 批量删除
         /// </summary>
-        public bool DeleteList(List<int> key, EDeleteType caller)
+        public bool DeleteList(List<int> pIdList, EDeleteType pDeleteType)
         {
             // All ids go in one transaction.
-            return new SqlHelper().ExecuteTrans(key.Select(o => ToCommandInfo(GetDeleteSqlModel(o, caller))).ToList());
+            return new SqlHelper().ExecuteTrans(pIdList.Select(o => ToCommandInfo(GetDeleteSqlModel(o, pDeleteType))).ToList());
         }
 
         ///<summary> 
         ///更改启用状态
         ///</summary>
-        public bool SetRecordActive(T first, int pred_max)
+        public bool SetRecordActive(T pModel, int pActive)
         {
-            // pred_max is stored in the IsActive column as given; true when the row was found by
+            // pActive is stored in the IsActive column as given; true when the row was found by
             // its primary key.
             string priName = GetPrimaryProperty(typeof(T)).Name;
             SqlModel sm = new SqlModel();
             sm.Setting($"UPDATE [{GetTableName()}] SET [IsActive]=@IsActive WHERE [{priName}]=@{priName}", CommandType.Text,
-                new SqlParameter("@IsActive", pred_max), new SqlParameter("@" + priName, GetPrimaryKeyValue(first) ?? DBNull.Value));
+                new SqlParameter("@IsActive", pActive), new SqlParameter("@" + priName, GetPrimaryKeyValue(pModel) ?? DBNull.Value));
             return new SqlHelper().ExecuteNonQuery(sm) > 0;
         }
 
