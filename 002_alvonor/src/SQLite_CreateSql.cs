@@ -29,12 +29,12 @@ namespace alvonor
         /// and values come from the same parameter array, so their order always matches.
         /// </summary>
         public static SQLite_SqlModel GetInsertSqlModel<T>(T v, string ivk,
-            ERetunType pool = ERetunType.ReturnNormal)
+            EReturnType pool = EReturnType.ReturnNormal)
         {
             SQLiteParameter[] paras = null; string typname = string.Empty;
             var olistT = typeof(T).GetProperties(); typname = typeof(T).Name;
 
-            paras = ExcludeEvent(olistT, v);
+            paras = GetFieldParameters(olistT, v);
 
             // Parameter names are "@" plus the property name, so dropping the first character
             // gives the bracketed column name.
@@ -56,7 +56,7 @@ namespace alvonor
             var olistT = typeof(T).GetProperties();
             var priName = olistT.First(o => o.CustomAttributes.Any(p => p.AttributeType == typeof(Attr_PrimaryKeyAttribute))).Name;
 
-            var paras = ExcludeEvent(olistT, init);
+            var paras = GetFieldParameters(olistT, init);
 
             var ss = string.Join(",", paras.Select(o => "[" + o.ParameterName.Substring(1) + "]=" + o.ParameterName).ToList());
             // The key parameter is appended only after the SET list is built, so the key column is
@@ -134,12 +134,10 @@ namespace alvonor
         }
 
         /// <summary>
-        /// The first argument must be a PropertyInfo[], or the cast throws. Properties marked
-        /// Cfg_NotMapAttribute and the primary key are both skipped.
+        /// Properties marked Cfg_NotMapAttribute and the primary key are both skipped.
         /// </summary>
-        private static SQLiteParameter[] ExcludeEvent<T>(object setup, T ord)
+        private static SQLiteParameter[] GetFieldParameters<T>(PropertyInfo[] olistT, T ord)
         {
-            PropertyInfo[] olistT = (PropertyInfo[])setup;
             List<PropertyInfo> oleans = olistT.Where(o => !o.CustomAttributes.Any(p => p.AttributeType == typeof(Cfg_NotMapAttribute))).ToList();
             List<SQLiteParameter> oparams = oleans
                 .Where(p => !p.CustomAttributes.Any(o => o.AttributeType == typeof(Attr_PrimaryKeyAttribute)))
