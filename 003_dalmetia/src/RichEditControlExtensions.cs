@@ -38,84 +38,84 @@ namespace dalmetia {
         }
 
         /// <summary>
-        /// Appends cfg, then a line break when outputident2 is set, in the colour state, and scrolls
-        /// to the end when validateconnection3 is set. An omitted colour arrives as default(Color),
+        /// Appends text, then a line break when newLine is set, in color, and scrolls
+        /// to the end when scrollToEnd is set. An omitted colour arrives as default(Color),
         /// which equals Color.Empty, not black: the text keeps the control's own colour. A call from
         /// another thread is handed to the control's thread.
         /// </summary>
-        public static void AddLine(this RichEditControl reference, string cfg, Color state = default(Color), bool outputident2 = true, bool validateconnection3 = true) {
-            reference.AddText(outputident2 ? cfg + System.Environment.NewLine : cfg, state, 0, validateconnection3);
+        public static void AddLine(this RichEditControl richEdit, string text, Color color = default(Color), bool newLine = true, bool scrollToEnd = true) {
+            richEdit.AddText(newLine ? text + System.Environment.NewLine : text, color, 0, scrollToEnd);
         }
 
         /// <summary>
-        /// Appends token with no line break, in the colour temp and at the font size counter2, and
-        /// scrolls to the end when islast3 is set. An omitted colour arrives as Color.Empty and
-        /// counter2 defaults to 0: the text keeps the control's own colour and size.
+        /// Appends text with no line break, in color and at the font size fontSize, and
+        /// scrolls to the end when scrollToEnd is set. An omitted colour arrives as Color.Empty and
+        /// fontSize defaults to 0: the text keeps the control's own colour and size.
         /// </summary>
-        public static void AddText(this DevExpress.XtraRichEdit.RichEditControl instance, string token, Color temp = default(Color), float counter2 = 0, bool islast3 = true) {
-            if (instance.InvokeRequired) {
-                instance.BeginInvoke(new System.Action(() => instance.AddText(token, temp, counter2, islast3)));
+        public static void AddText(this DevExpress.XtraRichEdit.RichEditControl richEdit, string text, Color color = default(Color), float fontSize = 0, bool scrollToEnd = true) {
+            if (richEdit.InvokeRequired) {
+                richEdit.BeginInvoke(new System.Action(() => richEdit.AddText(text, color, fontSize, scrollToEnd)));
                 return;
             }
-            DevExpress.XtraRichEdit.API.Native.CharacterProperties cp = instance.Document.BeginUpdateCharacters(instance.Document.AppendText(token));
-            if (!temp.IsEmpty) {
-                cp.ForeColor = temp;
+            DevExpress.XtraRichEdit.API.Native.CharacterProperties cp = richEdit.Document.BeginUpdateCharacters(richEdit.Document.AppendText(text));
+            if (!color.IsEmpty) {
+                cp.ForeColor = color;
             }
-            if (counter2 > 0) {
-                cp.FontSize = counter2;
+            if (fontSize > 0) {
+                cp.FontSize = fontSize;
             }
-            instance.Document.EndUpdateCharacters(cp);
-            if (islast3) {
-                instance.ScrollToLastEx();
+            richEdit.Document.EndUpdateCharacters(cp);
+            if (scrollToEnd) {
+                richEdit.ScrollToLastEx();
             }
         }
 
         /// <summary>
-        /// One log line: the time, then second, in the colour comp; scrolls to it when containsvar12
+        /// One log line: the time, then text, in color; scrolls to it when scrollToEnd
         /// is set.
         /// </summary>
-        public static void AddLog(this DevExpress.XtraRichEdit.RichEditControl last, string second, Color comp = default(Color), bool containsvar12 = true) {
-            last.AddLine(ixnotia.Util.DateTimeEx.GetOnlyTime() + " " + second, comp, true, containsvar12);
+        public static void AddLog(this DevExpress.XtraRichEdit.RichEditControl richEdit, string text, Color color = default(Color), bool scrollToEnd = true) {
+            richEdit.AddLine(ixnotia.Util.DateTimeEx.GetOnlyTime() + " " + text, color, true, scrollToEnd);
         }
         
         /// <summary>
-        /// Gives the idxfield characters from resultPosition the background item2.
+        /// Gives the length characters from start the background color.
         /// </summary>
-        public static void SetBackColorEx(this RichEditControl i, int resultPosition, int idxfield, Color item2) {
-            DevExpress.XtraRichEdit.API.Native.CharacterProperties cp = i.Document.BeginUpdateCharacters(i.Document.CreateRange(resultPosition, idxfield));
-            cp.BackColor = item2;
-            i.Document.EndUpdateCharacters(cp);
+        public static void SetBackColorEx(this RichEditControl richEdit, int start, int length, Color color) {
+            DevExpress.XtraRichEdit.API.Native.CharacterProperties cp = richEdit.Document.BeginUpdateCharacters(richEdit.Document.CreateRange(start, length));
+            cp.BackColor = color;
+            richEdit.Document.EndUpdateCharacters(cp);
         }
 
         /// <summary>
-        /// Gives the position_res characters from reglength the colour reg2.
+        /// Gives the length characters from start the text colour color.
         /// </summary>
-        public static void SetForeColorEx(this RichEditControl value, int reglength, int position_res, Color reg2) {
-            DevExpress.XtraRichEdit.API.Native.CharacterProperties cp = value.Document.BeginUpdateCharacters(value.Document.CreateRange(reglength, position_res));
-            cp.ForeColor = reg2;
-            value.Document.EndUpdateCharacters(cp);
+        public static void SetForeColorEx(this RichEditControl richEdit, int start, int length, Color color) {
+            DevExpress.XtraRichEdit.API.Native.CharacterProperties cp = richEdit.Document.BeginUpdateCharacters(richEdit.Document.CreateRange(start, length));
+            cp.ForeColor = color;
+            richEdit.Document.EndUpdateCharacters(cp);
         }
 
         /// <summary>
         /// The whole text takes the control's own background again.
         /// </summary>
-        public static void ClearBackColor(this DevExpress.XtraRichEdit.RichEditControl task) {
-            task.SetBackColorEx(0, task.Document.Range.Length, task.BackColor);
+        public static void ClearBackColor(this DevExpress.XtraRichEdit.RichEditControl richEdit) {
+            richEdit.SetBackColorEx(0, richEdit.Document.Range.Length, richEdit.BackColor);
         }
 
         /// <summary>
         /// The whole text takes the control's own colour again.
         /// </summary>
-        public static void ClearForeColor(this RichEditControl value) {
-            value.SetForeColorEx(0, value.Document.Range.Length, value.ForeColor);
+        public static void ClearForeColor(this RichEditControl richEdit) {
+            richEdit.SetForeColorEx(0, richEdit.Document.Range.Length, richEdit.ForeColor);
         }
 
         /// <summary>
         /// Puts the caret at the end of the text and scrolls it into view.
         /// </summary>
-        public static void ScrollToLastEx(this DevExpress.XtraRichEdit.RichEditControl init) {
-            init.Document.CaretPosition = init.Document.Range.End;
-            init.ScrollToCaret();
+        public static void ScrollToLastEx(this DevExpress.XtraRichEdit.RichEditControl richEdit) {
+            richEdit.Document.CaretPosition = richEdit.Document.Range.End;
+            richEdit.ScrollToCaret();
         }
 
         internal static object AssetTemplate(int value)
