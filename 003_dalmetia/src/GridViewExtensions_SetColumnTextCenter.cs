@@ -19,7 +19,7 @@ namespace dalmetia
         /// null list throws on Split.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetColumnTextCenter(this GridView setup, string selection)
+        public static void SetColumnTextCenter(this GridView gridView, string fieldList)
         {
             ((Action<GridView, string>)delegate (GridView view, string fields)
             {
@@ -52,7 +52,7 @@ namespace dalmetia
                         gridColumn.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
                     }
                 }
-            })(setup, selection);
+            })(gridView, fieldList);
         }
     }
 }

@@ -13,20 +13,20 @@ namespace dalmetia
         /// written as text.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BindEvent_XIntValueNoDisplay(this GridView asset, int no__caller, List<string> c)
+        public static void BindEvent_XIntValueNoDisplay(this GridView view, int hiddenValue, List<string> fieldNames)
         {
-            asset.CustomDrawCell += delegate (object sender, RowCellCustomDrawEventArgs e)
+            view.CustomDrawCell += delegate (object sender, RowCellCustomDrawEventArgs e)
             {
                 if (e.Column != null)
                 {
                     int num;
-                    if (c == null)
+                    if (fieldNames == null)
                     {
                         num = 0;
                     }
                     else
                     {
-                        num = ((from o in c
+                        num = ((from o in fieldNames
                                 where o == e.Column.FieldName
                                 select o).Count<string>() > 0 ? 1 : 0);
                     }
@@ -35,7 +35,7 @@ namespace dalmetia
                         // This compares text, not numbers, so any display format on the column
                         // stops the match; with 5, the text "5" is hidden but "5.00" or "005" is
                         // not.
-                        if (e.DisplayText == no__caller.ToString())
+                        if (e.DisplayText == hiddenValue.ToString())
                         {
                             e.DisplayText = string.Empty;
                         }

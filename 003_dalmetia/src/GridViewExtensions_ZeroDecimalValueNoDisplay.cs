@@ -13,21 +13,21 @@ namespace dalmetia
         /// blanked; the cell value itself stays.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BindEvent_ZeroDecimalValueNoDisplay(this GridView instance, List<string> counter)
+        public static void BindEvent_ZeroDecimalValueNoDisplay(this GridView view, List<string> fieldNames)
         {
-            instance.CustomDrawCell += delegate (object sender, RowCellCustomDrawEventArgs e)
+            view.CustomDrawCell += delegate (object sender, RowCellCustomDrawEventArgs e)
             {
                 if (e.Column != null)
                 {
                     int num;
                     // A null field list hides nothing in any column.
-                    if (counter == null)
+                    if (fieldNames == null)
                     {
                         num = 0;
                     }
                     else
                     {
-                        num = ((from o in counter
+                        num = ((from o in fieldNames
                                 where o == e.Column.FieldName
                                 select o).Count<string>() > 0 ? 1 : 0);
                     }

@@ -9,20 +9,20 @@ namespace dalmetia
     public static class GridViewExtensions_ZeroIntValueNoDisplay
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BindEvent_ZeroIntValueNoDisplay(this GridView res, List<string> cont)
+        public static void BindEvent_ZeroIntValueNoDisplay(this GridView view, List<string> fieldNames)
         {
-            res.CustomDrawCell += delegate (object sender, RowCellCustomDrawEventArgs e)
+            view.CustomDrawCell += delegate (object sender, RowCellCustomDrawEventArgs e)
             {
                 if (e.Column != null)
                 {
                     int num;
-                    if (cont == null)
+                    if (fieldNames == null)
                     {
                         num = 0;
                     }
                     else
                     {
-                        num = ((from o in cont
+                        num = ((from o in fieldNames
                                 where o == e.Column.FieldName
                                 select o).Count<string>() > 0 ? 1 : 0);
                     }

@@ -14,9 +14,9 @@ namespace dalmetia
         /// shades nothing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BindEvent_ReadColumnGray(this GridView reference, List<string> cust, bool ignorerule = false)
+        public static void BindEvent_ReadColumnGray(this GridView view, List<string> fieldNames, bool ignorerule = false)
         {
-            reference.RowCellStyle += delegate (object sender, RowCellStyleEventArgs e)
+            view.RowCellStyle += delegate (object sender, RowCellStyleEventArgs e)
             {
                 // Negative handles belong to group rows and other non-data rows, which keep their
                 // own look.
@@ -31,17 +31,17 @@ namespace dalmetia
                     return;
                 }
                 bool hasFields;
-                if (cust == null)
+                if (fieldNames == null)
                 {
                     hasFields = false;
                 }
                 else
                 {
-                    hasFields = cust.Count > 0;
+                    hasFields = fieldNames.Count > 0;
                 }
                 if (hasFields)
                 {
-                    if ((from o in cust
+                    if ((from o in fieldNames
                          where o == e.Column.FieldName
                          select o).Count<string>() > 0)
                     {
