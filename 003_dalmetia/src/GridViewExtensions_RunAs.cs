@@ -7,141 +7,141 @@ namespace dalmetia
 {
     public static class GridViewExtensions_RunAs
     {
-        public static void SetShowFocusRect(this GridView reference, bool ignorecounter = false)
+        public static void SetShowFocusRect(this GridView view, bool ignorecounter = false)
         {
-            if (reference == null)
+            if (view == null)
                 return;
 
-            reference.FocusRectStyle = DrawFocusRectStyle.CellFocus;
+            view.FocusRectStyle = DrawFocusRectStyle.CellFocus;
             // The focused cell takes the selected-row colors so it does not stand out from the
             // rest of its row.
-            reference.Appearance.FocusedCell.BackColor = reference.Appearance.SelectedRow.BackColor;
-            reference.Appearance.FocusedCell.ForeColor = reference.Appearance.SelectedRow.ForeColor;
+            view.Appearance.FocusedCell.BackColor = view.Appearance.SelectedRow.BackColor;
+            view.Appearance.FocusedCell.ForeColor = view.Appearance.SelectedRow.ForeColor;
         }
 
         /// <summary>
         /// True after SetShowFocusRect: the focused cell is framed and drawn in the selected-row
         /// colors.
         /// </summary>
-        public static bool GetShowFocusRect(this GridView first)
+        public static bool GetShowFocusRect(this GridView view)
         {
-            return first != null && first.FocusRectStyle == DrawFocusRectStyle.CellFocus
-                && first.Appearance.FocusedCell.BackColor == first.Appearance.SelectedRow.BackColor
-                && first.Appearance.FocusedCell.ForeColor == first.Appearance.SelectedRow.ForeColor;
+            return view != null && view.FocusRectStyle == DrawFocusRectStyle.CellFocus
+                && view.Appearance.FocusedCell.BackColor == view.Appearance.SelectedRow.BackColor
+                && view.Appearance.FocusedCell.ForeColor == view.Appearance.SelectedRow.ForeColor;
         }
 
-        public static void SetReadColumnListProperty(this GridView init, List<string> pol)
+        public static void SetReadColumnListProperty(this GridView view, List<string> fieldNames)
         {
-            if (init == null || pol == null)
+            if (view == null || fieldNames == null)
                 return;
             // The key is the setter's name, and the getters read it with the same nameof. Renaming
             // a setter changes the stored key.
-            init.SetProperty(nameof(SetReadColumnListProperty), pol);
+            view.SetProperty(nameof(SetReadColumnListProperty), fieldNames);
         }
-        public static void SetEditColumnListProperty(this GridView reference, List<string> second)
+        public static void SetEditColumnListProperty(this GridView view, List<string> fieldNames)
         {
-            if (reference == null || second == null)
+            if (view == null || fieldNames == null)
                 return;
-            reference.SetProperty(nameof(SetEditColumnListProperty), second);
+            view.SetProperty(nameof(SetEditColumnListProperty), fieldNames);
         }
-        public static List<string> GetReadColumnListProperty(this GridView spec)
+        public static List<string> GetReadColumnListProperty(this GridView view)
         {
-            if (spec == null)
+            if (view == null)
                 return null;
-            return spec.GetProperty(nameof(SetReadColumnListProperty)) as List<string>;
+            return view.GetProperty(nameof(SetReadColumnListProperty)) as List<string>;
         }
 
         // For RunAs Property
-        public static void SetRunAsProperty(this GridView spec, EGridViewRunAs connection)
+        public static void SetRunAsProperty(this GridView view, EGridViewRunAs runAs)
         {
-            if (spec == null)
+            if (view == null)
                 return;
-            spec.SetProperty(nameof(SetRunAsProperty), connection);
+            view.SetProperty(nameof(SetRunAsProperty), runAs);
         }
 
-        public static EGridViewRunAs GetRunAsProperty(this GridView instance)
+        public static EGridViewRunAs GetRunAsProperty(this GridView view)
         {
             // Falls back to NORMAL when nothing is stored, including for a null view.
-            return (EGridViewRunAs)instance.GetProperty(nameof(SetRunAsProperty), EGridViewRunAs.NORMAL);
+            return (EGridViewRunAs)view.GetProperty(nameof(SetRunAsProperty), EGridViewRunAs.NORMAL);
         }
 
         /// <summary>
         /// The mode is stored before it is applied. Values not listed below, such as NORMAL, are
         /// only stored and leave the view options as they are.
         /// </summary>
-        public static void SetRunAs(this GridView key, EGridViewRunAs ivk, bool isutil = true)
+        public static void SetRunAs(this GridView view, EGridViewRunAs runAs, bool isutil = true)
         {
-            key.SetRunAsProperty(ivk);
+            view.SetRunAsProperty(runAs);
 
-            switch (ivk)
+            switch (runAs)
             {
                 case EGridViewRunAs.READER:
-                    key.RunAsReader();
+                    view.RunAsReader();
                     break;
                 case EGridViewRunAs.EDITOR:
-                    key.RunAsEditor();
+                    view.RunAsEditor();
                     break;
                 case EGridViewRunAs.PSI_READER:
-                    key.RunAsPsiReader();
+                    view.RunAsPsiReader();
                     break;
                 case EGridViewRunAs.PSI_EDITOR:
-                    key.RunAsPsiEditor();
+                    view.RunAsPsiEditor();
                     break;
             }
         }
 
-        public static void RunAsReader(this GridView init)
+        public static void RunAsReader(this GridView view)
         {
             // Column lists come from the form hosting the grid, so the grid must already be placed
             // on a form.
-            init.SetReadColumnListProperty(UIMode.GetFormModes(init.GridControl.FindForm()).View);
-            init.OptionsBehavior.Editable = false;
-            init.OptionsView.ShowAutoFilterRow = false;
-            init.SetShowFocusRect();
+            view.SetReadColumnListProperty(UIMode.GetFormModes(view.GridControl.FindForm()).View);
+            view.OptionsBehavior.Editable = false;
+            view.OptionsView.ShowAutoFilterRow = false;
+            view.SetShowFocusRect();
 
             // Keeps the selection highlight visible after the grid loses focus.
-            init.OptionsSelection.EnableAppearanceHideSelection = false;
-            init.SetColumnListEditable();
+            view.OptionsSelection.EnableAppearanceHideSelection = false;
+            view.SetColumnListEditable();
         }
-        public static void RunAsEditor(this GridView res, Func<bool> token = null)
+        public static void RunAsEditor(this GridView view, Func<bool> expression = null)
         {
             // When an expression is given, both lists come from it instead of from the hosting
             // form.
-            if(token == null)
-                res.SetReadColumnListProperty(UIMode.GetFormModes(res.GridControl.FindForm()).View);
+            if(expression == null)
+                view.SetReadColumnListProperty(UIMode.GetFormModes(view.GridControl.FindForm()).View);
             else
-                res.SetReadColumnListProperty(UIMode.GetFormModesByExpression(token).View);
+                view.SetReadColumnListProperty(UIMode.GetFormModesByExpression(expression).View);
 
-            if (token == null)
-                res.SetEditColumnListProperty(UIMode.GetFormModes(res.GridControl.FindForm()).Edit);
+            if (expression == null)
+                view.SetEditColumnListProperty(UIMode.GetFormModes(view.GridControl.FindForm()).Edit);
             else
-                res.SetEditColumnListProperty(UIMode.GetFormModesByExpression(token).Edit);
+                view.SetEditColumnListProperty(UIMode.GetFormModesByExpression(expression).Edit);
 
-            res.OptionsBehavior.Editable = true;
-            res.OptionsView.ShowAutoFilterRow = false;
-            res.SetShowFocusRect();
-            res.SetColumnListEditable();
+            view.OptionsBehavior.Editable = true;
+            view.OptionsView.ShowAutoFilterRow = false;
+            view.SetShowFocusRect();
+            view.SetColumnListEditable();
         }
 
-        public static void RunAsPsiReader(this GridView init)
+        public static void RunAsPsiReader(this GridView view)
         {
-            init.SetReadColumnListProperty(UIMode.GetFormModesPsi(init.GridControl.FindForm()).View);
-            init.OptionsBehavior.Editable = false;
+            view.SetReadColumnListProperty(UIMode.GetFormModesPsi(view.GridControl.FindForm()).View);
+            view.OptionsBehavior.Editable = false;
             // The PSI modes show the auto filter row, while the plain modes hide it.
-            init.OptionsView.ShowAutoFilterRow = true;
-            init.SetShowFocusRect();
+            view.OptionsView.ShowAutoFilterRow = true;
+            view.SetShowFocusRect();
 
-            init.OptionsSelection.EnableAppearanceHideSelection = false;
-            init.SetColumnListEditable();
+            view.OptionsSelection.EnableAppearanceHideSelection = false;
+            view.SetColumnListEditable();
         }
-        public static void RunAsPsiEditor(this GridView info)
+        public static void RunAsPsiEditor(this GridView view)
         {
-            info.SetReadColumnListProperty(UIMode.GetFormModesPsi(info.GridControl.FindForm()).View);
-            info.SetEditColumnListProperty(UIMode.GetFormModesPsi(info.GridControl.FindForm()).Edit);
-            info.OptionsBehavior.Editable = true;
-            info.OptionsView.ShowAutoFilterRow = true;
-            info.SetShowFocusRect();
-            info.SetColumnListEditable();
+            view.SetReadColumnListProperty(UIMode.GetFormModesPsi(view.GridControl.FindForm()).View);
+            view.SetEditColumnListProperty(UIMode.GetFormModesPsi(view.GridControl.FindForm()).Edit);
+            view.OptionsBehavior.Editable = true;
+            view.OptionsView.ShowAutoFilterRow = true;
+            view.SetShowFocusRect();
+            view.SetColumnListEditable();
         }
 
         /// <summary>
@@ -162,32 +162,32 @@ namespace dalmetia
         }
 
         // Excute On RunAs
-        public static void SetCanEdit(this GridView param, string token)
+        public static void SetCanEdit(this GridView view, string token)
         {
             // Does nothing unless the hosting form implements IForm and a token is given. An
             // unknown token also leaves Editable unchanged.
-            if (param == null || param.GridControl == null || !(param.GridControl.FindForm() is IForm) || string.IsNullOrEmpty(token))
+            if (view == null || view.GridControl == null || !(view.GridControl.FindForm() is IForm) || string.IsNullOrEmpty(token))
                 return;
 
-            IForm myForm = param.GridControl.FindForm() as IForm;
+            IForm myForm = view.GridControl.FindForm() as IForm;
 
             if (!myForm.OpModeInfo.AuthCodes_Keys.Contains(token))
                 return;
 
             // Only UniWrite makes the view editable. Any other code makes it read-only.
             if (myForm.OpModeInfo.AuthCodes[token] == UniModeTime.UniWrite)
-                param.OptionsBehavior.Editable = true;
+                view.OptionsBehavior.Editable = true;
             else
-                param.OptionsBehavior.Editable = false;
+                view.OptionsBehavior.Editable = false;
         }
 
-        public static void SetAllAllowEditFalse(this GridView instance)
+        public static void SetAllAllowEditFalse(this GridView view)
         {
-            if (instance == null)
+            if (view == null)
                 return;
 
             // Locks every current column: no editing, no focus, no resizing.
-            foreach (GridColumn item in instance.Columns)
+            foreach (GridColumn item in view.Columns)
             {
                 item.OptionsColumn.AllowEdit = false;
                 item.OptionsColumn.AllowFocus = false;
