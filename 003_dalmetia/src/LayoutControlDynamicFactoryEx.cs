@@ -36,9 +36,9 @@ namespace dalmetia
                 DoCreate(false, null);
             }
         }
-        public LayoutControlDynamicFactoryEx(LayoutControl input_client)
+        public LayoutControlDynamicFactoryEx(LayoutControl layoutControl)
         {
-            this.dicCallback = input_client;
+            this.dicCallback = layoutControl;
         }
         #region auto fill interfaces
         /// <summary>
@@ -81,9 +81,9 @@ namespace dalmetia
         /// <summary>
         /// Inserts the control as a new root item to the right of the anchor's item. If no anchor
         /// is given or it is not found, the control goes after the last root item. Does nothing
-        /// while no LayoutControl is set. callerstart becomes the new item's maximum width.
+        /// while no LayoutControl is set. maxWidth becomes the new item's maximum width.
         /// </summary>
-        public void AddControlToRightSide(Control buttonEditEx, int callerstart, Control anchor = null)
+        public void AddControlToRightSide(Control buttonEditEx, int maxWidth, Control anchor = null)
         {
             if (dicCallback == null)
             {
@@ -127,10 +127,10 @@ namespace dalmetia
             if (AutoLineOrdered())
             {
                 LayoutControlItem layoutControl_Item = item;
-                // For example, callerstart 200 gives a maximum width of 200 and a minimum width of
+                // For example, maxWidth 200 gives a maximum width of 200 and a minimum width of
                 // 24, each keeping its own height. The last call passes the item's own
                 // X, so it never moves, and resizes the item to its 24 minimum width.
-                layoutControl_Item.SetNewMaxWidth(callerstart);
+                layoutControl_Item.SetNewMaxWidth(maxWidth);
                 layoutControl_Item.SetNewMinWidth(24);
                 layoutControl_Item.SetCellPositionEx(item.Location.X, item.MinSize.Width);
             }
@@ -140,33 +140,33 @@ namespace dalmetia
         #region autoset interfaces
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool SetEnabled(string setup, bool addresult)
+        public bool SetEnabled(string itemName, bool enabled)
         {
-            LayoutControlItem buttonItem = dicCallback.GetItemByName(setup) as LayoutControlItem;
+            LayoutControlItem buttonItem = dicCallback.GetItemByName(itemName) as LayoutControlItem;
             if (buttonItem != null && buttonItem.Control != null)
             {
-                dicCallback.SetControlEnableEx(buttonItem.Control, addresult);
+                dicCallback.SetControlEnableEx(buttonItem.Control, enabled);
                 return true;
             }
             return false;
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool SetControlVisibleEx(string setup, bool forcetoken)
+        public bool SetControlVisibleEx(string itemName, bool visible)
         {
-            LayoutControlItem buttonItem = dicCallback.GetItemByName(setup) as LayoutControlItem;
+            LayoutControlItem buttonItem = dicCallback.GetItemByName(itemName) as LayoutControlItem;
             if (buttonItem != null && buttonItem.Control != null)
             {
-                dicCallback.SetControlVisibleEx(buttonItem.Control, forcetoken);
+                dicCallback.SetControlVisibleEx(buttonItem.Control, visible);
                 return true;
             }
             return false;
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool PerformClick(string spec)
+        public bool PerformClick(string itemName)
         {
-            LayoutControlItem buttonItem = dicCallback.GetItemByName(spec) as LayoutControlItem;
+            LayoutControlItem buttonItem = dicCallback.GetItemByName(itemName) as LayoutControlItem;
             if (buttonItem != null && buttonItem.Control != null)
             {
                 if (buttonItem.Control.InvokeRequired)
@@ -211,33 +211,33 @@ namespace dalmetia
         #region 新建控件的接口
         #region 生成空间元素
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public EmptySpaceItem NewEmptySpaceItem(int min_item = 0, int length_second = 24)
+        public EmptySpaceItem NewEmptySpaceItem(int width = 0, int height = 24)
         {
             EmptySpaceItem spaceItem = new EmptySpaceItem();
-            spaceItem.Size = new Size(min_item, length_second);
+            spaceItem.Size = new Size(width, height);
             spaceItem.SizeConstraintsType = SizeConstraintsType.Custom;
-            spaceItem.MinSize = new Size(min_item, length_second);
-            spaceItem.MaxSize = new Size(min_item, length_second);
+            spaceItem.MinSize = new Size(width, height);
+            spaceItem.MaxSize = new Size(width, height);
             return spaceItem;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public EmptySpaceItem NewEmptySpaceItem(int initend, int colPosition, int ID_util)
+        public EmptySpaceItem NewEmptySpaceItem(int width, int colPosition, int id)
         {
             EmptySpaceItem spaceItem = new EmptySpaceItem();
-            spaceItem.Name = "distanceBetween" + colPosition.ToString() + "_" + ID_util.ToString();
-            spaceItem.Size = new Size(initend, 24);
+            spaceItem.Name = "distanceBetween" + colPosition.ToString() + "_" + id.ToString();
+            spaceItem.Size = new Size(width, 24);
             spaceItem.SizeConstraintsType = SizeConstraintsType.Custom;
-            spaceItem.MinSize = new Size(initend, 24);
-            spaceItem.MaxSize = new Size(initend, 24);
+            spaceItem.MinSize = new Size(width, 24);
+            spaceItem.MaxSize = new Size(width, 24);
             return spaceItem;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public EmptySpaceItem NewEmptySpaceItem(int res_start)
+        public EmptySpaceItem NewEmptySpaceItem(int index)
         {
             EmptySpaceItem spaceItem = new EmptySpaceItem();
-            spaceItem.Name = res_start.ToString() + "_" + "emptyItem";
+            spaceItem.Name = index.ToString() + "_" + "emptyItem";
             spaceItem.Size = new Size(0, 24);
             spaceItem.SizeConstraintsType = SizeConstraintsType.Custom;
             spaceItem.MinSize = new Size(0, 24);
@@ -248,10 +248,10 @@ namespace dalmetia
         #region 生成新的ButtonEditEx
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ButtonEditEx NewButtonEditEx(string task, string reg)
+        public ButtonEditEx NewButtonEditEx(string prefix, string name)
         {
             ButtonEditEx buttonEditEx = new ButtonEditEx();
-            buttonEditEx.Name = task + reg;
+            buttonEditEx.Name = prefix + name;
             buttonEditEx.Visible = true;
             buttonEditEx.Size = new Size(113, 24);
             buttonEditEx.MinimumSize = new Size(113, 24);
@@ -259,27 +259,27 @@ namespace dalmetia
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ButtonEditEx NewButtonEditEx(string prefix, string cfg, Size filter, Size config2, Size first3)
+        public ButtonEditEx NewButtonEditEx(string prefix, string name, Size size, Size minSize, Size maxSize)
         {
             ButtonEditEx buttonEditEx = new ButtonEditEx();
-            buttonEditEx.Name = prefix + cfg;
+            buttonEditEx.Name = prefix + name;
             buttonEditEx.Visible = true;
-            buttonEditEx.Size = filter;
-            buttonEditEx.MinimumSize = config2;
-            buttonEditEx.MaximumSize = first3;
+            buttonEditEx.Size = size;
+            buttonEditEx.MinimumSize = minSize;
+            buttonEditEx.MaximumSize = maxSize;
             return buttonEditEx;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ButtonEditEx NewButtonEditEx(string i, string ord, LayoutControlItem filter)
+        public ButtonEditEx NewButtonEditEx(string prefix, string name, LayoutControlItem item)
         {
-            return NewButtonEditEx(i, ord, filter.Size, filter.MinSize, filter.MaxSize);
+            return NewButtonEditEx(prefix, name, item.Size, item.MinSize, item.MaxSize);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ButtonEditEx NewButtonEditEx(string info, string second, int indexOf_filter)
+        public ButtonEditEx NewButtonEditEx(string prefix, string name, int maxWidth)
         {
-            return NewButtonEditEx(info, second, new Size(113, 24), new Size(113, 24), new Size(indexOf_filter, 24));
+            return NewButtonEditEx(prefix, name, new Size(113, 24), new Size(113, 24), new Size(maxWidth, 24));
         }
 
         #endregion
@@ -287,10 +287,10 @@ namespace dalmetia
         #region 生成新的LineEditEx
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LineEditEx NewLineEditEx(string task, string b)
+        public LineEditEx NewLineEditEx(string prefix, string name)
         {
             LineEditEx buttonEditEx = new LineEditEx();
-            buttonEditEx.Name = task + b;
+            buttonEditEx.Name = prefix + name;
             buttonEditEx.Visible = true;
             buttonEditEx.Size = new Size(113, 24);
             buttonEditEx.MinimumSize = new Size(113, 24);
@@ -298,40 +298,40 @@ namespace dalmetia
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LineEditEx NewLineEditEx(string param, string attr, Size filter, Size task2, Size cust3)
+        public LineEditEx NewLineEditEx(string prefix, string name, Size size, Size minSize, Size maxSize)
         {
             LineEditEx lineEditEx = new LineEditEx();
-            lineEditEx.Name = param + attr;
+            lineEditEx.Name = prefix + name;
             lineEditEx.Visible = true;
-            lineEditEx.Size = filter;
-            lineEditEx.MinimumSize = task2;
-            lineEditEx.MaximumSize = cust3;
+            lineEditEx.Size = size;
+            lineEditEx.MinimumSize = minSize;
+            lineEditEx.MaximumSize = maxSize;
             return lineEditEx;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LineEditEx NewLineEditEx(string key, string cfg, LayoutControlItem res)
+        public LineEditEx NewLineEditEx(string prefix, string name, LayoutControlItem item)
         {
-            return NewLineEditEx(key, cfg, res.Size, res.MinSize, res.MaxSize);
+            return NewLineEditEx(prefix, name, item.Size, item.MinSize, item.MaxSize);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LineEditEx NewLineEditEx(string v, string b, int idxserv)
+        public LineEditEx NewLineEditEx(string prefix, string name, int maxWidth)
         {
-            return NewLineEditEx(v, b, new Size(113, 24), new Size(113, 24), new Size(idxserv, 24));
+            return NewLineEditEx(prefix, name, new Size(113, 24), new Size(113, 24), new Size(maxWidth, 24));
         }
 
         #endregion
         #region 生成新的LabelControl
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LabelControl NewLabelControl(string v, string col, int tempend = 75)
+        public LabelControl NewLabelControl(string prefix, string name, int width = 75)
         {
             LabelControl labelControl = new LabelControl();
-            labelControl.Name = v + col;
+            labelControl.Name = prefix + name;
             labelControl.Visible = true;
-            labelControl.Size = new Size(tempend, 24);
-            labelControl.MinimumSize = new Size(tempend, 24);
+            labelControl.Size = new Size(width, 24);
+            labelControl.MinimumSize = new Size(width, 24);
             return labelControl;
         }
 
@@ -339,13 +339,13 @@ namespace dalmetia
         #region 生成新的SimpleButton
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public SimpleButton NewSimpeButton(string last, string cust, int mean_pool = 75)
+        public SimpleButton NewSimpeButton(string prefix, string name, int width = 75)
         {
             SimpleButton simpleButton = new SimpleButton();
-            simpleButton.Name = last + cust;
+            simpleButton.Name = prefix + name;
             simpleButton.Visible = true;
-            simpleButton.Size = new Size(mean_pool, 24);
-            simpleButton.MinimumSize = new Size(mean_pool, 24);
+            simpleButton.Size = new Size(width, 24);
+            simpleButton.MinimumSize = new Size(width, 24);
             return simpleButton;
         }
 
@@ -354,13 +354,13 @@ namespace dalmetia
         #region 生成新的DropDownButton　
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public DropDownButton NewDropDownButton(string param, string pred, int proc_length = 75)
+        public DropDownButton NewDropDownButton(string prefix, string name, int width = 75)
         {
             DropDownButton dropDownButton = new DropDownButton();
-            dropDownButton.Name = param + pred;
+            dropDownButton.Name = prefix + name;
             dropDownButton.Visible = true;
-            dropDownButton.Size = new Size(proc_length, 24);
-            dropDownButton.MinimumSize = new Size(proc_length, 24);
+            dropDownButton.Size = new Size(width, 24);
+            dropDownButton.MinimumSize = new Size(width, 24);
             return dropDownButton;
         }
 
@@ -368,14 +368,14 @@ namespace dalmetia
         #region 生成其他控件
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LayoutControlItem NewOtherControl(Control key, string pol, Control proc)
+        public LayoutControlItem NewOtherControl(Control control, string suffix, Control itemControl)
         {
             LayoutControlItem item = new LayoutControlItem();
-            item.Control = proc;
-            item.Name = key.Name + pol;
+            item.Control = itemControl;
+            item.Name = control.Name + suffix;
             item.Visibility = LayoutVisibility.Always;
             item.SizeConstraintsType = SizeConstraintsType.Custom;
-            Size minSize = key.MinimumSize;
+            Size minSize = control.MinimumSize;
             item.MinSize = new Size(minSize.Width, 24);
             item.Size = new Size(item.MinSize.Width * 2, 24);
             item.TextSize = new Size(0, 24);
@@ -385,34 +385,34 @@ namespace dalmetia
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LayoutControlItem NewOtherControl(Control config, string selection, LayoutControlItem util)
+        public LayoutControlItem NewOtherControl(Control control, string suffix, LayoutControlItem item)
         {
-            return NewOtherControl(config, selection, util.Control);
+            return NewOtherControl(control, suffix, item.Control);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LayoutControlItem NewOtherControl(Control setup, string cust, Size res, Size pred2, Size spec3)
+        public LayoutControlItem NewOtherControl(Control control, string suffix, Size size, Size minSize, Size maxSize)
         {
-            return NewDefaultItem(setup.Name + cust, setup, res, pred2, spec3);
+            return NewDefaultItem(control.Name + suffix, control, size, minSize, maxSize);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LayoutControlItem NewOtherControl(Control def, string selection, int temp_X)
+        public LayoutControlItem NewOtherControl(Control control, string suffix, int width)
         {
-            return NewOtherControl(def, selection, new Size(0, 24), new Size(temp_X, 24), new Size(temp_X, 24));
+            return NewOtherControl(control, suffix, new Size(0, 24), new Size(width, 24), new Size(width, 24));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LayoutControlItem NewDefaultItem(string param, Control reg, Size res, Size pol2, Size item3)
+        public LayoutControlItem NewDefaultItem(string name, Control control, Size size, Size minSize, Size maxSize)
         {
             LayoutControlItem layout_item = new LayoutControlItem();
-            layout_item.Control = reg;
-            layout_item.Name = param;
+            layout_item.Control = control;
+            layout_item.Name = name;
             layout_item.Visibility = LayoutVisibility.Always;
             layout_item.SizeConstraintsType = SizeConstraintsType.Custom;
-            layout_item.Size = res;
-            layout_item.MinSize = pol2;
-            layout_item.MaxSize = item3;
+            layout_item.Size = size;
+            layout_item.MinSize = minSize;
+            layout_item.MaxSize = maxSize;
             layout_item.TextVisible = false;
             return layout_item;
         }
