@@ -7,18 +7,18 @@ namespace dalmetia
     public static class LayoutControlItem_NewSize
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetNewMaxWidth(this LayoutControlItem first, int token_length)
+        public static void SetNewMaxWidth(this LayoutControlItem item, int width)
         {
-            Size size = first.MaxSize;
-            size.Width = token_length;
-            first.MaxSize = size;
+            Size size = item.MaxSize;
+            size.Width = width;
+            item.MaxSize = size;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetNewMinWidth(this LayoutControlItem info, int reg_max)
+        public static void SetNewMinWidth(this LayoutControlItem item, int width)
         {
-            Size size = info.MinSize;
-            size.Width = reg_max;
-            info.MinSize = size;
+            Size size = item.MinSize;
+            size.Width = width;
+            item.MinSize = size;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

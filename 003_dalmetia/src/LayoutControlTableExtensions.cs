@@ -21,64 +21,64 @@ namespace dalmetia
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetLayoutModeEx(this LayoutControl task, LayoutMode cust)
+        public static void SetLayoutModeEx(this LayoutControl layout, LayoutMode mode)
         {
-            task.Root.LayoutMode = cust;
+            layout.Root.LayoutMode = mode;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void ClearDefinesEx(this LayoutControl value)
+        public static void ClearDefinesEx(this LayoutControl layout)
         {
-            value.Root.OptionsTableLayout.ColumnDefinitions.Clear();
-            value.Root.OptionsTableLayout.RowDefinitions.Clear();
+            layout.Root.OptionsTableLayout.ColumnDefinitions.Clear();
+            layout.Root.OptionsTableLayout.RowDefinitions.Clear();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void CreateTableCellDefines(this LayoutControlGroup item, int idx_b, int procLow, int first2)
+        public static void CreateTableCellDefines(this LayoutControlGroup item, int rowCount, int columnCount, int rowHeight)
         {
             item.LayoutMode = LayoutMode.Table;
             item.OptionsTableLayout.ColumnDefinitions.Clear();
             item.OptionsTableLayout.RowDefinitions.Clear();
-            for (int i = 0; i < procLow; i++)
+            for (int i = 0; i < columnCount; i++)
             {
                 item.OptionsTableLayout.ColumnDefinitions.Add(new ColumnDefinition());
             }
-            for (int i = 0; i < idx_b; i++)
+            for (int i = 0; i < rowCount; i++)
             {
-                item.OptionsTableLayout.RowDefinitions.Add(new RowDefinition { Height = first2, SizeType = System.Windows.Forms.SizeType.Absolute });
+                item.OptionsTableLayout.RowDefinitions.Add(new RowDefinition { Height = rowHeight, SizeType = System.Windows.Forms.SizeType.Absolute });
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void CreateTableCellDefines(this LayoutControlGroup ident, int end_counter, List<RowDefinition> filter)
+        public static void CreateTableCellDefines(this LayoutControlGroup group, int columnCount, List<RowDefinition> rows)
         {
-            ident.LayoutMode = LayoutMode.Table;
-            ident.OptionsTableLayout.ColumnDefinitions.Clear();
-            ident.OptionsTableLayout.RowDefinitions.Clear();
-            for (int i = 0; i < end_counter; i++)
+            group.LayoutMode = LayoutMode.Table;
+            group.OptionsTableLayout.ColumnDefinitions.Clear();
+            group.OptionsTableLayout.RowDefinitions.Clear();
+            for (int i = 0; i < columnCount; i++)
             {
-                ident.OptionsTableLayout.ColumnDefinitions.Add(new ColumnDefinition());
+                group.OptionsTableLayout.ColumnDefinitions.Add(new ColumnDefinition());
             }
-            if (filter != null)
+            if (rows != null)
             {
-                foreach (RowDefinition row in filter)
+                foreach (RowDefinition row in rows)
                 {
-                    ident.OptionsTableLayout.RowDefinitions.Add(row);
+                    group.OptionsTableLayout.RowDefinitions.Add(row);
                 }
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static LayoutControlItem NewDefaultItem(this LayoutControlGroup def, System.Windows.Forms.Control connection)
+        public static LayoutControlItem NewDefaultItem(this LayoutControlGroup group, System.Windows.Forms.Control control)
         {
-            return def.AddItem(string.Empty, connection);
+            return group.AddItem(string.Empty, control);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetCellPositionEx(this LayoutControlItem reference, int previousmap, int sizeserv)
+        public static void SetCellPositionEx(this LayoutControlItem item, int x, int width)
         {
-            if (reference.Location.X != previousmap)
+            if (item.Location.X != x)
             {
-                reference.Location = new System.Drawing.Point(previousmap, reference.Location.Y);
+                item.Location = new System.Drawing.Point(x, item.Location.Y);
             }
-            if (sizeserv != 0)
+            if (width != 0)
             {
-                reference.Size = new System.Drawing.Size(sizeserv, reference.Size.Height);
+                item.Size = new System.Drawing.Size(width, item.Size.Height);
             }
         }
 

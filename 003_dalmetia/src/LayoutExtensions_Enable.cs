@@ -13,62 +13,62 @@ namespace dalmetia
     public static class LayoutExtensions_Enable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetItemVisibleEx(this LayoutControl res, Control cont, bool injectproc)
+        public static void SetItemVisibleEx(this LayoutControl layout, Control control, bool visible)
         {
-            LayoutControlItem item = res.GetItemByControl(cont);
+            LayoutControlItem item = layout.GetItemByControl(control);
             if (item != null)
             {
-                item.Visibility = injectproc ? LayoutVisibility.Always : LayoutVisibility.Never;
+                item.Visibility = visible ? LayoutVisibility.Always : LayoutVisibility.Never;
             }
-            res.Refresh();
+            layout.Refresh();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetControlVisibleEx(this LayoutControl init, Control cfg, bool countutil)
+        public static void SetControlVisibleEx(this LayoutControl layout, Control control, bool visible)
         {
-            init.SetItemVisibleEx(cfg, countutil);
+            layout.SetItemVisibleEx(control, visible);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetControlEnableEx(this LayoutControl ident, Control connection, bool extracthelper)
+        public static void SetControlEnableEx(this LayoutControl layout, Control control, bool enabled)
         {
-            if (connection is SimpleButton)
+            if (control is SimpleButton)
             {
-                (connection as SimpleButton).Enabled = extracthelper;
-                if (extracthelper)
+                (control as SimpleButton).Enabled = enabled;
+                if (enabled)
                 {
-                    (connection as SimpleButton).BackColor = System.Drawing.Color.FromArgb(241, 246, 252);
+                    (control as SimpleButton).BackColor = System.Drawing.Color.FromArgb(241, 246, 252);
                 }
                 else
                 {
-                    (connection as SimpleButton).BackColor = System.Drawing.Color.Gray;
+                    (control as SimpleButton).BackColor = System.Drawing.Color.Gray;
                 }
             }
-            else if(connection is SearchControl)
+            else if(control is SearchControl)
             {
-                (connection as SearchControl).Enabled = extracthelper;
-                if (extracthelper)
+                (control as SearchControl).Enabled = enabled;
+                if (enabled)
                 {
-                    if ((connection as SearchControl).Tag is string)
+                    if ((control as SearchControl).Tag is string)
                     {
-                        (connection as SearchControl).Text = (connection as SearchControl).Tag as string;
+                        (control as SearchControl).Text = (control as SearchControl).Tag as string;
                     }
                 }
                 else
                 {
-                    (connection as SearchControl).Tag = (connection as SearchControl).Text;//备份
-                    (connection as SearchControl).Text = "";
+                    (control as SearchControl).Tag = (control as SearchControl).Text;//备份
+                    (control as SearchControl).Text = "";
                 }
             }
             else
             {
-                connection.Enabled = extracthelper;
+                control.Enabled = enabled;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetOptionsFocusFalse(this LayoutControl last)
+        public static void SetOptionsFocusFalse(this LayoutControl layout)
         {
-            foreach (var item in last.Controls)
+            foreach (var item in layout.Controls)
             {
                 if (item.GetType() == typeof(GridControl))
                 {
