@@ -12,69 +12,69 @@ namespace dalmetia
         /// <summary>
         /// 以分页的形式往集合中添加集合
         /// </summary>
-        /// <param name="value"></param>
-        /// <param name="map"></param>
-        public static void AddNames(this ComboBoxEdit value, List<string> map)
+        /// <param name="combo"></param>
+        /// <param name="names"></param>
+        public static void AddNames(this ComboBoxEdit combo, List<string> names)
         {
-            if (map.Count >= 10)
+            if (names.Count >= 10)
             {
                 for (int i = 0; i <= 9; i++)
                 {
-                    value.Properties.Items.Add(map[i].ToString());
+                    combo.Properties.Items.Add(names[i].ToString());
                 }
             }
             else
-                value.Properties.Items.AddRange(map);
+                combo.Properties.Items.AddRange(names);
         }
 
         /// <summary>
         /// 以分页的形式往集合中添加集合
         /// </summary>
-        /// <param name="def"></param>
-        /// <param name="pred"></param>
-        public static void AddItems<T>(this ComboBoxEdit def, List<T> pred)
+        /// <param name="combo"></param>
+        /// <param name="items"></param>
+        public static void AddItems<T>(this ComboBoxEdit combo, List<T> items)
         {
-            if (pred.Count >= 10)
+            if (items.Count >= 10)
             {
                 for (int i = 0; i <= 9; i++)
                 {
-                    def.Properties.Items.Add(pred[i].ToString());
+                    combo.Properties.Items.Add(items[i].ToString());
                 }
             }
             else
-                def.Properties.Items.AddRange(pred);
+                combo.Properties.Items.AddRange(items);
         }
 
-        public static MyComboItem AddItem(this ComboBoxEdit ident, string connection, object rule)
+        public static MyComboItem AddItem(this ComboBoxEdit combo, string text, object value)
         {
             // Returns the new item by reading the last slot, so the item just added must not be
             // moved in between.
-            ident.Properties.Items.Add(new MyComboItem(connection, rule));
-            return (MyComboItem)ident.Properties.Items[ident.Properties.Items.Count - 1];
+            combo.Properties.Items.Add(new MyComboItem(text, value));
+            return (MyComboItem)combo.Properties.Items[combo.Properties.Items.Count - 1];
         }
 
         /// <summary>
         /// 添加json数据到ComboBoxEdit
         /// </summary>
-        /// <param name="asset">comboboxedit</param>
-        /// <param name="token">json数据</param>
-        public static void AddItems(this ComboBoxEdit asset, JArray token, int index_pool = 0)
+        /// <param name="combo">comboboxedit</param>
+        /// <param name="jsonItems">json数据</param>
+        public static void AddItems(this ComboBoxEdit combo, JArray jsonItems, int selectedIndex = 0)
         {
-            foreach (var m in token)
+            foreach (var m in jsonItems)
             {
                 var item = new MySqlComboItem(m);
-                asset.Properties.Items.Add(item);
+                combo.Properties.Items.Add(item);
             }
-            // Selects index_pool only when it is within range; with the default 0 the first item
+            // Selects selectedIndex only when it is within range; with the default 0 the first item
             // is selected unless the list is empty.
-            if (asset.Properties.Items.Count > index_pool)
-                asset.SelectedIndex = index_pool;
+            if (combo.Properties.Items.Count > selectedIndex)
+                combo.SelectedIndex = selectedIndex;
         }
-        public static object GetUserData(this ComboBoxEdit spec)
+        public static object GetUserData(this ComboBoxEdit combo)
         {
-            if (spec.SelectedItem is MyComboItem)
+            if (combo.SelectedItem is MyComboItem)
             {
-                MyComboItem item = spec.SelectedItem as MyComboItem;
+                MyComboItem item = combo.SelectedItem as MyComboItem;
                 return item.UserData;
             }
             else
@@ -86,46 +86,46 @@ namespace dalmetia
         /// Throws when nothing or a non-MyComboItem is selected and T is a value type, because null
         /// cannot be unboxed.
         /// </summary>
-        public static T GetUserData<T>(this ComboBoxEdit i)
+        public static T GetUserData<T>(this ComboBoxEdit combo)
         {
-            return (T)i.GetUserData();
+            return (T)combo.GetUserData();
         }
-        public static string GetUserText(this ComboBoxEdit item)
+        public static string GetUserText(this ComboBoxEdit combo)
         {
-            if (item.SelectedItem is MyComboItem)
+            if (combo.SelectedItem is MyComboItem)
             {
-                MyComboItem ex = item.SelectedItem as MyComboItem;
+                MyComboItem ex = combo.SelectedItem as MyComboItem;
                 return ex.Text;
             }
             // Falls back to the editor's own text when the selection is not a MyComboItem.
-            return item.Text;
+            return combo.Text;
         }
         /// <summary>
         /// 设置补扩的数据源
         /// </summary>
-        /// <param name="config">comboboxedit</param>
-        /// <param name="cust">数据</param>
-        /// <param name="start_tag">索引开始 0 or 1</param>
-        public static void SetDataSourceEx(this ComboBoxEdit config, IList<MyComboItem> cust, int start_tag = 0)
+        /// <param name="combo">comboboxedit</param>
+        /// <param name="items">数据</param>
+        /// <param name="startIndex">索引开始 0 or 1</param>
+        public static void SetDataSourceEx(this ComboBoxEdit combo, IList<MyComboItem> items, int startIndex = 0)
         {
             // Clearing comes before the null check, so passing null empties the list.
-            config.Properties.Items.Clear();
-            int i = start_tag;
-            if (cust == null)
+            combo.Properties.Items.Clear();
+            int i = startIndex;
+            if (items == null)
                 return;
-            foreach (var item in cust)
+            foreach (var item in items)
             {
-                // Stripes only lists of more than two items; with start_tag 0 and 3 items only the
-                // second is dark, and start_tag 1 makes the first and third dark.
-                if (cust.Count > 2 && i % 2 == 1)
+                // Stripes only lists of more than two items; with startIndex 0 and 3 items only the
+                // second is dark, and startIndex 1 makes the first and third dark.
+                if (items.Count > 2 && i % 2 == 1)
                     item.BackColor = EditExtensions.DarkBlue;
                 else
                     item.BackColor = null;
-                config.Properties.Items.Add(item);
+                combo.Properties.Items.Add(item);
                 i++;
             }
-            config.Properties.DrawItem -= DrawItemBackColor;
-            config.Properties.DrawItem += DrawItemBackColor;
+            combo.Properties.DrawItem -= DrawItemBackColor;
+            combo.Properties.DrawItem += DrawItemBackColor;
         }
 
         /// <summary>
@@ -143,18 +143,18 @@ namespace dalmetia
             e.Handled = true;
         }
 
-        public static bool SelectItemByText(this ComboBoxEdit setup, string connection)
+        public static bool SelectItemByText(this ComboBoxEdit combo, string text)
         {
-            foreach (var item in setup.Properties.Items)
+            foreach (var item in combo.Properties.Items)
             {
                 if (item is MyComboItem)
                 {
                     MyComboItem ex = item as MyComboItem;
                     // Exact, case-sensitive comparison; the first match wins and the selection is
                     // left unchanged when nothing matches.
-                    if (ex.Text == connection)
+                    if (ex.Text == text)
                     {
-                        setup.SelectedItem = item;
+                        combo.SelectedItem = item;
                         return true;
                     }
                 }
@@ -162,7 +162,7 @@ namespace dalmetia
             return false;
         }
 
-        public static bool SelectItemByValue(this ComboBoxEdit combo, object selection)
+        public static bool SelectItemByValue(this ComboBoxEdit combo, object value)
         {
             foreach (var item in combo.Properties.Items)
             {
@@ -171,7 +171,7 @@ namespace dalmetia
                     MyComboItem ex = item as MyComboItem;
                     // object.Equals handles a null UserData; boxed numbers must share a type, so
                     // an int 1 does not match a long 1.
-                    if (Equals(ex.UserData, selection))
+                    if (Equals(ex.UserData, value))
                     {
                         combo.SelectedItem = item;
                         return true;

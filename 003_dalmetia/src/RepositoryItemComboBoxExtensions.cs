@@ -20,46 +20,46 @@ namespace dalmetia
         /// <summary>
         /// 初始化ComboBox的Items
         /// </summary>
-        /// <param name="spec"></param>
-        /// <param name="pred"></param>
-        public static void AddNames(this RepositoryItemComboBox spec, List<string> pred)
+        /// <param name="combo"></param>
+        /// <param name="names"></param>
+        public static void AddNames(this RepositoryItemComboBox combo, List<string> names)
         {
-            foreach (string name in pred)
+            foreach (string name in names)
             {
                 // Each value is the item's index at the moment it is added, counting items already
                 // present; with two existing items, names "A" and "B" get 2 and 3.
-                int value = spec.Items.Count;
-                spec.Items.Add(new MyComboItem(name, value));
+                int value = combo.Items.Count;
+                combo.Items.Add(new MyComboItem(name, value));
             }
         }
 
         /// <summary>
         /// 初始化ComboBox的Items
         /// </summary>
-        /// <param name="asset"></param>
-        /// <param name="col"></param>
-        public static void AddItems<T>(this RepositoryItemComboBox asset, List<T> col)
+        /// <param name="combo"></param>
+        /// <param name="items"></param>
+        public static void AddItems<T>(this RepositoryItemComboBox combo, List<T> items)
         {
-            foreach (T item in col)
+            foreach (T item in items)
             {
                 // Only EGridViewFontStyle elements are added, with their description as caption;
                 // any other element is skipped.
                 if (item is EGridViewFontStyle i)
-                    asset.AddItem(i.GetDescription<EGridViewFontStyle>(), i);
+                    combo.AddItem(i.GetDescription<EGridViewFontStyle>(), i);
             }
         }
 
         /// <summary>
         /// 初始化item
         /// </summary>
-        /// <param name="key"></param>
-        /// <param name="map"></param>
-        /// <param name="field"></param>
+        /// <param name="combo"></param>
+        /// <param name="text"></param>
+        /// <param name="value"></param>
         /// <returns></returns>
-        public static MyComboItem AddItem(this RepositoryItemComboBox key, string map, object field)
+        public static MyComboItem AddItem(this RepositoryItemComboBox combo, string text, object value)
         {
-            MyComboItem item = new MyComboItem(map, field);
-            key.Items.Add(item);
+            MyComboItem item = new MyComboItem(text, value);
+            combo.Items.Add(item);
 
             return item;
         }
@@ -67,13 +67,13 @@ namespace dalmetia
         /// <summary>
         /// 繁体自定义列表,替换ComboBox中的串内容
         /// </summary>
-        /// <param name="v"></param>
-        /// <param name="cust">需要按简体替换的JArray</param>
-        /// <param name="field_High"></param>
-        public static void AddItems(this RepositoryItemComboBox v, JArray cust, int field_High = 0)
+        /// <param name="combo"></param>
+        /// <param name="rows">需要按简体替换的JArray</param>
+        /// <param name="keyColumn"></param>
+        public static void AddItems(this RepositoryItemComboBox combo, JArray rows, int keyColumn = 0)
         {
-            ComboBoxItemCollection items = v.Items;
-            // For the item at index i, the last row whose column field_High equals i supplies
+            ComboBoxItemCollection items = combo.Items;
+            // For the item at index i, the last row whose column keyColumn equals i supplies
             // column 1 as a prefix, and row 0 is used if no row matches; item 1 "Bold" with row
             // [1, 12] becomes "12: Bold".
             for (int i = 0; i < items.Count; i++)
@@ -82,18 +82,18 @@ namespace dalmetia
                 if (item is MyComboItem myComboItem)
                 {
                     string caption = myComboItem.Caption;
-                    int field1 = 0;
-                    for (int j = 0; j < cust.Count; j++)
+                    int matchRow = 0;
+                    for (int j = 0; j < rows.Count; j++)
                     {
-                        JToken row = cust[j];
-                        if (row[field_High] is JToken jtoken)
-                            field1 = (int)jtoken == i ? j : field1;
+                        JToken row = rows[j];
+                        if (row[keyColumn] is JToken jtoken)
+                            matchRow = (int)jtoken == i ? j : matchRow;
                     }
                     // An empty array leaves every caption unchanged; each call prefixes again, so
                     // repeated calls stack prefixes.
-                    if (cust.Count > 0 && field1 < cust.Count)
+                    if (rows.Count > 0 && matchRow < rows.Count)
                     {
-                        JToken row = cust[field1];
+                        JToken row = rows[matchRow];
                         if (row[1] is JToken jToken1)
                             myComboItem.Caption = $"{(int)jToken1}: {caption}";
                     }
@@ -104,29 +104,29 @@ namespace dalmetia
         /// <summary>
         /// 使用MyComboItem创建数据源
         /// </summary>
-        /// <param name="param"></param>
-        /// <param name="ivk"></param>
-        public static void SetDataSourceEx(this RepositoryItemComboBox param, System.Collections.Generic.IList<MyComboItem> ivk)
+        /// <param name="combo"></param>
+        /// <param name="items"></param>
+        public static void SetDataSourceEx(this RepositoryItemComboBox combo, System.Collections.Generic.IList<MyComboItem> items)
         {
             // Replaces all existing items; BeginUpdate and EndUpdate keep the list from refreshing
             // once per added item.
-            param.Items.BeginUpdate();
-            param.Items.Clear();
-            foreach (MyComboItem item in ivk)
-                param.Items.Add(item);
-            param.Items.EndUpdate();
+            combo.Items.BeginUpdate();
+            combo.Items.Clear();
+            foreach (MyComboItem item in items)
+                combo.Items.Add(item);
+            combo.Items.EndUpdate();
         }
 
         /// <summary>
         /// 使用MyComboColorItem创建数据源，并在下拉项前绘制颜色
         /// </summary>
         /// <param name="combo"></param>
-        /// <param name="selection"></param>
-        public static void SetDataSourceEx(this RepositoryItemComboBox combo, System.Collections.Generic.IList<MyComboColorItem> selection)
+        /// <param name="items"></param>
+        public static void SetDataSourceEx(this RepositoryItemComboBox combo, System.Collections.Generic.IList<MyComboColorItem> items)
         {
             combo.Items.BeginUpdate();
             combo.Items.Clear();
-            foreach (MyComboColorItem item in selection)
+            foreach (MyComboColorItem item in items)
                 combo.Items.Add(item);
             combo.Items.EndUpdate();
 
@@ -138,19 +138,19 @@ namespace dalmetia
                     return;
 
                 object item = combo.Items[e.Index];
-                Rectangle zahlen = new Rectangle(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height);
+                Rectangle bounds = new Rectangle(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height);
                 using (SolidBrush back = new SolidBrush(e.Appearance.BackColor))
-                    e.Graphics.FillRectangle(back, zahlen);
+                    e.Graphics.FillRectangle(back, bounds);
 
                 // The swatch is 37 px wide and inset 2 px, and text starts 5 px after it; with X =
                 // 0 and width 200 the swatch spans 2 to 39 and the text gets 42 to 200.
-                zahlen = new Rectangle(e.Bounds.X + 2, e.Bounds.Y + 2, 37, e.Bounds.Height - 4);// 留边
+                bounds = new Rectangle(e.Bounds.X + 2, e.Bounds.Y + 2, 37, e.Bounds.Height - 4);// 留边
                 using (SolidBrush brush = new SolidBrush(GetItemColor(item)))
-                    e.Graphics.FillRectangle(brush, zahlen);
+                    e.Graphics.FillRectangle(brush, bounds);
 
-                zahlen = new Rectangle(e.Bounds.X + 37 + 5, e.Bounds.Y, e.Bounds.Width - 37 - 5, e.Bounds.Height);
+                bounds = new Rectangle(e.Bounds.X + 37 + 5, e.Bounds.Y, e.Bounds.Width - 37 - 5, e.Bounds.Height);
                 using (SolidBrush fore = new SolidBrush(Color.Black))
-                    e.Graphics.DrawString(Convert.ToString(item), e.Appearance.Font, fore, zahlen);
+                    e.Graphics.DrawString(Convert.ToString(item), e.Appearance.Font, fore, bounds);
 
                 // Handled stops the default drawing from painting over the swatch.
                 e.Handled = true;
