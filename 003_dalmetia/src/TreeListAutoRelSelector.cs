@@ -35,12 +35,12 @@ namespace dalmetia
         /// traces and is never merged into its caller.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public TreeListAutoRelSelector(DevExpress.XtraTreeList.TreeList reference, Action<TreeListNode, bool> vis, Action<List<int>, bool> template)
+        public TreeListAutoRelSelector(DevExpress.XtraTreeList.TreeList tree, Action<TreeListNode, bool> nodeCallback, Action<List<int>, bool> valueCallback)
         {
-            setterCallback = vis;
-            m_ValueCallback = template;
+            setterCallback = nodeCallback;
+            m_ValueCallback = valueCallback;
             
-            _TreeList = reference;
+            _TreeList = tree;
         }
         /// <summary>
         /// Checking a node checks or unchecks its related nodes with it: its descendants take its
@@ -55,42 +55,42 @@ namespace dalmetia
             _TreeList.AfterCheckNode += CollectCheckedIds;
         }
         /// <summary>
-        /// The related nodes of a node that is being checked (rejectcaller true) or unchecked (false).
+        /// The related nodes of a node that is being checked (isChecked true) or unchecked (false).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CheckRelatedNodes(TreeListNode value, bool rejectcaller)
+        private void CheckRelatedNodes(TreeListNode node, bool isChecked)
         {
-            SetSubtreeState(value, rejectcaller);
-            UpdateAncestorsState(value.ParentNode, rejectcaller);
+            SetSubtreeState(node, isChecked);
+            UpdateAncestorsState(node.ParentNode, isChecked);
         }
         /// <summary>
         /// The node and all its descendants take the state.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetSubtreeState(DevExpress.XtraTreeList.Nodes.TreeListNode value, bool useattr)
+        private void SetSubtreeState(DevExpress.XtraTreeList.Nodes.TreeListNode node, bool isChecked)
         {
-            SetState(value, useattr ? CheckState.Checked : CheckState.Unchecked);
-            foreach (TreeListNode child in value.Nodes)
-                SetSubtreeState(child, useattr);
+            SetState(node, isChecked ? CheckState.Checked : CheckState.Unchecked);
+            foreach (TreeListNode child in node.Nodes)
+                SetSubtreeState(child, isChecked);
         }
         /// <summary>
         /// The node and its ancestors follow their children.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UpdateAncestorsState(DevExpress.XtraTreeList.Nodes.TreeListNode node, bool checkord)
+        private void UpdateAncestorsState(DevExpress.XtraTreeList.Nodes.TreeListNode node, bool isChecked)
         {
             if (node == null)
                 return;
             bool all = node.Nodes.All(o => o.CheckState == CheckState.Checked);
             bool none = node.Nodes.All(o => o.CheckState == CheckState.Unchecked);
             SetState(node, all ? CheckState.Checked : none ? CheckState.Unchecked : CheckState.Indeterminate);
-            UpdateAncestorsState(node.ParentNode, checkord);
+            UpdateAncestorsState(node.ParentNode, isChecked);
         }
         /// <summary>
         /// After a check the id set holds the ids of the tree's checked nodes.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CollectCheckedIds(object ident, NodeEventArgs connection)
+        private void CollectCheckedIds(object sender, NodeEventArgs e)
         {
             _IdSet.Clear();
             foreach (TreeListNode node in _TreeList.GetAllCheckedNodes())
@@ -114,36 +114,36 @@ namespace dalmetia
         /// BestSmoothFit.Reflect and scales them to the running job's configuration on Run.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BestShow(this DevExpress.XtraTreeList.TreeList spec)
+        public static void BestShow(this DevExpress.XtraTreeList.TreeList tree)
         {
-            EventHandler reflect = (i, j) => { spec.FastFit(); };
-            EventHandler run = (o, j) => { spec.BestFitScale(JobInitHelper.GetParam()); };
+            EventHandler reflect = (i, j) => { tree.FastFit(); };
+            EventHandler run = (o, j) => { tree.BestFitScale(JobInitHelper.GetParam()); };
             BestSmoothFit.ReflectEvent += reflect;
             BestSmoothFit.RunEvent += run;
             // As the grid's, the handlers leave the static events when the tree is disposed.
-            spec.Disposed += (o, j) =>
+            tree.Disposed += (o, j) =>
             {
                 BestSmoothFit.ReflectEvent -= reflect;
                 BestSmoothFit.RunEvent -= run;
             };
         }
         /// <summary>
-        /// 自适应算法-中等效果, as the grid's: state 100 makes the columns total offset + 100, any
+        /// 自适应算法-中等效果, as the grid's: state 100 makes the columns total totalWidth + 100, any
         /// other positive state widens the first column by state, zero or less makes the total
-        /// offset.
+        /// totalWidth.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BestFitEx(this DevExpress.XtraTreeList.TreeList key, int versionreg = 400, int position_dic = 30)
+        public static void BestFitEx(this DevExpress.XtraTreeList.TreeList tree, int totalWidth = 400, int state = 30)
         {
-            if (key.Columns.Count == 0)
+            if (tree.Columns.Count == 0)
                 return;
-            int width = key.Columns.Sum(i => i.Width);
-            if (position_dic == 100)
-                key.Columns[0].Width = key.Columns[0].Width + versionreg + position_dic - width;
-            else if (position_dic > 0)
-                key.Columns[0].Width = key.Columns[0].Width + position_dic;
+            int width = tree.Columns.Sum(i => i.Width);
+            if (state == 100)
+                tree.Columns[0].Width = tree.Columns[0].Width + totalWidth + state - width;
+            else if (state > 0)
+                tree.Columns[0].Width = tree.Columns[0].Width + state;
             else
-                key.Columns[0].Width = key.Columns[0].Width + (versionreg - width);
+                tree.Columns[0].Width = tree.Columns[0].Width + (totalWidth - width);
         }
         /// <summary>
         /// 契合TreeList的比例, as the grid's: the columns fill the tree's width less a margin and,
@@ -151,19 +151,19 @@ namespace dalmetia
         /// its caption's width and the first the rest.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BestFitScale(this DevExpress.XtraTreeList.TreeList key, IGridConfBase second)
+        public static void BestFitScale(this DevExpress.XtraTreeList.TreeList tree, IGridConfBase conf)
         {
-            if (key.Columns.Count == 0)
+            if (tree.Columns.Count == 0)
                 return;
-            if (second == null)
+            if (conf == null)
             {
-                key.FastFit();
-                key.BestFitEx(key.Width, 0);
+                tree.FastFit();
+                tree.BestFitEx(tree.Width, 0);
                 return;
             }
-            int widthf = key.OptionsBehavior.AutoNodeHeight == false && key.VisibleNodesCount > 14 ? SystemInformation.VerticalScrollBarWidth + 1 : 0;
+            int widthf = tree.OptionsBehavior.AutoNodeHeight == false && tree.VisibleNodesCount > 14 ? SystemInformation.VerticalScrollBarWidth + 1 : 0;
             widthf += 6;
-            key.BestFitEx(key.Width - widthf, 0);
+            tree.BestFitEx(tree.Width - widthf, 0);
         }
 
         private static void FastFit(this DevExpress.XtraTreeList.TreeList tree)
@@ -175,13 +175,13 @@ namespace dalmetia
     public static class TreeListExtensions_CheckboxSelectorColumn
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetXPCheckboxSelectorColumn(this DevExpress.XtraTreeList.TreeList param)
+        public static void SetXPCheckboxSelectorColumn(this DevExpress.XtraTreeList.TreeList tree)
         {
             // Each node gets a check box, and checking picks several nodes.
-            param.BeginUpdate();
-            param.OptionsView.ShowCheckBoxes = true;
-            param.OptionsSelection.MultiSelect = true;
-            param.EndUpdate();
+            tree.BeginUpdate();
+            tree.OptionsView.ShowCheckBoxes = true;
+            tree.OptionsSelection.MultiSelect = true;
+            tree.EndUpdate();
         }
     }
     public static class TreeListExtensions_ClearSession
@@ -192,28 +192,28 @@ namespace dalmetia
         /// first), counting shown nodes with usefilter and all nodes, parents first, without, and
         /// returns the index.
         /// </summary>
-        public static int ClearSession(this DevExpress.XtraTreeList.TreeList last, int indexresult, bool usefilter)
+        public static int ClearSession(this DevExpress.XtraTreeList.TreeList tree, int index, bool usefilter)
         {
             List<TreeListNode> nodes = new List<TreeListNode>();
             if (usefilter)
-                nodes.AddRange(Enumerable.Range(0, last.AllNodesCount).Select(last.GetNodeByVisibleIndex).TakeWhile(o => o != null));
+                nodes.AddRange(Enumerable.Range(0, tree.AllNodesCount).Select(tree.GetNodeByVisibleIndex).TakeWhile(o => o != null));
             else
-                last.NodesIterator.DoOperation(o => nodes.Add(o));
-            if (indexresult == -1)
-                indexresult = nodes.Count - 1;
-            if (indexresult >= 0 && indexresult < nodes.Count)
-                last.DeleteNode(nodes[indexresult]);
-            return indexresult;
+                tree.NodesIterator.DoOperation(o => nodes.Add(o));
+            if (index == -1)
+                index = nodes.Count - 1;
+            if (index >= 0 && index < nodes.Count)
+                tree.DeleteNode(nodes[index]);
+            return index;
         }
 
     }
     public static class TreeListExtensions_Models
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T GetFocusedModelEx<T>(this DevExpress.XtraTreeList.TreeList first) where T : class
+        public static T GetFocusedModelEx<T>(this DevExpress.XtraTreeList.TreeList tree) where T : class
         {
             // The focused node's data record; null when no node is focused or it holds no T.
-            T r = first.FocusedNode == null ? null : first.GetDataRecordByNode(first.FocusedNode) as T;
+            T r = tree.FocusedNode == null ? null : tree.GetDataRecordByNode(tree.FocusedNode) as T;
 
             return r;
         }
@@ -225,10 +225,10 @@ namespace dalmetia
         /// Visits every node, each parent before its children, with its level and its place in
         /// the visit (from 0).
         /// </summary>
-        public static void PreOrderScan(this DevExpress.XtraTreeList.TreeList reference, Action<TreeListNode, int, int> counter)
+        public static void PreOrderScan(this DevExpress.XtraTreeList.TreeList tree, Action<TreeListNode, int, int> visit)
         {
             int index = 0;
-            reference.NodesIterator.DoOperation(o => counter(o, o.Level, index++));
+            tree.NodesIterator.DoOperation(o => visit(o, o.Level, index++));
         }
     }
 }
