@@ -15,21 +15,21 @@ namespace dalmetia
         /// <summary>
         /// 清除会话中特定记录:-1表示LastItem 0表示FirstItem
         /// </summary>
-        /// <param name="reference"></param>
-        public static int ClearSession(this GridView reference, int ord_High, bool comparedir)
+        /// <param name="view"></param>
+        public static int ClearSession(this GridView view, int rowHandle, bool comparedir)
         {
             // -1 selects the last data row. With no rows this is -1 again. Other values pass
             // through and are returned as given; a handle with no row clears nothing.
-            if (ord_High==-1)
+            if (rowHandle==-1)
             {
-                ord_High = reference.DataRowCount - 1;
-                ClearSetting(reference, ord_High);
-                return ord_High;
+                rowHandle = view.DataRowCount - 1;
+                ClearSetting(view, rowHandle);
+                return rowHandle;
             }
             else
             {
-                ClearSetting(reference, ord_High); ;
-                return ord_High;
+                ClearSetting(view, rowHandle); ;
+                return rowHandle;
             }
            
         }
