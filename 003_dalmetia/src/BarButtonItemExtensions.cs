@@ -5,53 +5,53 @@ namespace dalmetia
 {
     public static class BarButtonItemExtensions
     {
-        public static bool SetProperty(this BarButtonItem value, object ivk, object control)
+        public static bool SetProperty(this BarButtonItem item, object invocation, object control)
         {
-            value.UserProperties.ClearNotNull();
-            value.SetProperty(Constants.INVOCATION, ivk);
-            value.SetProperty(Constants.CONTROL, control);
+            item.UserProperties.ClearNotNull();
+            item.SetProperty(Constants.INVOCATION, invocation);
+            item.SetProperty(Constants.CONTROL, control);
             return true;
         }
 
         /// <summary>
         /// Stores one named value, replacing an entry of the same name.
         /// </summary>
-        public static bool SetProperty(this BarButtonItem value, string name, object data)
+        public static bool SetProperty(this BarButtonItem item, string name, object data)
         {
-            value.UserProperties.Add(name, data);
+            item.UserProperties.Add(name, data);
             return true;
         }
 
         /// <summary>
-        /// Looks up by cfg.ToString(), so an enum value and its name string address the same entry;
-        /// returns helper when the key is absent.
+        /// Looks up by key.ToString(), so an enum value and its name string address the same entry;
+        /// returns fallback when the key is absent.
         /// </summary>
-        public static object GetProperty(this BarButtonItem i, object cfg, object helper = null)
+        public static object GetProperty(this BarButtonItem item, object key, object fallback = null)
         {
-            return i.UserProperties[cfg.ToString()] != null ? i.UserProperties[cfg.ToString()].Value : helper;
+            return item.UserProperties[key.ToString()] != null ? item.UserProperties[key.ToString()].Value : fallback;
         }
 
-        public static bool ExistProperty(this BarButtonItem last, object attr)
+        public static bool ExistProperty(this BarButtonItem item, object key)
         {
-            // Keys are matched by cfg.ToString(), the same as in GetProperty and RemoveProperty.
-            return last.UserProperties[attr.ToString()] !=null;
+            // Keys are matched by key.ToString(), the same as in GetProperty and RemoveProperty.
+            return item.UserProperties[key.ToString()] !=null;
         }
 
         /// <summary>
         /// Returns true whether or not the key existed.
         /// </summary>
-        public static bool RemoveProperty(this BarButtonItem instance, object cfg)
+        public static bool RemoveProperty(this BarButtonItem item, object key)
         {
-            instance.UserProperties.Remove(cfg.ToString());
+            item.UserProperties.Remove(key.ToString());
             return true;
         }
 
         /// <summary>
         /// false maps to Never, which hides the item everywhere rather than only in one bar.
         /// </summary>
-        public static void SetVisible(this BarButtonItem setup,bool readcaller)
+        public static void SetVisible(this BarButtonItem item,bool visible)
         {
-            setup.Visibility = readcaller ? BarItemVisibility.Always : BarItemVisibility.Never;
+            item.Visibility = visible ? BarItemVisibility.Always : BarItemVisibility.Never;
         }
     }
 }

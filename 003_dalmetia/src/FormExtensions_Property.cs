@@ -13,12 +13,12 @@ namespace dalmetia
         /// <summary>
         /// 设置属性模型-强制设置
         /// </summary>
-        /// <param name="i"></param>
-        /// <param name="pred"></param>
-        public static bool SetOnlyProperty(this XtraForm i, object pred)
+        /// <param name="form"></param>
+        /// <param name="value"></param>
+        public static bool SetOnlyProperty(this XtraForm form, object value)
         { 
                 // Replaces Tag wholesale, including any dictionary that SetProperty keeps there.
-                i.Tag = pred; 
+                form.Tag = value; 
             
             return true;
         }
@@ -26,12 +26,12 @@ namespace dalmetia
         /// <summary>
         /// 获取属性模型-强制
         /// </summary>
-        /// <param name="instance"></param>
+        /// <param name="form"></param>
         /// <param name="attr"></param>
         /// <returns></returns>
-        public static object GetOnlyProperty(this XtraForm instance, object attr = null)
+        public static object GetOnlyProperty(this XtraForm form, object attr = null)
         {
-                var client= instance.Tag;
+                var client= form.Tag;
                
             return client;
            
@@ -39,25 +39,25 @@ namespace dalmetia
         /// <summary>
         /// 设置属性模型
         /// </summary>
+        /// <param name="form"></param>
+        /// <param name="key"></param>
         /// <param name="value"></param>
-        /// <param name="cfg"></param>
-        /// <param name="util"></param>
         /// <returns></returns>
-        public static bool SetProperty(this XtraForm value, object cfg, object util)
+        public static bool SetProperty(this XtraForm form, object key, object value)
         {
             try
             {
                 // Settings live in the form's Tag. If Tag holds anything other than this
                 // dictionary type, it is replaced and that value is lost.
-                var dic = value.Tag as Dictionary<object, object>;
+                var dic = form.Tag as Dictionary<object, object>;
                 if (dic == null)
                 {
                     dic = new Dictionary<object, object>();
-                    value.Tag = dic;
+                    form.Tag = dic;
                 }
                 // Values are stored as strings, so storing 5 makes GetProperty return "5", not an
                 // int. Null stays null.
-                dic[cfg] = util == null ? (object)null : util.ToString();
+                dic[key] = value == null ? (object)null : value.ToString();
               
                 return true;
             }
@@ -73,52 +73,52 @@ namespace dalmetia
         /// <summary>
         /// 获取属性模型
         /// </summary>
-        /// <param name="item"></param>
-        /// <param name="second"></param>
-        /// <param name="dic"></param>
+        /// <param name="form"></param>
+        /// <param name="key"></param>
+        /// <param name="fallback"></param>
         /// <returns></returns>
-        public static object GetProperty(this XtraForm item, object second, object dic = null)
+        public static object GetProperty(this XtraForm form, object key, object fallback = null)
         {
             try
             {
-                var dics = item.Tag as Dictionary<object, object>;
+                var dics = form.Tag as Dictionary<object, object>;
                 // The default is returned when no dictionary exists or the key is absent. A stored
                 // null comes back as null, not as the default.
                 if (dics == null)
                 {
-                    return dic;
+                    return fallback;
                 }
-                if (!dics.ContainsKey(second))
+                if (!dics.ContainsKey(key))
                 {
-                    return dic;
+                    return fallback;
                 }
-                var value = dics[second];
+                var value = dics[key];
                 return value;
             }
             catch(Exception ex)
             {
                 Log.LogException(ex);
-                return dic;
+                return fallback;
             }
         }
 
         /// <summary>
         /// 是否包含属性模型节点
         /// </summary>
-        /// <param name="item"></param>
-        /// <param name="pred"></param>
+        /// <param name="form"></param>
+        /// <param name="key"></param>
         /// <returns></returns>
-        public static bool ExistProperty(this XtraForm item, object pred)
+        public static bool ExistProperty(this XtraForm form, object key)
         {
             try
             {
                 // True even when the stored value is null.
-                var dic = item.Tag as Dictionary<object, object>;
+                var dic = form.Tag as Dictionary<object, object>;
                 if (dic == null)
                 {
                     return false;
                 }
-                return dic.ContainsKey(pred);
+                return dic.ContainsKey(key);
             }
             catch(Exception ex)
             {
@@ -130,21 +130,21 @@ namespace dalmetia
         /// <summary>
         /// 移除属性模型的字段节点
         /// </summary>
-        /// <param name="info"></param>
-        /// <param name="b"></param>
+        /// <param name="form"></param>
+        /// <param name="key"></param>
         /// <returns></returns>
-        public static bool RemoveProperty(this XtraForm info, object b)
+        public static bool RemoveProperty(this XtraForm form, object key)
         {
             try
             {
-                var dic = info.Tag as Dictionary<object, object>;
+                var dic = form.Tag as Dictionary<object, object>;
                 if(dic == null)
                 {
                     return false;
                 }
                 // Removing a missing key still returns true. False means only that no dictionary
                 // exists or an exception occurred.
-                dic.Remove(b);
+                dic.Remove(key);
                
                 return true;
             }
@@ -158,9 +158,9 @@ namespace dalmetia
         /// <summary>
         /// Writes each value kept by SetProperty to the debug output, one "key = value" line each.
         /// </summary>
-        public static void PrintUserData(this XtraForm config)
+        public static void PrintUserData(this XtraForm form)
         {
-            var dic = config.Tag as Dictionary<object, object>;
+            var dic = form.Tag as Dictionary<object, object>;
             if (dic == null)
                 return;
             foreach (var pair in dic)

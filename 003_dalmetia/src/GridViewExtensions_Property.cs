@@ -11,28 +11,28 @@ namespace dalmetia
         /// Values are stored on the GridControl, not the view. Returns false only when there is no
         /// view or no control.
         /// </summary>
-        public static bool SetProperty(this GridView asset, object cust, object temp)
+        public static bool SetProperty(this GridView view, object key, object value)
         {
-            if (asset == null || asset.GridControl == null)
+            if (view == null || view.GridControl == null)
                 return false;
 
-            asset.GridControl.SetProperty(cust, temp);
+            view.GridControl.SetProperty(key, value);
             return true;
         }
 
         /// <summary>
         /// The fallback is returned when the view, its control or the key is missing.
         /// </summary>
-        public static object GetProperty(this GridView instance, object cust, object consumer = null)
+        public static object GetProperty(this GridView view, object key, object fallback = null)
         {
-            if (instance == null || instance.GridControl == null || !instance.GridControl.ExistProperty(cust))
-                return consumer;
-            return instance.GridControl.GetProperty(cust, consumer);
+            if (view == null || view.GridControl == null || !view.GridControl.ExistProperty(key))
+                return fallback;
+            return view.GridControl.GetProperty(key, fallback);
         }
 
-        public static bool ExistProperty(this GridView task, object second)
+        public static bool ExistProperty(this GridView view, object key)
         {
-            if (task == null || task.GridControl == null || !task.GridControl.ExistProperty(second))
+            if (view == null || view.GridControl == null || !view.GridControl.ExistProperty(key))
                 return false;
             return true;
         }
@@ -40,21 +40,21 @@ namespace dalmetia
         /// <summary>
         /// Returns false when there was nothing to remove.
         /// </summary>
-        public static bool RemoveProperty(this GridView setup, object visitor)
+        public static bool RemoveProperty(this GridView view, object key)
         {
-            if (setup == null || setup.GridControl == null || !setup.GridControl.ExistProperty(visitor))
+            if (view == null || view.GridControl == null || !view.GridControl.ExistProperty(key))
                 return false;
 
-            setup.GridControl.RemoveProperty(visitor);
+            view.GridControl.RemoveProperty(key);
             return true;
         }
 
         /// <summary>
         /// Writes each value kept by SetProperty to the debug output, one "key = value" line each.
         /// </summary>
-        public static void PrintUserData(this GridView key)
+        public static void PrintUserData(this GridView view)
         {
-            Dictionary<object, object> dic = key == null || key.GridControl == null ? null : key.GridControl.Tag as Dictionary<object, object>;
+            Dictionary<object, object> dic = view == null || view.GridControl == null ? null : view.GridControl.Tag as Dictionary<object, object>;
             if (dic == null)
                 return;
             foreach (KeyValuePair<object, object> pair in dic)
