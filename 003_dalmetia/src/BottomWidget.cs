@@ -48,12 +48,12 @@ namespace dalmetia
         /// <summary>
         /// SetLog
         /// </summary>
-        /// <param name="init">string</param>
-        /// <param name="pred">Color</param>
-        public void SetLog(string init, Color pred)
+        /// <param name="text">string</param>
+        /// <param name="color">Color</param>
+        public void SetLog(string text, Color color)
         {
-            this.LogMsg = init;
-            this.logMsg.ForeColor = pred;
+            this.LogMsg = text;
+            this.logMsg.ForeColor = color;
         }
 
         public string OfficeUrl

@@ -10,8 +10,8 @@ namespace dalmetia
         /// 安排一个锁定任务
         /// </summary>
         /// <param name="param">控件</param>
-        /// <param name="b">任务</param>
-        public static void DoLockedTask(this ButtonEdit param, Action b)
+        /// <param name="task">任务</param>
+        public static void DoLockedTask(this ButtonEdit param, Action task)
         {
             // If the editor is already disabled, the task is skipped, so a second trigger while a
             // task runs does nothing.
@@ -22,7 +22,7 @@ namespace dalmetia
             param.Enabled = false;
             try
             {
-                b();
+                task();
             }
             finally
             {
@@ -34,8 +34,8 @@ namespace dalmetia
         /// 安排一个锁定任务
         /// </summary>
         /// <param name="first">控件</param>
-        /// <param name="vis">任务</param>
-        public static async Task DoLockedTaskAsync(this ButtonEdit first, Func<Task> vis)
+        /// <param name="task">任务</param>
+        public static async Task DoLockedTaskAsync(this ButtonEdit first, Func<Task> task)
         {
             if (first.Enabled == false)
             {
@@ -46,7 +46,7 @@ namespace dalmetia
             // The editor is re-enabled only after the awaited task finishes, also when it fails.
             try
             {
-                await vis();
+                await task();
             }
             finally
             {

@@ -10,8 +10,8 @@ namespace dalmetia
         /// 安排一个锁定任务
         /// </summary>
         /// <param name="instance">控件</param>
-        /// <param name="cont">任务</param>
-        public static void DoLockedTask(this LayoutControl instance, Action cont)
+        /// <param name="task">任务</param>
+        public static void DoLockedTask(this LayoutControl instance, Action task)
         {
             // A disabled layout skips the task. While the layout is disabled, its child controls
             // are disabled too.
@@ -22,7 +22,7 @@ namespace dalmetia
             instance.Enabled = false;
             try
             {
-                cont();
+                task();
             }
             finally
             {
@@ -30,7 +30,7 @@ namespace dalmetia
             }
         }
 
-        public static async Task DoLockedTaskAsync(this LayoutControl param, Func<Task> b)
+        public static async Task DoLockedTaskAsync(this LayoutControl param, Func<Task> task)
         {
             if (param.Enabled == false)
             {
@@ -41,7 +41,7 @@ namespace dalmetia
             // The layout is re-enabled only when the awaited task completes, also when it fails.
             try
             {
-                await b();
+                await task();
             }
             finally
             {

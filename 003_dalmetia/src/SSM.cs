@@ -181,14 +181,14 @@ namespace dalmetia
         /// <summary>
         /// 实例化动态日志状态信息
         /// </summary>
-        /// <param name="last">要传指定的日志到该方法</param>
-        /// <param name="vis">传输上下文</param>
-        public void UpdateLog(string last, string vis)
+        /// <param name="caption">要传指定的日志到该方法</param>
+        /// <param name="description">传输上下文</param>
+        public void UpdateLog(string caption, string description)
         {
             // This works on SplashScreenManager.Default rather than _SplashManager, and Default
             // must be non-null here.
-            SplashScreenManager.Default.SetWaitFormCaption(last);
-            SplashScreenManager.Default.SetWaitFormDescription(vis);
+            SplashScreenManager.Default.SetWaitFormCaption(caption);
+            SplashScreenManager.Default.SetWaitFormDescription(description);
         }
 
         /// <summary>

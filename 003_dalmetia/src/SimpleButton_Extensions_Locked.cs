@@ -10,8 +10,8 @@ namespace dalmetia
         /// 安排一个锁定任务
         /// </summary>
         /// <param name="item">控件</param>
-        /// <param name="connection">任务</param>
-        public static void DoLockedTask(this SimpleButton item, Action connection)
+        /// <param name="task">任务</param>
+        public static void DoLockedTask(this SimpleButton item, Action task)
         {
             // Clicks while the button is disabled run nothing, which keeps the same task from
             // running twice at once.
@@ -22,7 +22,7 @@ namespace dalmetia
             item.Enabled = false;
             try
             {
-                connection();
+                task();
             }
             finally
             {
@@ -33,25 +33,25 @@ namespace dalmetia
         /// <summary>
         /// 安排一个锁定 任务
         /// </summary>
-        /// <param name="task">按钮</param>
-        /// <param name="cust">任务</param>
-        public static async Task DoLockedTaskAsync(this SimpleButton task, Func<Task> cust)
+        /// <param name="button">按钮</param>
+        /// <param name="task">任务</param>
+        public static async Task DoLockedTaskAsync(this SimpleButton button, Func<Task> task)
         {
-            if (task.Enabled == false)
+            if (button.Enabled == false)
             {
                 return;
             }
-            task.Enabled = false;
+            button.Enabled = false;
 
             // The button stays disabled across the await and is re-enabled once the task
             // completes, also when it fails.
             try
             {
-                await cust();
+                await task();
             }
             finally
             {
-                task.Enabled = true;
+                button.Enabled = true;
             }
         }
     }

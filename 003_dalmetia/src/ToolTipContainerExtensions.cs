@@ -9,12 +9,12 @@ namespace dalmetia
         /// 显示非严重错误的信息，属于心灵鸡汤的消息提示
         /// </summary>
         /// <param name="param"></param>
-        /// <param name="b">字符串数据——日志提示信息</param>
-        /// <param name="proc">字符串数据——行首内容</param>
-        public static void ShowHintEx(this ToolTipController param, string b, string proc = "温馨提示")
+        /// <param name="message">字符串数据——日志提示信息</param>
+        /// <param name="title">字符串数据——行首内容</param>
+        public static void ShowHintEx(this ToolTipController param, string message, string title = "温馨提示")
         {
-            string S_line = b;
-            string column = proc;
+            string S_line = message;
+            string column = title;
             // A null controller falls back to the shared default controller, and the settings
             // below then change it for every other user of that controller.
             ToolTipController controller = param ?? ToolTipController.DefaultController;
@@ -26,7 +26,7 @@ namespace dalmetia
 
             controller.ToolTipType = ToolTipType.SuperTip;
             SuperToolTip superToolTip = new SuperToolTip();
-            // With HTML text on, markup inside b or proc is interpreted rather than shown
+            // With HTML text on, markup inside message or title is interpreted rather than shown
             // literally.
             superToolTip.AllowHtmlText = DefaultBoolean.True; // false的话直接显示原内容
             ToolTipItem item = new ToolTipItem();
