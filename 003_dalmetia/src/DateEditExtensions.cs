@@ -21,19 +21,19 @@ namespace dalmetia
         /// <summary>
         /// 设置日期控件字符
         /// </summary>
-        /// <param name="info"></param>
-        /// <param name="second"></param>
-        public static void SetDateStringEx(this DateEdit info, string second)
+        /// <param name="dateEdit"></param>
+        /// <param name="text"></param>
+        public static void SetDateStringEx(this DateEdit dateEdit, string text)
         {
             try
             {
                 // Uses the current culture; null or unparseable input is caught and replaced by
                 // the current time.
-                info.DateTime = DateTime.Parse(second);
+                dateEdit.DateTime = DateTime.Parse(text);
             }
             catch
             {
-                info.DateTime = DateTime.Now;
+                dateEdit.DateTime = DateTime.Now;
             }
         }
 
@@ -49,12 +49,12 @@ namespace dalmetia
             reference.Properties.Mask.EditMask = "yyyy-MM-dd HH:mm:ss";
         }
 
-        public static void ReadOnly(this DateEdit key,bool ignorecol)
+        public static void ReadOnly(this DateEdit dateEdit,bool readOnly)
         {
-            key.Properties.ReadOnly = ignorecol;
-            key.Properties.Appearance.BackColor = System.Drawing.Color.White;
+            dateEdit.Properties.ReadOnly = readOnly;
+            dateEdit.Properties.Appearance.BackColor = System.Drawing.Color.White;
             // Without UseBackColor the White back colour set above is not applied.
-            key.Properties.Appearance.Options.UseBackColor = true;
+            dateEdit.Properties.Appearance.Options.UseBackColor = true;
         }
     }
 }

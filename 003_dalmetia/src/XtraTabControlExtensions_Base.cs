@@ -11,12 +11,12 @@ namespace dalmetia
         /// 设置选项卡方式的页头显示否？
         /// </summary>
         /// <param name="task"></param>
-        /// <param name="iscust"></param>
-        public static void SetTabHeaderVisibleEx(this XtraTabControl task, bool iscust)
+        /// <param name="visible"></param>
+        public static void SetTabHeaderVisibleEx(this XtraTabControl task, bool visible)
         {
             // Both branches dock to Fill and put headers on top. Only ShowTabHeader differs, so
             // hiding headers also resets Dock and header position.
-            if (iscust == true)
+            if (visible == true)
             {
                 task.Dock = System.Windows.Forms.DockStyle.Fill;
                 task.HeaderLocation = TabHeaderLocation.Top;
