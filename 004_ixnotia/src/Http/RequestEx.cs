@@ -24,46 +24,46 @@ namespace ixnotia.Http
         /// 执行HttpGet请求,注意请求地址一定存在以"/"开头,不然无法请求成功
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult DoFastGetRequest(string init, string pred, string role = "", int ID_x2 = 10, bool stripcaller3 = false)
+        public static HttpResult DoFastGetRequest(string host, string path, string cookie = "", int timeout = 10, bool allowRedirect = false)
         {
-            // `role` is the Cookie header, `ID_x2` the timeout in seconds and `stripcaller3`
+            // `cookie` is the Cookie header, `timeout` the timeout in seconds and `allowRedirect`
             // whether redirects are followed.
-            HttpItem item = new HttpItem { Cookie = role, Timeout = ID_x2 * 1000, ReadWriteTimeout = ID_x2 * 1000, Allowautoredirect = stripcaller3, UserAgent = UserAgentConf.GetRandomUA() };
-            return DoCommReq(init + pred, item);
+            HttpItem item = new HttpItem { Cookie = cookie, Timeout = timeout * 1000, ReadWriteTimeout = timeout * 1000, Allowautoredirect = allowRedirect, UserAgent = UserAgentConf.GetRandomUA() };
+            return DoCommReq(host + path, item);
         }
 
         /// <summary>
         /// 执行HttpPost请求,使用"application/x-www-form-urlencoded"ContentType方式
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult DoFastPostRequest(string value, string pred, string helper, int param2high = 10, bool setinfo3 = false)
+        public static HttpResult DoFastPostRequest(string host, string path, string postData, int timeout = 10, bool allowRedirect = false)
         {
-            HttpItem item = new HttpItem { Method = "POST", ContentType = ContentTypeNameSpace.ContentType_x_www_form_urlencoded, Postdata = helper, Timeout = param2high * 1000, ReadWriteTimeout = param2high * 1000, Allowautoredirect = setinfo3, UserAgent = UserAgentConf.GetRandomUA() };
-            return DoCommReq(value + pred, item);
+            HttpItem item = new HttpItem { Method = "POST", ContentType = ContentTypeNameSpace.ContentType_x_www_form_urlencoded, Postdata = postData, Timeout = timeout * 1000, ReadWriteTimeout = timeout * 1000, Allowautoredirect = allowRedirect, UserAgent = UserAgentConf.GetRandomUA() };
+            return DoCommReq(host + path, item);
         }
 
         /// <summary>
         /// 执行HttpPost请求,从UTF8格式的字符串解析
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult DoFastPostUtf8BuffRequest(string spec, string ivk, byte[] consumer, int reference2_low = 10, bool isconfig3 = false)
+        public static HttpResult DoFastPostUtf8BuffRequest(string host, string path, byte[] postBytes, int timeout = 10, bool allowRedirect = false)
         {
-            HttpItem item = new HttpItem { Method = "POST", ContentType = ContentTypeNameSpace.ContentType_x_www_form_urlencoded, PostDataType = PostDataType.Byte, PostdataByte = consumer, Encoding = Encoding.UTF8, Timeout = reference2_low * 1000, ReadWriteTimeout = reference2_low * 1000, Allowautoredirect = isconfig3, UserAgent = UserAgentConf.GetRandomUA() };
-            return DoCommReq(spec + ivk, item);
+            HttpItem item = new HttpItem { Method = "POST", ContentType = ContentTypeNameSpace.ContentType_x_www_form_urlencoded, PostDataType = PostDataType.Byte, PostdataByte = postBytes, Encoding = Encoding.UTF8, Timeout = timeout * 1000, ReadWriteTimeout = timeout * 1000, Allowautoredirect = allowRedirect, UserAgent = UserAgentConf.GetRandomUA() };
+            return DoCommReq(host + path, item);
         }
 
         /// <summary>
         /// 默认配置Http请求组件的Request-Method为GET并执行Request
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult Get(string first, int ord_start = 3, int position_serv = 10)
+        public static HttpResult Get(string url, int tries = 3, int timeout = 10)
         {
-            // `ord_start` is the number of tries while no response comes back, `position_serv`
+            // `tries` is the number of tries while no response comes back, `timeout`
             // the timeout in seconds.
             HttpResult result = null;
-            for (int i = 0; i < ord_start && (result == null || result.StatusCode == 0); i++)
+            for (int i = 0; i < tries && (result == null || result.StatusCode == 0); i++)
             {
-                result = DoCommReq(first, new HttpItem { Timeout = position_serv * 1000, ReadWriteTimeout = position_serv * 1000, Allowautoredirect = true, UserAgent = UserAgentConf.GetRandomUA() });
+                result = DoCommReq(url, new HttpItem { Timeout = timeout * 1000, ReadWriteTimeout = timeout * 1000, Allowautoredirect = true, UserAgent = UserAgentConf.GetRandomUA() });
             }
             return result;
         }
@@ -73,15 +73,15 @@ namespace ixnotia.Http
         /// @contentType 参数的方式:'application/x-www-form-urlencoded'参数方式传递参数内容
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult Post(string v, string selection, int start_dir = 3, int result2max = 10, string attr3 = "application/x-www-form-urlencoded")
+        public static HttpResult Post(string url, string postData, int tries = 3, int timeout = 10, string contentType = "application/x-www-form-urlencoded")
         {
-            // `attr3` defaults to the form-urlencoded type matching
+            // `contentType` defaults to the form-urlencoded type matching
             // ContentTypeNameSpace.ContentType_x_www_form_urlencoded. A caller sending another
             // body format must pass its own type here.
             HttpResult result = null;
-            for (int i = 0; i < start_dir && (result == null || result.StatusCode == 0); i++)
+            for (int i = 0; i < tries && (result == null || result.StatusCode == 0); i++)
             {
-                result = DoCommReq(v, new HttpItem { Method = "POST", ContentType = attr3, Postdata = selection, Timeout = result2max * 1000, ReadWriteTimeout = result2max * 1000, Allowautoredirect = true, UserAgent = UserAgentConf.GetRandomUA() });
+                result = DoCommReq(url, new HttpItem { Method = "POST", ContentType = contentType, Postdata = postData, Timeout = timeout * 1000, ReadWriteTimeout = timeout * 1000, Allowautoredirect = true, UserAgent = UserAgentConf.GetRandomUA() });
             }
             return result;
         }
@@ -90,54 +90,54 @@ namespace ixnotia.Http
         /// 使用参数传入Http请求,使用HttpItem进行配置请求
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult DoCommReq(string key, HttpItem ord)
+        public static HttpResult DoCommReq(string url, HttpItem httpItem)
         {
-            ord.URL = key;
-            HttpResult result = new HttpResult { item = ord };
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(key);
-            request.Method = ord.Method;
-            request.Timeout = ord.Timeout;
-            request.ReadWriteTimeout = ord.ReadWriteTimeout;
-            request.Accept = ord.Accept;
-            request.ContentType = ord.ContentType;
-            request.UserAgent = ord.UserAgent;
-            request.Referer = ord.Referer;
-            request.KeepAlive = ord.KeepAlive;
-            request.AllowAutoRedirect = ord.Allowautoredirect;
-            request.MaximumAutomaticRedirections = ord.MaximumAutomaticRedirections;
+            httpItem.URL = url;
+            HttpResult result = new HttpResult { item = httpItem };
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+            request.Method = httpItem.Method;
+            request.Timeout = httpItem.Timeout;
+            request.ReadWriteTimeout = httpItem.ReadWriteTimeout;
+            request.Accept = httpItem.Accept;
+            request.ContentType = httpItem.ContentType;
+            request.UserAgent = httpItem.UserAgent;
+            request.Referer = httpItem.Referer;
+            request.KeepAlive = httpItem.KeepAlive;
+            request.AllowAutoRedirect = httpItem.Allowautoredirect;
+            request.MaximumAutomaticRedirections = httpItem.MaximumAutomaticRedirections;
             request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
-            request.Headers.AddHeaders(ord.Header);
+            request.Headers.AddHeaders(httpItem.Header);
             // A cookie string goes out as the Cookie header; a CookieContainer would replace it,
             // so one is only used for a CookieCollection or when one is wanted back.
-            if (!string.IsNullOrEmpty(ord.Cookie))
+            if (!string.IsNullOrEmpty(httpItem.Cookie))
             {
-                request.Headers[HttpRequestHeader.Cookie] = ord.Cookie;
+                request.Headers[HttpRequestHeader.Cookie] = httpItem.Cookie;
             }
-            else if (ord.CookieCollection != null || ord.ResultCookieType != ResultCookieType.String)
+            else if (httpItem.CookieCollection != null || httpItem.ResultCookieType != ResultCookieType.String)
             {
                 request.CookieContainer = new CookieContainer();
-                if (ord.CookieCollection != null)
+                if (httpItem.CookieCollection != null)
                 {
-                    request.CookieContainer.Add(request.RequestUri, ord.CookieCollection);
+                    request.CookieContainer.Add(request.RequestUri, httpItem.CookieCollection);
                 }
             }
             byte[] buffer = null;
-            switch (ord.PostDataType)
+            switch (httpItem.PostDataType)
             {
                 case PostDataType.Byte:
-                    buffer = ord.PostdataByte;
+                    buffer = httpItem.PostdataByte;
                     break;
                 case PostDataType.FilePath:
-                    buffer = File.ReadAllBytes(ord.Postdata);
+                    buffer = File.ReadAllBytes(httpItem.Postdata);
                     break;
                 default:
-                    buffer = ord.Postdata == null ? null : (ord.PostEncoding ?? Encoding.UTF8).GetBytes(ord.Postdata);
+                    buffer = httpItem.Postdata == null ? null : (httpItem.PostEncoding ?? Encoding.UTF8).GetBytes(httpItem.Postdata);
                     break;
             }
             HttpWebResponse response;
             try
             {
-                if (buffer != null && !string.Equals(ord.Method, "GET", StringComparison.OrdinalIgnoreCase))
+                if (buffer != null && !string.Equals(httpItem.Method, "GET", StringComparison.OrdinalIgnoreCase))
                 {
                     request.ContentLength = buffer.Length;
                     using (Stream stream = request.GetRequestStream())
@@ -158,11 +158,11 @@ namespace ixnotia.Http
                 }
             }
             using (response)
-            using (MemoryStream production = new MemoryStream())
+            using (MemoryStream body = new MemoryStream())
             {
                 using (Stream stream = response.GetResponseStream())
                 {
-                    stream.CopyTo(production);
+                    stream.CopyTo(body);
                 }
                 result.StatusCode = response.StatusCode;
                 result.StatusDescription = response.StatusDescription;
@@ -170,13 +170,13 @@ namespace ixnotia.Http
                 result.Header = response.Headers;
                 result.Cookie = response.Headers[HttpResponseHeader.SetCookie];
                 result.CookieCollection = response.Cookies;
-                if (ord.ResultType != ResultType.String)
+                if (httpItem.ResultType != ResultType.String)
                 {
-                    result.ResultByte = production.ToArray();
+                    result.ResultByte = body.ToArray();
                 }
-                if (ord.ResultType != ResultType.Byte)
+                if (httpItem.ResultType != ResultType.Byte)
                 {
-                    Encoding encoding = ord.Encoding;
+                    Encoding encoding = httpItem.Encoding;
                     string contentType = response.ContentType ?? "";
                     int pos = contentType.IndexOf("charset=", StringComparison.OrdinalIgnoreCase);
                     if (encoding == null && pos >= 0)
@@ -189,7 +189,7 @@ namespace ixnotia.Http
                         {
                         }
                     }
-                    result.Html = (encoding ?? Encoding.UTF8).GetString(production.ToArray());
+                    result.Html = (encoding ?? Encoding.UTF8).GetString(body.ToArray());
                 }
             }
             return result;

@@ -27,39 +27,39 @@ namespace ixnotia.Http
         /// 编码URL字典模式的Params参数集合
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string EncodeUrlParams(string reference, NameValueCollection col, Encoding c = null, string pred2 = "")
+        public static string EncodeUrlParams(string url, NameValueCollection col, Encoding encoding = null, string keep = "")
         {
-            // `reference` is the URL the parameters are appended to (empty gives the bare form
-            // data); the characters of `pred2` are left unencoded.
-            return JoinParams(reference, col.AllKeys.SelectMany(name => col.GetValues(name).Select(one => new KeyValuePair<string, string>(name, one))), text => EncodeParam(text, c, pred2));
+            // `url` is the URL the parameters are appended to (empty gives the bare form
+            // data); the characters of `keep` are left unencoded.
+            return JoinParams(url, col.AllKeys.SelectMany(name => col.GetValues(name).Select(one => new KeyValuePair<string, string>(name, one))), text => EncodeParam(text, encoding, keep));
         }
 
         /// <summary>
         /// 编码URL-JObject类型的Params参数集合,生成编码后的FormData类型参数集合
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string EncodeUrlParams(string value, JObject result, Encoding util = null, string task2 = "")
+        public static string EncodeUrlParams(string url, JObject obj, Encoding encoding = null, string keep = "")
         {
-            return JoinParams(value, result.Properties().Select(one => new KeyValuePair<string, string>(one.Name, one.Value.ToString())), text => EncodeParam(text, util, task2));
+            return JoinParams(url, obj.Properties().Select(one => new KeyValuePair<string, string>(one.Name, one.Value.ToString())), text => EncodeParam(text, encoding, keep));
         }
 
         /// <summary>
         /// 编码URL-JArray参数按照name-value格式生成FormData参数集合url-encoded
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string EncodeUrlParams(string first, JArray cont, Encoding temp = null, string cust2 = "")
+        public static string EncodeUrlParams(string url, JArray arr, Encoding encoding = null, string keep = "")
         {
             // Each element is an object with "name" and "value".
-            return JoinParams(first, cont.Select(one => new KeyValuePair<string, string>((string)one["name"], Convert.ToString(one["value"]))), text => EncodeParam(text, temp, cust2));
+            return JoinParams(url, arr.Select(one => new KeyValuePair<string, string>((string)one["name"], Convert.ToString(one["value"]))), text => EncodeParam(text, encoding, keep));
         }
 
         /// <summary>
         /// 编码单个Url类型的FormData内容
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string EncodeOneParam(string info, Encoding col = null, string state = "")
+        public static string EncodeOneParam(string text, Encoding encoding = null, string keep = "")
         {
-            return EncodeParam(info, col, state);
+            return EncodeParam(text, encoding, keep);
         }
 
         /// <summary>
@@ -110,48 +110,48 @@ namespace ixnotia.Http
         /// 根据URL-Encoded字符串返回对应的参数——没有Redirect重定向
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static NameValueCollection DecodeUrlParams(string value, Encoding result = null)
+        public static NameValueCollection DecodeUrlParams(string url, Encoding encoding = null)
         {
             // A whole URL is cut to its query; a bare query or form data is read as it is.
-            string query = value.Split('#')[0];
+            string query = url.Split('#')[0];
             int pos = query.IndexOf('?');
-            return HttpUtility.ParseQueryString(pos >= 0 ? query.Substring(pos + 1) : query, result ?? Encoding.UTF8);
+            return HttpUtility.ParseQueryString(pos >= 0 ? query.Substring(pos + 1) : query, encoding ?? Encoding.UTF8);
         }
 
         /// <summary>
         /// 从URL-encoded解码后在生成JObject参数信息返回
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JObject DecodeUrlParams2(string instance, Encoding b = null)
+        public static JObject DecodeUrlParams2(string url, Encoding encoding = null)
         {
-            return ToJObject(instance, b);
+            return ToJObject(url, encoding);
         }
 
         /// <summary>
         /// 解码表单数据中对应Name的Value
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string DecodeOneParam(string last, Encoding b = null)
+        public static string DecodeOneParam(string text, Encoding encoding = null)
         {
-            return HttpUtility.UrlDecode(last, b ?? Encoding.UTF8);
+            return HttpUtility.UrlDecode(text, encoding ?? Encoding.UTF8);
         }
 
         /// <summary>
         /// 获取Url除去基准字符串后的具体绝对路径
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetAbsolutePath(string first)
+        public static string GetAbsolutePath(string url)
         {
-            return new Uri(AutoScheme(first, true)).AbsolutePath;
+            return new Uri(AutoScheme(url, true)).AbsolutePath;
         }
 
         /// <summary>
         /// 获取Url请求的具体资源文件名称
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetUrlFileName(string init)
+        public static string GetUrlFileName(string url)
         {
-            string path = Uri.UnescapeDataString(GetAbsolutePath(init));
+            string path = Uri.UnescapeDataString(GetAbsolutePath(url));
             return path.Substring(path.LastIndexOf('/') + 1);
         }
 
@@ -159,11 +159,11 @@ namespace ixnotia.Http
         /// 验证当前url的格式是否合法,是否需要携带Scheme参数,true表示携带
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string AutoScheme(string info, bool isreg = false)
+        public static string AutoScheme(string address, bool withScheme = false)
         {
             // Without a scheme "http://" is put in front; false gives the URL without it. An
             // address that is no absolute URL even then gives null.
-            string url = info.Trim();
+            string url = address.Trim();
             int pos = url.IndexOf("://", StringComparison.Ordinal);
             string rest = pos >= 0 ? url.Substring(pos + 3) : url.TrimStart('/');
             Uri uri;
@@ -171,46 +171,46 @@ namespace ixnotia.Http
             {
                 return null;
             }
-            return isreg ? uri.OriginalString : rest;
+            return withScheme ? uri.OriginalString : rest;
         }
 
         /// <summary>
         /// 获取URL的基础基准地址
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetBaseUrl(string spec)
+        public static string GetBaseUrl(string url)
         {
-            return new Uri(AutoScheme(spec, true)).GetLeftPart(UriPartial.Authority);
+            return new Uri(AutoScheme(url, true)).GetLeftPart(UriPartial.Authority);
         }
 
         /// <summary>
         /// 格式化Url格式
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string Formatted(string param, string col = "https:")
+        public static string Formatted(string address, string scheme = "https:")
         {
-            // A scheme-relative URL ("//host/path") gets the scheme `col`.
-            string url = param.Trim();
-            return url.StartsWith("//") ? col + url : url;
+            // A scheme-relative URL ("//host/path") gets `scheme` in front.
+            string url = address.Trim();
+            return url.StartsWith("//") ? scheme + url : url;
         }
 
         /// <summary>
         /// 获取URL的HostName
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetHostName(string info)
+        public static string GetHostName(string url)
         {
-            return new Uri(AutoScheme(info, true)).Host;
+            return new Uri(AutoScheme(url, true)).Host;
         }
 
         /// <summary>
         /// 获取Url的二级域名
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetDomain(string info)
+        public static string GetDomain(string url)
         {
             // The last two labels of a host name; an IP address is given back whole.
-            Uri uri = new Uri(AutoScheme(info, true));
+            Uri uri = new Uri(AutoScheme(url, true));
             string[] parts = uri.Host.Split('.');
             if (uri.HostNameType != UriHostNameType.Dns || parts.Length <= 2)
             {
@@ -223,10 +223,10 @@ namespace ixnotia.Http
         /// 判断当前URL是否存在
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool UrlExist(string first)
+        public static bool UrlExist(string url)
         {
             // A HEAD request: any answer below 400 counts, no answer does not.
-            HttpResult result = RequestEx.DoCommReq(first, new HttpItem { Method = "HEAD", Timeout = 10000 });
+            HttpResult result = RequestEx.DoCommReq(url, new HttpItem { Method = "HEAD", Timeout = 10000 });
             return result.StatusCode != 0 && (int)result.StatusCode < 400;
         }
 
