@@ -45,38 +45,38 @@ namespace ixnotia
         /// <summary>
         /// 获取键值对
         /// </summary>
-        /// <param name="v"></param>
-        /// <param name="reg">;</param>
-        /// <param name="dir">=</param>
+        /// <param name="value"></param>
+        /// <param name="token">;</param>
+        /// <param name="tag">=</param>
         /// <returns></returns>
-        public static List<System.Collections.Generic.KeyValuePair<string, string>> GetPairs(this string v, string reg, string dir)
+        public static List<System.Collections.Generic.KeyValuePair<string, string>> GetPairs(this string value, string token, string tag)
         {
             List<System.Collections.Generic.KeyValuePair<string, string>> dct = new();
             // Same per-character splitting as GetDct, but the list keeps duplicate keys and input
             // order.
-            var items = v.Split(reg.ToList().ToArray()).ToList();
+            var items = value.Split(token.ToList().ToArray()).ToList();
             foreach (string item in items)
             {
-                string key = item.Split(new[] { dir }, StringSplitOptions.None).Take(1).ToList()[0];
-                string val = item.Split(new[] { dir }, StringSplitOptions.None).Last();
+                string key = item.Split(new[] { tag }, StringSplitOptions.None).Take(1).ToList()[0];
+                string val = item.Split(new[] { tag }, StringSplitOptions.None).Last();
                 dct.Add(new System.Collections.Generic.KeyValuePair<string, string>(key, val));
             }
             return dct;
         }
-        public static Dictionary<string, object> GetCookieDct(this string info, string vis = "; ", string comp = "=")
+        public static Dictionary<string, object> GetCookieDct(this string cookies, string token = "; ", string tag = "=")
         {
             var result = new Dictionary<string, object>();
 
             // Null or empty input returns an empty dictionary instead of throwing.
-            if (string.IsNullOrEmpty(info)) return result;
+            if (string.IsNullOrEmpty(cookies)) return result;
 
-            // The whole vis string is one separator, so with the default "; " a plain ';' without
+            // The whole token string is one separator, so with the default "; " a plain ';' without
             // the space does not split.
-            var cookiePairs = info.Split(new[] { vis }, StringSplitOptions.None);
+            var cookiePairs = cookies.Split(new[] { token }, StringSplitOptions.None);
 
             foreach (var pair in cookiePairs)
             {
-                var keyValue = pair.Split(new[] { comp }, StringSplitOptions.None);
+                var keyValue = pair.Split(new[] { tag }, StringSplitOptions.None);
                 // Only the first two parts are used: "a=b=c" gives value "b", unlike GetDct, which
                 // takes the last part.
                 if (keyValue.Length >= 2)
@@ -90,7 +90,7 @@ namespace ixnotia
                 }
                 else
                 {
-                    // A flag-like item without comp is stored with itself as value, e.g.
+                    // A flag-like item without tag is stored with itself as value, e.g.
                     // "HttpOnly" maps to "HttpOnly".
                     result[keyValue[0]] = keyValue[0];
                 }
@@ -126,57 +126,57 @@ namespace ixnotia
         /// <summary>
         /// 将字符串转为字符串List
         /// </summary>
-        /// <param name="config"></param>
+        /// <param name="text"></param>
         /// <returns></returns>
-        public static List<string> CutByComma(this string config)
+        public static List<string> CutByComma(this string text)
         {
             // Splits on each comma; empty pieces are kept.
-            return config.Split(',').ToList();
+            return text.Split(',').ToList();
         }
 
-        public static string[] CutBy(this string i, string map)
+        public static string[] CutBy(this string text, string separator)
         {
 
 
-            // map is matched as a whole string; adjacent separators produce empty entries, which
+            // separator is matched as a whole string; adjacent separators produce empty entries, which
             // are kept.
-            return i.Split(new[] { map }, StringSplitOptions.None);
+            return text.Split(new[] { separator }, StringSplitOptions.None);
         }
         /// <summary>
         /// Keeps only the pieces for which IsContainAny finds a match; one-character entries from
         /// Lib.Comps must equal the whole piece.
         /// </summary>
-        public static List<string> CutByInclude(this string last, string ord, string comp = "@%$$$%@")
+        public static List<string> CutByInclude(this string text, string separator, string keywords = "@%$$$%@")
         {
-            var ai = last.Split(new[] { ord }, StringSplitOptions.None).ToList();
+            var ai = text.Split(new[] { separator }, StringSplitOptions.None).ToList();
             List<string> all = new();
             foreach (var a in ai)
             {
-                if (a.IsContainAny(Lib.Comps(comp)))
+                if (a.IsContainAny(Lib.Comps(keywords)))
                 {
                     all.Add(a);
                 }
             }
             return all;
         }
-        public static List<string> CutFieldsBy(this string last, string ord = ",")
+        public static List<string> CutFieldsBy(this string text, string separator = ",")
         {
-            return last.Split(new[] { ord }, StringSplitOptions.None).ToList();
+            return text.Split(new[] { separator }, StringSplitOptions.None).ToList();
         }
         /// <summary>
         /// 这个是查找  RegexOptions.None也可以这样写指定匹配方式
         /// </summary>
-        /// <param name="spec"></param>
-        /// <param name="col"></param>
+        /// <param name="text"></param>
+        /// <param name="pattern"></param>
         /// <returns></returns>
-        public static string[] CutByRegex(this string spec, string col)
+        public static string[] CutByRegex(this string text, string pattern)
         {
 
-            // col is a regex pattern built on every call; an invalid pattern throws
+            // pattern is built into a regex on every call; an invalid pattern throws
             // ArgumentException.
-            Regex regex = new(col);
+            Regex regex = new(pattern);
 
-            var matches = regex.Matches(spec);
+            var matches = regex.Matches(text);
 
             string[] ret = new string[matches.Count];
 
@@ -189,7 +189,7 @@ namespace ixnotia
             return ret;
         }
 
-        public static string[] CutByRegexInclude(this string value, Regex ivk, bool isstate = true)
+        public static string[] CutByRegexInclude(this string value, Regex regex, bool keepMatched = true)
         {
             List<string> return_values = new();
             string[] ret;
@@ -200,14 +200,14 @@ namespace ixnotia
             {
                 string val = vals[i];
                 bool state;
-                // isstate true keeps lines that match, false keeps lines with no match.
-                if (!isstate)
+                // keepMatched true keeps lines that match, false keeps lines with no match.
+                if (!keepMatched)
                 {
-                    state = ivk.Matches(val).Count == 0;
+                    state = regex.Matches(val).Count == 0;
                 }
                 else
                 {
-                    state = ivk.Matches(val).Count > 0;
+                    state = regex.Matches(val).Count > 0;
 
                 }
                 if (state)
@@ -248,66 +248,66 @@ namespace ixnotia
         /// <summary>
         /// 这个是删除
         /// </summary>
-        /// <param name="first"></param>
-        /// <param name="b"></param>
+        /// <param name="text"></param>
+        /// <param name="ch"></param>
         /// <returns></returns>
-        public static string Drop(this string first, string b)
+        public static string Drop(this string text, string ch)
         {
-            // Removal is per character: b is compared with each single character, so only a
-            // one-character b can match; "ab" leaves the text unchanged.
-            return first.DropList(new List<string> { b });
+            // Removal is per character: ch is compared with each single character, so only a
+            // one-character ch can match; "ab" leaves the text unchanged.
+            return text.DropList(new List<string> { ch });
         }
         /// <summary>
         /// 直接扔掉
         /// </summary>
-        /// <param name="ident"></param>
-        /// <param name="attr"></param>
+        /// <param name="text"></param>
+        /// <param name="ch"></param>
         /// <returns></returns>
-        public static string DropOne(this string ident, string attr)
+        public static string DropOne(this string text, string ch)
         {
 
-            // Same per-character rule: only a one-character attr removes anything, and every
+            // Same per-character rule: only a one-character ch removes anything, and every
             // occurrence of it is removed.
-            return string.Concat(ident.Where(c => c.ToString() != attr));
+            return string.Concat(text.Where(c => c.ToString() != ch));
         }
         /// <summary>
         /// 扔掉列表中的字符
         /// </summary>
-        /// <param name="first"></param>
-        /// <param name="cfg"></param>
+        /// <param name="text"></param>
+        /// <param name="chars"></param>
         /// <returns></returns>
-        public static string DropList(this string first, List<string> cfg)
+        public static string DropList(this string text, List<string> chars)
         {
-            foreach (string b in cfg)
+            foreach (string ch in chars)
             {
-                // Each entry is applied in turn to the already filtered text; b + "" makes a null
+                // Each entry is applied in turn to the already filtered text; ch + "" makes a null
                 // entry compare as "", which no character equals.
-                first = string.Concat(first.Where(c => c.ToString() != b + ""));
+                text = string.Concat(text.Where(c => c.ToString() != ch + ""));
             }
-            return first;
+            return text;
         }
-        public static string DropByRegex(this string info, string col)
+        public static string DropByRegex(this string text, string pattern)
         {
-            Regex regex = new(col + "");
-            // info + "" lets a null input come back as "" instead of throwing.
-            return regex.Replace(info + "", "");
+            Regex regex = new(pattern + "");
+            // text + "" lets a null input come back as "" instead of throwing.
+            return regex.Replace(text + "", "");
         }
-        public static string DropAllSpaceChars(this string config)
+        public static string DropAllSpaceChars(this string text)
         {
 
             // \s also covers tabs and line breaks, so the result is one unbroken line; IgnoreCase
             // has no effect on this pattern.
             Regex regex = new(@"\s", RegexOptions.IgnoreCase);
-            return regex.Replace(config, "");
+            return regex.Replace(text, "");
         }
 
-        public static string DropVimBugLine(this string ident)
+        public static string DropVimBugLine(this string text)
         {
 
             // Multiline makes ^ and $ match at each line, so each line of only '~' and spaces is
             // emptied.
             Regex regex = new(@"^~\s*$", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-            return regex.Replace(ident, "");
+            return regex.Replace(text, "");
         }
 
         static StringExtensions_Drop()
@@ -348,13 +348,13 @@ namespace ixnotia
         /// 是否有文件存在
         /// </summary>
         /// <returns></returns>
-        public static bool FileExist(this string param)
+        public static bool FileExist(this string path)
         {
             // Returns false, without throwing, for null, empty or invalid paths, for directories
             // and when access is denied.
-            return File.Exists(param);
+            return File.Exists(path);
         }
-        public static bool FileNotExist(this string info) { return !File.Exists(info); }
+        public static bool FileNotExist(this string path) { return !File.Exists(path); }
 
 
         static StringExtensions_File()
@@ -382,46 +382,46 @@ namespace ixnotia
         /// <summary>
         /// 按正则提取匹配值
         /// </summary>
-        /// <param name="first"></param>
-        /// <param name="pred"></param>
+        /// <param name="text"></param>
+        /// <param name="pattern"></param>
         /// <returns></returns>
-        public static string ExtractByRegex(this string first, string pred, string dic = "", string visitor2 = "")
+        public static string ExtractByRegex(this string text, string pattern, string start = "", string end = "")
         {
             // Null or empty input returns "" before any regex is built.
-            if (string.IsNullOrEmpty(first))
+            if (string.IsNullOrEmpty(text))
             {
                 return "";
             }
             else
             {
-                Regex regex = new(pred);
+                Regex regex = new(pattern);
                 // Only the first match is used; no match yields "", which is still passed to
                 // PickUpWith.
-                string matchval = regex.Match(first + "").Value;
-                return (matchval + "").PickUpWith(dic, visitor2);
+                string matchval = regex.Match(text + "").Value;
+                return (matchval + "").PickUpWith(start, end);
             }
         }
 
-        public static string ReplaceByRegex(this string asset, string caller, string helper)
+        public static string ReplaceByRegex(this string text, string pattern, string replacement)
         {
-            Regex regex = new(caller);
-            // helper is a replacement pattern, so "$1" and similar sequences are substituted, not
+            Regex regex = new(pattern);
+            // replacement is a substitution pattern, so "$1" and similar sequences are substituted, not
             // copied literally.
-            return regex.Replace(asset + "", helper + "");
+            return regex.Replace(text + "", replacement + "");
         }
 
-        public static string Repeat(this string res, int visitor_size)
+        public static string Repeat(this string text, int count)
         {
             // A count of 1 returns the same instance; 0 or a negative count returns "".
             // Concatenation in the loop grows quadratically with the count.
-            if (visitor_size == 1)
+            if (count == 1)
             {
-                return res;
+                return text;
             }
             string lastval = "";
-            for (int i = 0; i < visitor_size; i++)
+            for (int i = 0; i < count; i++)
             {
-                lastval += res;
+                lastval += text;
             }
             return lastval;
         }
@@ -444,35 +444,35 @@ namespace ixnotia
     {
 
         /// <summary>
-        /// 将第一个int拿出来,idx_cfg=1
+        /// 将第一个int拿出来,index=1
         /// </summary>
-        /// <param name="ident"></param>
-        /// <param name="idx_cfg"></param>
+        /// <param name="text"></param>
+        /// <param name="index"></param>
         /// <returns></returns>
-        public static int TryGetFirstInt32Num(this string ident, int idx_cfg = 1)
+        public static int TryGetFirstInt32Num(this string text, int index = 1)
         {
             int i = 0;
             // The capture group keeps the numbers in the result: "ab12cd34" gives
             // ["ab","12","cd","34",""], so the first number is at index 1 when the text starts
             // with a non-digit, and at index 1 after a leading "" when it starts with a digit.
-            var vals = Regex.Split(ident, "(\\d+)");
-            if (vals.Length > idx_cfg)
+            var vals = Regex.Split(text, "(\\d+)");
+            if (vals.Length > index)
             {
                 // Convert.ToInt32 throws FormatException when the chosen piece is not all digits
                 // or is empty, and OverflowException above int.MaxValue.
-                return Convert.ToInt32(vals[idx_cfg]);
+                return Convert.ToInt32(vals[index]);
             }
             else return i;
 
         }
-        public static bool IsContainAny(this string ident, List<string> ord)
+        public static bool IsContainAny(this string text, List<string> keywords)
         {
-            foreach (string iid in ord)
+            foreach (string keyword in keywords)
             {
                 // Single-character entries must equal the whole string; longer entries are matched
                 // as substrings.
-                var ish = iid.Length == 1 ? iid == ident : ident.Contains(iid);
-                if (ish) { return true; }
+                var found = keyword.Length == 1 ? keyword == text : text.Contains(keyword);
+                if (found) { return true; }
             }
             return false;
         }
@@ -480,31 +480,31 @@ namespace ixnotia
         /// <summary>
         /// 得到包含的唯一一项
         /// </summary>
-        /// <param name="item"></param>
-        /// <param name="vis"></param>
+        /// <param name="text"></param>
+        /// <param name="keywords"></param>
         /// <returns></returns>
-        public static string ContainAny(this string item, List<string> vis)
+        public static string ContainAny(this string text, List<string> keywords)
         {
 
             // SingleOrDefault throws InvalidOperationException when more than one item is found;
             // no item gives "".
-            return item.ContainAll(vis).SingleOrDefault() + "";
+            return text.ContainAll(keywords).SingleOrDefault() + "";
 
         }
-        public static List<string> ContainAll(this string key, List<string> ivk)
+        public static List<string> ContainAll(this string text, List<string> keywords)
         {
             // Every item that the text contains, in list order.
-            return ivk.Where(item => key.Contains(item)).ToList();
+            return keywords.Where(item => text.Contains(item)).ToList();
         }
 
         /// <summary>
         /// 将字符串反向输出
         /// </summary>
-        /// <param name="setup"></param>
+        /// <param name="text"></param>
         /// <returns></returns>
-        public static string ReverseStr(this string setup)
+        public static string ReverseStr(this string text)
         {
-            char[] charArray = setup.ToCharArray();
+            char[] charArray = text.ToCharArray();
 
             Array.Reverse(charArray);
             return new string(charArray);
@@ -513,101 +513,101 @@ namespace ixnotia
         /// <summary>
         /// 统计字符出现次数
         /// </summary>
-        /// <param name="task"></param>
-        /// <param name="second"></param>
+        /// <param name="text"></param>
+        /// <param name="ch"></param>
         /// <returns></returns>
-        public static int CountEx(this string task, char second)
+        public static int CountEx(this string text, char ch)
         {
             int count = 0;
-            for (int i = 0; i < task.Length; i++)
+            for (int i = 0; i < text.Length; i++)
             {
-                if (task[i] == second) count++;
+                if (text[i] == ch) count++;
 
             }
             return count;
 
         }
-        public static bool ExistSubStr(this string last, string visitor)
+        public static bool ExistSubStr(this string text, string sub)
         {
-            return last.Contains(visitor);
+            return text.Contains(sub);
         }
         /// <summary>
         /// 如果没有数据则使用这个变量替换
         /// </summary>
-        /// <param name="def"></param>
-        /// <param name="attr"></param>
+        /// <param name="text"></param>
+        /// <param name="defaultValue"></param>
         /// <returns></returns>
-        public static string DefVal(this string def, string attr = "")
+        public static string DefVal(this string text, string defaultValue = "")
         {
-            if (string.IsNullOrEmpty(def))
+            if (string.IsNullOrEmpty(text))
             {
-                return attr;
+                return defaultValue;
             }
 
-            return def;
+            return text;
         }
         /// <summary>
         /// 截取最大长度
         /// </summary>
         /// <param name="value"></param>
-        /// <param name="remove_TOKENAt">-1 返回空</param>
+        /// <param name="maxLen">-1 返回空</param>
         /// <returns></returns>
-        public static string GetMaxLen(this string value, int remove_TOKENAt)
+        public static string GetMaxLen(this string value, int maxLen)
         {
             // -1 gives ""; other negative lengths reach Substring and throw
             // ArgumentOutOfRangeException. "abcdef" with 3 gives "abc".
-            if (remove_TOKENAt == -1) return "";
+            if (maxLen == -1) return "";
             if (value == null) return "";
-            if (value.Length < remove_TOKENAt)
+            if (value.Length < maxLen)
             {
                 return value;
             }
-            return value.Substring(0, remove_TOKENAt);
+            return value.Substring(0, maxLen);
         }
 
 
         /// <summary>
         /// 尾巴追加字符串，如果是空的则返回原指
         /// </summary>
-        /// <param name="init"></param>
-        /// <param name="b"></param>
+        /// <param name="text"></param>
+        /// <param name="tail"></param>
         /// <returns></returns>
-        public static string AppendTail(this string init, string b)
+        public static string AppendTail(this string text, string tail)
         {
-            // A null init with a non-empty b returns b, since concatenation treats null as "".
-            if (string.IsNullOrEmpty(b)) return init;
-            return init + b;
+            // A null text with a non-empty tail returns tail, since concatenation treats null as "".
+            if (string.IsNullOrEmpty(tail)) return text;
+            return text + tail;
         }
         /// <summary>
         /// 尾巴追加字符串，如果任一是空的则返回空
         /// </summary>
-        /// <param name="key"></param>
-        /// <param name="pred"></param>
+        /// <param name="text"></param>
+        /// <param name="tail"></param>
         /// <returns></returns>
-        public static string AppendTailIfNotEmpty(this string key, string pred)
+        public static string AppendTailIfNotEmpty(this string text, string tail)
         {
             // Either part null or empty gives "", e.g. ("a", "") returns "" rather than "a".
-            if (string.IsNullOrEmpty(key)) return "";
-            if (string.IsNullOrEmpty(pred)) return "";
-            else return key + pred;
+            if (string.IsNullOrEmpty(text)) return "";
+            if (string.IsNullOrEmpty(tail)) return "";
+            else return text + tail;
         }
 
         /// <summary>
         /// 返回字符串或者默认,第二参数不能为空
         /// </summary>
-        /// <param name="param"></param>
-        /// <param name="b"></param>
+        /// <param name="text"></param>
+        /// <param name="defaultValue"></param>
         /// <returns></returns>
-        public static string RetStringOrDefault(this string param, string b)
+        public static string RetStringOrDefault(this string text, string defaultValue)
         {
-            return string.IsNullOrEmpty(param) ? b : param;
+            return string.IsNullOrEmpty(text) ? defaultValue : text;
         }
 
-        public static string SQLiteEscape(this string ident)
+        public static string SQLiteEscape(this string text)
         {
             // Doubles single quotes for a quoted SQL literal, e.g. it's becomes it''s; a null
             // string throws.
-            return ident.Replace("'", "''");
+            return text.Replace("'", "''");
         }
 
         static StringExtensions_Util()
@@ -667,10 +667,10 @@ namespace ixnotia
                 m_nNumber2 = value;
             }
         }
-        public TBetweenInt32(int last_length, int custamount)
+        public TBetweenInt32(int number1, int number2)
         {
-            nNumber1 = last_length;
-            nNumber2 = custamount;
+            nNumber1 = number1;
+            nNumber2 = number2;
         }
 
         static TBetweenInt32()
