@@ -16,8 +16,8 @@ namespace ixnotia.Http
             m_Indexer = new Dictionary<string, string>();
         }
 
-        public void Add(string param, string second)
-        { m_Indexer.Add(param, second); }
+        public void Add(string name, string value)
+        { m_Indexer.Add(name, value); }
 
         public void Clear()
         {
@@ -27,9 +27,9 @@ namespace ixnotia.Http
         /// <summary>
         /// Returns true when the name was present.
         /// </summary>
-        public bool Remove(string info)
+        public bool Remove(string name)
         {
-            return m_Indexer.Remove(info);
+            return m_Indexer.Remove(name);
         }
         public int Count
         {
@@ -39,18 +39,18 @@ namespace ixnotia.Http
             }
         }
 
-        public string this[string first]
+        public string this[string name]
         {
             get
             {
                 string value;
-                return m_Indexer.TryGetValue(first, out value) ? value : null;
+                return m_Indexer.TryGetValue(name, out value) ? value : null;
             }
-            set { m_Indexer[first] = value; }
+            set { m_Indexer[name] = value; }
         }
 
-        public void CopyTo(Array first, int connection_Z)
-        { ((ICollection)m_Indexer).CopyTo(first, connection_Z); }
+        public void CopyTo(Array array, int index)
+        { ((ICollection)m_Indexer).CopyTo(array, index); }
 
         public bool IsSynchronized
         {

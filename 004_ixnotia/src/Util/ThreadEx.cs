@@ -14,41 +14,41 @@ namespace ixnotia.Util
             return Thread.CurrentThread.ManagedThreadId;
         }
 
-        public static void SleepMs(int resZ)
+        public static void SleepMs(int ms)
         {
-            Thread.Sleep(resZ);
+            Thread.Sleep(ms);
         }
 
-        public static void SleepS(int key_counter)
+        public static void SleepS(int seconds)
         {
-            var byteLen = key_counter == 0 ? 1000 : key_counter * 1000;
+            var ms = seconds == 0 ? 1000 : seconds * 1000;
 
-            Thread.Sleep(byteLen);
+            Thread.Sleep(ms);
         }
 
-        public static void SleepLoop(int ilength, int caller_start = 1)
+        public static void SleepLoop(int times, int ms = 1)
         {
-            while (ilength > 0) {
-                ilength--;
+            while (times > 0) {
+                times--;
 
-                Thread.Sleep(caller_start);
+                Thread.Sleep(ms);
             }
         }
 
-        public static void SleepLoop(int def_Z, int max_connection, Action role)
+        public static void SleepLoop(int times, int ms, Action action)
         {
-            while (def_Z > 0){
-                def_Z--;
-                role();
-                Thread.Sleep(max_connection);
+            while (times > 0){
+                times--;
+                action();
+                Thread.Sleep(ms);
             }
         }
        
         
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void SleepLoopTest(int max_var1 = 5)
+        public static void SleepLoopTest(int times = 5)
         {
-            SleepLoop(max_var1, 1, () =>
+            SleepLoop(times, 1, () =>
             {
                 SleepS(1);
                 System.Diagnostics.Debug.WriteLine(string.Format("SleepLoopTest"));
