@@ -42,9 +42,9 @@ namespace ixnotia.Util
         /// this way, arguments included, so side effects in those arguments are skipped too.
         /// </summary>
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void PrintType(object res)
+        public static void PrintType(object obj)
         {
-            ReleaseInfo.PrintType(res);
+            ReleaseInfo.PrintType(obj);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
@@ -119,21 +119,21 @@ namespace ixnotia.Util
             ReleaseInfo.Print(e);
         }
 
-        public static void TracePrint(Exception key)
+        public static void TracePrint(Exception e)
         {
-            ReleaseInfo.TracePrint(key);
+            ReleaseInfo.TracePrint(e);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void WriteDebugFile(string value, string pred)
+        public static void WriteDebugFile(string fname, string content)
         {
-            ReleaseInfo.WriteDebugFile(value, pred);
+            ReleaseInfo.WriteDebugFile(fname, content);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void PrintWarning(string setup)
+        public static void PrintWarning(string text)
         {
-            ReleaseInfo.PrintWarning(setup);
+            ReleaseInfo.PrintWarning(text);
         }
 
         /// <summary>
@@ -141,96 +141,96 @@ namespace ixnotia.Util
         /// GetColor would map between them.
         /// </summary>
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void Write(int instance_min, string map = "white")
+        public static void Write(int value, string color = "white")
         {
-            ReleaseInfo.Write(instance_min, map);
+            ReleaseInfo.Write(value, color);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void WriteWithColor(object info, ConsoleColor pol = ConsoleColor.White)
+        public static void WriteWithColor(object obj, ConsoleColor color = ConsoleColor.White)
         {
-            ReleaseInfo.WriteWithColor(info, pol);
+            ReleaseInfo.WriteWithColor(obj, color);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void Write(uint previousinfo, string pred = "white")
+        public static void Write(uint value, string color = "white")
         {
-            ReleaseInfo.Write(previousinfo, pred);
+            ReleaseInfo.Write(value, color);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void Write(string text, string ivk = "white")
+        public static void Write(string text, string color = "white")
         {
-            ReleaseInfo.Write(text, ivk);
+            ReleaseInfo.Write(text, color);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void Write(string spec, ConsoleColor counter)
+        public static void Write(string text, ConsoleColor color)
         {
-            ReleaseInfo.Write(spec, counter);
+            ReleaseInfo.Write(text, color);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void WriteEx(string info, params object[] args)
+        public static void WriteEx(string format, params object[] args)
         {
-            ReleaseInfo.WriteEx(info, args);
+            ReleaseInfo.WriteEx(format, args);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void WriteGreen(string instance)
+        public static void WriteGreen(string text)
         {
-            ReleaseInfo.WriteGreen(instance);
+            ReleaseInfo.WriteGreen(text);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void WriteBlue(string ident)
+        public static void WriteBlue(string text)
         {
-            ReleaseInfo.WriteBlue(ident);
+            ReleaseInfo.WriteBlue(text);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void WriteYellow(string setup)
+        public static void WriteYellow(string text)
         {
-            ReleaseInfo.WriteYellow(setup);
+            ReleaseInfo.WriteYellow(text);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void WriteBrown(string reference)
+        public static void WriteBrown(string text)
         {
-            ReleaseInfo.WriteBrown(reference);
+            ReleaseInfo.WriteBrown(text);
         }
 
         /// <summary>
         /// Not conditional, so calls to WriteRed survive release builds while WriteRedEx calls do
         /// not.
         /// </summary>
-        public static void WriteRed(string instance)
+        public static void WriteRed(string text)
         {
-            ReleaseInfo.WriteRed(instance);
+            ReleaseInfo.WriteRed(text);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void WriteRedEx(string key, params object[] args)
+        public static void WriteRedEx(string format, params object[] args)
         {
-            ReleaseInfo.WriteRedEx(key, args);
+            ReleaseInfo.WriteRedEx(format, args);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void WriteWithTid(string first, ConsoleColor cust = ConsoleColor.White)
+        public static void WriteWithTid(string text, ConsoleColor color = ConsoleColor.White)
         {
-            ReleaseInfo.WriteWithTid(first, cust);
+            ReleaseInfo.WriteWithTid(text, color);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void WriteWithRedTid(string def)
+        public static void WriteWithRedTid(string text)
         {
-            ReleaseInfo.WriteWithRedTid(def);
+            ReleaseInfo.WriteWithRedTid(text);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void WriteWithYellowTid(string key)
+        public static void WriteWithYellowTid(string text)
         {
-            ReleaseInfo.WriteWithYellowTid(key);
+            ReleaseInfo.WriteWithYellowTid(text);
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
@@ -240,9 +240,9 @@ namespace ixnotia.Util
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
-        private static void WriteLineInColor(object last, ConsoleColor col)
+        private static void WriteLineInColor(object obj, ConsoleColor color)
         {
-            ReleaseInfo.WriteWithColor(last, col);
+            ReleaseInfo.WriteWithColor(obj, color);
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
@@ -256,23 +256,23 @@ namespace ixnotia.Util
         /// constants.
         /// </summary>
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void WriteColor(string param, string col = "---+",
-            string dir = "BLUE", string cont2 = "GREEN", string col4 = "YELLOW")
+        public static void WriteColor(string text, string separator = "---+",
+            string color1 = "BLUE", string color2 = "GREEN", string color3 = "YELLOW")
         {
-            ReleaseInfo.WriteColor(param, col, dir, cont2, col4);
+            ReleaseInfo.WriteColor(text, separator, color1, color2, color3);
         }
 
         /// <summary>
         /// Maps a colour name, ignoring case, to a ConsoleColor as ReleaseInfo does ("BROWN" is
         /// DarkYellow); unknown names and null give White.
         /// </summary>
-        protected static ConsoleColor GetColor(string param)
+        protected static ConsoleColor GetColor(string name)
         {
-            if (string.Equals(param, ColorEx.BrownStr, StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(name, ColorEx.BrownStr, StringComparison.OrdinalIgnoreCase))
             {
                 return ConsoleColor.DarkYellow;
             }
-            return Enum.TryParse(param, true, out ConsoleColor color) ? color : ConsoleColor.White;
+            return Enum.TryParse(name, true, out ConsoleColor color) ? color : ConsoleColor.White;
         }
         #endregion
         internal static object PrepareOrder(int column_info)

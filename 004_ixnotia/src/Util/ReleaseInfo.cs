@@ -173,9 +173,9 @@ namespace ixnotia.Util
         /// Prints the full name of the object's type, or "null".
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void PrintType(object ident)
+        public static void PrintType(object obj)
         {
-            Console.WriteLine(ident == null ? "null" : ident.GetType().FullName);
+            Console.WriteLine(obj == null ? "null" : obj.GetType().FullName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -279,33 +279,33 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void TracePrint(Exception ident)
+        public static void TracePrint(Exception e)
         {
-            WriteRed(ident.ToString());
+            WriteRed(e.ToString());
         }
 
         /// <summary>
-        /// Writes map into the file instance under the application folder, replacing it.
+        /// Writes content into the file fname under the application folder, replacing it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteDebugFile(string instance, string map)
+        public static void WriteDebugFile(string fname, string content)
         {
-            FileSystemEx.WriteFile(instance, map);
+            FileSystemEx.WriteFile(fname, content);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void PrintWarning(string init)
+        public static void PrintWarning(string text)
         {
-            WriteYellow(init);
+            WriteYellow(text);
         }
 
         /// <summary>
         /// The colour is passed as a name string with "white" as the default; GetColor reads it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Write(int position_value, string attr = "white")
+        public static void Write(int value, string color = "white")
         {
-            WriteLineInColor(position_value, GetColor(attr));
+            WriteLineInColor(value, GetColor(color));
         }
 
         /// <summary>
@@ -313,78 +313,78 @@ namespace ixnotia.Util
         /// White.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteWithColor(object param, ConsoleColor result = ConsoleColor.White)
+        public static void WriteWithColor(object obj, ConsoleColor color = ConsoleColor.White)
         {
-            WriteLineInColor(param, result);
+            WriteLineInColor(obj, color);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Write(uint ID_i, string vis = "white")
+        public static void Write(uint value, string color = "white")
         {
-            WriteLineInColor(ID_i, GetColor(vis));
+            WriteLineInColor(value, GetColor(color));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Write(string text, string ord = "white")
+        public static void Write(string text, string color = "white")
         {
-            WriteLineInColor(text, GetColor(ord));
+            WriteLineInColor(text, GetColor(color));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Write(string def, ConsoleColor token)
+        public static void Write(string text, ConsoleColor color)
         {
-            WriteLineInColor(def, token);
+            WriteLineInColor(text, color);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteEx(string first, params object[] args)
+        public static void WriteEx(string format, params object[] args)
         {
-            WriteLineInColor(string.Format(first, args), ConsoleColor.White);
+            WriteLineInColor(string.Format(format, args), ConsoleColor.White);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteGreen(string def)
+        public static void WriteGreen(string text)
         {
-            WriteLineInColor(def, ConsoleColor.Green);
+            WriteLineInColor(text, ConsoleColor.Green);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteBlue(string init)
+        public static void WriteBlue(string text)
         {
-            WriteLineInColor(init, ConsoleColor.Blue);
+            WriteLineInColor(text, ConsoleColor.Blue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteYellow(string item)
+        public static void WriteYellow(string text)
         {
-            WriteLineInColor(item, ConsoleColor.Yellow);
+            WriteLineInColor(text, ConsoleColor.Yellow);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteBrown(string value)
+        public static void WriteBrown(string text)
         {
-            WriteLineInColor(value, ConsoleColor.DarkYellow);
+            WriteLineInColor(text, ConsoleColor.DarkYellow);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteRed(string init)
+        public static void WriteRed(string text)
         {
-            WriteLineInColor(init, ConsoleColor.Red);
+            WriteLineInColor(text, ConsoleColor.Red);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteRedEx(string spec, params object[] args)
+        public static void WriteRedEx(string format, params object[] args)
         {
-            WriteLineInColor(string.Format(spec, args), ConsoleColor.Red);
+            WriteLineInColor(string.Format(format, args), ConsoleColor.Red);
         }
 
         /// <summary>
         /// Takes a colour that defaults to White and puts the managed thread id before the text.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteWithTid(string text, ConsoleColor pred = ConsoleColor.White)
+        public static void WriteWithTid(string text, ConsoleColor color = ConsoleColor.White)
         {
-            WriteLineInColor($"[{Thread.CurrentThread.ManagedThreadId}] {text}", pred);
+            WriteLineInColor($"[{Thread.CurrentThread.ManagedThreadId}] {text}", color);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -394,27 +394,27 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteWithYellowTid(string asset)
+        public static void WriteWithYellowTid(string text)
         {
-            WriteWithTid(asset, ConsoleColor.Yellow);
+            WriteWithTid(text, ConsoleColor.Yellow);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteWithGreenTid(string config)
+        public static void WriteWithGreenTid(string text)
         {
-            WriteWithTid(config, ConsoleColor.Green);
+            WriteWithTid(text, ConsoleColor.Green);
         }
 
         /// <summary>
         /// Writes one line in the colour, then restores the console's colours.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void WriteLineInColor(object item, ConsoleColor cust)
+        private static void WriteLineInColor(object obj, ConsoleColor color)
         {
             lock (Console.Out)
             {
-                Console.ForegroundColor = cust;
-                Console.WriteLine(item);
+                Console.ForegroundColor = color;
+                Console.WriteLine(obj);
                 Console.ResetColor();
             }
         }
@@ -440,14 +440,14 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// Splits init at the separator caller and writes the parts in the colours comp, caller2
-        /// and first3 (any further part in first3), on one line.
+        /// Splits text at separator and writes the parts in the colours color1, color2
+        /// and color3 (any further part in color3), on one line.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteColor(string init, string caller = "---+", string comp = "BLUE", string caller2 = "GREEN", string first3 = "YELLOW")
+        public static void WriteColor(string text, string separator = "---+", string color1 = "BLUE", string color2 = "GREEN", string color3 = "YELLOW")
         {
-            var parts = init.Split(new[] { caller }, StringSplitOptions.None);
-            var colors = new[] { comp, caller2, first3 };
+            var parts = text.Split(new[] { separator }, StringSplitOptions.None);
+            var colors = new[] { color1, color2, color3 };
             var arr = new List<string>();
             for (int i = 0; i < parts.Length; i++)
             {
@@ -462,13 +462,13 @@ namespace ixnotia.Util
         /// unknown names and null give White.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected static ConsoleColor GetColor(string setup)
+        protected static ConsoleColor GetColor(string name)
         {
-            if (string.Equals(setup, ColorEx.BrownStr, StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(name, ColorEx.BrownStr, StringComparison.OrdinalIgnoreCase))
             {
                 return ConsoleColor.DarkYellow;
             }
-            return Enum.TryParse(setup, true, out ConsoleColor color) ? color : ConsoleColor.White;
+            return Enum.TryParse(name, true, out ConsoleColor color) ? color : ConsoleColor.White;
         }
         #region Util方法
         [MethodImpl(MethodImplOptions.NoInlining)]
