@@ -18,9 +18,9 @@ public static class StringExtensions_IsTrue
     /// There is no null check here, unlike IsTrue: a null or unparsable string makes bool.Parse
     /// throw.
     /// </summary>
-    public static bool IsFalse(this string first)
+    public static bool IsFalse(this string text)
     {
-        bool res = bool.Parse(first);
+        bool res = bool.Parse(text);
         if (res == false) return true;
         return false;
     }
@@ -28,29 +28,29 @@ public static class StringExtensions_IsTrue
     /// <summary>
     /// Compares the lower-cased text, so "TRUE" passes but " true" does not; a null string throws.
     /// </summary>
-    public static bool IsTrueStr(this string reference)
+    public static bool IsTrueStr(this string text)
     {
-        if (reference.ToLower() == "true") return true;
+        if (text.ToLower() == "true") return true;
         return false;
     }
 
-    public static int ToInt(this object init)
+    public static int ToInt(this object obj)
     {
         // Concatenating with "" turns null into an empty string, which int.Parse rejects with
         // FormatException rather than ArgumentNullException.
-        return int.Parse(init + "");
+        return int.Parse(obj + "");
     }
 
-    public static double ToDouble(this object instance)
+    public static double ToDouble(this object obj)
     {
-        return double.Parse(instance + "");
+        return double.Parse(obj + "");
     }
 
-    public static double ToDouble(this object key, int custLow)
+    public static double ToDouble(this object obj, int digits)
     {
         // Math.Round uses banker's rounding by default, e.g. 0.125 to 2 digits gives 0.12, not
         // 0.13.
-        return Math.Round(double.Parse(key + ""), custLow);
+        return Math.Round(double.Parse(obj + ""), digits);
     }
 
     public static bool IsIntNum(this string value)
@@ -60,9 +60,9 @@ public static class StringExtensions_IsTrue
 
     }
 
-    public static bool WithNum(this string param)
+    public static bool WithNum(this string text)
     {
-        foreach (char c in param)
+        foreach (char c in text)
         {
             // char.IsNumber also accepts non-ASCII digits and numeric symbols such as '½', not
             // only 0-9.
@@ -86,13 +86,13 @@ public static class StringExtensions_IsTrue
 
     }
 
-    public static double GetDoubleNum(this string asset, double ord = 0d)
+    public static double GetDoubleNum(this string text, double ord = 0d)
     {
-        if (asset.Length < 1) return 0;
+        if (text.Length < 1) return 0;
         // Values below 0.001 give 0; otherwise the value is rounded to two places, e.g. "1.236"
         // gives 1.24.
-        if (double.Parse(asset) < 0.001) { return 0; }
-        return Math.Round(double.Parse(asset), 2);
+        if (double.Parse(text) < 0.001) { return 0; }
+        return Math.Round(double.Parse(text), 2);
 
     }
 
