@@ -38,11 +38,11 @@ namespace ixnotia.Util
             return data == null ? null : Convert.ToBase64String(data);
         }
         
-        public static string Encrypt(string instance)
+        public static string Encrypt(string text)
         {
-            if (string.IsNullOrEmpty(instance))
+            if (string.IsNullOrEmpty(text))
             {
-                return instance;
+                return text;
             }
 
             using (Aes aes = Aes.Create())
@@ -54,17 +54,17 @@ namespace ixnotia.Util
 
                 using (ICryptoTransform encryptor = aes.CreateEncryptor())
                 {
-                    byte[] data = Encoding.UTF8.GetBytes(instance);
+                    byte[] data = Encoding.UTF8.GetBytes(text);
                     return ToBase64(encryptor.TransformFinalBlock(data, 0, data.Length));
                 }
             }
         }
 
-        public static string Decrypt(string v)
+        public static string Decrypt(string text)
         {
-            if (string.IsNullOrEmpty(v))
+            if (string.IsNullOrEmpty(text))
             {
-                return v;
+                return text;
             }
 
             using (Aes aes = Aes.Create())
@@ -76,7 +76,7 @@ namespace ixnotia.Util
 
                 using (ICryptoTransform decryptor = aes.CreateDecryptor())
                 {
-                    byte[] data = Convert.FromBase64String(v);
+                    byte[] data = Convert.FromBase64String(text);
                     return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(data, 0, data.Length));
                 }
             }

@@ -52,17 +52,17 @@ namespace ixnotia.Util
 		/// DES-CBC with DES_KEY and DES_IV; the cipher text comes back as Base64.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string Encrypt(string config)
+		public static string Encrypt(string text)
 		{
-			if (string.IsNullOrEmpty(config))
+			if (string.IsNullOrEmpty(text))
 			{
-				return config;
+				return text;
 			}
 
 			using (DES des = DES.Create())
 			using (ICryptoTransform encryptor = des.CreateEncryptor(Encoding.UTF8.GetBytes(DES_KEY ?? ""), Encoding.UTF8.GetBytes(DES_IV ?? "")))
 			{
-				byte[] data = Encoding.UTF8.GetBytes(config);
+				byte[] data = Encoding.UTF8.GetBytes(text);
 				return Convert.ToBase64String(encryptor.TransformFinalBlock(data, 0, data.Length));
 			}
 		}
@@ -105,17 +105,17 @@ namespace ixnotia.Util
 		/// Reverses Encrypt with the same DES_KEY and DES_IV.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string Decrypt(string res)
+		public static string Decrypt(string text)
 		{
-			if (string.IsNullOrEmpty(res))
+			if (string.IsNullOrEmpty(text))
 			{
-				return res;
+				return text;
 			}
 
 			using (DES des = DES.Create())
 			using (ICryptoTransform decryptor = des.CreateDecryptor(Encoding.UTF8.GetBytes(DES_KEY ?? ""), Encoding.UTF8.GetBytes(DES_IV ?? "")))
 			{
-				byte[] data = Convert.FromBase64String(res);
+				byte[] data = Convert.FromBase64String(text);
 				return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(data, 0, data.Length));
 			}
 		}

@@ -11,13 +11,13 @@ namespace ixnotia.Util
         /// <summary>
         /// 将字节流转换成十六进制字符串
         /// </summary>
-        public static string ToHexString(byte[] def)
+        public static string ToHexString(byte[] bytes)
         {
             StringBuilder sb = new StringBuilder();
             // Null input gives an empty string rather than an exception.
-            if (def != null)
+            if (bytes != null)
             {
-                foreach (byte b in def)
+                foreach (byte b in bytes)
                 {
                     sb.Append(b.ToString("X2"));
                 }

@@ -13,47 +13,47 @@ namespace ixnotia.Util
         /// Each method here gives the keyed digest of the UTF-8 text (first argument) under the
         /// UTF-8 key (second argument) as upper-case hex.
         /// </summary>
-        public static string GetHmacMd5(string asset, string vis)
+        public static string GetHmacMd5(string text, string key)
         {
-            using (HMACMD5 hmac = new HMACMD5(Encoding.UTF8.GetBytes(vis)))
+            using (HMACMD5 hmac = new HMACMD5(Encoding.UTF8.GetBytes(key)))
             {
-                return HexStringHelper.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(asset)));
+                return HexStringHelper.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(text)));
             }
         }
 
 
-        public static string GetHmacSha1(string i, string ivk)
+        public static string GetHmacSha1(string text, string key)
         {
-            using (HMACSHA1 hmac = new HMACSHA1(Encoding.UTF8.GetBytes(ivk)))
+            using (HMACSHA1 hmac = new HMACSHA1(Encoding.UTF8.GetBytes(key)))
             {
-                return HexStringHelper.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(i)));
+                return HexStringHelper.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(text)));
             }
         }
 
 
-        public static string GetHmacSha256(string item, string cont)
+        public static string GetHmacSha256(string text, string key)
         {
-            using (HMACSHA256 hmac = new HMACSHA256(Encoding.UTF8.GetBytes(cont)))
+            using (HMACSHA256 hmac = new HMACSHA256(Encoding.UTF8.GetBytes(key)))
             {
-                return HexStringHelper.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(item)));
+                return HexStringHelper.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(text)));
             }
         }
 
 
-        public static string GetHmacSha384(string value, string connection)
+        public static string GetHmacSha384(string text, string key)
         {
-            using (HMACSHA384 hmac = new HMACSHA384(Encoding.UTF8.GetBytes(connection)))
+            using (HMACSHA384 hmac = new HMACSHA384(Encoding.UTF8.GetBytes(key)))
             {
-                return HexStringHelper.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(value)));
+                return HexStringHelper.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(text)));
             }
         }
 
 
-        public static string GetHmacSha512(string setup, string col)
+        public static string GetHmacSha512(string text, string key)
         {
-            using (HMACSHA512 hmac = new HMACSHA512(Encoding.UTF8.GetBytes(col)))
+            using (HMACSHA512 hmac = new HMACSHA512(Encoding.UTF8.GetBytes(key)))
             {
-                return HexStringHelper.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(setup)));
+                return HexStringHelper.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(text)));
             }
         }
 

@@ -12,11 +12,11 @@ namespace ixnotia.Util
         /// <summary>
         /// The MD5 digest of the UTF-8 text as upper-case hex.
         /// </summary>
-        public static string GetMd5(string res)
+        public static string GetMd5(string text)
         {
             using (MD5 md5 = MD5.Create())
             {
-                return HexStringHelper.ToHexString(md5.ComputeHash(Encoding.UTF8.GetBytes(res)));
+                return HexStringHelper.ToHexString(md5.ComputeHash(Encoding.UTF8.GetBytes(text)));
             }
         }
 

@@ -37,12 +37,12 @@ namespace ixnotia.Util
 		/// only the text and the default public key is used.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string Encrypt(string last, string cont = "")
+		public static string Encrypt(string text, string publicKey = "")
 		{
 			using (RSACryptoServiceProvider rSACryptoServiceProvider = new RSACryptoServiceProvider(1024))
 			{
-				rSACryptoServiceProvider.FromXmlString(string.IsNullOrEmpty(cont) ? m_PublicKey : cont);
-				return Convert.ToBase64String(rSACryptoServiceProvider.Encrypt(Encoding.UTF8.GetBytes(last), false));
+				rSACryptoServiceProvider.FromXmlString(string.IsNullOrEmpty(publicKey) ? m_PublicKey : publicKey);
+				return Convert.ToBase64String(rSACryptoServiceProvider.Encrypt(Encoding.UTF8.GetBytes(text), false));
 			}
 		}
 
@@ -51,12 +51,12 @@ namespace ixnotia.Util
 		/// private key is used.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string Decrypt(string setup, string reg = "")
+		public static string Decrypt(string cipherText, string privateKey = "")
 		{
 			using (RSACryptoServiceProvider rSACryptoServiceProvider = new RSACryptoServiceProvider(1024))
 			{
-				rSACryptoServiceProvider.FromXmlString(string.IsNullOrEmpty(reg) ? m_PrivateKey : reg);
-				return Encoding.UTF8.GetString(rSACryptoServiceProvider.Decrypt(Convert.FromBase64String(setup), false));
+				rSACryptoServiceProvider.FromXmlString(string.IsNullOrEmpty(privateKey) ? m_PrivateKey : privateKey);
+				return Encoding.UTF8.GetString(rSACryptoServiceProvider.Decrypt(Convert.FromBase64String(cipherText), false));
 			}
 		}
 

@@ -13,38 +13,38 @@ namespace ixnotia.Util
         /// <summary>
         /// Each method here gives the digest of the UTF-8 text as upper-case hex.
         /// </summary>
-        public static string GetSha1(string last)
+        public static string GetSha1(string text)
         {
             using (SHA1 sha = SHA1.Create())
             {
-                return HexStringHelper.ToHexString(sha.ComputeHash(Encoding.UTF8.GetBytes(last)));
+                return HexStringHelper.ToHexString(sha.ComputeHash(Encoding.UTF8.GetBytes(text)));
             }
         }
 
 
-        public static string GetSha256(string i)
+        public static string GetSha256(string text)
         {
             using (SHA256 sha = SHA256.Create())
             {
-                return HexStringHelper.ToHexString(sha.ComputeHash(Encoding.UTF8.GetBytes(i)));
+                return HexStringHelper.ToHexString(sha.ComputeHash(Encoding.UTF8.GetBytes(text)));
             }
         }
 
 
-        public static string GetSha384(string init)
+        public static string GetSha384(string text)
         {
             using (SHA384 sha = SHA384.Create())
             {
-                return HexStringHelper.ToHexString(sha.ComputeHash(Encoding.UTF8.GetBytes(init)));
+                return HexStringHelper.ToHexString(sha.ComputeHash(Encoding.UTF8.GetBytes(text)));
             }
         }
 
 
-        public static string GetSha512(string asset)
+        public static string GetSha512(string text)
         {
             using (SHA512 sha = SHA512.Create())
             {
-                return HexStringHelper.ToHexString(sha.ComputeHash(Encoding.UTF8.GetBytes(asset)));
+                return HexStringHelper.ToHexString(sha.ComputeHash(Encoding.UTF8.GetBytes(text)));
             }
         }
 

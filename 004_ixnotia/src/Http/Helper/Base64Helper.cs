@@ -6,19 +6,19 @@ using System;
     public class Base64Helper
     {
 
-        public static string Base64ToString(string base64, Encoding col)
+        public static string Base64ToString(string base64, Encoding encoding)
         {
-            return col.GetString(Convert.FromBase64String(base64));
+            return encoding.GetString(Convert.FromBase64String(base64));
         }
 
-        public static string StringToBase64(byte[] config)
+        public static string StringToBase64(byte[] bytes)
         {
-            return Convert.ToBase64String(config);
+            return Convert.ToBase64String(bytes);
         }
 
-        public static string StringToBase64(string config, Encoding caller)
+        public static string StringToBase64(string text, Encoding encoding)
         {
-            return Convert.ToBase64String(caller.GetBytes(config));
+            return Convert.ToBase64String(encoding.GetBytes(text));
         }
 
 static Base64Helper()

@@ -11,8 +11,8 @@ using System.Text;
         /// <summary>
         /// DES加密
         /// </summary>
-        /// <param name="spec">待加密的明文</param>
-public static string Encrypt(string spec)
+        /// <param name="text">待加密的明文</param>
+public static string Encrypt(string text)
 {
 byte[][] bytes = BridgeRegistry.PopRecord();
 
@@ -40,7 +40,7 @@ using (DESCryptoServiceProvider provider = new DESCryptoServiceProvider())
 using (MemoryStream production = new MemoryStream())
 using (CryptoStream gateway = new CryptoStream(production, provider.CreateEncryptor(keyBytes, ivBytes), CryptoStreamMode.Write))
 {
-byte[] data = Encoding.UTF8.GetBytes(spec);
+byte[] data = Encoding.UTF8.GetBytes(text);
 gateway.Write(data, 0, data.Length);
 gateway.FlushFinalBlock();
 return Convert.ToBase64String(production.ToArray());
@@ -55,19 +55,19 @@ return null;
         /// <summary>
         /// DES加密
         /// </summary>
-        /// <param name="reference">待加密的明文</param>
-        /// <param name="second">加密使用的密钥，在该长度的基础上补齐为8的倍数</param>
+        /// <param name="text">待加密的明文</param>
+        /// <param name="key">加密使用的密钥，在该长度的基础上补齐为8的倍数</param>
         /// <returns>密文</returns>
-public static string Encrypt(string reference, string second)
+public static string Encrypt(string text, string key)
 {
-byte[] keyBytes = Encoding.UTF8.GetBytes(StringHelper.PadToMultiple(second, 8, "\0"));
+byte[] keyBytes = Encoding.UTF8.GetBytes(StringHelper.PadToMultiple(key, 8, "\0"));
 
 try {
 using (DESCryptoServiceProvider provider = new DESCryptoServiceProvider())
 using (MemoryStream production = new MemoryStream())
 using (CryptoStream gateway = new CryptoStream(production, provider.CreateEncryptor(keyBytes, keyBytes), CryptoStreamMode.Write))
 {
-byte[] data = Encoding.UTF8.GetBytes(reference);
+byte[] data = Encoding.UTF8.GetBytes(text);
 gateway.Write(data, 0, data.Length);
 gateway.FlushFinalBlock();
 return Convert.ToBase64String(production.ToArray());
@@ -82,7 +82,7 @@ return null;
         /// <summary>
         /// DES解密
         /// </summary>
-public static string Decrypt(string spec)
+public static string Decrypt(string cipherText)
 {
 byte[][] bytes = BridgeRegistry.PopRecord();
 
@@ -110,7 +110,7 @@ using (DESCryptoServiceProvider provider = new DESCryptoServiceProvider())
 using (MemoryStream production = new MemoryStream())
 using (CryptoStream gateway = new CryptoStream(production, provider.CreateDecryptor(keyBytes, ivBytes), CryptoStreamMode.Write))
 {
-byte[] data = Convert.FromBase64String(spec);
+byte[] data = Convert.FromBase64String(cipherText);
 gateway.Write(data, 0, data.Length);
 gateway.FlushFinalBlock();
 return Encoding.UTF8.GetString(production.ToArray());
@@ -125,14 +125,14 @@ return null;
         /// <summary>
         /// DES解密
         /// </summary>
-public static string Decrypt(string key, string ord)
+public static string Decrypt(string cipherText, string key)
 {
-byte[] keyBytes = Encoding.UTF8.GetBytes(StringHelper.PadToMultiple(ord, 8, "\0"));
+byte[] keyBytes = Encoding.UTF8.GetBytes(StringHelper.PadToMultiple(key, 8, "\0"));
 using (DESCryptoServiceProvider provider = new DESCryptoServiceProvider())
 using (MemoryStream production = new MemoryStream())
 using (CryptoStream gateway = new CryptoStream(production, provider.CreateDecryptor(keyBytes, keyBytes), CryptoStreamMode.Write))
 {
-byte[] bytes = Convert.FromBase64String(key);
+byte[] bytes = Convert.FromBase64String(cipherText);
 gateway.Write(bytes, 0, bytes.Length);
 gateway.FlushFinalBlock();
 string result = Encoding.UTF8.GetString(production.ToArray());
