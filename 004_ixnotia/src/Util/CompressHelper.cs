@@ -17,19 +17,19 @@ namespace ixnotia.Util
             return Convert.ToBase64String(GZipCompress(Encoding.UTF8.GetBytes(value)));
         }
 
-        public static string DecodeString(string asset)
+        public static string DecodeString(string text)
         {
-            return Encoding.UTF8.GetString(GZipDecompress(Convert.FromBase64String(asset)));
+            return Encoding.UTF8.GetString(GZipDecompress(Convert.FromBase64String(text)));
         }
 
         /// <summary>
-        /// Writes the GZip of the file asset as Base64 text to cust; false when either file fails.
+        /// Writes the GZip of the file source as Base64 text to target; false when either file fails.
         /// </summary>
-        public static bool EncodeFile(string asset, string cust)
+        public static bool EncodeFile(string source, string target)
         {
             try
             {
-                File.WriteAllText(cust, Convert.ToBase64String(GZipCompress(File.ReadAllBytes(asset))));
+                File.WriteAllText(target, Convert.ToBase64String(GZipCompress(File.ReadAllBytes(source))));
                 return true;
             }
             catch (Exception)
@@ -38,11 +38,11 @@ namespace ixnotia.Util
             }
         }
 
-        public static bool DecodeFile(string item, string connection)
+        public static bool DecodeFile(string source, string target)
         {
             try
             {
-                File.WriteAllBytes(connection, GZipDecompress(Convert.FromBase64String(File.ReadAllText(item))));
+                File.WriteAllBytes(target, GZipDecompress(Convert.FromBase64String(File.ReadAllText(source))));
                 return true;
             }
             catch (Exception)
@@ -52,16 +52,16 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// Writes the GZip of the file setup to selection.
+        /// Writes the GZip of the file source to target.
         /// </summary>
-        public static void CompressFile(string setup, string selection)
+        public static void CompressFile(string source, string target)
         {
-            File.WriteAllBytes(selection, GZipCompress(File.ReadAllBytes(setup)));
+            File.WriteAllBytes(target, GZipCompress(File.ReadAllBytes(source)));
         }
 
-        public static void DeCompressFile(string last, string token)
+        public static void DeCompressFile(string source, string target)
         {
-            File.WriteAllBytes(token, GZipDecompress(File.ReadAllBytes(last)));
+            File.WriteAllBytes(target, GZipDecompress(File.ReadAllBytes(source)));
         }
 
         /// <summary>

@@ -12,23 +12,23 @@ namespace ixnotia.Util
         /// <summary>
         /// Replaces every character a file name cannot hold with '_'.
         /// </summary>
-        public static string GetStdFileName(string res)
+        public static string GetStdFileName(string fileName)
         {
             foreach (var c in Path.GetInvalidFileNameChars())
             {
-                res = res.Replace(c, '_');
+                fileName = fileName.Replace(c, '_');
             }
-            return res;
+            return fileName;
         }
 
-        public static void TouchFile(string spec)
+        public static void TouchFile(string path)
         {
-            if (File.Exists(spec))
+            if (File.Exists(path))
             {
-                File.SetLastWriteTime(spec, DateTime.Now);
+                File.SetLastWriteTime(path, DateTime.Now);
                 return;
             }
-            File.Create(spec).Close();
+            File.Create(path).Close();
         }
 
         public static void RemoveFile(string path)
@@ -40,13 +40,13 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// Copies last to target, overwriting it; false when the copy fails.
+        /// Copies source to target, overwriting it; false when the copy fails.
         /// </summary>
-        public static bool CopyFile(string last, string target)
+        public static bool CopyFile(string source, string target)
         {
             try
             {
-                File.Copy(last, target, true);
+                File.Copy(source, target, true);
                 return true;
             }
             catch (Exception)
@@ -56,33 +56,33 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// Copies the files of folder instance that match the search pattern col (such as "*.xml")
+        /// Copies the files of folder srcDir that match the search pattern (such as "*.xml")
         /// into folder dir; true when every one was copied.
         /// </summary>
-        public static bool CopyMultiFile(string instance, string col, string dir)
+        public static bool CopyMultiFile(string srcDir, string pattern, string dir)
         {
             MakeDir(dir);
-            var b = true;
-            foreach (var file in Directory.GetFiles(instance, col))
+            var allCopied = true;
+            foreach (var file in Directory.GetFiles(srcDir, pattern))
             {
-                b &= CopyFile(file, Path.Combine(dir, Path.GetFileName(file)));
+                allCopied &= CopyFile(file, Path.Combine(dir, Path.GetFileName(file)));
             }
-            return b;
+            return allCopied;
         }
 
         /// <summary>
-        /// Moves asset to token, replacing a file already there; false when the move fails.
+        /// Moves source to target, replacing a file already there; false when the move fails.
         /// </summary>
-        public static bool MoveFile(string asset, string token)
+        public static bool MoveFile(string source, string target)
         {
             try
             {
                 // The target goes only once the source is there to take its place.
-                if (File.Exists(asset))
+                if (File.Exists(source))
                 {
-                    RemoveFile(token);
+                    RemoveFile(target);
                 }
-                File.Move(asset, token);
+                File.Move(source, target);
                 return true;
             }
             catch (Exception)
@@ -91,31 +91,31 @@ namespace ixnotia.Util
             }
         }
 
-        public static void MakeDir(string asset)
+        public static void MakeDir(string dir)
         {
-            if (!Directory.Exists(asset))
+            if (!Directory.Exists(dir))
             {
-                Directory.CreateDirectory(asset);
+                Directory.CreateDirectory(dir);
             }
         }
 
         /// <summary>
         /// Deletes the folder with everything in it.
         /// </summary>
-        public static void RemoveDirs(string init)
+        public static void RemoveDirs(string dir)
         {
-            if (Directory.Exists(init))
+            if (Directory.Exists(dir))
             {
-                Directory.Delete(init, true);
+                Directory.Delete(dir, true);
             }
         }
 
         /// <summary>
-        /// Deletes the subfolders of res; its own files stay.
+        /// Deletes the subfolders of parent; its own files stay.
         /// </summary>
-        public static void RemoveSubDirs(string res)
+        public static void RemoveSubDirs(string parent)
         {
-            foreach (var dir in Directory.GetDirectories(res))
+            foreach (var dir in Directory.GetDirectories(parent))
             {
                 RemoveDirs(dir);
             }
