@@ -12,12 +12,12 @@ namespace ixnotia.Util
         /// 是否是JObject类型
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsJObjectType(object config)
+        public static bool IsJObjectType(object value)
         {
 #pragma warning disable CA1416 // 验证平台兼容性
             // Also true for any subclass of JObject; a JArray gives false, so this and
             // IsJArrayType never both hold.
-            return typeof(Newtonsoft.Json.Linq.JObject).IsInstanceOfType(config);
+            return typeof(Newtonsoft.Json.Linq.JObject).IsInstanceOfType(value);
 #pragma warning restore CA1416 // 验证平台兼容性
         }
 
@@ -25,10 +25,10 @@ namespace ixnotia.Util
         /// 是否是Newtonsoft.Json.Linq.JArray类型
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsJArrayType(object setup)
+        public static bool IsJArrayType(object value)
         {
 #pragma warning disable CA1416 // 验证平台兼容性
-            return typeof(Newtonsoft.Json.Linq.JArray).IsInstanceOfType(setup);
+            return typeof(Newtonsoft.Json.Linq.JArray).IsInstanceOfType(value);
 #pragma warning restore CA1416 // 验证平台兼容性
         }
 
@@ -36,10 +36,10 @@ namespace ixnotia.Util
         /// 是否是bool类型
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsBoolType(object def)
+        public static bool IsBoolType(object value)
         {
 #pragma warning disable CA1416 // 验证平台兼容性
-            return typeof(Boolean).IsInstanceOfType(def);
+            return typeof(Boolean).IsInstanceOfType(value);
 #pragma warning restore CA1416 // 验证平台兼容性
         }
 
@@ -47,10 +47,10 @@ namespace ixnotia.Util
         /// 是否是byte类型
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsByteType(object task)
+        public static bool IsByteType(object value)
         {
 #pragma warning disable CA1416 // 验证平台兼容性
-            return typeof(byte).IsInstanceOfType(task);
+            return typeof(byte).IsInstanceOfType(value);
 #pragma warning restore CA1416 // 验证平台兼容性
         }
 
@@ -58,10 +58,10 @@ namespace ixnotia.Util
         /// 是否是char类型
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsCharType(object key)
+        public static bool IsCharType(object value)
         {
 #pragma warning disable CA1416 // 验证平台兼容性
-            return typeof(char).IsInstanceOfType(key);
+            return typeof(char).IsInstanceOfType(value);
 #pragma warning restore CA1416 // 验证平台兼容性
         }
 
@@ -80,10 +80,10 @@ namespace ixnotia.Util
         /// 是否是double类型
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsDoubleType(object item)
+        public static bool IsDoubleType(object value)
         {
 #pragma warning disable CA1416 // 验证平台兼容性
-            return typeof(double).IsInstanceOfType(item);
+            return typeof(double).IsInstanceOfType(value);
 #pragma warning restore CA1416 // 验证平台兼容性
         }
 
@@ -91,11 +91,11 @@ namespace ixnotia.Util
         /// 是否是float类型
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsSingleType(object config)
+        public static bool IsSingleType(object value)
         {
 #pragma warning disable CA1416 // 验证平台兼容性
             // Matches System.Single only; a boxed double gives false.
-            return typeof(float).IsInstanceOfType(config);
+            return typeof(float).IsInstanceOfType(value);
 #pragma warning restore CA1416 // 验证平台兼容性
         }
 
@@ -115,10 +115,10 @@ namespace ixnotia.Util
         /// 是否是UInt32类型
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsUInt32Type(object setup)
+        public static bool IsUInt32Type(object value)
         {
 #pragma warning disable CA1416 // 验证平台兼容性
-            return typeof(UInt32).IsInstanceOfType(setup);
+            return typeof(UInt32).IsInstanceOfType(value);
 #pragma warning restore CA1416 // 验证平台兼容性
         }
 
@@ -126,10 +126,10 @@ namespace ixnotia.Util
         /// 是否是Int64类型
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsInt64Type(object res)
+        public static bool IsInt64Type(object value)
         {
 #pragma warning disable CA1416 // 验证平台兼容性
-            return typeof(Int64).IsInstanceOfType(res);
+            return typeof(Int64).IsInstanceOfType(value);
 #pragma warning restore CA1416 // 验证平台兼容性
         }
 
@@ -137,10 +137,10 @@ namespace ixnotia.Util
         /// 是否是UInt64类型
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsUInt64Type(object init)
+        public static bool IsUInt64Type(object value)
         {
 #pragma warning disable CA1416 // 验证平台兼容性
-            return typeof(UInt64).IsInstanceOfType(init);
+            return typeof(UInt64).IsInstanceOfType(value);
 #pragma warning restore CA1416 // 验证平台兼容性
         }
 
@@ -148,11 +148,11 @@ namespace ixnotia.Util
         /// 是否是object类型
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsObjectType(object i)
+        public static bool IsObjectType(object value)
         {
 #pragma warning disable CA1416 // 验证平台兼容性
             // Every non-null value is an object, so this is false only for null.
-            return typeof(object).IsInstanceOfType(i);
+            return typeof(object).IsInstanceOfType(value);
 #pragma warning restore CA1416 // 验证平台兼容性
         }
 
@@ -160,10 +160,10 @@ namespace ixnotia.Util
         /// 是否是Int16类型
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsInt16Type(object first)
+        public static bool IsInt16Type(object value)
         {
 #pragma warning disable CA1416 // 验证平台兼容性
-            return typeof(Int16).IsInstanceOfType(first);
+            return typeof(Int16).IsInstanceOfType(value);
 #pragma warning restore CA1416 // 验证平台兼容性
         }
 
@@ -171,10 +171,10 @@ namespace ixnotia.Util
         /// 是否是UInt16类型
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsUInt16Type(object asset)
+        public static bool IsUInt16Type(object value)
         {
 #pragma warning disable CA1416 // 验证平台兼容性
-            return typeof(UInt16).IsInstanceOfType(asset);
+            return typeof(UInt16).IsInstanceOfType(value);
 #pragma warning restore CA1416 // 验证平台兼容性
         }
 
@@ -182,11 +182,11 @@ namespace ixnotia.Util
         /// 是否是string类型
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsStringType(object task)
+        public static bool IsStringType(object value)
         {
 #pragma warning disable CA1416 // 验证平台兼容性
             // A null string reference is just null at run time, so this gives false for it.
-            return typeof(string).IsInstanceOfType(task);
+            return typeof(string).IsInstanceOfType(value);
 #pragma warning restore CA1416 // 验证平台兼容性
         }
 
@@ -194,14 +194,14 @@ namespace ixnotia.Util
         /// Resolves a type name, also accepting names given without the System namespace.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static System.Type GetTypeByString(string spec)
+        public static System.Type GetTypeByString(string typeName)
         {
-            // A null spec throws. An unknown name returns null rather than throwing. Without an
+            // A null typeName throws. An unknown name returns null rather than throwing. Without an
             // assembly-qualified name only the calling assembly and mscorlib are searched.
-            var result = Type.GetType(spec);
+            var result = Type.GetType(typeName);
             // Retry with the System prefix: "Int32" fails first, then "System.Int32" gives int.
             // Names are case-sensitive, and aliases such as "int" match neither try.
-            return result ?? Type.GetType("System." + spec);
+            return result ?? Type.GetType("System." + typeName);
         }
     }
 }
