@@ -9,9 +9,9 @@ namespace ixnotia.Util
         /// <summary>
         /// True when the text parses as a date or time in the current culture.
         /// </summary>
-        public static bool IsDateTime(string task)
+        public static bool IsDateTime(string text)
         {
-            return DateTime.TryParse(task, out _);
+            return DateTime.TryParse(text, out _);
         }
 
         public static string GetTodayDate() => DateTime.Today.ToString("yyyy-MM-dd");
@@ -32,26 +32,26 @@ namespace ixnotia.Util
         public static string GetFileTime() => DateTime.Now.ToString("yyyyMMddHHmmssfff");
 
         /// <summary>
-        /// Parses first with the current culture and shifts it by a signed day count, for example
+        /// Parses date with the current culture and shifts it by a signed day count, for example
         /// "2019-11-05" and -5 give "2019-10-31".
         /// </summary>
-        public static string GetDeletaDate(string first, int secondLow) => Convert.ToDateTime(first).AddDays(secondLow).ToString("yyyy-MM-dd");
+        public static string GetDeletaDate(string date, int days) => Convert.ToDateTime(date).AddDays(days).ToString("yyyy-MM-dd");
 
-        public static string GetNowDeletaDate(int end_var1) => DateTime.Now.AddDays(end_var1).ToString("yyyy-MM-dd");
+        public static string GetNowDeletaDate(int days) => DateTime.Now.AddDays(days).ToString("yyyy-MM-dd");
 
 
 
         /// <summary>
-        /// Includes both ends. The first entry is def exactly as passed, not reformatted. If pred
-        /// is before def, only def is returned.
+        /// Includes both ends. The first entry is startDate exactly as passed, not reformatted. If endDate
+        /// is before startDate, only startDate is returned.
         /// </summary>
-        public static List<string> GetDateSequence(string def, string pred)
+        public static List<string> GetDateSequence(string startDate, string endDate)
         {
             List<string> dateSequence = new List<string>();
-            dateSequence.Add(def);
+            dateSequence.Add(startDate);
 
-            DateTime start = Convert.ToDateTime(def).Date;
-            DateTime end = Convert.ToDateTime(pred).Date;
+            DateTime start = Convert.ToDateTime(startDate).Date;
+            DateTime end = Convert.ToDateTime(endDate).Date;
             DateTime currentTime = start.AddDays(1);
             while (currentTime <= end)
             {
@@ -62,18 +62,18 @@ namespace ixnotia.Util
         }
 
 
-        public static List<string> GetWeekDateSequence(string setup, string attr, System.DayOfWeek dic = System.DayOfWeek.Sunday)
+        public static List<string> GetWeekDateSequence(string startDate, string endDate, System.DayOfWeek firstDay = System.DayOfWeek.Sunday)
         {
             List<string> dateSequence = new List<string>();
 
-            DateTime beginTime = Convert.ToDateTime(setup).Date;
-            DateTime endTime = Convert.ToDateTime(attr).Date;
+            DateTime beginTime = Convert.ToDateTime(startDate).Date;
+            DateTime endTime = Convert.ToDateTime(endDate).Date;
 
-            // Days back to the previous dic. For example, a Wednesday start with Sunday gives
+            // Days back to the previous firstDay. For example, a Wednesday start with Sunday gives
             // (3-0+7)%7 = 3.
-            int day = ((int)beginTime.DayOfWeek - (int)dic + 7) % 7;
+            int day = ((int)beginTime.DayOfWeek - (int)firstDay + 7) % 7;
 
-            // The first entry may fall before setup. Entries are "MM/dd" with no year, so ranges
+            // The first entry may fall before startDate. Entries are "MM/dd" with no year, so ranges
             // that cross a year cannot be told apart.
             DateTime currentTime = beginTime.AddDays(-day);
             dateSequence.Add(String.Format("{0:D2}/{1:D2}", currentTime.Month, currentTime.Day));
@@ -88,13 +88,13 @@ namespace ixnotia.Util
             return dateSequence;
         }
 
-        public static int Compare(string item, string caller) => DateTime.Compare(Convert.ToDateTime(item), Convert.ToDateTime(caller));
+        public static int Compare(string date1, string date2) => DateTime.Compare(Convert.ToDateTime(date1), Convert.ToDateTime(date2));
 
-        public static int GetDaysCha(string info, string pred)
+        public static int GetDaysCha(string endDate, string startDate)
         {
 
-            DateTime ltime = Convert.ToDateTime(info);
-            DateTime stime = Convert.ToDateTime(pred);
+            DateTime ltime = Convert.ToDateTime(endDate);
+            DateTime stime = Convert.ToDateTime(startDate);
 
             TimeSpan ts = ltime.Subtract(stime);
 
@@ -105,13 +105,13 @@ namespace ixnotia.Util
         /// <summary>
         /// Treats the input as Unix seconds in UTC and returns local time.
         /// </summary>
-        public static DateTime ToDateTime(int length_reference) => new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(length_reference).ToLocalTime();
+        public static DateTime ToDateTime(int seconds) => new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(seconds).ToLocalTime();
 
 
         /// <summary>
         /// The int cast overflows for dates after January 2038.
         /// </summary>
-        public static int ToSeconds(DateTime config) => (int)(config.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
+        public static int ToSeconds(DateTime time) => (int)(time.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
 
 
         public static string GetTS_TimeStamp()
@@ -120,9 +120,9 @@ namespace ixnotia.Util
             return Convert.ToInt64(ts.TotalSeconds).ToString();
         }
 
-        public static string GetWeekDay(DateTime config)
+        public static string GetWeekDay(DateTime date)
         {
-            switch (config.DayOfWeek)
+            switch (date.DayOfWeek)
             {
                 case DayOfWeek.Sunday:
                     // Weeks start on Monday, so Sunday is day 7.
@@ -143,9 +143,9 @@ namespace ixnotia.Util
             return "";
         }
 
-        public static string GetChaInfo(DateTime i, DateTime cfg)
+        public static string GetChaInfo(DateTime endTime, DateTime startTime)
         {
-            TimeSpan ts = i.Subtract(cfg);
+            TimeSpan ts = endTime.Subtract(startTime);
             var hours = ts.Days * 24 + ts.Hours;
             string ll = hours.ToString(), mm = ts.Minutes.ToString(), ss = ts.Seconds.ToString();
             // Gaps over 24 hours are spelled out in units. Shorter ones use zero-padded HH:mm:ss.
@@ -172,6 +172,6 @@ namespace ixnotia.Util
         /// <summary>
         /// Returns year and month as yyyyMM, for example "2019-11-05" gives "201911".
         /// </summary>
-        public static string GetMoonDate(string instance) => Convert.ToDateTime(instance).ToString("yyyy-MM").Replace("-", "");
+        public static string GetMoonDate(string date) => Convert.ToDateTime(date).ToString("yyyy-MM").Replace("-", "");
     }
 }

@@ -11,21 +11,21 @@ namespace ixnotia.Util
         private static ExtTypeHelper ValidatePrinter;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static EExtType GetExtType(string def)
+        public static EExtType GetExtType(string fileName)
         {
-            if (IsCSV(def))
+            if (IsCSV(fileName))
             {
                 return EExtType.e_ExtType_CSV;
             }
-            if (IsXLS(def))
+            if (IsXLS(fileName))
             {
                 return EExtType.e_ExtType_XLS;
             }
-            if (IsXLSX(def))
+            if (IsXLSX(fileName))
             {
                 return EExtType.e_ExtType_XLSX;
             }
-            if (IsTXT(def))
+            if (IsTXT(fileName))
             {
                 return EExtType.e_ExtType_TXT;
             }
@@ -37,46 +37,46 @@ namespace ixnotia.Util
         /// none of them.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsExcelFile(string def)
+        public static bool IsExcelFile(string fileName)
         {
-            return IsXLS(def) || IsXLSX(def);
+            return IsXLS(fileName) || IsXLSX(fileName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsCSV(string def)
+        public static bool IsCSV(string fileName)
         {
-            return IsCommon(def, ".csv");
-        }
-
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsXLS(string last)
-        {
-            return IsCommon(last, ".xls");
+            return IsCommon(fileName, ".csv");
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsXLSX(string spec)
+        public static bool IsXLS(string fileName)
         {
-            return IsCommon(spec, ".xlsx");
+            return IsCommon(fileName, ".xls");
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsTXT(string first)
+        public static bool IsXLSX(string fileName)
         {
-            return IsCommon(first, ".txt");
+            return IsCommon(fileName, ".xlsx");
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool IsTXT(string fileName)
+        {
+            return IsCommon(fileName, ".txt");
         }
 
 
         /// <summary>
-        /// True when the file name spec ends with the extension result, such as ".csv".
+        /// True when the file name fileName ends with the extension ext, such as ".csv".
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsCommon(string spec, string result)
+        public static bool IsCommon(string fileName, string ext)
         {
-            return string.Equals(Path.GetExtension(spec), result, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(Path.GetExtension(fileName), ext, StringComparison.OrdinalIgnoreCase);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
