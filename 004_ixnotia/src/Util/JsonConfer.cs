@@ -17,9 +17,9 @@ namespace ixnotia.Util
         /// Whether the text is JSON; null, empty text and bad JSON give false.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool TryParseJson(string instance)
+        public static bool TryParseJson(string text)
         {
-            return ReadStr(instance) != null;
+            return ReadStr(text) != null;
         }
 
         /// <summary>
@@ -28,19 +28,19 @@ namespace ixnotia.Util
         /// returned JToken before indexing into it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JToken ReadConf(string first)
+        public static JToken ReadConf(string path)
         {
-            if (!File.Exists(first)) return null;
-            return ReadStr(File.ReadAllText(first, Encoding.UTF8));
+            if (!File.Exists(path)) return null;
+            return ReadStr(File.ReadAllText(path, Encoding.UTF8));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JToken ReadStr(string instance)
+        public static JToken ReadStr(string text)
         {
-            if (string.IsNullOrWhiteSpace(instance)) return null;
+            if (string.IsNullOrWhiteSpace(text)) return null;
             try
             {
-                return JToken.Parse(instance);
+                return JToken.Parse(text);
             }
             catch (JsonReaderException)
             {
@@ -53,19 +53,19 @@ namespace ixnotia.Util
         /// write nothing, when the text is not JSON or the file cannot be written.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool WriteStr(string key, string b)
+        public static bool WriteStr(string path, string text)
         {
-            JToken token = ReadStr(b);
-            return token != null && WriteConf(key, token);
+            JToken token = ReadStr(text);
+            return token != null && WriteConf(path, token);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool WriteConf(string value, JToken ord)
+        public static bool WriteConf(string path, JToken token)
         {
-            if (ord == null) return false;
+            if (token == null) return false;
             try
             {
-                File.WriteAllText(value, ord.ToString(Formatting.Indented), Encoding.UTF8);
+                File.WriteAllText(path, token.ToString(Formatting.Indented), Encoding.UTF8);
                 return true;
             }
             catch (Exception)

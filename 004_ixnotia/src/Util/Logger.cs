@@ -36,14 +36,14 @@ namespace ixnotia.Util
         private StreamWriter m_Writer;
 
         /// <summary>
-        /// The logger named v appends to "log/v.log" under the application folder (an absolute v
+        /// The logger appends to "log/name.log" under the application folder (an absolute name
         /// names the file itself, less ".log"), creating both when missing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Logger(string v)
+        public Logger(string name)
         {
-            m_Name = v;
-            var fname = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", v + ".log");
+            m_Name = name;
+            var fname = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", name + ".log");
             Directory.CreateDirectory(Path.GetDirectoryName(fname));
             // FileShare.ReadWrite lets several loggers of one name, and readers, share the file.
             m_Writer = new StreamWriter(new FileStream(fname, FileMode.Append, FileAccess.Write, FileShare.ReadWrite), Encoding.UTF8);
@@ -65,15 +65,15 @@ namespace ixnotia.Util
         /// named "sys".
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Logger get_logger(string reference)
+        public static Logger get_logger(string name)
         {
-            return new Logger(reference);
+            return new Logger(name);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Logger get_smart_logger(string ident)
+        public static Logger get_smart_logger(string name)
         {
-            return get_logger($"{ident}_{DateTimeEx.GetCurDateV2()}");
+            return get_logger($"{name}_{DateTimeEx.GetCurDateV2()}");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -86,9 +86,9 @@ namespace ixnotia.Util
         /// Messages below this level are dropped.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SetLevel(Logger.LogLevel last)
+        public void SetLevel(Logger.LogLevel level)
         {
-            m_Level = last;
+            m_Level = level;
         }
 
         /// <summary>
@@ -96,46 +96,46 @@ namespace ixnotia.Util
         /// one line: time - name - level - message. After Destroy nothing is written.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Log(string def, Logger.LogLevel vis = Logger.LogLevel.WARNING)
+        public void Log(string msg, Logger.LogLevel level = Logger.LogLevel.WARNING)
         {
-            if (vis < m_Level)
+            if (level < m_Level)
             {
                 return;
             }
             lock (this)
             {
-                m_Writer?.WriteLine($"{DateTimeEx.GetDataBaseTime()} - {m_Name} - {GetLevelName(vis)} - {def}");
+                m_Writer?.WriteLine($"{DateTimeEx.GetDataBaseTime()} - {m_Name} - {GetLevelName(level)} - {msg}");
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Debug(string task)
+        public void Debug(string msg)
         {
-            Log(task, LogLevel.DEBUG);
+            Log(msg, LogLevel.DEBUG);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Info(string instance)
+        public void Info(string msg)
         {
-            Log(instance, LogLevel.INFO);
+            Log(msg, LogLevel.INFO);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Warning(string setup)
+        public void Warning(string msg)
         {
-            Log(setup, LogLevel.WARNING);
+            Log(msg, LogLevel.WARNING);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Error(string value)
+        public void Error(string msg)
         {
-            Log(value, LogLevel.ERROR);
+            Log(msg, LogLevel.ERROR);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Critical(string reference)
+        public void Critical(string msg)
         {
-            Log(reference, LogLevel.CRITICAL);
+            Log(msg, LogLevel.CRITICAL);
         }
 
         /// <summary>
@@ -143,9 +143,9 @@ namespace ixnotia.Util
         /// number.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string GetLevelName(Logger.LogLevel last)
+        private string GetLevelName(Logger.LogLevel level)
         {
-            return last.ToString();
+            return level.ToString();
         }
 
         #region 变量区
