@@ -48,10 +48,10 @@ namespace ixnotia.Util
 		/// empty message.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public MyRetryExcept(uint task = 0u, string attr = "") : base(attr)
+		public MyRetryExcept(uint retryCount = 0u, string message = "") : base(message)
 		{
-			RetryCount = task;
-			ErrorMsg = attr;
+			RetryCount = retryCount;
+			ErrorMsg = message;
 		}
 
 		/// <summary>
@@ -113,9 +113,9 @@ namespace ixnotia.Util
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public MyAbortExcept(string ident = "") : base(ident)
+		public MyAbortExcept(string message = "") : base(message)
 		{
-			ErrorMsg = ident;
+			ErrorMsg = message;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -194,19 +194,19 @@ namespace ixnotia.Util
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ThrowFieldObject(string init = "") : base(init)
+		public ThrowFieldObject(string message = "") : base(message)
 		{
-			ErrorMsg = init;
+			ErrorMsg = message;
 		}
 
 		/// <summary>
 		/// The id comes first and the message is optional, so passing only a number is allowed.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ThrowFieldObject(int param_count, string ivk = "") : base(ivk)
+		public ThrowFieldObject(int errorId, string message = "") : base(message)
 		{
-			ErrorId = param_count;
-			ErrorMsg = ivk;
+			ErrorId = errorId;
+			ErrorMsg = message;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -269,9 +269,9 @@ namespace ixnotia.Util
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ThrowGatewayExcept(string first = "") : base(first)
+		public ThrowGatewayExcept(string message = "") : base(message)
 		{
-			ErrorMsg = first;
+			ErrorMsg = message;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -326,9 +326,9 @@ namespace ixnotia.Util
 		internal static GotoFinally FlushObserver;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public GotoFinally(string v = "") : base(v)
+		public GotoFinally(string message = "") : base(message)
 		{
-			msg = v;
+			msg = message;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -377,9 +377,9 @@ namespace ixnotia.Util
 		private static TaskStopReq SortObserver;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public TaskStopReq(string item = "") : base(item)
+		public TaskStopReq(string message = "") : base(message)
 		{
-			msg = item;
+			msg = message;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -434,9 +434,9 @@ namespace ixnotia.Util
 		internal static OneTaskFinallyReq CalculateObserver;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public OneTaskFinallyReq(string first = "") : base(first)
+		public OneTaskFinallyReq(string message = "") : base(message)
 		{
-			msg = first;
+			msg = message;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
