@@ -58,25 +58,25 @@ namespace ixnotia.Util
         ///     获取字符串里全部手机号.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<string> GetAllBookMobile(string item)
+        public static List<string> GetAllBookMobile(string text)
         {
-            return Regex.Matches(item + "", MobilePattern).Cast<Match>().Select(m => m.Value).ToList();
+            return Regex.Matches(text + "", MobilePattern).Cast<Match>().Select(m => m.Value).ToList();
 
         }
         /// <summary>
         ///     获取字符串里任一电话号.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetBookPhone(string setup, bool evaluatecont = true)
+        public static string GetBookPhone(string text, bool mobileFirst = true)
         {
-            // evaluatecont looks for a mobile number first and for a fixed line after it; false
+            // mobileFirst looks for a mobile number first and for a fixed line after it; false
             // takes whichever comes first in the text. None gives "".
-            if (evaluatecont)
+            if (mobileFirst)
             {
-                string mobile = GetBookMobile(setup);
-                return mobile != "" ? mobile : GetBookTel(setup);
+                string mobile = GetBookMobile(text);
+                return mobile != "" ? mobile : GetBookTel(text);
             }
-            Match m = Regex.Match(setup + "", MobilePattern + "|" + TelPattern);
+            Match m = Regex.Match(text + "", MobilePattern + "|" + TelPattern);
             return m.Groups["area"].Success ? m.Groups["area"].Value + "-" + m.Groups["num"].Value : m.Value;
 
         }
@@ -87,9 +87,9 @@ namespace ixnotia.Util
         ///     检测是否是有效手机号.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsMatchMobile(string instance)
+        public static bool IsMatchMobile(string text)
         {
-            return RegexUtil.IsMobile(instance);
+            return RegexUtil.IsMobile(text);
 
         }
 
@@ -98,11 +98,11 @@ namespace ixnotia.Util
         /// <summary>
         ///     生成一个随机电话号.
         /// </summary>
-        /// <param name="def">The leading digits, e.g. "139"; empty starts with 1 and a random 3 to 9.</param>
+        /// <param name="prefix">The leading digits, e.g. "139"; empty starts with 1 and a random 3 to 9.</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GenRandMobile(string def)
+        public static string GenRandMobile(string prefix)
         {
-            string no = string.IsNullOrEmpty(def) ? "1" + RandNo.Next(3, 10) : def;
+            string no = string.IsNullOrEmpty(prefix) ? "1" + RandNo.Next(3, 10) : prefix;
             while (no.Length < 11)
             {
                 no += RandNo.Next(0, 10);
