@@ -18,32 +18,32 @@ namespace ixnotia.Util
         /// let the JIT fold small bodies into their callers.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Type GetFieldType<T>(string var1)
+        public static Type GetFieldType<T>(string propertyName)
         {
-            PropertyInfo property = typeof(T).GetProperty(var1);
+            PropertyInfo property = typeof(T).GetProperty(propertyName);
             return property == null ? null : property.PropertyType;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetFieldRemark<T>(string res)
+        public static string GetFieldRemark<T>(string propertyName)
         {
-            PropertyInfo property = typeof(T).GetProperty(res);
+            PropertyInfo property = typeof(T).GetProperty(propertyName);
             RemarkAttribute attr = property == null ? null : (RemarkAttribute)Attribute.GetCustomAttribute(property, typeof(RemarkAttribute));
             return attr == null ? null : attr.Remark;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetTableName(this Type asset)
+        public static string GetTableName(this Type type)
         {
-            TableAttribute attr = (TableAttribute)Attribute.GetCustomAttribute(asset, typeof(TableAttribute));
-            return attr == null ? asset.Name : attr.Name;
+            TableAttribute attr = (TableAttribute)Attribute.GetCustomAttribute(type, typeof(TableAttribute));
+            return attr == null ? type.Name : attr.Name;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetColName(this PropertyInfo ident)
+        public static string GetColName(this PropertyInfo property)
         {
-            ColumnAttribute attr = (ColumnAttribute)Attribute.GetCustomAttribute(ident, typeof(ColumnAttribute));
-            return attr == null ? ident.Name : attr.ColName;
+            ColumnAttribute attr = (ColumnAttribute)Attribute.GetCustomAttribute(property, typeof(ColumnAttribute));
+            return attr == null ? property.Name : attr.ColName;
         }
 
         /// <summary>
@@ -51,29 +51,29 @@ namespace ixnotia.Util
         /// named argument, for example [PrimaryKey("Id", autoIncrement = true)].
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsIncrement(this Type instance)
+        public static bool IsIncrement(this Type type)
         {
-            PrimaryKeyAttribute attr = (PrimaryKeyAttribute)Attribute.GetCustomAttribute(instance, typeof(PrimaryKeyAttribute));
+            PrimaryKeyAttribute attr = (PrimaryKeyAttribute)Attribute.GetCustomAttribute(type, typeof(PrimaryKeyAttribute));
             return attr != null && attr.autoIncrement;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetPrimary(this Type asset)
+        public static string GetPrimary(this Type type)
         {
-            PrimaryKeyAttribute attr = (PrimaryKeyAttribute)Attribute.GetCustomAttribute(asset, typeof(PrimaryKeyAttribute));
+            PrimaryKeyAttribute attr = (PrimaryKeyAttribute)Attribute.GetCustomAttribute(type, typeof(PrimaryKeyAttribute));
             return attr == null ? null : attr.Name;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsPrimary(this Type reference, PropertyInfo token)
+        public static bool IsPrimary(this Type type, PropertyInfo property)
         {
-            return reference.GetPrimary() == token.GetColName();
+            return type.GetPrimary() == property.GetColName();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool ExistIsDeletedColumn(this Type def)
+        public static bool ExistIsDeletedColumn(this Type type)
         {
-            return def.GetProperty("IsDeleted") != null;
+            return type.GetProperty("IsDeleted") != null;
         }
 
         /// <summary>
@@ -191,9 +191,9 @@ namespace ixnotia.Util
         /// </summary>
         /// <param name="position_i">The position i.</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public CharsCountLimitAttribute(int position_i = 0)
+        public CharsCountLimitAttribute(int maxCharsCount = 0)
         {
-            MaxCharsCount = position_i;
+            MaxCharsCount = maxCharsCount;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -260,9 +260,9 @@ namespace ixnotia.Util
         internal static ColumnAttribute SortInfo;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ColumnAttribute(string def)
+        public ColumnAttribute(string colName)
         {
-            ColName = def;
+            ColName = colName;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -324,9 +324,9 @@ namespace ixnotia.Util
         internal static ComeFromAttribute WriteInfo;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ComeFromAttribute(string task)
+        public ComeFromAttribute(string comeFrom)
         {
-            ComeFrom = task;
+            ComeFrom = comeFrom;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -366,9 +366,9 @@ namespace ixnotia.Util
     public class PrimaryKeyAttribute : Attribute
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public PrimaryKeyAttribute(string item)
+        public PrimaryKeyAttribute(string name)
         {
-            Name = item;
+            Name = name;
         }
 
 
@@ -451,9 +451,9 @@ namespace ixnotia.Util
         internal static TableAttribute RunInfo;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public TableAttribute(string first)
+        public TableAttribute(string name)
         {
-            Name = first;
+            Name = name;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -503,58 +503,58 @@ namespace ixnotia.Util
         private static DateSelectorHelper AssetInfo;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void GetDateSegment(EDateSelector task, out DateTime map, out DateTime consumer)
+        public static void GetDateSegment(EDateSelector selector, out DateTime start, out DateTime end)
         {
-            // map is the first moment of the segment and consumer its last second. Weeks start on
+            // start is the first moment of the segment and end its last second. Weeks start on
             // Monday; eCustom leaves both at default(DateTime) for the caller to choose.
             DateTime today = DateTime.Today;
             DateTime monday = today.AddDays(-(((int)today.DayOfWeek + 6) % 7));
             DateTime month = new DateTime(today.Year, today.Month, 1);
             DateTime year = new DateTime(today.Year, 1, 1);
-            switch (task)
+            switch (selector)
             {
                 case EDateSelector.eToday:
-                    map = today;
-                    consumer = today.AddDays(1);
+                    start = today;
+                    end = today.AddDays(1);
                     break;
                 case EDateSelector.eYesterday:
-                    map = today.AddDays(-1);
-                    consumer = today;
+                    start = today.AddDays(-1);
+                    end = today;
                     break;
                 case EDateSelector.eThisWeek:
-                    map = monday;
-                    consumer = monday.AddDays(7);
+                    start = monday;
+                    end = monday.AddDays(7);
                     break;
                 case EDateSelector.eLastWeek:
-                    map = monday.AddDays(-7);
-                    consumer = monday;
+                    start = monday.AddDays(-7);
+                    end = monday;
                     break;
                 case EDateSelector.eThisMonth:
-                    map = month;
-                    consumer = month.AddMonths(1);
+                    start = month;
+                    end = month.AddMonths(1);
                     break;
                 case EDateSelector.eLastMonth:
-                    map = month.AddMonths(-1);
-                    consumer = month;
+                    start = month.AddMonths(-1);
+                    end = month;
                     break;
                 case EDateSelector.eThisYear:
-                    map = year;
-                    consumer = year.AddYears(1);
+                    start = year;
+                    end = year.AddYears(1);
                     break;
                 case EDateSelector.eLastYear:
-                    map = year.AddYears(-1);
-                    consumer = year;
+                    start = year.AddYears(-1);
+                    end = year;
                     break;
                 case EDateSelector.eAllDate:
-                    map = DateTime.MinValue;
-                    consumer = DateTime.MaxValue;
+                    start = DateTime.MinValue;
+                    end = DateTime.MaxValue;
                     return;
                 default:
-                    map = default(DateTime);
-                    consumer = default(DateTime);
+                    start = default(DateTime);
+                    end = default(DateTime);
                     return;
             }
-            consumer = consumer.AddSeconds(-1);
+            end = end.AddSeconds(-1);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -651,62 +651,62 @@ namespace ixnotia.Util
         /// <param name="var1">The text.</param>
         /// <returns><c>true</c> if [is has chinese chars] [the specified text]; otherwise, <c>false</c>.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsHasChineseChars(string var1)
+        public static bool IsHasChineseChars(string text)
         {
-            return System.Text.RegularExpressions.Regex.IsMatch(var1 + "", @"[\u4e00-\u9fa5]");
+            return System.Text.RegularExpressions.Regex.IsMatch(text + "", @"[\u4e00-\u9fa5]");
         }
 
         /// <summary>
         /// Determines whether [is has cap chasrs] [the specified text].
         /// </summary>
-        /// <param name="def">The text.</param>
+        /// <param name="text">The text.</param>
         /// <returns><c>true</c> if [is has cap chasrs] [the specified text]; otherwise, <c>false</c>.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsHasCapChars(string def)
+        public static bool IsHasCapChars(string text)
         {
-            return System.Text.RegularExpressions.Regex.IsMatch(def + "", "[A-Z]");
+            return System.Text.RegularExpressions.Regex.IsMatch(text + "", "[A-Z]");
         }
 
         /// <summary>
         /// Determines whether [is has num chasrs] [the specified text].
         /// </summary>
-        /// <param name="last">The text.</param>
+        /// <param name="text">The text.</param>
         /// <returns><c>true</c> if [is has num chasrs] [the specified text]; otherwise, <c>false</c>.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsHasNumChars(string last)
+        public static bool IsHasNumChars(string text)
         {
-            return System.Text.RegularExpressions.Regex.IsMatch(last + "", "[0-9]");
+            return System.Text.RegularExpressions.Regex.IsMatch(text + "", "[0-9]");
         }
 
         /// <summary>
         /// Determines whether [is standard password] [the specified text]: 8 to 20 characters, no
         /// Chinese characters, at least one capital letter and one digit.
         /// </summary>
-        /// <param name="instance">The text.</param>
+        /// <param name="text">The text.</param>
         /// <returns><c>true</c> if [is standard password] [the specified text]; otherwise, <c>false</c>.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsStdPassword(string instance)
+        public static bool IsStdPassword(string text)
         {
             string reason = "";
-            return IsTrustPassword(instance, ref reason);
+            return IsTrustPassword(text, ref reason);
         }
 
         /// <summary>
         /// Determines whether [is trust password] [the specified text], by the rules of IsStdPassword.
         /// </summary>
-        /// <param name="info">The text.</param>
-        /// <param name="selection">Set to the first rule the text breaks, or "" when it keeps them all.</param>
+        /// <param name="text">The text.</param>
+        /// <param name="reason">Set to the first rule the text breaks, or "" when it keeps them all.</param>
         /// <returns><c>true</c> if [is trust password] [the specified text]; otherwise, <c>false</c>.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsTrustPassword(string info, ref string selection)
+        public static bool IsTrustPassword(string text, ref string reason)
         {
-            int len = (info + "").Length;
-            if (len < 8 || len > 20) selection = "密码长度须为8到20位";
-            else if (IsHasChineseChars(info)) selection = "密码不能包含中文";
-            else if (!IsHasCapChars(info)) selection = "密码须包含大写字母";
-            else if (!IsHasNumChars(info)) selection = "密码须包含数字";
-            else selection = "";
-            return selection == "";
+            int len = (text + "").Length;
+            if (len < 8 || len > 20) reason = "密码长度须为8到20位";
+            else if (IsHasChineseChars(text)) reason = "密码不能包含中文";
+            else if (!IsHasCapChars(text)) reason = "密码须包含大写字母";
+            else if (!IsHasNumChars(text)) reason = "密码须包含数字";
+            else reason = "";
+            return reason == "";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -796,24 +796,24 @@ namespace ixnotia.Util
         /// <summary>
         /// Gets the name list.
         /// </summary>
-        /// <param name="last">The type.</param>
+        /// <param name="type">The type.</param>
         /// <returns>List&lt;System.String&gt;.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<string> GetNameList(Type last)
+        public static List<string> GetNameList(Type type)
         {
-            return new List<string>(Enum.GetNames(last));
+            return new List<string>(Enum.GetNames(type));
         }
 
         /// <summary>
         /// Gets the value list.
         /// </summary>
-        /// <param name="task">The type.</param>
+        /// <param name="type">The type.</param>
         /// <returns>List&lt;System.Int32&gt;.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<int> GetValueList(Type task)
+        public static List<int> GetValueList(Type type)
         {
             List<int> list = new List<int>();
-            foreach (object value in Enum.GetValues(task))
+            foreach (object value in Enum.GetValues(type))
             {
                 list.Add(Convert.ToInt32(value));
             }
@@ -823,25 +823,25 @@ namespace ixnotia.Util
         /// <summary>
         /// Existes the query type.
         /// </summary>
-        /// <param name="spec">The type.</param>
-        /// <param name="reg">The name.</param>
+        /// <param name="type">The type.</param>
+        /// <param name="name">The name.</param>
         /// <returns><c>true</c> if XXXX, <c>false</c> otherwise.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool ExistQueryType(Type spec, string reg)
+        public static bool ExistQueryType(Type type, string name)
         {
-            return GetNameList(spec).Contains(reg);
+            return GetNameList(type).Contains(name);
         }
 
         /// <summary>
         /// Gets the enum value.
         /// </summary>
-        /// <param name="key">The type.</param>
-        /// <param name="second">The string.</param>
+        /// <param name="type">The type.</param>
+        /// <param name="name">The string.</param>
         /// <returns>System.Int32.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static int GetEnumValue(Type key, string second)
+        public static int GetEnumValue(Type type, string name)
         {
-            return Convert.ToInt32(Enum.Parse(key, second));
+            return Convert.ToInt32(Enum.Parse(type, name));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
