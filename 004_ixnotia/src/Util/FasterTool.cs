@@ -48,13 +48,13 @@ namespace ixnotia.Util
         /// the latest one still open.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void StartTask(string config)
+        public static void StartTask(string name)
         {
             if (m_TaskNames.Count == 0)
             {
                 m_TaskTimer.Start();
             }
-            m_TaskNames.Add(config);
+            m_TaskNames.Add(name);
             m_TaskStarts.Add((int)m_TaskTimer.ElapsedMilliseconds);
         }
 
@@ -73,23 +73,23 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BeginClock(string setup = "")
+        public static void BeginClock(string title = "")
         {
-            if (!string.IsNullOrEmpty(setup))
+            if (!string.IsNullOrEmpty(title))
             {
-                DebugInfo.Print(setup);
+                DebugInfo.Print(title);
             }
             m_ClockTimer.Start();
         }
 
         /// <summary>
-        /// The milliseconds since BeginClock, after task, such as "导出耗时：25ms".
+        /// The milliseconds since BeginClock, after title, such as "导出耗时：25ms".
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string EndClockStr(string task)
+        public static string EndClockStr(string title)
         {
             m_ClockTimer.Stop();
-            return $"{task}{m_ClockTimer.ElapsedMilliseconds}ms";
+            return $"{title}{m_ClockTimer.ElapsedMilliseconds}ms";
         }
 
         #region 变量区

@@ -16,13 +16,13 @@ namespace ixnotia.Util
         /// nothing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool ReadConf(string last)
+        public static bool ReadConf(string path)
         {
-            if (!File.Exists(last))
+            if (!File.Exists(path))
             {
                 return false;
             }
-            log4net.Config.XmlConfigurator.Configure(new FileInfo(last));
+            log4net.Config.XmlConfigurator.Configure(new FileInfo(path));
             return log4net.LogManager.GetRepository().Configured;
         }
 

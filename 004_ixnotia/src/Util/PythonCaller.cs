@@ -20,7 +20,7 @@ namespace ixnotia.Util
         /// <summary>
         /// 调用python函数，返回Json格式的字符串
         /// </summary>
-        public static string RemoteCall(string def)
+        public static string RemoteCall(string argument)
         {
 
             // cmd.exe is driven through redirected stdin so that the code page, working directory
@@ -43,7 +43,7 @@ namespace ixnotia.Util
             p.StandardInput.WriteLine(@"chdir");
             // The argument is escaped so that shell metacharacters and line breaks cannot end the
             // command or start a new one.
-            p.StandardInput.WriteLine("PythonFiles/Spider.py " + EscapeCmd(def));
+            p.StandardInput.WriteLine("PythonFiles/Spider.py " + EscapeCmd(argument));
             // Without exit the shell would keep waiting for input and ReadToEnd would never
             // return.
             p.StandardInput.WriteLine(@"exit");

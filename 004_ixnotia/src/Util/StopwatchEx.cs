@@ -42,12 +42,12 @@ namespace ixnotia.Util
         /// </summary>
         /// <param name="info"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void DoTest(string info = "耗时：", Action cfg = null)
+        public static void DoTest(string title = "耗时：", Action action = null)
         {
             var watch = Stopwatch.StartNew();
-            cfg?.Invoke();
+            action?.Invoke();
             watch.Stop();
-            DebugInfo.Write($"{info}{watch.ElapsedMilliseconds}ms", Green);
+            DebugInfo.Write($"{title}{watch.ElapsedMilliseconds}ms", Green);
         }
 
         /// <summary>
@@ -55,12 +55,12 @@ namespace ixnotia.Util
         /// </summary>
         /// <typeparam name="T"></typeparam>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static async Task<T> DoTestAsync<T>(string asset = "耗时：", Func<Task<T>> b = null)
+        public static async Task<T> DoTestAsync<T>(string title = "耗时：", Func<Task<T>> func = null)
         {
             var watch = Stopwatch.StartNew();
-            var result = b == null ? default(T) : await b();
+            var result = func == null ? default(T) : await func();
             watch.Stop();
-            DebugInfo.Write($"{asset}{watch.ElapsedMilliseconds}ms", Green);
+            DebugInfo.Write($"{title}{watch.ElapsedMilliseconds}ms", Green);
             return result;
         }
         #endregion
