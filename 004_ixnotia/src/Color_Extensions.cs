@@ -13,16 +13,16 @@ using ixnotia.Managers;
 
 public static class Color_Extensions {
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static string GetHtmlCode(this Color setup) => $"#{setup.R:X2}{setup.G:X2}{setup.B:X2}";
+	public static string GetHtmlCode(this Color color) => $"#{color.R:X2}{color.G:X2}{color.B:X2}";
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static string GetNameString(this Color reference) => reference.Name;
+	public static string GetNameString(this Color color) => color.Name;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static bool IsEmptyEx(this Color param) => param.IsEmpty || param.ToArgb() == 0;
+	public static bool IsEmptyEx(this Color color) => color.IsEmpty || color.ToArgb() == 0;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static ConsoleColor GetConsoleColor(this Color reference) {
+	public static ConsoleColor GetConsoleColor(this Color color) {
 	// The nearest of the sixteen console colours: bit 1 is blue, 2 green, 4 red and 8 bright
 	// (255 against 128); Gray is 192 and DarkGray 128 in each channel.
 	var result = ConsoleColor.Black;
@@ -32,7 +32,7 @@ public static class Color_Extensions {
 		var r = i == 7 ? 192 : i == 8 ? 128 : (i & 4) != 0 ? level : 0;
 		var g = i == 7 ? 192 : i == 8 ? 128 : (i & 2) != 0 ? level : 0;
 		var b = i == 7 ? 192 : i == 8 ? 128 : (i & 1) != 0 ? level : 0;
-		var distance = (r - reference.R) * (r - reference.R) + (g - reference.G) * (g - reference.G) + (b - reference.B) * (b - reference.B);
+		var distance = (r - color.R) * (r - color.R) + (g - color.G) * (g - color.G) + (b - color.B) * (b - color.B);
 		if (distance < best) { best = distance; result = (ConsoleColor)i; }
 		}
 	return result;

@@ -15,26 +15,26 @@ public class MyEncoding
 
     private static MyEncoding MapDic;
 
-    public string ConvertBytes2GBK(byte[] task)
+    public string ConvertBytes2GBK(byte[] bytes)
     {
         // 将字节数组转化为GBK编码的字符串
-        return GBK.GetString(task);
+        return GBK.GetString(bytes);
     }
 
-    public string ConvertBytes2UTF8(byte[] config)
+    public string ConvertBytes2UTF8(byte[] bytes)
     {
         // 将字节数组转化为UTF8编码的字符串
-        return UTF8.GetString(config);
+        return UTF8.GetString(bytes);
     }
 
     /// <summary>
     /// The bytes are reinterpreted, not transcoded: ASCII text comes back unchanged, other
     /// characters generally come back different or as U+FFFD.
     /// </summary>
-    public static string ConvertGBK2UTF8(string setup)
+    public static string ConvertGBK2UTF8(string text)
     {
         // 将GBK编码的字符串转化为字节数组
-        var fi = GBK.GetBytes(setup);
+        var fi = GBK.GetBytes(text);
 
         // 将字节数组转化为UTF8编码的字符串
         return UTF8.GetString(fi);

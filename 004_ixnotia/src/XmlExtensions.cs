@@ -14,34 +14,34 @@ public static class XmlExtensions {
 /// NoInlining keeps each member here as its own call, never merged into its caller by the JIT.
 /// </summary>
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static string GetAttrEx(this XElement i, string second, string temp = "") => i.Attribute(second)?.Value ?? temp;
+	public static string GetAttrEx(this XElement element, string name, string defaultValue = "") => element.Attribute(name)?.Value ?? defaultValue;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static bool ExistAttrEx(this XElement setup, string pol) => setup.Attribute(pol) != null;
+	public static bool ExistAttrEx(this XElement element, string name) => element.Attribute(name) != null;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static void PrintAttrs(this XElement asset)
+	public static void PrintAttrs(this XElement element)
 	{
-		foreach (XAttribute a in asset.Attributes())
+		foreach (XAttribute a in element.Attributes())
 		{
 			System.Diagnostics.Debug.WriteLine(string.Format("{0}={1}", a.Name, a.Value));
 		}
 	}
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static string GetStringAttr(this XElement instance, string selection, string serv = "") => instance.GetAttrEx(selection, serv);
+	public static string GetStringAttr(this XElement element, string name, string defaultValue = "") => element.GetAttrEx(name, defaultValue);
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static int GetInt32Attr(this XElement i, string ivk, int dic_X = 0) => int.TryParse(i.GetAttrEx(ivk), out int v) ? v : dic_X;
+	public static int GetInt32Attr(this XElement element, string name, int defaultValue = 0) => int.TryParse(element.GetAttrEx(name), out int v) ? v : defaultValue;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static short GetInt16Attr(this XElement init, string selection, short thirdID = 0) => short.TryParse(init.GetAttrEx(selection), out short v) ? v : thirdID;
+	public static short GetInt16Attr(this XElement element, string name, short defaultValue = 0) => short.TryParse(element.GetAttrEx(name), out short v) ? v : defaultValue;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static bool GetBoolAttr(this XElement spec, string result, bool iscontrol = false) => bool.TryParse(spec.GetAttrEx(result), out bool v) ? v : iscontrol;
+	public static bool GetBoolAttr(this XElement element, string name, bool defaultValue = false) => bool.TryParse(element.GetAttrEx(name), out bool v) ? v : defaultValue;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static XElement GetElementByXPathEx(this XElement instance, string second) => instance.XPathSelectElement(second);
+	public static XElement GetElementByXPathEx(this XElement element, string xpath) => element.XPathSelectElement(xpath);
 
 [MethodImpl(MethodImplOptions.NoInlining)]
 	internal static bool PrintTag() => true;

@@ -24,11 +24,11 @@ namespace ixnotia.Http
         /// 将URL Query参数字符串类转换为JArray集合类
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JArray BuildQueryJArrayOfCS(string reference)
+        public static JArray BuildQueryJArrayOfCS(string url)
         {
             // One {"name", "value"} object per parameter, decoded, in the order of the query.
             JArray result = new JArray();
-            foreach (string one in GetQueryPart(reference).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string one in GetQueryPart(url).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 int pos = one.IndexOf('=');
                 result.Add(new JObject { ["name"] = UrlEx.DecodeOneParam(pos >= 0 ? one.Substring(0, pos) : one), ["value"] = pos >= 0 ? UrlEx.DecodeOneParam(one.Substring(pos + 1)) : "" });
@@ -40,11 +40,11 @@ namespace ixnotia.Http
         /// 将URL Query参数字符串类转换为List集合类,使用 URL Decode解码
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string BuildQueryListOfCS(string param)
+        public static string BuildQueryListOfCS(string url)
         {
             // C# source of a List<KeyValuePair<string, string>> holding the parameters.
             StringBuilder sb = new StringBuilder("new List<KeyValuePair<string, string>>\n{\n");
-            foreach (JToken one in BuildQueryJArrayOfCS(param))
+            foreach (JToken one in BuildQueryJArrayOfCS(url))
             {
                 sb.Append("    new KeyValuePair<string, string>(").Append(ToQuotedLiteral(one["name"])).Append(", ").Append(ToQuotedLiteral(one["value"])).Append("),\n");
             }
@@ -55,11 +55,11 @@ namespace ixnotia.Http
         /// 继承BuildQueryListOfCS方法
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string BuildQueryListOfPython(string instance)
+        public static string BuildQueryListOfPython(string url)
         {
             // The same parameters as a Python list of (name, value) tuples.
             StringBuilder sb = new StringBuilder("[\n");
-            foreach (JToken one in BuildQueryJArrayOfCS(instance))
+            foreach (JToken one in BuildQueryJArrayOfCS(url))
             {
                 sb.Append("    (").Append(ToQuotedLiteral(one["name"])).Append(", ").Append(ToQuotedLiteral(one["value"])).Append("),\n");
             }
@@ -70,9 +70,9 @@ namespace ixnotia.Http
         /// 生成双引号字符串字面量,C#与Python通用
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string ToQuotedLiteral(object i)
+        private static string ToQuotedLiteral(object value)
         {
-            return "\"" + i.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n") + "\"";
+            return "\"" + value.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n") + "\"";
         }
 
         /// <summary>

@@ -18,18 +18,18 @@ namespace ixnotia.Http
         /// 添加其他WebHeaderCollection子类的Key-Value对照值到原WebHeaderCollection子类中
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void AddHeaders(this WebHeaderCollection last, HeaderCollection second)
+        public static void AddHeaders(this WebHeaderCollection headers, HeaderCollection pairs)
         {
             // Each pair goes through Add rather than the indexer, so a name already present gets
             // the new value appended beside the old one instead of being replaced. Pairs are added
-            // in the order `second` enumerates them.
-            foreach (KeyValuePair<string, string> keyValuePair in second)
+            // in the order `pairs` enumerates them.
+            foreach (KeyValuePair<string, string> keyValuePair in pairs)
             {
                 // Add throws ArgumentNullException or ArgumentException on a null or invalid
                 // header name. It also throws when a restricted header such as Content-Type is
                 // added to a collection owned by an HttpWebRequest. Any pairs added before the
-                // failing one stay in `last`.
-                last.Add(keyValuePair.Key, keyValuePair.Value);
+                // failing one stay in `headers`.
+                headers.Add(keyValuePair.Key, keyValuePair.Value);
             }
         }
 
@@ -37,15 +37,15 @@ namespace ixnotia.Http
         /// 使用泛型字典参数向WebHeaderCollection子类中批量插入键值对，不需要转换，推荐使用
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void AddDict(this WebHeaderCollection param, Dictionary<string, string> map)
+        public static void AddDict(this WebHeaderCollection headers, Dictionary<string, string> map)
         {
-            // Dictionary keys are unique, so `map` never repeats a name. A name already in `param`
+            // Dictionary keys are unique, so `map` never repeats a name. A name already in `headers`
             // still gets the value appended beside it rather than overwritten.
             foreach (KeyValuePair<string, string> keyValuePair in map)
             {
                 // The same Add rules apply: a null, invalid or restricted name throws, and earlier
                 // pairs remain added.
-                param.Add(keyValuePair.Key, keyValuePair.Value);
+                headers.Add(keyValuePair.Key, keyValuePair.Value);
             }
         }
 
