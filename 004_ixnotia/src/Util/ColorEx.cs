@@ -79,9 +79,9 @@ namespace ixnotia.Util
         /// Takes a colour name such as RedStr or an HTML code such as "#FF0000"; null or empty
         /// gives default(Color).
         /// </summary>
-        public static Color GetColorFromName(string param)
+        public static Color GetColorFromName(string name)
         {
-            return string.IsNullOrEmpty(param) ? default(Color) : ColorTranslator.FromHtml(param);
+            return string.IsNullOrEmpty(name) ? default(Color) : ColorTranslator.FromHtml(name);
         }
 
         internal static bool UpdateOrder()

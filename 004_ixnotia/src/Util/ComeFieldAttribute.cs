@@ -16,9 +16,9 @@ namespace ixnotia.Util
 			protected set { m_ComeField = value; }
 		}
 
-		public ComeFieldAttribute(string first)
+		public ComeFieldAttribute(string comeField)
 		{
-			ComeField = first;
+			ComeField = comeField;
 		}
 	}
 }

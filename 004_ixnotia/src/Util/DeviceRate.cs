@@ -54,12 +54,12 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// The working set in MB of the process named setup, such as the current process's
+        /// The working set in MB of the process named processName, such as the current process's
         /// ProcessName, e.g. "85MB"; null when no process has that name.
         /// </summary>
-        public static string get_cur_proc_used_memory(string setup)
+        public static string get_cur_proc_used_memory(string processName)
         {
-            foreach (var process in System.Diagnostics.Process.GetProcessesByName(setup))
+            foreach (var process in System.Diagnostics.Process.GetProcessesByName(processName))
             {
                 return $"{process.WorkingSet64 / 1024 / 1024}MB";
             }

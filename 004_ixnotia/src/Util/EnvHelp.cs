@@ -22,11 +22,11 @@ namespace ixnotia.Util
         /// </summary>
         /// <param name="item"></param>
         /// <returns></returns>
-        public static string GetEnvironment(string item)
+        public static string GetEnvironment(string key)
         {
-            // Reads key item from section MAIN; a missing key gives the empty default, which
+            // Reads key from section MAIN; a missing key gives the empty default, which
             // matches none of the checks below.
-            return IniHelper.ReadString("MAIN", item, "");
+            return IniHelper.ReadString("MAIN", key, "");
         }
 
         /// <summary>

@@ -17,9 +17,9 @@ namespace ixnotia.Util
 			protected set { m_HasNewName = value; }
 		}
 
-		public HasNewNameAttribute(bool isfirst)
+		public HasNewNameAttribute(bool hasNewName)
 		{
-			HasNewName = isfirst;
+			HasNewName = hasNewName;
 		}
 	}
 }

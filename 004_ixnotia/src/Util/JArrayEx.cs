@@ -17,15 +17,15 @@ namespace ixnotia.Util
         /// Converts a list to a JSON array and back, item by item through Json.NET.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JArray ListToJArray(List<T> param)
+        public static JArray ListToJArray(List<T> list)
         {
-            return JArray.FromObject(param);
+            return JArray.FromObject(list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<T> JArrayToList(JArray info)
+        public static List<T> JArrayToList(JArray arr)
         {
-            return info.ToObject<List<T>>();
+            return arr.ToObject<List<T>>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -8,10 +8,10 @@ namespace ixnotia.Util
         /// <summary>
         /// One keyword a line, trimmed; blank lines are skipped and null gives an empty list.
         /// </summary>
-        public static List<string> GetKeywordList(string instance)
+        public static List<string> GetKeywordList(string text)
         {
             var list = new List<string>();
-            foreach (var line in (instance ?? "").Split('\r', '\n'))
+            foreach (var line in (text ?? "").Split('\r', '\n'))
             {
                 if (line.Trim().Length > 0)
                 {

@@ -17,42 +17,42 @@ namespace ixnotia.Util
         {
             this.m_Lst = new List<NameValue>();
         }
-        public void Add(string spec, string reg)
+        public void Add(string name, string value)
         {
-            String id = reg;
+            String id = value;
             if (string.IsNullOrWhiteSpace(id)) { id = Guid.NewGuid().ToString("N").ToUpper(); }
 
-            this.Lst.Add(new NameValue { Name = spec, Value = id });
+            this.Lst.Add(new NameValue { Name = name, Value = id });
         }
 
-        public string this[string def]
+        public string this[string name]
         {
             get
             {
-                ItemFilter filter = new ItemFilter { name = def };
+                ItemFilter filter = new ItemFilter { name = name };
                 NameValue nt = this.Lst.Find(filter.HasName);
                 return nt == null ? "" : nt.Value;
             }
             set
             {
-                ItemFilter filter = new ItemFilter { name = def };
+                ItemFilter filter = new ItemFilter { name = name };
                 NameValue nt = this.Lst.Find(filter.HasName);
-                if (nt == null) { this.Add(def, value); }
+                if (nt == null) { this.Add(name, value); }
                 else { nt.Value = value; }
             }
         }
 
-        public bool Exist(string res)
+        public bool Exist(string name)
         {
-            ExistFilter filter = new ExistFilter { name = res };
+            ExistFilter filter = new ExistFilter { name = name };
             return this.Lst.Exists(filter.HasName);
         }
-        public String GetValue(string config, string ord="")
+        public String GetValue(string name, string defaultValue="")
         {
-            ValueFilter filter = new ValueFilter { name = config };
+            ValueFilter filter = new ValueFilter { name = name };
             NameValue nt = this.Lst.Find(filter.HasName);
 
-            return nt == null ? ord : nt.Value;
+            return nt == null ? defaultValue : nt.Value;
         }
 
         public bool Remove(String value)

@@ -15,10 +15,10 @@ namespace ixnotia.Util
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public static Type GetDataType(string key)
+		public static Type GetDataType(string typeMark)
 		{
 			// An unknown label gives null.
-			switch (key)
+			switch (typeMark)
 			{
 				case TypeMark.TypeString: return typeof(string);
 				case TypeMark.TypeInt32: return typeof(int);
