@@ -10,67 +10,67 @@ namespace ixnotia.Util
         /// <summary>
         /// 20211229 | v1.0
         /// </summary>
-        /// <param name="param"></param>
+        /// <param name="list"></param>
         /// <returns></returns>
-        public static JArray ToJArray(this List<string> param)
+        public static JArray ToJArray(this List<string> list)
         {
             var result = new JArray();
             // A null string is added as a JSON null token.
-            param.ForEach(item => result.Add(item));
+            list.ForEach(item => result.Add(item));
             return result;
         }
 
         /// <summary>
         /// 20211229 | v1.0
         /// </summary>
-        /// <param name="item"></param>
+        /// <param name="list"></param>
         /// <returns></returns>
-        public static JArray ToJArray(this List<int> item)
+        public static JArray ToJArray(this List<int> list)
         {
             var result = new JArray();
-            item.ForEach(value => result.Add(value));
+            list.ForEach(value => result.Add(value));
             return result;
         }
 
         /// <summary>
         /// 20211229 | v1.0
         /// </summary>
-        /// <param name="param"></param>
+        /// <param name="list"></param>
         /// <returns></returns>
-        public static JArray ToJArray(this List<long> param)
+        public static JArray ToJArray(this List<long> list)
         {
             var result = new JArray();
-            param.ForEach(item => result.Add(item));
+            list.ForEach(item => result.Add(item));
             return result;
         }
 
         /// <summary>
         /// 20211229 | v1.0
         /// </summary>
-        /// <param name="info"></param>
+        /// <param name="list"></param>
         /// <returns></returns>
-        public static JArray ToJArray(this List<JObject> info)
+        public static JArray ToJArray(this List<JObject> list)
         {
             var result = new JArray();
-            info.ForEach(item => result.Add(item));
+            list.ForEach(item => result.Add(item));
             return result;
         }
 
         /// <summary>
         /// 20211229 | v1.0
         /// </summary>
-        /// <param name="asset"></param>
+        /// <param name="arr"></param>
         /// <returns></returns>
-        public static List<T> ToListEx<T>(this JArray asset)
+        public static List<T> ToListEx<T>(this JArray arr)
         {
             var result = new List<T>();
-            var count = asset.Count;
+            var count = arr.Count;
 
             for (var i = 0; i < count; i++)
             {
                 // Each element is converted separately; a token that cannot convert to T throws
                 // and no partial list is returned.
-                result.Add(asset[i].ToObject<T>());
+                result.Add(arr[i].ToObject<T>());
             }
 
             return result;
@@ -79,24 +79,24 @@ namespace ixnotia.Util
         /// <summary>
         /// 20211229 | v1.0
         /// </summary>
-        /// <param name="asset"></param>
+        /// <param name="arr"></param>
         /// <returns></returns>
-        public static List<string> ToStringList(this JArray asset)
+        public static List<string> ToStringList(this JArray arr)
         {
             // ToString on a string token gives its raw value, but objects and arrays come back as
             // indented JSON text.
-            return asset.Select(o => o.ToString()).ToList();
+            return arr.Select(o => o.ToString()).ToList();
         }
 
         /// <summary>
         /// 20211229 | v1.0
         /// </summary>
-        /// <param name="v"></param>
+        /// <param name="arr"></param>
         /// <returns></returns>
-        public static List<int> ToInt32List(this JArray v)
+        public static List<int> ToInt32List(this JArray arr)
         {
             // The explicit int cast throws for null, non-numeric or out-of-range tokens.
-            return v.Select(o => (int)o).ToList();
+            return arr.Select(o => (int)o).ToList();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -8,24 +8,24 @@ namespace ixnotia.Util
         /// <summary>
         /// 20211229 | v1.0
         /// </summary>
-        /// <param name="def"></param>
+        /// <param name="obj"></param>
         /// <returns></returns>
-        public static JObject DeepCopy(this JObject def)
+        public static JObject DeepCopy(this JObject obj)
         {
             // Copies by serializing and parsing again, so nothing in the result is shared with
-            // def. Tokens such as dates or raw values may come back as a different token type.
-            return JObject.Parse(def.ToString());
+            // obj. Tokens such as dates or raw values may come back as a different token type.
+            return JObject.Parse(obj.ToString());
         }
 
         /// <summary>
         /// 20211229 | v1.0
         /// </summary>
-        /// <param name="res"></param>
+        /// <param name="arr"></param>
         /// <returns></returns>
-        public static JArray DeepCopy(this JArray res)
+        public static JArray DeepCopy(this JArray arr)
         {
             // Same round trip for arrays; the cost grows with the serialized size.
-            return JArray.Parse(res.ToString());
+            return JArray.Parse(arr.ToString());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
