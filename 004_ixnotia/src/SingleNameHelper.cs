@@ -82,7 +82,7 @@ public class SingleNameModel {
 		private static SingleNameHelper RegisterAuthentication;
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	public static List<SingleNameModel> GetModelList(List<string> def) => def.ConvertAll(item => new SingleNameModel { sName = item });
+	public static List<SingleNameModel> GetModelList(List<string> names) => names.ConvertAll(item => new SingleNameModel { sName = item });
 
 [MethodImpl(MethodImplOptions.NoInlining)]
 	public SingleNameHelper() {}

@@ -19,7 +19,7 @@ namespace ixnotia.Util
         [DllImport("kernel32.dll", SetLastError = true)]
         static extern bool SetConsoleMode(IntPtr hConsoleHandle, uint mode);
 
-        public static void Setting(string ident) => Console.Title = ident;
+        public static void Setting(string title) => Console.Title = title;
 
         /// <summary>
         /// Clears quick-edit so that a mouse click in the console cannot select text and pause the

@@ -41,15 +41,15 @@ namespace ixnotia.Util
         public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, ref SLParam lParam);
 
         /// <summary>
-        /// Sends message tokenLow to hWnd with the parameters of msg as JSON; GetBigMsg reads them
+        /// Sends message msgId to hWnd with the parameters of msg as JSON; GetBigMsg reads them
         /// back as a BigParam (an empty one when msg is null).
         /// </summary>
-        public static void SendBigMsg(IntPtr hWnd, int tokenLow, BigParam msg = null)
+        public static void SendBigMsg(IntPtr hWnd, int msgId, BigParam msg = null)
         {
             SLParam param = new SLParam();
-            param.MsgId = tokenLow;
+            param.MsgId = msgId;
             param.JsnStr = ToJson(msg ?? new BigParam()).ToString(Formatting.None);
-            SendMessage(hWnd, tokenLow, 0, ref param);
+            SendMessage(hWnd, msgId, 0, ref param);
         }
 
         public static BigParam GetBigMsg(Message m)

@@ -68,11 +68,11 @@ namespace ixnotia.Util
         /// <summary>
         /// the UTF-8 bytes of the text
         /// </summary>
-        /// <param name="res"></param>
+        /// <param name="text"></param>
         /// <returns></returns>
-        private byte[] ToUtf8Bytes(string res)
+        private byte[] ToUtf8Bytes(string text)
         {
-            return res.TO_CONVERT_BYTES();
+            return text.TO_CONVERT_BYTES();
         }
 
         /// <summary>
@@ -86,21 +86,21 @@ namespace ixnotia.Util
             // IntPtr.Zero gives a Graphics for the whole desktop; the item argument is not used,
             // so every entry yields the same size. The Graphics is not disposed.
             var gfx = Graphics.FromHwnd(handle);
-            var first = gfx.VisibleClipBounds.Size;
-            return first;
+            var size = gfx.VisibleClipBounds.Size;
+            return size;
         }
 
         /// <summary>
         /// 01232021
         /// the display scale in percent
         /// </summary>
-        /// <param name="first"></param>
+        /// <param name="dpi"></param>
         /// <returns></returns>
-        private float GetScalePercent(SizeF first)
+        private float GetScalePercent(SizeF dpi)
         {
             // Scale percent from horizontal DPI against the 96 DPI baseline: 144 DPI gives 150,
             // 120 gives 125.
-            return (first.Width / 96) * 100;
+            return (dpi.Width / 96) * 100;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
