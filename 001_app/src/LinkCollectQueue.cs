@@ -24,11 +24,11 @@ namespace app
         {
             _queue = new ConcurrentQueue<TaobaoLinkModel>();
         }
-        public static void PushData(TaobaoLinkModel last)
+        public static void PushData(TaobaoLinkModel link)
         {
             // ConcurrentQueue lets threads push without a lock and hands records out in push
             // order.
-            _queue.Enqueue(last);
+            _queue.Enqueue(link);
             // Every push sets IsRunning; nothing in this class clears it.
             IsRunning = true;
 
@@ -37,17 +37,17 @@ namespace app
         /// <summary>
         /// Takes the oldest waiting record out; false when none is waiting.
         /// </summary>
-        public static bool PopData(out TaobaoLinkModel first)
+        public static bool PopData(out TaobaoLinkModel link)
         {
-            return _queue.TryDequeue(out first);
+            return _queue.TryDequeue(out link);
         }
 
         /// <summary>
         /// Records are queued in list order; an empty list leaves IsRunning unchanged.
         /// </summary>
-        public static void PushDataList(List<TaobaoLinkModel> param)
+        public static void PushDataList(List<TaobaoLinkModel> links)
         {
-            param.ForEach(p => PushData(p));
+            links.ForEach(p => PushData(p));
         }
     }
     public class TaobaoLinkSpider_ConfNameSpace
