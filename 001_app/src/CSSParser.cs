@@ -45,14 +45,14 @@ namespace app {
             }
         }
 
-        //初始化: reads the selectors from the settings file value; false when it cannot be read.
-        public bool Init(string value){
+        //初始化: reads the selectors from the settings file at path; false when it cannot be read.
+        public bool Init(string path){
             try{
-                m_Schema = JsonConvert.DeserializeObject<SCrossPageData>(File.ReadAllText(value));
+                m_Schema = JsonConvert.DeserializeObject<SCrossPageData>(File.ReadAllText(path));
                 return m_Schema != null;
             }
             catch (Exception ex){
-                AppLog.ErrorLog.Error("选择器设置读取失败: " + value, ex);
+                AppLog.ErrorLog.Error("选择器设置读取失败: " + path, ex);
                 return false;
             }
         }

@@ -177,19 +177,19 @@ namespace app
         /// {keyword}, {sort} (sSortIndex), {price} (sMinPrice) and {page} (nPage) filled in. A line
         /// that is already a link (http, https, file) is used as it is.
         /// </summary>
-        public static string GetTargetUrl(string asset, JObject visitor)
+        public static string GetTargetUrl(string keyword, JObject conf)
         {
             Uri uri;
-            if (Uri.TryCreate(asset, UriKind.Absolute, out uri)
+            if (Uri.TryCreate(keyword, UriKind.Absolute, out uri)
                 && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps || uri.Scheme == Uri.UriSchemeFile))
             {
-                return asset;
+                return keyword;
             }
-            return $"{visitor[DataCollect.Conf.TaobaoLinkConf.URL_TEMPLATE]}"
-                .Replace("{keyword}", Uri.EscapeDataString(asset))
-                .Replace("{sort}", Uri.EscapeDataString($"{visitor[TaobaoLinkSpider_ConfNameSpace.sSortIndex]}"))
-                .Replace("{price}", Uri.EscapeDataString($"{(string)visitor[TaobaoLinkSpider_ConfNameSpace.sMinPrice]}"))
-                .Replace("{page}", $"{visitor["nPage"]}");
+            return $"{conf[DataCollect.Conf.TaobaoLinkConf.URL_TEMPLATE]}"
+                .Replace("{keyword}", Uri.EscapeDataString(keyword))
+                .Replace("{sort}", Uri.EscapeDataString($"{conf[TaobaoLinkSpider_ConfNameSpace.sSortIndex]}"))
+                .Replace("{price}", Uri.EscapeDataString($"{(string)conf[TaobaoLinkSpider_ConfNameSpace.sMinPrice]}"))
+                .Replace("{page}", $"{conf["nPage"]}");
         }
 
         private void comboBoxEdit1_SelectedValueChanged(object sender, EventArgs e)

@@ -437,10 +437,10 @@ namespace app
         /// 输出状态日志。
         /// </summary>
         /// <param name="str"></param>
-        /// <param name="Color"></param>
-        public void AddStatusLog(string str, StringRef Color = "BLACK")
+        /// <param name="colorName"></param>
+        public void AddStatusLog(string str, StringRef colorName = "BLACK")
         {
-            AddStatusLog(str, ColorEx.GetColorFromName(Color));
+            AddStatusLog(str, ColorEx.GetColorFromName(colorName));
         }
 
         /// <summary>
