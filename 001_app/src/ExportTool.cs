@@ -41,24 +41,24 @@ namespace app
 
 
         /// <summary>
-        /// Starts an export for the caption key item. The cont and strShowFieldList values are not
+        /// Starts an export for the caption key item. The extName and strShowFieldList values are not
         /// used below. Only one export can hold the Mach.Export key at a time.
         /// </summary>
-        public async Task ExportSaveAsync(string item, string cont = ".xlsx")
+        public async Task ExportSaveAsync(string item, string extName = ".xlsx")
         {
 
-            string strExtName = cont;
+            string strExtName = extName;
             string strShowFieldList = item;
 
             await Task.Run(async () =>
             {
 
-                var m_Export = new bstlib.AppSole();
-                string m_Vbr = Mach.Export;
+                var exportGuard = new bstlib.AppSole();
+                string exportKey = Mach.Export;
 
                 // A true result means another export already holds the key. That case only shows
                 // an error, and it never calls LeaveEdit, so the key stays with the other run.
-                if (m_Export.EnterEdit(m_Vbr))
+                if (exportGuard.EnterEdit(exportKey))
                 {
                     MessageOk.MessageShowError("当前己在导出中,本次提交已取消!");
                 }
@@ -77,35 +77,35 @@ namespace app
                         CrossPageData.actLog(waitTitle + "记录导出***", System.Drawing.Color.Blue);
 
 
-                        var _Selector= await Api.Installer.ExportUtil.GetCollectDataAsync<List<string>>(x => x.CreateCfgKey(item));
-                        List<string> second = _Selector.Item2;
+                        var showFieldData= await Api.Installer.ExportUtil.GetCollectDataAsync<List<string>>(x => x.CreateCfgKey(item));
+                        List<string> showFields = showFieldData.Item2;
 
 
-                        await GetDic(item, second, CrossPageData.jsnCaptions, strShowFieldList);
+                        await GetDic(item, showFields, CrossPageData.jsnCaptions, strShowFieldList);
                         #endregion
 
 
                     }
                     finally
                     {
-                        m_Export.LeaveEdit(m_Vbr);
+                        exportGuard.LeaveEdit(exportKey);
                     }
                 }
 
             });
         }
 
-        private async Task GetDic(string v, List<string> second, JObject state, string vis2)
+        private async Task GetDic(string item, List<string> showFields, JObject captions, string strShowFieldList)
         {
             Api.Installer.ExportUtil.ExecutionIdentity(false);
 
 
-            var ShowFieldList = await Api.Installer.ExportUtil.GetCollectDataAsync<List<string>>(x => x.CreateCfgKey(v));
+            var ShowFieldList = await Api.Installer.ExportUtil.GetCollectDataAsync<List<string>>(x => x.CreateCfgKey(item));
             List<string> _ShowFieldList = ShowFieldList.Item2;
             // The base path gets no extension here. The ".txt" or ".xlsx" is appended per format
             // below.
-            string strSaveFile = AppUtil.WorkDataDicPath + state[v]["file"] + state[v]["save"].ToString();
-            var jsnCaptionConf = await Api.Installer.ExportUtil.GetCollectDataAsync<JObject>(x => x.CreateCfgKey(ConfQueryModel.FIELD_NAME_TRANSLATE + v));
+            string strSaveFile = AppUtil.WorkDataDicPath + captions[item]["file"] + captions[item]["save"].ToString();
+            var jsnCaptionConf = await Api.Installer.ExportUtil.GetCollectDataAsync<JObject>(x => x.CreateCfgKey(ConfQueryModel.FIELD_NAME_TRANSLATE + item));
             // An unknown format value is treated as txt.
             string strExtName = "";
             switch (AppUtil.WriteExportFileFormat)
@@ -126,27 +126,27 @@ namespace app
                     }
                     break;
             }
-            CrossPageData.actLog(state[v]["title"] + "记录导出***" + strSaveFile + strExtName, System.Drawing.Color.Yellow);
+            CrossPageData.actLog(captions[item]["title"] + "记录导出***" + strSaveFile + strExtName, System.Drawing.Color.Yellow);
 
 
             #region 获取记录
-            int nReconLabel = 0;
+            int nRecordCount = 0;
             // This count drives both the logged totals and how many 1000-record blocks are
             // written.
-            nReconLabel = await Api.Installer.ExportUtil.GetCollectDataAsync<int>(x => x.GetRecordCountItem());
+            nRecordCount = await Api.Installer.ExportUtil.GetCollectDataAsync<int>(x => x.GetRecordCountItem());
 
 
 
             var worker = new BackgroundWorker();
 
             #region 导出处理中
-            worker.DoWork += (o, mye) =>
+            worker.DoWork += (o, args) =>
             {
                       //导出数据
              var   ReportController = new CollectReportCCL();
                
-                int nExportRow = nReconLabel;
-                CrossPageData.actLog("导出数据量：" + nReconLabel, System.Drawing.Color.BlueViolet);
+                int nExportRow = nRecordCount;
+                CrossPageData.actLog("导出数据量：" + nRecordCount, System.Drawing.Color.BlueViolet);
 
 
                 // This is a ceiling division into 1000-record blocks. For example, 2500 gives 3,
@@ -155,18 +155,18 @@ namespace app
                 int nExportLine = Math.Max(0,( nExportRow + 999) / 1000);
 
                 System.Diagnostics.Debug.WriteLine("excel工作表个数：" + nExportLine);
-                    var strQuaryEnd = CrossPageData.jsnCaptions[v]["come"];
-                    System.Diagnostics.Debug.WriteLine("导出字段：" + strQuaryEnd);
+                    var strExportFields = CrossPageData.jsnCaptions[item]["come"];
+                    System.Diagnostics.Debug.WriteLine("导出字段：" + strExportFields);
 
 
 
 
                     ReportController.StartExportFile();
-                    ReportController.AddSheetDataXAll(200, strQuaryEnd);
+                    ReportController.AddSheetDataXAll(200, strExportFields);
                     // AddSheetDataExport is called once per block, each block the next page of 1000.
                     for (int i = 0; i < nExportLine; i++)
                     {
-                        ReportController.AddSheetDataExport(i + 1, 1000, _ShowFieldList, jsnCaptionConf, strQuaryEnd);
+                        ReportController.AddSheetDataExport(i + 1, 1000, _ShowFieldList, jsnCaptionConf, strExportFields);
                     }
                     string strExportInfo = string.Empty;
 
@@ -201,9 +201,9 @@ namespace app
             };
             #endregion
             #region 导出进度
-            worker.ProgressChanged += (o, mye) =>
+            worker.ProgressChanged += (o, args) =>
             {
-                var strPos = "导出进度" + mye.ProgressPercentage + "%....";
+                var strPos = "导出进度" + args.ProgressPercentage + "%....";
                 CrossPageData.actLog(strPos, System.Drawing.Color.Red);
 
             };
@@ -213,16 +213,16 @@ namespace app
             // synchronization context. These handlers therefore run on thread-pool threads, so
             // actLog and RefreshPageAction must tolerate that.
             var workerDone = new TaskCompletionSource<bool>();
-            worker.RunWorkerCompleted += (o, mye) =>
+            worker.RunWorkerCompleted += (o, args) =>
             {
                 workerDone.SetResult(true);
-                if (mye.Error != null)
+                if (args.Error != null)
                 {
-                    CrossPageData.actLog("导出结果：导出失败: " + mye.Error.getBrief(), System.Drawing.Color.Red);
+                    CrossPageData.actLog("导出结果：导出失败: " + args.Error.getBrief(), System.Drawing.Color.Red);
                     return;
                 }
 
-                System.Diagnostics.Debug.WriteLine("导出结束，记录数" + state["allCount"]);
+                System.Diagnostics.Debug.WriteLine("导出结束，记录数" + captions["allCount"]);
                 if (AppUtil.IsReloadAfterExport == true)
                 { CrossPageData.RefreshPageAction(); }
             };
@@ -233,13 +233,13 @@ namespace app
                 default:
                 case "txt":
                     {
-                        CrossPageData.actLog("正在导出" + nReconLabel + "条 到： txt文件[" + strSaveFile + ".txt] ……", System.Drawing.Color.Blue);
+                        CrossPageData.actLog("正在导出" + nRecordCount + "条 到： txt文件[" + strSaveFile + ".txt] ……", System.Drawing.Color.Blue);
 
                     }
                     break;
                 case "excel":
                     {
-                        CrossPageData.actLog("正在导出" + nReconLabel + "条 到： excel文件[" + strSaveFile + ".xlsx] ……", System.Drawing.Color.Blue);
+                        CrossPageData.actLog("正在导出" + nRecordCount + "条 到： excel文件[" + strSaveFile + ".xlsx] ……", System.Drawing.Color.Blue);
                          
                     }
                     break;
