@@ -33,20 +33,20 @@ namespace app
         /// <summary>
         /// The argument is not used. This returns null until GetNewInstance has run once.
         /// </summary>
-        public static TaobaoLink_Default_GridConf GetRef(Type init)
+        public static TaobaoLink_Default_GridConf GetRef(Type modelType)
         {
             return _MapEvent;
 
         }
-        public static TaobaoLink_Default_GridConf GetNewInstance(Type asset, string result)
+        public static TaobaoLink_Default_GridConf GetNewInstance(Type modelType, string pageId)
         {
             // Only the first call builds the instance. Later calls return it unchanged and ignore
             // both arguments, so the first caller's type and page id are the ones kept.
             if (_MapEvent == null)
             {
                 _MapEvent = new TaobaoLink_Default_GridConf();
-                _MapEvent.PageId = result;
-                _MapEvent.indexerEvent = asset;
+                _MapEvent.PageId = pageId;
+                _MapEvent.indexerEvent = modelType;
                 _MapEvent.ManageDic();
             }
 
@@ -174,20 +174,20 @@ namespace app
                 }
             }
         }
-        private JArray PopDic(JArray asset)
+        private JArray PopDic(JArray customConf)
         {
             // Works on a deep copy, so globalEvent keeps its defaults. Columns with no entry in
             // the argument come back unchanged.
-            JArray _LogDic = this.globalEvent.DeepClone() as JArray;
+            JArray conf = this.globalEvent.DeepClone() as JArray;
 
-            foreach (JObject pItem in asset)
+            foreach (JObject pItem in customConf)
             {
-                string tContext = pItem["BUSINESS_FIELD_NAME"].ToString();
+                string fieldName = pItem["BUSINESS_FIELD_NAME"].ToString();
                 // If the argument lists the same field twice, the later entry's settings overwrite
                 // the earlier one's on the same copy.
-                JObject tmpObj = _LogDic.Where((o) =>
+                JObject tmpObj = conf.Where((o) =>
                 {
-                    if (o.Value<string>("BUSINESS_FIELD_NAME") == tContext)
+                    if (o.Value<string>("BUSINESS_FIELD_NAME") == fieldName)
                         return true;
                     else
                         return false;
@@ -202,7 +202,7 @@ namespace app
                     tmpObj["SEQ_ORDERBY"] = pItem.Value<double>("SEQ_ORDERBY");
                 }
             }
-            return _LogDic;
+            return conf;
 
         }
         /// <summary>
@@ -244,7 +244,7 @@ namespace app
 
         //==================== end 需要用户自定义的内容 ==================================
         //保存用户自定义的字段设置
-        public bool UpdateColumnWidthByUser(string fieldKey, int ID_second)
+        public bool UpdateColumnWidthByUser(string fieldKey, int tempSeq)
         {
             try
             {
@@ -260,7 +260,7 @@ namespace app
                 LEFT JOIN DB_TAB_INFO ON DB_TAB_INFO.TABLE_NAME = @S3
                 WHERE DB_TABLE_COLUMN.TABLE_INFO_SEQ = DB_TAB_INFO.TABLE_INFO_SEQ";
                 Dictionary<string, object> dic1 = new Dictionary<string, object>();
-                dic1["@TEMP_SEQ"] = ID_second;
+                dic1["@TEMP_SEQ"] = tempSeq;
                 dic1["@MAIN_SEQ"] = "1";
                 dic1["@S1"] = DateTime.Now;
                 dic1["@S2"] = Utils.User.Id;
@@ -278,7 +278,7 @@ namespace app
 
                     Dictionary<string, object> dic2 = new Dictionary<string, object>();                    
                     dic2["@COR_GG"] = this.visitorEvent[i].Value<string>(fieldKey);
-                    dic2["@TEMP_SEQ"] = ID_second;
+                    dic2["@TEMP_SEQ"] = tempSeq;
 
                     dic2["@COR_AA"] = this.visitorEvent[i].Value<string>("HIDE_FIELD_DEFAULT_Y_N");
                     dic2["@COR_BB"] = this.visitorEvent[i].Value<string>("SHOW_FIELD_DEFAULT_Y_N");
