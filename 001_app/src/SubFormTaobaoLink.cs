@@ -1024,7 +1024,7 @@ namespace app
         /////////////////////////
         public void SetupCef(string config = "")
         {
-            bool creator = true;
+            bool created = true;
             // 引擎: created once, filling the page's free split panel under its two buttons;
             // chromiumBrowser is its browser, whose back button and Backspace go back.
             if (null == engineControl)
@@ -1040,26 +1040,26 @@ namespace app
             }
             try
             {
-                MockRefItem spec = new MockRefItem();
+                MockRefItem confItem = new MockRefItem();
                 //登记拍卖链接
-                TaobaoLinkConf observer_conf = spec.GetItem(config);
+                TaobaoLinkConf linkConf = confItem.GetItem(config);
                 linkSpider = new TaobaoLinkSpider(
-                    engineControl, observer_conf);
+                    engineControl, linkConf);
 
                 linkBll =
                     TaobaoLinkBLL.Instance;
                 //配置
-                linkSpider.Conf = observer_conf;
+                linkSpider.Conf = linkConf;
                 linkSpider.AddInfoFunc = AddInfo;
             }
             catch(Exception ex)
             {
-                creator = false;
+                created = false;
                 AddInfo(ex.Message,Color.Red);
             }
             try
             {
-                if (!creator)
+                if (!created)
                 {
                     return;
                 }
@@ -1070,7 +1070,7 @@ namespace app
             }
         }
         public void SetRespCapturer(
-            ECollectModeType reference, bool ivkstop = false)
+            ECollectModeType collectMode, bool ivkstop = false)
         {
             // Without an engine control this returns silently and the existing handler keeps its
             // old flags.
@@ -1089,7 +1089,7 @@ namespace app
                 TaobaoLink_Default_GridConf.Instance._ImporterEvent;
             // Only UserSingleCollect sets m_ExporterEvent; CommonCollect clears it.
             requestHandler.m_ExporterEvent =
-                (reference == ECollectModeType.UserSingleCollect);
+                (collectMode == ECollectModeType.UserSingleCollect);
             requestHandler._ConstructorEvent =
                 ivkstop;
             // Both branches install the same handler. On first use the browser is created before
@@ -1134,10 +1134,10 @@ namespace app
             linkSpider._RemoveEvent =
                 TaobaoLink_Default_GridConf.Instance._SaveEvent;
 
-            // instanceid records whether capture setup succeeded. Modes 1 and 3 skip the run
+            // captureSet records whether capture setup succeeded. Modes 1 and 3 skip the run
             // silently when it failed, while modes 2 and 4 add a red message. The exception text
             // itself has already been reported.
-            var instanceid = true;
+            var captureSet = true;
             try
             {
                 SetRespCapturer(
@@ -1145,7 +1145,7 @@ namespace app
             }
             catch (Exception ex)
             {
-                instanceid = false;
+                captureSet = false;
                 AddInfo(ex.Message, Color.Red);
             }
             //重置结果保存文件
@@ -1175,7 +1175,7 @@ namespace app
                 //登记拍卖链接和阿里拍卖链接登记
                 case 1:
                 case 3:
-                    if (instanceid)
+                    if (captureSet)
                     {
                         linkSpider.
                           RecordAllAndPub();
@@ -1184,10 +1184,10 @@ namespace app
                 //定时登记拍卖链接和阿里拍卖链接
                 case 2:
                 case 4:
-                    if(instanceid)
+                    if(captureSet)
                     {
-                        TimedRegister timer_process = new TimedRegister();
-                        timer_process.timer_process(linkSpider.
+                        TimedRegister timedRegister = new TimedRegister();
+                        timedRegister.timer_process(linkSpider.
                             Conf.listen);
                     }
                     else
@@ -1208,9 +1208,9 @@ namespace app
             // singletons, so neither the immediate nor the scheduled path keeps running.
             tomcatManager.stopTomcat();
 
-            RegisterService converter_match = new RegisterService();
-            converter_match.StopService(ExecuteSpiderEnum.Spider);
-            converter_match.StopService(ExecuteSpiderEnum.Timer);
+            RegisterService registerService = new RegisterService();
+            registerService.StopService(ExecuteSpiderEnum.Spider);
+            registerService.StopService(ExecuteSpiderEnum.Timer);
 
             ExecuteLinkSpider.Instance().Stop();
 
@@ -1267,14 +1267,14 @@ namespace app
         }
         private async void StartRegister(object sender, EventArgs e)
         {
-            MockRefItem spec = new MockRefItem();
+            MockRefItem confItem = new MockRefItem();
             btnStartRegister.Enabled = false;
             _DestroyModel something = new _DestroyModel();
             object identifier = IdentifierDefine.TaobaoLink_Taobao;
             var store = RegisterRequests.Instance.CanRequest(linkSpider.IsRunning, identifier, linkSpider.ProcessId);
-            var domElement = store.isEnable;
+            var enabled = store.isEnable;
             // isEnable false means a registration is already active for this identifier.
-            if(!domElement)
+            if(!enabled)
             {
                 btnStartRegister.Enabled = true;
                 XtraMessageBox.Show(string.Format(
@@ -1302,10 +1302,10 @@ namespace app
                 ToJsonString();
             store = RegisterRequests.Instance.
                 AddRequest(executeInfo);
-            var res = store.isEnable;
+            var added = store.isEnable;
             // chkLoopRegister is disabled on both outcomes, so the collect mode cannot change
             // after a request is sent.
-            if (res)
+            if (added)
             {
                 XtraMessageBox.Show("接收登记请求成功");
                 RegisterRequestState.Instance.GetMessage((int)identifier);
@@ -1345,26 +1345,26 @@ namespace app
         }
         private async void FetchImageLinks(object sender, EventArgs e)
         {
-            FetchAnswer converter = FetchAnswer.instance();
-            converter.BeginFetch();
+            FetchAnswer fetchAnswer = FetchAnswer.instance();
+            fetchAnswer.BeginFetch();
             
-            _CloneModel publisher_gather = new _CloneModel();
-            var meta = publisher_gather.
+            _CloneModel pathStore = new _CloneModel();
+            var fetchPaths = pathStore.
                 _RemoveEvent();
 
-            var result_tmp = new Dictionary<int, string>();
-            result_tmp.Add(1, "/image2/url");
-            result_tmp.Add(2, "");
-            result_tmp.Add(3, "/image2/url;/longdesc");
-            result_tmp.Add(4, "");
-            result_tmp.Add(5, "");
+            var paths = new Dictionary<int, string>();
+            paths.Add(1, "/image2/url");
+            paths.Add(2, "");
+            paths.Add(3, "/image2/url;/longdesc");
+            paths.Add(4, "");
+            paths.Add(5, "");
             // The hard-coded map replaces whatever _RemoveEvent returned. Keys 2, 4 and 5 map to
             // an empty path, and an _ImporterEvent outside 1 to 5 makes the lookup below throw
             // KeyNotFoundException.
-            meta = result_tmp;
+            fetchPaths = paths;
 
-            var process = new FetchRequest();
-            process.
+            var imageProcess = new FetchRequest();
+            imageProcess.
                 ActivationMsg(
                 "v2/taobaolink/fetch",
                 "获取图片链接错误:fetchType==null");
@@ -1388,24 +1388,24 @@ namespace app
                 analysis_task = savedTask;
             }
             HtmlParser parser = new HtmlParser();
-            int fields =
+            int delay =
                 2700;
-            if(fields !=
+            if(delay !=
                 1)
             {
                 await parser.
-                    ListReduce(fields);
+                    ListReduce(delay);
             }
-            var findfieldmatch = analysis_task.
+            var fetchType = analysis_task.
                 _ImporterEvent;
             parser.
                 m_LogEvent(
-                findfieldmatch,
-                meta[findfieldmatch],
+                fetchType,
+                fetchPaths[fetchType],
                 "global_preUpload");
 
             parser._SortEvent();
-            converter.StopEvent();
+            fetchAnswer.StopEvent();
 
             FetchRequest titleProcess =
                 new FetchRequest();
@@ -1425,19 +1425,19 @@ namespace app
             {
                 analysis_task = savedTask;
             }
-            fields = 2700;
-            if (fields !=
+            delay = 2700;
+            if (delay !=
                 1)
             {
                 await parser.
-                    ListReduce(fields);
+                    ListReduce(delay);
             }
-            findfieldmatch = analysis_task.
+            fetchType = analysis_task.
                 _ImporterEvent;
             parser.
                 SearchEvent(
-                findfieldmatch,
-                meta[findfieldmatch],
+                fetchType,
+                fetchPaths[fetchType],
                 "global_preUpload");
 
             parser._SortEvent();
@@ -1446,12 +1446,12 @@ namespace app
         private async Task<int> RunBackgroundCount()
         {
             //耗时的计算放到后台线程执行，界面不会被阻塞
-            var res =
+            var countTask =
                 Task.Factory.StartNew<int>(
                 () => { BackgroundWork(); return 0; });
 
             //执行期间显示进度点
-            for (int conn = 0; conn < 100; conn++)
+            for (int i = 0; i < 100; i++)
             {
                 await Task.Run(() =>
                 {
@@ -1466,13 +1466,13 @@ namespace app
                 );
             }
 
-            await res;
+            await countTask;
 
             //后台计算完成后显示结果
-            txtMessage.Text = Convert.ToString(res.Result);
+            txtMessage.Text = Convert.ToString(countTask.Result);
 
             // The background lambda returns 0, so this method always yields 0.
-            return res.Result;
+            return countTask.Result;
         }
         private ECollectModeType GetCollectMode()
         {
@@ -1485,7 +1485,7 @@ namespace app
         }
         private void BackgroundWork()
         {
-            for(int conn=int.MaxValue;conn > int.MinValue;conn--) { }
+            for(int i=int.MaxValue;i > int.MinValue;i--) { }
         }
         private bool BuildTable()
         {
@@ -1539,7 +1539,7 @@ namespace app
             ShowResultPage(false);
             ShowResultPage(true);
         }
-        private void ShowResultPage(bool applyspec)
+        private void ShowResultPage(bool useFilesPath)
         {
             TaobaoLinkModel taobaolink_context_tmp;
             int row_len =
@@ -1554,12 +1554,12 @@ namespace app
 
             taobaolink_context_tmp = linkModels[0];
 
-            Errors clone_result_item =
+            Errors error =
                 Errors.errors_none;
 
             string strUrl;
             //临时登记的
-            if(applyspec)
+            if(useFilesPath)
             {
                 // Only the filesPath branch creates the Order folder. The Html5Path branch relies
                 // on it already existing.
@@ -1569,12 +1569,12 @@ namespace app
                     Directory.CreateDirectory(tomcatconf.getInstance().filesPath
                         + "/Order");
                 }
-                // clone_result_item is always errors_none, and string.Format writes an enum by its
+                // error is always errors_none, and string.Format writes an enum by its
                 // name, so the file is always "<filesPath>/Order/demoerrors_none.html".
                 strUrl =
                     string.Format(@"{0}/Order/demo{1}.html",
                     tomcatconf.getInstance().filesPath,
-                    clone_result_item);
+                    error);
             }
             else
             {
@@ -1582,11 +1582,11 @@ namespace app
                     string.Format(@"{0}/Order/demo{1}.html",
                     tomcatconf.getInstance().
                     Html5Path,
-                    clone_result_item);
+                    error);
             }
-            string mini_type = "text/html";
+            string mimeType = "text/html";
             var response =
-                SimpleRespHandler.getResourceResponse(mini_type, strUrl);
+                SimpleRespHandler.getResourceResponse(mimeType, strUrl);
             CefSharp.IRequest request = null;
 
             // When no resource is found, an empty-body response carrying NCefSharp_ResExpired_Flag
@@ -1604,7 +1604,7 @@ namespace app
             }
 
             engineControl.
-                SetResponseToCef(mini_type,
+                SetResponseToCef(mimeType,
                 response._Request,
                 response._Response,
                 response._ResponseData);
@@ -1615,23 +1615,23 @@ namespace app
                 status_name;
         }
 
-        private void OnLinkFetched(TaobaoLinkModel first)
+        private void OnLinkFetched(TaobaoLinkModel link)
         {
-            List<TaobaoLinkModel> arrays =
+            List<TaobaoLinkModel> links =
                 new List<TaobaoLinkModel>();
             // A single fetched link is wrapped so both events share one path. The stored list then
             // holds just that link.
-            arrays.Add(first);
-            OnLinksFetched(arrays);
+            links.Add(link);
+            OnLinksFetched(links);
         }
         private void OnLinksFetched(
-            List<TaobaoLinkModel> param)
+            List<TaobaoLinkModel> links)
         {
             // Clear empties the old list object before the field is repointed, so any other holder
-            // of that list sees it emptied. If param is the same list as linkModels, the Clear
-            // also empties param and the form ends up with no links.
+            // of that list sees it emptied. If links is the same list as linkModels, the Clear
+            // also empties links and the form ends up with no links.
             linkModels.Clear();
-            linkModels = param;
+            linkModels = links;
             BuildTable();
         }
         private void AddInfo(string info, Color color = default)
@@ -1657,17 +1657,17 @@ namespace app
             {
             }
         }
-        private void UpdateProgress(int length_res, int connection)
+        private void UpdateProgress(int done, int total)
         {
             this.txtProgress.Text =
                 string.Format("{0}/{1}",
-                length_res,
-                connection);
+                done,
+                total);
             // The percentage uses integer division, for example 37 of 120 gives 37*100/120 = 30. A
-            // connection of 0 or less shows 0 instead of dividing by zero. A length_res above
+            // total of 0 or less shows 0 instead of dividing by zero. A done count above
             // 21,474,836 overflows the multiplication by 100.
             this.progressBar.
-                Position = connection > 0 ? length_res * 100 / connection : 0;
+                Position = total > 0 ? done * 100 / total : 0;
         }
         internal void PerformStart(
             object sender,
@@ -1678,11 +1678,11 @@ namespace app
 
         protected override void Dispose(bool disposing)
         {
-            _ArgModel converter_refresh =
+            _ArgModel argModel =
                 _ArgModel.GetInstance();
             // Configuration is saved and components disposed only when m_ExportEvent() returns
             // true. base.Dispose always runs.
-            if(converter_refresh.m_ExportEvent())
+            if(argModel.m_ExportEvent())
             {
                 TaobaoLink_Default_Conf.StaticSave();
                 if(disposing)
