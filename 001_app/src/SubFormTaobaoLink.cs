@@ -1886,9 +1886,9 @@ namespace app
         }
         private void EditPage()
         {
-            SavedEditValues indexer_gather = new SavedEditValues();
+            SavedEditValues savedValues = new SavedEditValues();
             var result =
-                indexer_gather.
+                savedValues.
                 NewPageIndexString();
 
             // A non-null stored value is used as is and no dialog opens.
@@ -1898,21 +1898,21 @@ namespace app
                 return;
             }
 
-            string relative_rang =
+            string value =
                 this.txtPage.EditValue.ToString();
             // The validator accepts any text Convert.ToInt32 can parse. The dialog refuses other
             // text, whose FormatException it catches, and stays open.
-            ToolForm ims = new ToolForm(
-                ref relative_rang, ExecuteSpiderEnum.Timer, val =>
+            ToolForm dialog = new ToolForm(
+                ref value, ExecuteSpiderEnum.Timer, val =>
                 {
                     int i = Convert.ToInt32(val);
                     return true;
                 }
                 );
-            if (ims.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                relative_rang = ims.Value;
-                this.txtPage.EditValue = relative_rang;
+                value = dialog.Value;
+                this.txtPage.EditValue = value;
                 return;
             }
             // On cancel the page box returns to "18500", the same value the designer puts in
@@ -1921,9 +1921,9 @@ namespace app
         }
         private void EditProgress()
         {
-            SavedEditValues indexer_gather = new SavedEditValues();
+            SavedEditValues savedValues = new SavedEditValues();
             var result =
-                indexer_gather.
+                savedValues.
                 StartHeadIpString();
 
             if (null != result)
@@ -1932,19 +1932,19 @@ namespace app
                 return;
             }
 
-            string relative_rang =
+            string value =
                 this.txtPage.EditValue.ToString();
-            ToolForm ims = new ToolForm(
-                ref relative_rang, ExecuteSpiderEnum.Spider, val =>
+            ToolForm dialog = new ToolForm(
+                ref value, ExecuteSpiderEnum.Spider, val =>
                 {
                     int i = Convert.ToInt32(val);
                     return true;
                 }
                 );
-            if (ims.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                relative_rang = ims.Value;
-                this.txtPage.EditValue = relative_rang;
+                value = dialog.Value;
+                this.txtPage.EditValue = value;
                 return;
             }
             // Cancelling here falls through to EditSum, which can open a second dialog.
@@ -1952,15 +1952,15 @@ namespace app
         }
         private void ApplyField(JObject info, string key)
         {
-            object ski;
+            object skip;
 
             // A key that names no ContainerData field, or has no value, is skipped.
-            ski =
+            skip =
                 null == containerDataType.GetField(
                 key
                 ) || null ==
                 info[key];
-            if (ski.Equals(true))
+            if (skip.Equals(true))
             {
                 return;
             }
@@ -1970,12 +1970,12 @@ namespace app
                 ).Name.Equals(key)
                 )
             {
-                string spec =
+                string value =
                     Convert.ToString(
                         info[key]);
                 this.txtProgress.EditValue
                     = PapernameUtil.
-                    DesDecryptBase64Ex(spec);
+                    DesDecryptBase64Ex(value);
             }
 
             if (containerDataType.GetField(
@@ -1983,11 +1983,11 @@ namespace app
                 ).Name.Equals(key)
                 )
             {
-                string spec =
+                string value =
                     Convert.ToString(
                         info[key]);
                 this.txtPage.EditValue
-                    = spec;
+                    = value;
             }
 
             if (containerDataType.GetField(
@@ -1995,12 +1995,12 @@ namespace app
                 ).Name.Equals(key)
                 )
             {
-                string spec =
+                string value =
                     Convert.ToString(
                         info[key]);
                 this.txtMessage.EditValue
                     = PapernameUtil.
-                    DesDecryptBase64Ex(spec);
+                    DesDecryptBase64Ex(value);
             }
 
             if (containerDataType.GetField(
@@ -2008,12 +2008,12 @@ namespace app
                 ).Name.Equals(key)
                 )
             {
-                string spec =
+                string value =
                     Convert.ToString(
                         info[key]);
                 this.txtStart.EditValue
                     = PapernameUtil.
-                    DesDecryptBase64Ex(spec);
+                    DesDecryptBase64Ex(value);
             }
 
             if (containerDataType.GetField(
@@ -2021,12 +2021,12 @@ namespace app
                 ).Name.Equals(key)
                 )
             {
-                string spec =
+                string value =
                     Convert.ToString(
                         info[key]);
                 this.txtSum.EditValue
                     = PapernameUtil.
-                    DesDecryptBase64Ex(spec);
+                    DesDecryptBase64Ex(value);
             }
 
             if (containerDataType.GetField(
@@ -2034,22 +2034,22 @@ namespace app
                 ).Name.Equals(key)
                 )
             {
-                string spec = Convert.ToString(
+                string value = Convert.ToString(
                        info[key]);
-                spec =
+                value =
                     PapernameUtil.
-                    DesDecryptBase64Ex(spec);
+                    DesDecryptBase64Ex(value);
                 service_model rangModel = new service_model();
                 rangModel._ExceptionEvent(
-                    null, null, spec);
+                    null, null, value);
             }
         }
 
         private void EditMessage()
         {
-            SavedEditValues indexer_gather = new SavedEditValues();
+            SavedEditValues savedValues = new SavedEditValues();
             var result =
-                indexer_gather.
+                savedValues.
                 PageCountString();
 
             if (null != result)
@@ -2058,28 +2058,28 @@ namespace app
                 return;
             }
 
-            string relative_rang =
+            string value =
                 this.txtPage.EditValue.ToString();
-            ToolForm ims = new ToolForm(
-                ref relative_rang, ExecuteSpiderEnum.PageCount, val =>
+            ToolForm dialog = new ToolForm(
+                ref value, ExecuteSpiderEnum.PageCount, val =>
                 {
                     int i = Convert.ToInt32(val);
                     return true;
                 }
                 );
-            if (ims.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                relative_rang = ims.Value;
-                this.txtPage.EditValue = relative_rang;
+                value = dialog.Value;
+                this.txtPage.EditValue = value;
                 return;
             }
             this.txtMessage.EditValue = "目前共计132种拍卖类型(全部有数据)";
         }
         private void EditSum()
         {
-            SavedEditValues indexer_gather = new SavedEditValues();
+            SavedEditValues savedValues = new SavedEditValues();
             var result =
-                indexer_gather.
+                savedValues.
                 SubSumString();
 
             if (null != result)
@@ -2088,28 +2088,28 @@ namespace app
                 return;
             }
 
-            string relative_rang =
+            string value =
                 this.txtPage.EditValue.ToString();
-            ToolForm ims = new ToolForm(
-                ref relative_rang, ExecuteSpiderEnum.Number, val =>
+            ToolForm dialog = new ToolForm(
+                ref value, ExecuteSpiderEnum.Number, val =>
                 {
                     int i = Convert.ToInt32(val);
                     return true;
                 }
                 );
-            if (ims.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                relative_rang = ims.Value;
-                this.txtPage.EditValue = relative_rang;
+                value = dialog.Value;
+                this.txtPage.EditValue = value;
                 return;
             }
             this.txtStart.EditValue = "52200";
         }
         private void EditRest()
         {
-            SavedEditValues indexer_gather = new SavedEditValues();
+            SavedEditValues savedValues = new SavedEditValues();
             var result =
-                indexer_gather.
+                savedValues.
                 RestRangString();
 
             if(null != result)
@@ -2118,19 +2118,19 @@ namespace app
                 return;
             }
 
-            string relative_rang =
+            string value =
                 this.txtPage.EditValue.ToString();
-            ToolForm ims = new ToolForm(
-                ref relative_rang, ExecuteSpiderEnum.TotalTime, val =>
+            ToolForm dialog = new ToolForm(
+                ref value, ExecuteSpiderEnum.TotalTime, val =>
                 {
                     int i = Convert.ToInt32(val);
                     return true;
                 }
                 );
-            if (ims.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                relative_rang = ims.Value;
-                this.txtPage.EditValue = relative_rang;
+                value = dialog.Value;
+                this.txtPage.EditValue = value;
                 return;
             }
             // Cancelling falls through to EditSum, which may show its own dialog.
