@@ -350,11 +350,11 @@ namespace app
         public System.Action<int, int> AddResultFunc;
 
         /// <summary>
-        /// Posts the order's links (detail link → link) as JSON to the server path patch off the
+        /// Posts the order's links (detail link → link) as JSON to the server at path, off the
         /// UI thread; the links the server names accepted are marked registered. Steps and
         /// progress are reported on the calling thread.
         /// </summary>
-        public void OrderExport(KD_ORDER_COLLECT_LIST order, string patch)
+        public void OrderExport(KD_ORDER_COLLECT_LIST order, string path)
         {
             JObject links = order._IssueEvent as JObject ?? new JObject();
             if (0 == links.Count)
@@ -362,12 +362,12 @@ namespace app
                 AddInfoFunc?.Invoke("上传登记: 没有未登记的链接", Color.Blue);
                 return;
             }
-            AddInfoFunc?.Invoke(string.Format("上传登记: {0}条 → {1}{2}", links.Count, AppAction.ServerUrl, patch), Color.Blue);
+            AddInfoFunc?.Invoke(string.Format("上传登记: {0}条 → {1}{2}", links.Count, AppAction.ServerUrl, path), Color.Blue);
             AddResultFunc?.Invoke(0, links.Count);
             SynchronizationContext ui = SynchronizationContext.Current ?? new SynchronizationContext();
             Task.Run(() =>
             {
-                HttpResult result = AppAction.Request(patch, links.ToString(Formatting.None));
+                HttpResult result = AppAction.Request(path, links.ToString(Formatting.None));
                 JArray accepted = HttpStatusCode.OK == result.StatusCode ? (JsonConfer.ReadStr(result.Html) as JObject)?["accepted"] as JArray : null;
                 ui.Post(_ =>
                 {
