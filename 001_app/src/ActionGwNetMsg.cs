@@ -47,12 +47,12 @@ namespace app
             return rlt;
         }
 
-        public static async Task<BigParam> ConsumeReq(BigParam last)
+        public static async Task<BigParam> ConsumeReq(BigParam request)
         {
             BigParam msgResult = new BigParam();
 #if !_QC
-            String strActionName = last.getMsgId();
-            BigParam param = last.getParam();
+            String strActionName = request.getMsgId();
+            BigParam param = request.getParam();
 
             var actionReqRlt = await AppAction.ActionReq(strActionName, param);
             if (null == actionReqRlt)
