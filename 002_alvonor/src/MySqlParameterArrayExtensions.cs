@@ -23,54 +23,54 @@ public static class MyMySqlParameterArrayExtensions
       PrepareCustomer();
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static void PrintCallParams(this List<MySqlParameter> key,string cust)
+   public static void PrintCallParams(this List<MySqlParameter> paras,string procName)
    {
-      key.ToArray().PrintCallParams(cust);
+      paras.ToArray().PrintCallParams(procName);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static void PrintCallParams(this MySqlParameter[] init,string counter)
+   public static void PrintCallParams(this MySqlParameter[] paras,string procName)
    {
       // Logs the call as it would be written in SQL, e.g. CALL sp_Get(@nId=5,@sError=).
-      alvonor.Common.Log.Information("CALL " + counter + "(" + string.Join(",", init.Where(o => o != null).Select(o => o.ParameterName + "=" + o.Value)) + ")");
+      alvonor.Common.Log.Information("CALL " + procName + "(" + string.Join(",", paras.Where(o => o != null).Select(o => o.ParameterName + "=" + o.Value)) + ")");
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static bool GetReturnBool(this MySqlParameter[] paras,string visitor = MySqlParameterFactory.ReturnValueParam)
+   public static bool GetReturnBool(this MySqlParameter[] paras,string paramName = MySqlParameterFactory.ReturnValueParam)
    {
-      return paras.GetReturnInt(visitor) > 0;
+      return paras.GetReturnInt(paramName) > 0;
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static string GetErrorInfo(this MySqlParameter[] asset, string vis = MySqlParameterFactory.ErrorInfo)
+   public static string GetErrorInfo(this MySqlParameter[] paras, string paramName = MySqlParameterFactory.ErrorInfo)
    {
-      return asset.GetStringParam(vis);
+      return paras.GetStringParam(paramName);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static int GetReturnInt(this MySqlParameter[] spec,string pred)
+   public static int GetReturnInt(this MySqlParameter[] paras,string paramName)
    {
-      return spec.GetInt32Param(pred);
+      return paras.GetInt32Param(paramName);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static string GetReturnString(this MySqlParameter[] i,string second)
+   public static string GetReturnString(this MySqlParameter[] paras,string paramName)
    {
-      return i.GetStringParam(second);
+      return paras.GetStringParam(paramName);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static string GetStringParam(this MySqlParameter[] value,string selection,string consumer = "")
+   public static string GetStringParam(this MySqlParameter[] paras,string paramName,string defaultValue = "")
    {
-      // A missing parameter or a null value gives the default consumer.
-      var param = value.GetParam(selection);
-      return param == null || param == DBNull.Value ? consumer : param.ToString();
+      // A missing parameter or a null value gives defaultValue.
+      var param = paras.GetParam(paramName);
+      return param == null || param == DBNull.Value ? defaultValue : param.ToString();
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static int GetInt32Param(this MySqlParameter[] paras,string map,int template_start = -1)
+   public static int GetInt32Param(this MySqlParameter[] paras,string paramName,int defaultValue = -1)
    {
-      var param = paras.GetParam(map);
-      return param == null || param == DBNull.Value ? template_start : Convert.ToInt32(param);
+      var param = paras.GetParam(paramName);
+      return param == null || param == DBNull.Value ? defaultValue : Convert.ToInt32(param);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static object GetParam(this MySqlParameter[] res,string second)
+   public static object GetParam(this MySqlParameter[] paras,string paramName)
    {
       // Names are matched case-insensitively; null when no parameter has that name.
-      var param = res?.FirstOrDefault(o => o != null && string.Equals(o.ParameterName, second, StringComparison.OrdinalIgnoreCase));
+      var param = paras?.FirstOrDefault(o => o != null && string.Equals(o.ParameterName, paramName, StringComparison.OrdinalIgnoreCase));
       return param?.Value;
    }
    [MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,43 +9,43 @@ using System.Runtime.CompilerServices;
 public static class SqlParameterArrayExtensions
 {
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static bool GetReturnBool(this SqlParameter[] def, string selection=SqlParameterFactory.ReturnValueParam)
+   public static bool GetReturnBool(this SqlParameter[] paras, string paramName=SqlParameterFactory.ReturnValueParam)
    {
-      return def.GetReturnInt(selection) > 0;
+      return paras.GetReturnInt(paramName) > 0;
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static int GetReturnInt(this SqlParameter[] item, string token=SqlParameterFactory.ReturnValueParam)
+   public static int GetReturnInt(this SqlParameter[] paras, string paramName=SqlParameterFactory.ReturnValueParam)
    {
-      return item.GetInt32Param(token);
+      return paras.GetInt32Param(paramName);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static string GetReturnString(this SqlParameter[] v, string cust=SqlParameterFactory.ReturnValueParam)
+   public static string GetReturnString(this SqlParameter[] paras, string paramName=SqlParameterFactory.ReturnValueParam)
    {
-      return v.GetStringParam(cust);
+      return paras.GetStringParam(paramName);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static string GetErrorInfo(this SqlParameter[] last, string counter=SqlParameterFactory.ErrorInfo)
+   public static string GetErrorInfo(this SqlParameter[] paras, string paramName=SqlParameterFactory.ErrorInfo)
    {
-      return last.GetStringParam(counter);
+      return paras.GetStringParam(paramName);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static string GetStringParam(this SqlParameter[] def,string result,string @field="")
+   public static string GetStringParam(this SqlParameter[] paras,string paramName,string defaultValue="")
    {
-      // A missing parameter or a null value gives the default @field.
-      var value = def.GetParam(result);
-      return value == null || value == DBNull.Value ? @field : value.ToString();
+      // A missing parameter or a null value gives defaultValue.
+      var value = paras.GetParam(paramName);
+      return value == null || value == DBNull.Value ? defaultValue : value.ToString();
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static int GetInt32Param(this SqlParameter[] instance,string b,int role_counter=-1)
+   public static int GetInt32Param(this SqlParameter[] paras,string paramName,int defaultValue=-1)
    {
-      var value = instance.GetParam(b);
-      return value == null || value == DBNull.Value ? role_counter : Convert.ToInt32(value);
+      var value = paras.GetParam(paramName);
+      return value == null || value == DBNull.Value ? defaultValue : Convert.ToInt32(value);
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
-   public static object GetParam(this SqlParameter[] last,string pol)
+   public static object GetParam(this SqlParameter[] paras,string paramName)
    {
       // Names are matched case-insensitively; null when no parameter has that name.
-      var param = last?.FirstOrDefault(o => o != null && string.Equals(o.ParameterName, pol, StringComparison.OrdinalIgnoreCase));
+      var param = paras?.FirstOrDefault(o => o != null && string.Equals(o.ParameterName, paramName, StringComparison.OrdinalIgnoreCase));
       return param?.Value;
    }
    [MethodImpl(MethodImplOptions.NoInlining)]
