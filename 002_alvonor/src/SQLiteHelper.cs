@@ -21,11 +21,11 @@ namespace alvonor
 		/// Succeeds only if tblDataSource can be queried, so a reachable database without that
 		/// table reports false. errMsg is set only on failure.
 		/// </summary>
-		public static bool TryConnect(string param, ref string errMsg)
+		public static bool TryConnect(string connectStr, ref string errMsg)
 		{
 			try
 			{
-				using ( var connection = new SQLiteConnection( param ) )
+				using ( var connection = new SQLiteConnection( connectStr ) )
 				using ( var command = new SQLiteCommand( "select 1 from tblDataSource", connection ) )
 				{
 					connection.Open();
@@ -45,13 +45,13 @@ namespace alvonor
 		/// <summary>
 		/// 执行SQL语句，返回受影响的行数
 		/// </summary>
-		/// <param name="value">SQL语句</param>
+		/// <param name="sql">SQL语句</param>
 		/// <returns>影响的记录数</returns>
-		public static int ExecuteNonQuery(string value, CommandType caller, params SQLiteParameter[] vparams)
+		public static int ExecuteNonQuery(string sql, CommandType cmdType, params SQLiteParameter[] vparams)
 		{
 			// PrepareCommand opens a fresh connection for each call, so that connection is
 			// disposed together with the command.
-			using ( var command = PrepareCommand( value, null, caller, value, vparams ) )
+			using ( var command = PrepareCommand( sql, null, cmdType, sql, vparams ) )
 			using ( command.Connection )
 			{
 				return command.ExecuteNonQuery();
@@ -63,9 +63,9 @@ namespace alvonor
 		/// </summary>
 		/// <param name="sql">计算查询结果语句</param>
 		/// <returns>查询结果（object）</returns>
-		public static object ExecuteScalar(string sql, CommandType pred, params SQLiteParameter[] vparams)
+		public static object ExecuteScalar(string sql, CommandType cmdType, params SQLiteParameter[] vparams)
 		{
-			using ( var command = PrepareCommand( sql, null, pred, sql, vparams ) )
+			using ( var command = PrepareCommand( sql, null, cmdType, sql, vparams ) )
 			using ( command.Connection )
 			{
 				return command.ExecuteScalar();
@@ -75,13 +75,13 @@ namespace alvonor
 		/// <summary>
 		/// 执行查询语句，返回SQLiteDataReader
 		/// </summary>
-		/// <param name="param">查询语句</param>
+		/// <param name="sql">查询语句</param>
 		/// <returns>SQLiteDataReader</returns>
-		public static SQLiteDataReader ExecuteReader(string param, CommandType col, params SQLiteParameter[] vparams)
+		public static SQLiteDataReader ExecuteReader(string sql, CommandType cmdType, params SQLiteParameter[] vparams)
 		{
 			// The caller must dispose the reader. CloseConnection then closes the connection
 			// opened for it; when the statement fails, the command and its connection are disposed here.
-			var command = PrepareCommand( param, null, col, param, vparams );
+			var command = PrepareCommand( sql, null, cmdType, sql, vparams );
 			try
 			{
 				return command.ExecuteReader( CommandBehavior.CloseConnection );
@@ -96,11 +96,11 @@ namespace alvonor
 		/// <summary>
 		/// 执行查询语句，返回DataTable
 		/// </summary>
-		/// <param name="res">查询语句</param>
+		/// <param name="sql">查询语句</param>
 		/// <returns>DataTable</returns>
-		public static DataTable GetDataTable(string res, CommandType second, params SQLiteParameter[] vparams)
+		public static DataTable GetDataTable(string sql, CommandType cmdType, params SQLiteParameter[] vparams)
 		{
-			using ( var command = PrepareCommand( res, null, second, res, vparams ) )
+			using ( var command = PrepareCommand( sql, null, cmdType, sql, vparams ) )
 			using ( command.Connection )
 			{
 				SQLiteDataAdapter sqlDA = new SQLiteDataAdapter( command );
@@ -114,11 +114,11 @@ namespace alvonor
 		/// <summary>
 		/// 执行查询语句，返回DataSet
 		/// </summary>
-		/// <param name="instance">查询语句</param>
+		/// <param name="sql">查询语句</param>
 		/// <returns>DataSet</returns>
-		public static DataSet GetDataSet(string instance, CommandType map, params SQLiteParameter[] vparams)
+		public static DataSet GetDataSet(string sql, CommandType cmdType, params SQLiteParameter[] vparams)
 		{
-			using ( var command = PrepareCommand( instance, null, map, instance, vparams ) )
+			using ( var command = PrepareCommand( sql, null, cmdType, sql, vparams ) )
 			using ( command.Connection )
 			{
 				SQLiteDataAdapter sqlDA = new SQLiteDataAdapter( command );
@@ -131,9 +131,9 @@ namespace alvonor
 		/// <summary>
 		/// 执行多条SQL语句，实现数据库事务.
 		/// </summary>
-		/// <param name="item">SQL语句列表</param>
+		/// <param name="sqlList">SQL语句列表</param>
 		/// <returns>是否成功</returns>
-		public static bool ExecuteTrans(List<string> item)
+		public static bool ExecuteTrans(List<string> sqlList)
 		{
 			// All statements run in one transaction. The first failure rolls back everything and
 			// throws with the message and every statement joined by commas, so false is never
@@ -146,7 +146,7 @@ namespace alvonor
 					try
 					{
 						// Cycle through out list of SQL
-						foreach ( var sql in item )
+						foreach ( var sql in sqlList )
 						{
 							using ( var command = new SQLiteCommand( connection ) )
 							{
@@ -162,13 +162,13 @@ namespace alvonor
 					catch ( Exception e )
 					{
 						transaction.Rollback();
-						throw new Exception( $"事务操作失败,请检查SQL，运行时报错:{e.Message}，运行SQL为：{string.Join( ",", item )}" );
+						throw new Exception( $"事务操作失败,请检查SQL，运行时报错:{e.Message}，运行SQL为：{string.Join( ",", sqlList )}" );
 					}
 				}
 			}
 		}
 
-		public static bool ExecuteTrans(List<SQLite_CommandInfo> setup)
+		public static bool ExecuteTrans(List<SQLite_CommandInfo> cmds)
 		{
 			using ( var connection = new SQLiteConnection( ConnectStr ) )
 			{
@@ -178,7 +178,7 @@ namespace alvonor
 				{
 					try
 					{
-						foreach ( var sql in setup )
+						foreach ( var sql in cmds )
 						{
 							using ( var command = new SQLiteCommand( connection ) )
 							{
@@ -198,7 +198,7 @@ namespace alvonor
 					catch ( Exception e )
 					{
 						transaction.Rollback();
-						throw new Exception( $"事务操作失败,请检查SQL，运行时报错:{e.Message}，运行SQL为：{string.Join( ",", setup.Select( s => s.CommandText ).ToList() )}" );
+						throw new Exception( $"事务操作失败,请检查SQL，运行时报错:{e.Message}，运行SQL为：{string.Join( ",", cmds.Select( s => s.CommandText ).ToList() )}" );
 					}
 				}
 			}
@@ -209,7 +209,7 @@ namespace alvonor
 		/// Commit happens only if the delegate returns, and its exception is rethrown unchanged
 		/// after rollback.
 		/// </summary>
-		public static T ExecuteTrans<T>(Func<IDbCommand, T> param)
+		public static T ExecuteTrans<T>(Func<IDbCommand, T> run)
 		{
 			using ( var connection = new SQLiteConnection( ConnectStr ) )
 			{
@@ -223,7 +223,7 @@ namespace alvonor
 						{
 							command.Transaction = transaction;
 
-							T retValue = param( command );
+							T retValue = run( command );
 							transaction.Commit();
 							return retValue;
 						}
@@ -248,11 +248,11 @@ namespace alvonor
 				command.Parameters.AddRange( vparams );
 			return command;
 		}
-		public static Boolean IsExistTable(string task)
+		public static Boolean IsExistTable(string tableName)
 		{
 			// Only tables count, not views or indexes. The name comparison is case-sensitive.
 			string sql = @"SELECT COUNT(*)  FROM sqlite_master where type='table' and name = @TABLE_NAME";
-			return Convert.ToInt64( SQLiteHelper.ExecuteScalar( sql, CommandType.Text, new SQLiteParameter[] { new SQLiteParameter("@TABLE_NAME",task.ToString())}) )!=0;
+			return Convert.ToInt64( SQLiteHelper.ExecuteScalar( sql, CommandType.Text, new SQLiteParameter[] { new SQLiteParameter("@TABLE_NAME",tableName.ToString())}) )!=0;
 		}
 		#endregion
 	}
