@@ -15,15 +15,15 @@ namespace alvonor
         /// This overload leaves Paras null. The parameterless one also leaves CommandText null and
         /// IsProc false.
         /// </summary>
-        public CommandInfo(string def, bool readpol)
+        public CommandInfo(string commandText, bool isProc)
         {
-            CommandText = def;
-            IsProc = readpol;
+            CommandText = commandText;
+            IsProc = isProc;
         }
-        public CommandInfo(string key, bool iscust, SqlParameter[] paras)
+        public CommandInfo(string commandText, bool isProc, SqlParameter[] paras)
         {
-            CommandText = key;
-            IsProc = iscust;
+            CommandText = commandText;
+            IsProc = isProc;
             Paras = paras;
         }
     }

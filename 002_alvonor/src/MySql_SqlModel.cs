@@ -26,10 +26,10 @@ namespace alvonor
         /// <summary>
         /// 数据封装
         /// </summary>
-        public void Setting(string info, CommandType cfg, params MySqlParameter[] vParams)
+        public void Setting(string sql, CommandType cmdType, params MySqlParameter[] vParams)
         {
-            CommandText = info;
-            CommandType = cfg;
+            CommandText = sql;
+            CommandType = cmdType;
             ParameterArray = vParams;
         }
     }

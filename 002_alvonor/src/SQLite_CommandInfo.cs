@@ -15,16 +15,16 @@ namespace alvonor
         public SQLite_CommandInfo()
         {
         }
-        public SQLite_CommandInfo(string i, bool iscont)
+        public SQLite_CommandInfo(string commandText, bool isProc)
         {
-            CommandText = i;
-            IsProc = iscont;
+            CommandText = commandText;
+            IsProc = isProc;
         }
-        public SQLite_CommandInfo(string item, bool ismap, SQLiteParameter[] dir)
+        public SQLite_CommandInfo(string commandText, bool isProc, SQLiteParameter[] paras)
         {
-            CommandText = item;
-            IsProc = ismap;
-            Paras = dir;
+            CommandText = commandText;
+            IsProc = isProc;
+            Paras = paras;
         }
     }
 }

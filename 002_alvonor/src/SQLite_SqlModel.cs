@@ -50,10 +50,10 @@ namespace alvonor
         /// The params array is stored by reference, not copied. Calling with no parameters stores
         /// an empty array.
         /// </summary>
-        public void Setting(string task, CommandType vis, params SQLiteParameter[] vParams)
+        public void Setting(string sql, CommandType cmdType, params SQLiteParameter[] vParams)
         {
-            CommandText = task;
-            CommandType = vis;
+            CommandText = sql;
+            CommandType = cmdType;
             ParameterArray = vParams;
         }
         /// <summary>

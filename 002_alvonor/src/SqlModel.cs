@@ -53,13 +53,13 @@ namespace alvonor
         /// <summary>
         /// 数据封装
         /// </summary>
-        /// <param name="info"></param>
-        /// <param name="cfg"></param>
+        /// <param name="sql"></param>
+        /// <param name="cmdType"></param>
         /// <param name="vParams"></param>
-        public void Setting(string info, CommandType cfg, params SqlParameter[] vParams)
+        public void Setting(string sql, CommandType cmdType, params SqlParameter[] vParams)
         {
-            this._sqlCmd = info;
-            this._sqlType = cfg;
+            this._sqlCmd = sql;
+            this._sqlType = cmdType;
             this._sqlParameters = vParams;
         }
         
