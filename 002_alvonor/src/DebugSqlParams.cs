@@ -17,18 +17,18 @@ namespace alvonor
 		/// </summary>
 		[Conditional("DEBUG")]
 		[Conditional("TRACE")]
-		public static void Print(SqlParameter[] value, string pred = "SqlParameter参数列表:", ConsoleColor color = ConsoleColor.Yellow)
+		public static void Print(SqlParameter[] paras, string header = "SqlParameter参数列表:", ConsoleColor color = ConsoleColor.Yellow)
 		{
 			//普通sql?
-			if (value != null)
+			if (paras != null)
 			{
-				var str = string.Concat (pred, "(该行为Infomation日志,非报错日志，可忽略)");
+				var str = string.Concat (header, "(该行为Infomation日志,非报错日志，可忽略)");
 				lock (str)
 				{
 					Common.Log.Information(str);
 				}
 
-				foreach (SqlParameter p in value)
+				foreach (SqlParameter p in paras)
 				{
 					if (p != null)
 					{
@@ -59,20 +59,20 @@ namespace alvonor
 		}
 
 		//重载
-		public static void Print(SqlParameterCollection value, string ord = "SqlParameter参数列表:", ConsoleColor dir = ConsoleColor.Yellow)
+		public static void Print(SqlParameterCollection value, string header = "SqlParameter参数列表:", ConsoleColor color = ConsoleColor.Yellow)
 		{
 			//将value转化为SqlParameter
 			SqlParameter[] SqlP_array = new SqlParameter[value.Count];
 			value.CopyTo(SqlP_array, 0);
-			Print(SqlP_array,ord,dir);
+			Print(SqlP_array,header,color);
 		}
 		//重载
-		public static void Print(IDataParameterCollection param, string counter = "SqlParameter参数列表:", ConsoleColor util = ConsoleColor.Yellow)
+		public static void Print(IDataParameterCollection param, string header = "SqlParameter参数列表:", ConsoleColor color = ConsoleColor.Yellow)
 		{
 			// Every item must be a SqlParameter for the copy into this array to succeed.
 			SqlParameter[] values = new SqlParameter[param.Count];
 			param.CopyTo(values, 0);
-			Print(values,counter, util);
+			Print(values,header, color);
 		}
 	}
 }

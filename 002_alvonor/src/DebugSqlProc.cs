@@ -18,22 +18,22 @@ namespace alvonor
 		/// </summary>
 		[Conditional("DEBUG")]
 		[Conditional("TRACE")]
-		public static void Print(SqlParameter[] ident, string visitor, ConsoleColor rule = ConsoleColor.Yellow)
+		public static void Print(SqlParameter[] paras, string procName, ConsoleColor color = ConsoleColor.Yellow)
 		{
 			// A null array logs nothing, not even the procedure name.
-			if (ident != null)
+			if (paras != null)
 			{
 				string str;
-				lock (str = string.Format("存储过程:{0}\r\nParams: ", visitor))
+				lock (str = string.Format("存储过程:{0}\r\nParams: ", procName))
 				{
 					{
 						Common.Log.Information(str);
 					}
 
 					// The header goes to Common.Log at once. The parameter lines are collected
-					// into visitor and written once through Log.Instance.Debug.
-					visitor = string.Format("注册日志:{0}\r\nParams: ", visitor);
-					foreach (SqlParameter sqlParameter in ident)
+					// into procName and written once through Log.Instance.Debug.
+					procName = string.Format("注册日志:{0}\r\nParams: ", procName);
+					foreach (SqlParameter sqlParameter in paras)
 					{
 						if (sqlParameter != null)
 						{
@@ -42,12 +42,12 @@ namespace alvonor
 							if ((sqlParameter.Direction == ParameterDirection.Output || sqlParameter.Direction == ParameterDirection.InputOutput) && sqlParameter.Value != DBNull.Value)
 							{
 								string template = "类型:{0};参数:{1};方向:{2};值:{3}\r\n";
-								visitor += string.Format(template, sqlParameter.SqlDbType, sqlParameter.ParameterName, sqlParameter.Direction, "OUTPUT");
+								procName += string.Format(template, sqlParameter.SqlDbType, sqlParameter.ParameterName, sqlParameter.Direction, "OUTPUT");
 							}
 							else
 							{
 								string template2 = "类型:{0};参数:{1};方向:{2};值:{3}\r\n";
-								visitor += string.Format(template2, new object[]
+								procName += string.Format(template2, new object[]
 								{
 									sqlParameter.SqlDbType,
 									sqlParameter.ParameterName,
@@ -59,9 +59,9 @@ namespace alvonor
 					}
 
 					string prefix = string.Format("<<<<[调试]{0}>>>> ", DateTime.Now);
-					visitor = prefix + visitor;
+					procName = prefix + procName;
 
-					Log.Instance.Debug( visitor + "\r\n", true );
+					Log.Instance.Debug( procName + "\r\n", true );
 				}
 
 
@@ -71,14 +71,14 @@ namespace alvonor
 		//重载
 		[Conditional("DEBUG")]
 		[Conditional("TRACE")]
-		public static void Print(MySqlParameter[] task, string caller, ConsoleColor dir = ConsoleColor.Yellow)
+		public static void Print(MySqlParameter[] paras, string procName, ConsoleColor color = ConsoleColor.Yellow)
 		{
 			// The MySQL overload logs only the procedure name; its parameters are not listed.
-			if (task != null)
+			if (paras != null)
 			{
 				{
 					string str;
-					lock (str = string.Format("存储过程:{0}\r\nParams: ", caller))
+					lock (str = string.Format("存储过程:{0}\r\nParams: ", procName))
 					{
 						Common.Log.Information( str );
 					}
