@@ -21,9 +21,9 @@ namespace alvonor
         /// <summary>
         /// Stores the argument as the held cookies and reports success.
         /// </summary>
-        public virtual bool SetHeadCookies(SHeaderCookies asset)
+        public virtual bool SetHeadCookies(SHeaderCookies pSHeaderCookies)
         {
-            m_HeaderCookies = asset;
+            m_HeaderCookies = pSHeaderCookies;
             return true;
         }
         public void ClearHeaderCookies()

@@ -27,13 +27,13 @@ namespace alvonor
         /// One model a column, in table order. An INTEGER primary key is SQLite's row id, so it counts
         /// as auto-increment. A missing table gives an empty list.
         /// </summary>
-        public static List<FieldMetaModel> GetTableFieldMetaList(string v)
+        public static List<FieldMetaModel> GetTableFieldMetaList(string tableName)
         {
             string sql = "SELECT cid, name, type, [notnull], dflt_value, pk FROM pragma_table_info(@TABLE_NAME)";
-            DataTable dt = SQLiteHelper.GetDataTable(sql, CommandType.Text, new SQLiteParameter("@TABLE_NAME", v));
+            DataTable dt = SQLiteHelper.GetDataTable(sql, CommandType.Text, new SQLiteParameter("@TABLE_NAME", tableName));
             return dt.Rows.Cast<DataRow>().Select(o => new FieldMetaModel
             {
-                sTableName = v,
+                sTableName = tableName,
                 sFieldName = o["name"].ToString(),
                 sFieldType = o["type"].ToString(),
                 sCSharpType = SQLiteTypeHelper.ChangeToCSharpType(o["type"].ToString()),
