@@ -159,19 +159,19 @@ namespace alvonor
         /// <summary>
         /// 查询单个字符串
         /// </summary>
-        /// <param name="param">可空输入</param>
-        /// <param name="cont">数据库名</param>
-        /// <param name="control"></param>
-        /// <param name="connection2"></param>
+        /// <param name="sql">可空输入</param>
+        /// <param name="dbName">数据库名</param>
+        /// <param name="cmdType"></param>
+        /// <param name="paras"></param>
         /// <returns></returns>
-        public static string GetStringValue(string param, string cont, CommandType control, SqlParameter[] connection2)
+        public static string GetStringValue(string sql, string dbName, CommandType cmdType, SqlParameter[] paras)
         {
             var last = "";
             try
             {
                 // Every failure, whether in the connection, the SQL or the conversion, is caught
                 // and logged, and callers get "" back instead of an exception.
-                last = new SqlHelper().GetScalaString(param, cont, control, connection2);
+                last = new SqlHelper().GetScalaString(sql, dbName, cmdType, paras);
             }
             catch (Exception ex)
             {
@@ -187,32 +187,32 @@ namespace alvonor
         /// <summary>
         /// 查询单个整数，可以放心传入空字符，系统一概转换为StringValue，然后再尝试转换为Int32
         /// </summary>
-        /// <param name="first"></param>
-        /// <param name="result"></param>
-        /// <param name="c"></param>
-        /// <param name="second2"></param>
+        /// <param name="sql"></param>
+        /// <param name="dbName"></param>
+        /// <param name="cmdType"></param>
+        /// <param name="paras"></param>
         /// <returns></returns>
-        public static int GetInt32Value(string first, string result, CommandType c, SqlParameter[] second2)
+        public static int GetInt32Value(string sql, string dbName, CommandType cmdType, SqlParameter[] paras)
         {
             // An empty string from a missing row or a failed query still goes through ToInt32OrZero, so
             // the returned number does not tell "no value" apart from a real result.
-            var first_ = GetStringValue(first, result, c, second2);
-            return IXNOTIA.BasicAction.ObjectAction.ToInt32OrZero(first_);
+            var value = GetStringValue(sql, dbName, cmdType, paras);
+            return IXNOTIA.BasicAction.ObjectAction.ToInt32OrZero(value);
         }
         /// <summary>
         /// 查询一个字符串列表
         /// </summary>
-        /// <param name="i"></param>
-        /// <param name="cust"></param>
-        /// <param name="c"></param>
-        /// <param name="item2"></param>
+        /// <param name="sql"></param>
+        /// <param name="dbName"></param>
+        /// <param name="cmdType"></param>
+        /// <param name="paras"></param>
         /// <returns></returns>
-        public static List<string> GetStringValueList(string i, string cust, CommandType c, SqlParameter[] item2)
+        public static List<string> GetStringValueList(string sql, string dbName, CommandType cmdType, SqlParameter[] paras)
         {
             var last = "";
             try
             {
-                last = new SqlHelper().GetScalaString(i, cust, c, item2);
+                last = new SqlHelper().GetScalaString(sql, dbName, cmdType, paras);
             }
             catch (Exception ex)
             {
@@ -239,17 +239,17 @@ namespace alvonor
         /// <summary>
         /// 查询一个整数列表
         /// </summary>
-        /// <param name="def"></param>
-        /// <param name="map"></param>
-        /// <param name="serv"></param>
-        /// <param name="attr2"></param>
+        /// <param name="sql"></param>
+        /// <param name="dbName"></param>
+        /// <param name="cmdType"></param>
+        /// <param name="paras"></param>
         /// <returns></returns>
-        public static List<int> GetInt32ValueList(string def, string map, CommandType serv, SqlParameter[] attr2)
+        public static List<int> GetInt32ValueList(string sql, string dbName, CommandType cmdType, SqlParameter[] paras)
         {
             var last = "";
             try
             {
-                last = new SqlHelper().GetScalaString(def, map, serv, attr2);
+                last = new SqlHelper().GetScalaString(sql, dbName, cmdType, paras);
             }
             catch (Exception ex)
             {
@@ -276,23 +276,23 @@ namespace alvonor
         /// 通过对数据库的查询，返回模型列表。
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="param"></param>
-        /// <param name="reg"></param>
-        /// <param name="serv"></param>
-        /// <param name="key2"></param>
-        /// <param name="cust3"></param>
+        /// <param name="sql"></param>
+        /// <param name="dbName"></param>
+        /// <param name="cmdType"></param>
+        /// <param name="paras"></param>
+        /// <param name="keyName"></param>
         /// <returns></returns>
-        public static List<T> GetModelListBySql<T>(string param, string reg, CommandType serv, SqlParameter[] key2, string cust3)
+        public static List<T> GetModelListBySql<T>(string sql, string dbName, CommandType cmdType, SqlParameter[] paras, string keyName)
         {
             try
             {
-                var result = new SqlHelper().GetSql<T>(param, reg, serv, key2, cust3);
+                var result = new SqlHelper().GetSql<T>(sql, dbName, cmdType, paras, keyName);
                 // result.Count is read before any null check, so a null result turns into an empty
                 // list through the catch below.
-                Logger.Log("SqlToolHelper",param+"-> result: " + result.Count);
+                Logger.Log("SqlToolHelper",sql+"-> result: " + result.Count);
                 // The whole result set is serialized into the log on every call, so the cost grows
                 // with the number of rows.
-                Logger.Log("SqlToolHelper", param + "-> datatable: " + JsonConvert.SerializeObject(result));
+                Logger.Log("SqlToolHelper", sql + "-> datatable: " + JsonConvert.SerializeObject(result));
                 return result;
             }
             catch (Exception ex)
@@ -307,17 +307,17 @@ namespace alvonor
         /// 用一个存储过程获得模型
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="instance"></param>
-        /// <param name="selection"></param>
-        /// <param name="serv"></param>
-        /// <param name="last2"></param>
-        /// <param name="vis3"></param>
+        /// <param name="procName"></param>
+        /// <param name="dbName"></param>
+        /// <param name="cmdType"></param>
+        /// <param name="paras"></param>
+        /// <param name="keyName"></param>
         /// <returns></returns>
-        public static List<T> GetModelListByProc<T>(string instance, string selection, CommandType serv, SqlParameter[] last2, string vis3)
+        public static List<T> GetModelListByProc<T>(string procName, string dbName, CommandType cmdType, SqlParameter[] paras, string keyName)
         {
             try
             {
-                var result = new SqlHelper().GetSqlByProcedure<T>(instance, selection, serv, last2, vis3);
+                var result = new SqlHelper().GetSqlByProcedure<T>(procName, dbName, cmdType, paras, keyName);
                 // The log lines use a fixed prefix, not the command text, so the entries cannot be
                 // told apart by query.
                 Logger.Log("SqlToolHelper", "last -> result: " + result.Count);
@@ -335,28 +335,28 @@ namespace alvonor
         /// 获得一个模型对象
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="ident"></param>
-        /// <param name="result"></param>
-        /// <param name="c"></param>
-        /// <param name="ord2"></param>
-        /// <param name="key3"></param>
+        /// <param name="sql"></param>
+        /// <param name="dbName"></param>
+        /// <param name="cmdType"></param>
+        /// <param name="paras"></param>
+        /// <param name="keyName"></param>
         /// <returns></returns>
-        public static T GetModelBySql<T>(string ident, string result, CommandType c, SqlParameter[] ord2, string key3)
+        public static T GetModelBySql<T>(string sql, string dbName, CommandType cmdType, SqlParameter[] paras, string keyName)
         {
             try
             {
-                var third = new SqlHelper().GetSql<T>(ident, result, c, ord2, key3);
+                var third = new SqlHelper().GetSql<T>(sql, dbName, cmdType, paras, keyName);
                 // Only the first row is returned. Extra rows are dropped, and no rows gives
                 // default(T), which is null for reference types.
                 if (third == null || third.Count <= 0)
                 {
-                    Logger.Log("SqlToolHelper", ident + "（ident） -> last: " + null + " Is Null");
+                    Logger.Log("SqlToolHelper", sql + "（ident） -> last: " + null + " Is Null");
                     return default(T);
                 }
                 var res = third[0];
                 var serv = JsonConvert.SerializeObject(res, Formatting.Indented);
-                Logger.Log("SqlToolHelper", ident + "（ident） -> last: " + third.Count);
-                Logger.Log("SqlToolHelper", ident + "（ident） -> last: " + serv);
+                Logger.Log("SqlToolHelper", sql + "（ident） -> last: " + third.Count);
+                Logger.Log("SqlToolHelper", sql + "（ident） -> last: " + serv);
                 return res;
             }
             catch (Exception ex)
@@ -384,28 +384,28 @@ namespace alvonor
         /// 通过对数据库的查询，获得列表
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="value"></param>
-        /// <param name="b"></param>
-        /// <param name="comp"></param>
-        /// <param name="init2"></param>
-        /// <param name="second3"></param>
-        /// <param name="reference4"></param>
+        /// <param name="sql"></param>
+        /// <param name="dbName"></param>
+        /// <param name="cmdType"></param>
+        /// <param name="paras"></param>
+        /// <param name="keyName"></param>
+        /// <param name="columns"></param>
         /// <returns></returns>
-        public static List<T> GetModelListBySql<T> (string value, string b, CommandType comp, SqlParameter[] init2, string second3, out List<string> reference4)
+        public static List<T> GetModelListBySql<T> (string sql, string dbName, CommandType cmdType, SqlParameter[] paras, string keyName, out List<string> columns)
         {
             try
             {
-                var result = new SqlHelper().GetSqlWithKey<T>(value, b, comp, init2, second3, out reference4);
+                var result = new SqlHelper().GetSqlWithKey<T>(sql, dbName, cmdType, paras, keyName, out columns);
 
-                Logger.Log("SqlToolHelper", b + " -> last: " + result.Count);
-                Logger.Log("SqlToolHelper", b + " -> last: " + JsonConvert.SerializeObject(result));
+                Logger.Log("SqlToolHelper", dbName + " -> last: " + result.Count);
+                Logger.Log("SqlToolHelper", dbName + " -> last: " + JsonConvert.SerializeObject(result));
                 return result;
             }
             catch (Exception ex)
             {
                 // On failure the out list is set to empty but the result is null, unlike the
                 // overload without out, which returns an empty list.
-                reference4 = new List<string>();
+                columns = new List<string>();
                 return default(List<T>);
             }
         }
@@ -413,18 +413,18 @@ namespace alvonor
         /// 获得一个模型列表
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="setup"></param>
-        /// <param name="cont"></param>
-        /// <param name="field"></param>
-        /// <param name="caller2"></param>
-        /// <param name="map3"></param>
-        /// <param name="col4"></param>
+        /// <param name="procName"></param>
+        /// <param name="dbName"></param>
+        /// <param name="cmdType"></param>
+        /// <param name="paras"></param>
+        /// <param name="keyName"></param>
+        /// <param name="columns"></param>
         /// <returns></returns>
-        public static List<T> GetModelListByProc<T>(string setup, string cont, CommandType field, SqlParameter[] caller2, string map3, out List<string> col4)
+        public static List<T> GetModelListByProc<T>(string procName, string dbName, CommandType cmdType, SqlParameter[] paras, string keyName, out List<string> columns)
         {
             try
             {
-                var result = new SqlHelper().GetSqlByProcedureWithKey<T>(setup, cont, field, caller2, map3, out col4);
+                var result = new SqlHelper().GetSqlByProcedureWithKey<T>(procName, dbName, cmdType, paras, keyName, out columns);
 
                 Logger.Log("SqlToolHelper", "List -> result: " + result.Count);
                 Logger.Log("SqlToolHelper", "List -> datatable: " + JsonConvert.SerializeObject(result));
@@ -433,7 +433,7 @@ namespace alvonor
             catch (Exception ex)
             {
                 // On failure the column list comes back empty and the model list comes back null.
-                col4 = new List<string>();
+                columns = new List<string>();
                 return default(List<T>);
             }
         }
@@ -441,34 +441,34 @@ namespace alvonor
         /// 获得一个Sql命令的结果集合
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="first"></param>
-        /// <param name="reg"></param>
-        /// <param name="pool"></param>
-        /// <param name="caller2"></param>
-        /// <param name="cfg3"></param>
-        /// <param name="first4"></param>
+        /// <param name="sql"></param>
+        /// <param name="dbName"></param>
+        /// <param name="cmdType"></param>
+        /// <param name="paras"></param>
+        /// <param name="keyName"></param>
+        /// <param name="columns"></param>
         /// <returns></returns>
-        public static T GetModelBySql<T>(string first, string reg, CommandType pool, SqlParameter[] caller2, string cfg3, out List<string> first4)
+        public static T GetModelBySql<T>(string sql, string dbName, CommandType cmdType, SqlParameter[] paras, string keyName, out List<string> columns)
         {
             try
             {
-                var third = new SqlHelper().GetSqlWithKey<T>(first, reg, pool, caller2, cfg3, out first4);
+                var third = new SqlHelper().GetSqlWithKey<T>(sql, dbName, cmdType, paras, keyName, out columns);
                 // The out column list is already filled by the inner call even when there are no
                 // rows.
                 if (third == null || third.Count <= 0)
                 {
-                    Logger.Log("SqlToolHelper", reg + "（ident） -> last: " + null + " Is Null");
+                    Logger.Log("SqlToolHelper", dbName + "（ident） -> last: " + null + " Is Null");
                     return default(T);
                 }
                 var res = third[0];
                 var serv = JsonConvert.SerializeObject(res, Formatting.Indented);
-                Logger.Log("SqlToolHelper", reg + "（ident） -> last: " + third.Count);
-                Logger.Log("SqlToolHelper", reg + "（ident） -> last: " + serv);
+                Logger.Log("SqlToolHelper", dbName + "（ident） -> last: " + third.Count);
+                Logger.Log("SqlToolHelper", dbName + "（ident） -> last: " + serv);
                 return res;
             }
             catch (Exception ex)
             {
-                first4 = new List<string>();
+                columns = new List<string>();
                 IXNOTIA.BasicAction.DebugAction.PrintJson(ex);
                 return default(T);
             }
@@ -483,31 +483,31 @@ namespace alvonor
         /// <summary>
         /// 集合所有TSQL脚本分组，进行执行确认和事务式执行
         /// </summary>
-        /// <param name="first"></param>
-        /// <param name="b"></param>
-        /// <param name="serv"></param>
-        /// <param name="cust2"></param>
+        /// <param name="dbName"></param>
+        /// <param name="scriptList"></param>
+        /// <param name="requiredList"></param>
+        /// <param name="missingList"></param>
         /// <returns></returns>
-        public static bool ExeScriptListInTrans(string first, List<string> b, List<string> serv, ref List<string> cust2)
+        public static bool ExeScriptListInTrans(string dbName, List<string> scriptList, List<string> requiredList, ref List<string> missingList)
         {
             bool right = true;
             // Null gives a fresh list, so callers can pass null by ref.
-            if (cust2 == null)
-                cust2 = new List<string>();
-            // Every required script missing from b goes into cust2, and then nothing runs.
-            cust2.Clear();
-            foreach (var item in serv)
-                if (!b.Contains(item))
+            if (missingList == null)
+                missingList = new List<string>();
+            // Every required script missing from scriptList goes into missingList, and then nothing runs.
+            missingList.Clear();
+            foreach (var item in requiredList)
+                if (!scriptList.Contains(item))
                 {
                     right = false;
-                    cust2.Add(item);
+                    missingList.Add(item);
                 }
             if (!right)
                 return false;
             SqlHelper helper = new SqlHelper();
-            // All scripts in b run in one transaction, in list order, with no parameters. The
+            // All scripts in scriptList run in one transaction, in list order, with no parameters. The
             // return value is then the transaction's outcome.
-            right = helper.PacketTransaction(first, b.ToArray(), null,CommandType.Text);
+            right = helper.PacketTransaction(dbName, scriptList.ToArray(), null,CommandType.Text);
             return right;
         }
     }
