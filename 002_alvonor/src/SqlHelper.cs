@@ -76,78 +76,78 @@ namespace alvonor
         /// <summary>
         /// 获得安全的关键字，以避免和数据库中的关键词相冲突导致错误
         /// </summary>
-        /// <param name="last"></param>
+        /// <param name="fieldName"></param>
         /// <returns></returns>
-        public static string GetSafedKeywrod(string last)
+        public static string GetSafedKeywrod(string fieldName)
         {
             // Only the exact lowercase names "min" and "index" are rewritten; other names,
             // including "Min", pass through unchanged.
-            if (last == "min")
+            if (fieldName == "min")
                 return "min([min])";
             // "index" is bracketed and also wrapped in min(), the same as "min", so the LIKE is
             // applied to an aggregate.
-            if (last == "index")
+            if (fieldName == "index")
                 return "min([index])";
-            return last;
+            return fieldName;
         }
         /// <summary>
         /// 获得 Like语句
         /// </summary>
-        /// <param name="def"></param>
-        /// <param name="vis"></param>
+        /// <param name="fieldName"></param>
+        /// <param name="value"></param>
         /// <returns></returns>
-        public static string GetLikeParamedSql(string def, string vis, bool isres = true)
+        public static string GetLikeParamedSql(string fieldName, string value, bool isres = true)
         {
-            var last = GetSafedKeywrod(def);
+            var safeField = GetSafedKeywrod(fieldName);
             // Null or empty input matches every row whose column is not NULL, because the pattern
             // becomes just '%'.
-            if (!string.IsNullOrEmpty(vis))
+            if (!string.IsNullOrEmpty(value))
             {
                 // Quotes are doubled first so the value stays inside the SQL string literal.
                 // Example: O'Neil becomes O''Neil.
-                vis = vis.Replace("'", "''");
+                value = value.Replace("'", "''");
                 // "[" becomes "[[]" so LIKE reads it as a literal bracket instead of the start of
                 // a character set. "%" and "_" are not escaped and still act as wildcards.
-                vis = vis.Replace("[", "[[]");
+                value = value.Replace("[", "[[]");
                 // The pattern is contains-style, '%value%'. The isres argument is never read.
-                return " " + last + " like '%" + vis + "%' ";
+                return " " + safeField + " like '%" + value + "%' ";
             }
             else
-                return " " + last + " like '%' ";
+                return " " + safeField + " like '%' ";
         }
         /// <summary>
         /// 获得Like模板化的Sql
         /// </summary>
-        /// <param name="task"></param>
-        /// <param name="reg"></param>
+        /// <param name="fieldName"></param>
+        /// <param name="value"></param>
         /// <param name="istemplate"></param>
         /// <returns></returns>
-        public static string GetRightLikeParamedSql(string task, string reg, bool istemplate = true)
+        public static string GetRightLikeParamedSql(string fieldName, string value, bool istemplate = true)
         {
-            var last = GetSafedKeywrod(task);
+            var safeField = GetSafedKeywrod(fieldName);
             // When istemplate is false, "[" is not escaped, so brackets in the input stay LIKE
             // character sets.
             if (istemplate)
             {
-                if (!string.IsNullOrEmpty(reg))
+                if (!string.IsNullOrEmpty(value))
                 {
-                    reg = reg.Replace("'", "''");
-                    reg = reg.Replace("[", "[[]");
+                    value = value.Replace("'", "''");
+                    value = value.Replace("[", "[[]");
                     // The pattern is prefix-style, 'value%', so only values that start with the
                     // input match.
-                    return " " + last + " like '" + reg + "%' ";
+                    return " " + safeField + " like '" + value + "%' ";
                 }
                 else
-                    return " " + last + " like '%' ";
+                    return " " + safeField + " like '%' ";
             }
             else
             {
-                if (!string.IsNullOrEmpty(reg))
+                if (!string.IsNullOrEmpty(value))
                 {
-                    reg = reg.Replace("'", "''");
-                    return " " + last + " like '" + reg + "%' ";
+                    value = value.Replace("'", "''");
+                    return " " + safeField + " like '" + value + "%' ";
                 }
-                else { return " " + last + " like '%' "; }
+                else { return " " + safeField + " like '%' "; }
             }
         }
     }
