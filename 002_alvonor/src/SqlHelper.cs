@@ -345,18 +345,18 @@ namespace alvonor
         {
             try
             {
-                var third = new SqlHelper().GetSql<T>(sql, dbName, cmdType, paras, keyName);
+                var list = new SqlHelper().GetSql<T>(sql, dbName, cmdType, paras, keyName);
                 // Only the first row is returned. Extra rows are dropped, and no rows gives
                 // default(T), which is null for reference types.
-                if (third == null || third.Count <= 0)
+                if (list == null || list.Count <= 0)
                 {
                     Logger.Log("SqlToolHelper", sql + "（ident） -> last: " + null + " Is Null");
                     return default(T);
                 }
-                var res = third[0];
-                var serv = JsonConvert.SerializeObject(res, Formatting.Indented);
-                Logger.Log("SqlToolHelper", sql + "（ident） -> last: " + third.Count);
-                Logger.Log("SqlToolHelper", sql + "（ident） -> last: " + serv);
+                var res = list[0];
+                var json = JsonConvert.SerializeObject(res, Formatting.Indented);
+                Logger.Log("SqlToolHelper", sql + "（ident） -> last: " + list.Count);
+                Logger.Log("SqlToolHelper", sql + "（ident） -> last: " + json);
                 return res;
             }
             catch (Exception ex)
@@ -452,18 +452,18 @@ namespace alvonor
         {
             try
             {
-                var third = new SqlHelper().GetSqlWithKey<T>(sql, dbName, cmdType, paras, keyName, out columns);
+                var list = new SqlHelper().GetSqlWithKey<T>(sql, dbName, cmdType, paras, keyName, out columns);
                 // The out column list is already filled by the inner call even when there are no
                 // rows.
-                if (third == null || third.Count <= 0)
+                if (list == null || list.Count <= 0)
                 {
                     Logger.Log("SqlToolHelper", dbName + "（ident） -> last: " + null + " Is Null");
                     return default(T);
                 }
-                var res = third[0];
-                var serv = JsonConvert.SerializeObject(res, Formatting.Indented);
-                Logger.Log("SqlToolHelper", dbName + "（ident） -> last: " + third.Count);
-                Logger.Log("SqlToolHelper", dbName + "（ident） -> last: " + serv);
+                var res = list[0];
+                var json = JsonConvert.SerializeObject(res, Formatting.Indented);
+                Logger.Log("SqlToolHelper", dbName + "（ident） -> last: " + list.Count);
+                Logger.Log("SqlToolHelper", dbName + "（ident） -> last: " + json);
                 return res;
             }
             catch (Exception ex)
